@@ -1,0 +1,78 @@
+using System.Threading.Tasks;
+using Dna2CSharp;
+using Dna2DLib;
+using NLog;
+using StepInterfaces;
+using StepInterfaces.Exceptions;
+
+namespace Dna2Components.BottleFanController
+{
+   /// <summary>
+   /// Asks the controller to release probes oil, then waits for its acceptance. It fails on
+   /// refusal, on timeout, or when the node is missing.
+   /// </summary>
+   public class ReleaseProbesOilStep : IStep
+   {
+      public const string StepDescription = "BottleFanController - Release Probes oil";
+      private Dna2 _dna2;
+      private bool _simulation;
+      NodeContainer BottleAndFanController;
+      /// <summary>
+      /// Wait limit in milliseconds, so the controller has one second to answer.
+      /// </summary>
+      private static uint _requestTimeout = 1000u;
+      
+      public ReleaseProbesOilStep(Dna2 dna2, bool simulation)
+      {
+         _dna2 = dna2;
+         _simulation = simulation;
+      }
+
+      public Task Execute()
+      {
+         InitializeNodes();
+
+         // Both answers are armed before the request is sent, so a reply that arrives at once is
+         // not lost.
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseProbesOilAck));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseProbesOilNack));
+         // Any means the wait ends on whichever answer comes first.
+         events.Activate(EventSet.WaitTypes.Any);
+
+         Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseProbesOil(), StepDescription, "releasing DG Probes oil");
+
+         // Returns false when neither answer arrives within the timeout.
+         var received = events.Wait(_requestTimeout);
+
+         if (received)
+         {
+            // Only one answer is expected, so the first triggered event decides the outcome; an
+            // acceptance falls through to success.
+            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.ReleaseProbesOilNack)
+            {
+               throw new StepFailedException(StepDescription, "DG Probes oil release denied");
+            }
+         }
+         else
+         {
+            throw new StepFailedException(StepDescription, "DG Probes oil release timed out");
+         }
+
+         // The work is done synchronously, so an already completed task is returned.
+         return Task.FromResult<object>(null);
+      }
+
+      /// <summary>
+      /// Resolves the controller node on every run. The step stops before any request is sent if
+      /// the node is unavailable.
+      /// </summary>
+      private void InitializeNodes()
+      {
+         BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
+         if (BottleAndFanController.BottleAndFanController == null)
+         {
+            throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
+         }
+      }
+   }
+}

@@ -1,0 +1,77 @@
+using System.Threading.Tasks;
+using Dna2CSharp;
+using Dna2DLib;
+using NLog;
+using StepInterfaces;
+using StepInterfaces.Exceptions;
+
+namespace Dna2Components.BottleFanController
+{
+   /// <summary>
+   /// Asks the controller to release DR waste and waits for acceptance. It fails on refusal, on
+   /// timeout, or when the node is missing.
+   /// </summary>
+   public class ReleaseWasteForDrStep : IStep
+   {
+      public const string StepDescription = "BottleFanController - Release waste for DR";
+      private Dna2 _dna2;
+      private bool _simulation;
+      NodeContainer BottleAndFanController;
+      /// <summary>
+      /// Wait limit in milliseconds, so the controller has one second to answer.
+      /// </summary>
+      private static uint _requestTimeout = 1000u;
+      
+      public ReleaseWasteForDrStep(Dna2 dna2, bool simulation)
+      {
+         _dna2 = dna2;
+         _simulation = simulation;
+      }
+
+      public Task Execute()
+      {
+         InitializeNodes();
+
+         // Both answers are armed before the request is sent, so a fast reply is not lost.
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseWasteForDrAck));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseWasteForDrNack));
+         // Any means the wait ends on whichever answer comes first.
+         events.Activate(EventSet.WaitTypes.Any);
+
+         Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseWasteForDr(), StepDescription, "releasing DR waste");
+
+         // False means neither answer came within the timeout.
+         var received = events.Wait(_requestTimeout);
+
+         if (received)
+         {
+            // The first triggered event decides the outcome; an acceptance falls through to
+            // success.
+            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.ReleaseWasteForDrNack)
+            {
+               throw new StepFailedException(StepDescription, "DR waste release denied");
+            }
+         }
+         else
+         {
+            throw new StepFailedException(StepDescription, "DR waste release timed out");
+         }
+
+         // The work is done synchronously, so an already completed task is returned.
+         return Task.FromResult<object>(null);
+      }
+
+      /// <summary>
+      /// Resolves the controller node on each run and stops before any request if it is
+      /// unavailable.
+      /// </summary>
+      private void InitializeNodes()
+      {
+         BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
+         if (BottleAndFanController.BottleAndFanController == null)
+         {
+            throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
+         }
+      }
+   }
+}

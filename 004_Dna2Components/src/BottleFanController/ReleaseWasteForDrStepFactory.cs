@@ -1,0 +1,96 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Xml.Serialization;
+using Dna2CSharp;
+using Dna2DLib;
+using NLog;
+using StepInterfaces;
+using StepInterfaces.Exceptions;
+using StepInterfaces.Attributes;
+
+namespace Dna2Components.BottleFanController
+{
+   /// <summary>
+   /// Builds prototypes for the step that asks the bottle and fan controller to release waste for
+   /// DR. It holds the controller handle for every prototype.
+   /// </summary>
+   public class ReleaseWasteForDrStepFactory : IStepFactory
+   {
+      private Dna2 _dna2;
+
+      public string Description => "BottleFanController - Release waste for DR";
+
+      internal ReleaseWasteForDrStepFactory(Dna2 dna2)
+      {
+         _dna2 = dna2;
+      }
+
+      public IStepPrototype CreateNew()
+      {
+         return new ReleaseWasteForDrStepPrototype(_dna2);
+      }
+
+      /// <summary>
+      /// Only the public Simulation setting comes from the XML. The controller handle is not in the
+      /// stream, so it is attached after loading; the built step needs it.
+      /// </summary>
+      public IStepPrototype Deserialize(Stream dataStream, IDeserializeFileService fileServices)
+      {
+         var serializer = new XmlSerializer(typeof(ReleaseWasteForDrStepPrototype));
+         var prototype = serializer.Deserialize(dataStream) as ReleaseWasteForDrStepPrototype;
+         prototype.Dna2 = _dna2;
+         return prototype;
+      }
+
+      /// <summary>
+      /// Saved step settings. Each instance is turned into a runnable step by Instantiate.
+      /// </summary>
+      public class ReleaseWasteForDrStepPrototype : IStepPrototype
+      {
+         [NonSerialized]
+         private Dna2 _dna2;
+
+         internal Dna2 Dna2
+         {
+            set => _dna2 = value;
+         }
+
+         [SimulationFlag]
+         [DisplayName("Simulation")]
+         public bool Simulation { get; set; } = false;
+
+         public override string ToString()
+         {
+            return "BottleFanController - Release waste for DR";
+         }
+
+         public ReleaseWasteForDrStepPrototype(Dna2 dna2) : this()
+         {
+            _dna2 = dna2;
+         }
+
+         /// <summary>
+         /// XmlSerializer needs this public parameterless constructor to load saved settings.
+         /// </summary>
+         public ReleaseWasteForDrStepPrototype() { }
+
+
+         /// <summary>
+         /// Passes the current Simulation value and handle; each call returns a new step.
+         /// </summary>
+         public IStep Instantiate(IInstantiationVisitor visitor)
+         {
+            ReleaseWasteForDrStep step = new ReleaseWasteForDrStep(_dna2, Simulation);
+
+            return step;
+         }
+
+         public void Serialize(Stream dataStream, ISerializeFileService fileServices)
+         {
+            var serializer = new XmlSerializer(typeof(ReleaseWasteForDrStepPrototype));
+            serializer.Serialize(dataStream, this);
+         }
+      }
+   }
+}

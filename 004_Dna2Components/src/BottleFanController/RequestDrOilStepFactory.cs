@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Xml.Serialization;
+using Dna2CSharp;
+using Dna2DLib;
+using NLog;
+using StepInterfaces;
+using StepInterfaces.Exceptions;
+using StepInterfaces.Attributes;
+
+namespace Dna2Components.BottleFanController
+{
+   /// <summary>
+   /// Builds prototypes for the step that requests DR oil. It holds the controller handle for every
+   /// prototype it creates or loads.
+   /// </summary>
+   public class RequestDrOilStepFactory : IStepFactory
+   {
+      private Dna2 _dna2;
+
+      public string Description => "BottleFanController - Request DR oil";
+
+      internal RequestDrOilStepFactory(Dna2 dna2)
+      {
+         _dna2 = dna2;
+      }
+
+      public IStepPrototype CreateNew()
+      {
+         return new RequestDrOilStepPrototype(_dna2);
+      }
+
+      /// <summary>
+      /// Simulation and MicroLiters come from the XML. The controller handle is not in the stream
+      /// and is attached here, because the built step needs it.
+      /// </summary>
+      public IStepPrototype Deserialize(Stream dataStream, IDeserializeFileService fileServices)
+      {
+         var serializer = new XmlSerializer(typeof(RequestDrOilStepPrototype));
+         var prototype = serializer.Deserialize(dataStream) as RequestDrOilStepPrototype;
+         prototype.Dna2 = _dna2;
+         return prototype;
+      }
+
+      /// <summary>
+      /// Saved step settings. MicroLiters is the oil volume the step sends to the controller.
+      /// </summary>
+      public class RequestDrOilStepPrototype : IStepPrototype
+      {
+         [NonSerialized]
+         private Dna2 _dna2;
+
+         internal Dna2 Dna2
+         {
+            set => _dna2 = value;
+         }
+
+         [SimulationFlag]
+         [DisplayName("Simulation")]
+         public bool Simulation { get; set; } = false;
+
+         [DisplayName("Desired volume to send to waste")]
+         public int MicroLiters { get; set; }
+
+         public override string ToString()
+         {
+            return "BottleFanController - Request DR oil";
+         }
+
+         public RequestDrOilStepPrototype(Dna2 dna2) : this()
+         {
+            _dna2 = dna2;
+         }
+
+         /// <summary>
+         /// XmlSerializer calls this constructor before it reads the saved values. The volume
+         /// therefore stays 5 when the XML has no MicroLiters element.
+         /// </summary>
+         public RequestDrOilStepPrototype()
+         {
+            MicroLiters = 5;
+         }
+
+
+         /// <summary>
+         /// Copies the current settings into a new step on each call.
+         /// </summary>
+         public IStep Instantiate(IInstantiationVisitor visitor)
+         {
+            RequestDrOilStep step = new RequestDrOilStep(_dna2, MicroLiters, Simulation);
+
+            return step;
+         }
+
+         public void Serialize(Stream dataStream, ISerializeFileService fileServices)
+         {
+            var serializer = new XmlSerializer(typeof(RequestDrOilStepPrototype));
+            serializer.Serialize(dataStream, this);
+         }
+      }
+   }
+}

@@ -1,0 +1,80 @@
+using System.Threading.Tasks;
+using Dna2CSharp;
+using Dna2DLib;
+using NLog;
+using StepInterfaces;
+using StepInterfaces.Exceptions;
+
+namespace Dna2Components.BottleFanController
+{
+   /// <summary>
+   /// Requests a volume of Evagreen oil from the controller and waits for acceptance. It fails on
+   /// refusal, on timeout, or when the node is missing.
+   /// </summary>
+   public class RequestEvagreenOilStep : IStep
+   {
+      public const string StepDescription = "BottleFanController - Request Evagreen oil";
+      private Dna2 _dna2;
+      private readonly int _microLiters;
+      private bool _simulation;
+      NodeContainer BottleAndFanController;
+      /// <summary>
+      /// Wait limit in milliseconds, so the controller has one second to answer.
+      /// </summary>
+      private static uint _requestTimeout = 1000u;
+      
+      public RequestEvagreenOilStep(Dna2 dna2, int microLiters, bool simulation)
+      {
+         _dna2 = dna2;
+         _microLiters = microLiters;
+         _simulation = simulation;
+      }
+
+      public Task Execute()
+      {
+         InitializeNodes();
+
+         // Both answers are armed before the request is sent, so an immediate reply is not missed.
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestEvagreenOilAck));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestEvagreenOilNack));
+         events.Activate(EventSet.WaitTypes.Any);
+
+         // The volume is passed as uint, so a negative setting wraps, for example -1 becomes
+         // 4294967295.
+         Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.RequestEvagreenOil((uint)_microLiters), StepDescription, "requesting DG Evagreen oil");
+
+         // False means neither answer came within the timeout.
+         var received = events.Wait(_requestTimeout);
+
+         if (received)
+         {
+            // The first triggered event decides the outcome; an acceptance falls through to
+            // success.
+            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.RequestEvagreenOilNack)
+            {
+               throw new StepFailedException(StepDescription, "DG Evegreen oil request denied");
+            }
+         }
+         else
+         {
+            throw new StepFailedException(StepDescription, "DG Evegreen oil request timed out");
+         }
+
+         // The work is done synchronously, so an already completed task is returned.
+         return Task.FromResult<object>(null);
+      }
+   
+      /// <summary>
+      /// Resolves the controller node on each run and stops before sending anything if it is
+      /// unavailable.
+      /// </summary>
+      private void InitializeNodes()
+      {
+         BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
+         if (BottleAndFanController.BottleAndFanController == null)
+         {
+            throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
+         }
+      }
+   }
+}

@@ -1,0 +1,37 @@
+using System.Dynamic;
+using System.Threading.Tasks;
+using System.Xml.Serialization;
+using StepInterfaces;
+
+namespace Dna2Components
+{
+    /// <summary>
+    /// Closes the sensor through the shared holder, and needs the context to have been opened
+    /// without simulation first.
+    /// </summary>
+    public class Juno_DisconnectSensorStep : IStep
+    {
+        public const string StepDescription = "Juno - Disconnect the sensor step";
+
+        bool _simulation;
+        private readonly JunoPowerMeterHolder _deviceHolder;
+
+        public Juno_DisconnectSensorStep(JunoPowerMeterHolder deviceHolder, bool simulation)
+        {
+            _simulation = simulation;
+            _deviceHolder = deviceHolder;
+        }
+
+        public async Task Execute()
+        {
+            InitializeNodes();
+            // The simulation flag is not consulted, so in simulation the holder has no device and
+            // this throws.
+            _deviceHolder.JunoPowerMeter.Disconnect();
+        }
+
+        private void InitializeNodes()
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dna2CSharp
+{
+    /// <summary>
+    /// Events from the hotel.
+    /// </summary>
+    public enum HotelServiceEvents : int
+    {
+        HotelSlotStatusChanged = 0,
+    }
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Empty table, so MAX_ENUM_ID is 0.
+/// </summary>
+public enum HotelMfgTestConfigurationIds
+{
+    MAX_ENUM_ID
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// PowerMgmtSvc is explicitly 0, and GlobalSvc is 7.
+/// </summary>
+public enum PowerCanDistServices
+{
+    PowerMgmtSvc = 0,
+    SentinelSvc = 6,
+    GlobalSvc,
+    MAX_ENUM_ID = 7
+}

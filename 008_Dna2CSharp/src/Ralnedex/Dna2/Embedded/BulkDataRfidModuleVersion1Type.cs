@@ -1,0 +1,76 @@
+namespace Ralnedex.Dna2.Embedded {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Field view of the version 1 module structure; properties act directly on native fields.
+/// </summary>
+public class BulkDataRfidModuleVersion1Type : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  internal BulkDataRfidModuleVersion1Type(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(BulkDataRfidModuleVersion1Type obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~BulkDataRfidModuleVersion1Type() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  /// <summary>
+  /// Deletes the native structure at most once, and only when owned.
+  /// </summary>
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          Dna2PINVOKE.delete_BulkDataRfidModuleVersion1Type(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public byte ReverseBulkStatus {
+    set {
+      Dna2PINVOKE.BulkDataRfidModuleVersion1Type_ReverseBulkStatus_set(swigCPtr, value);
+    } 
+    get {
+      byte ret = Dna2PINVOKE.BulkDataRfidModuleVersion1Type_ReverseBulkStatus_get(swigCPtr);
+      return ret;
+    } 
+  }
+
+  /// <summary>
+  /// Getter returns a non-owning pointer wrapper, null for a zero pointer, valid only while this
+  /// object lives.
+  /// </summary>
+  public SWIGTYPE_p_unsigned_char Version {
+    set {
+      Dna2PINVOKE.BulkDataRfidModuleVersion1Type_Version_set(swigCPtr, SWIGTYPE_p_unsigned_char.getCPtr(value));
+    } 
+    get {
+      IntPtr cPtr = Dna2PINVOKE.BulkDataRfidModuleVersion1Type_Version_get(swigCPtr);
+      SWIGTYPE_p_unsigned_char ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_unsigned_char(cPtr, false);
+      return ret;
+    } 
+  }
+
+  public BulkDataRfidModuleVersion1Type() : this(Dna2PINVOKE.new_BulkDataRfidModuleVersion1Type(), true) {
+  }
+
+}
+
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// An opaque handle for the manufacturing test command client. It never frees the pointer it holds.
+/// </summary>
+public class SWIGTYPE_p_ClientUavcanServiceT_dna__bfc_mfg_test_service__Commands_t {
+  internal SWIGTYPE_p_ClientUavcanServiceT_dna__bfc_mfg_test_service__Commands_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_ClientUavcanServiceT_dna__bfc_mfg_test_service__Commands_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_ClientUavcanServiceT_dna__bfc_mfg_test_service__Commands_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  private HandleRef swigCPtr;
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// An opaque entry hotel command client handle. The wrapped pointer stays owned by native code.
+/// </summary>
+public class SWIGTYPE_p_ClientUavcanServiceT_dna__entry_hotel_service__Commands_t {
+  internal SWIGTYPE_p_ClientUavcanServiceT_dna__entry_hotel_service__Commands_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_ClientUavcanServiceT_dna__entry_hotel_service__Commands_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_ClientUavcanServiceT_dna__entry_hotel_service__Commands_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  private HandleRef swigCPtr;
+}

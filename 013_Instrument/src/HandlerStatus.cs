@@ -1,0 +1,13 @@
+namespace Instrument {
+/// <summary>
+/// Handler module status; zero means not present.
+/// </summary>
+public enum HandlerStatus {
+  HandlerNotPresent = 0,
+  HandlerInitializing,
+  HandlerIdle,
+  HandlerBusy,
+  HandlerInError
+}
+
+}

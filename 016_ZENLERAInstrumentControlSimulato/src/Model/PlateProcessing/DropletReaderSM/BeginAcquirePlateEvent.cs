@@ -1,0 +1,21 @@
+using Instrument;
+using qf4net;
+using ZENLERA.InstrumentControl.Simulator.Data.Run;
+
+namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReaderSM
+{
+    public class BeginAcquirePlateEvent : QEvent
+    {
+        public Slots Slot { get; }
+        public PlateInfo Plate { get; }
+
+        /// <summary>
+        /// Raises BEGIN_PLATE together with the slot and plate to acquire.
+        /// </summary>
+        public BeginAcquirePlateEvent(Slots slot, PlateInfo plate) : base(Signals.BEGIN_PLATE)
+        {
+            Slot = slot;
+            Plate = plate;
+        }
+    }
+}

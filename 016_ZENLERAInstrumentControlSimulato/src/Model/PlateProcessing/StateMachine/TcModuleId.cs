@@ -1,0 +1,9 @@
+using PriviNor.ddPCR.DataDefinitions;
+
+namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.StateMachine
+{
+    public class TcModuleId : IModuleId
+    {
+        public InstrumentModules ID { get { return InstrumentModules.IM_TC; } }
+    }
+}

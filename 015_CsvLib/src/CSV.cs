@@ -669,7 +669,7 @@ namespace CsvLib
         {
             // Disposing the writer also closes outputStream, so the caller's stream cannot be used
             // after Write.
-            using (var sw = new StreamWriter(outputStream))
+            using (var sw = new StreamWriter(outputStream) { NewLine = "\r\n" })
             {
                 for (int rowIndex = 0; rowIndex < _rowsData.Count; rowIndex++)
                 {

@@ -8,6 +8,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Windows.Forms;
 using System.IO;
+using System.Threading;
 
 using NLog;
 
@@ -205,7 +206,8 @@ namespace ZENLERA.InstrumentControl.ServiceHost
                 string version = string.Format("{0}.{1}", info.ProductMajorPart, info.ProductMinorPart);
                 string appTitle = c_ZENLERAInstrumentControlTitle + version;
 
-                if (enableDebugMode == true)
+                // The console window calls are Win32 only; elsewhere the process keeps its terminal.
+                if (enableDebugMode == true && Environment.OSVersion.Platform == PlatformID.Win32NT)
                 {
                     #region Handle cmd window ICON
                     IntPtr handle = GetConsoleWindow();
@@ -316,6 +318,10 @@ namespace ZENLERA.InstrumentControl.ServiceHost
 
                 // Step 1 Create a URI to serve as the base address.
                 Uri baseAddress = new Uri("net.pipe://localhost/ZENLERA/InstrumentControl");
+                // The same contract is also served over TCP on the loopback address, for clients
+                // without a working named-pipe transport (Mono).
+                Uri tcpBaseAddress = new Uri(string.Format("net.tcp://127.0.0.1:{0}/ZENLERA/InstrumentControl",
+                                                           applicationParser.AppSettingsData.InstrumentControlServicePort));
 
                 // select what comes next in each endpoint URI
                 string inprocessDescriptor = "Service";
@@ -324,7 +330,7 @@ namespace ZENLERA.InstrumentControl.ServiceHost
                 string metadataDescriptor = "mex";
 
                 // Step 2 Create a ServiceHost instance
-                s_SelfHost = new System.ServiceModel.ServiceHost(new ZENLERAInstrumentControlService(enableSimulation, enableDebugMode, s_Logger, logSink, debugLogPathName), baseAddress);
+                s_SelfHost = new System.ServiceModel.ServiceHost(new ZENLERAInstrumentControlService(enableSimulation, enableDebugMode, s_Logger, logSink, debugLogPathName), baseAddress, tcpBaseAddress);
                 // The pipe binding is created with no transport security. A five-minute send
                 // timeout leaves time for long instrument replies before a send fails.
                 NetNamedPipeBinding pipeBinding = new NetNamedPipeBinding(NetNamedPipeSecurityMode.None);
@@ -332,9 +338,12 @@ namespace ZENLERA.InstrumentControl.ServiceHost
                 pipeBinding.SendTimeout = TimeSpan.FromMinutes(5);
                 // Step 3 Add a service endpoint.
                 s_SelfHost.AddServiceEndpoint(typeof(IInstrumentControlService), pipeBinding, inprocessDescriptor);
+                NetTcpBinding tcpBinding = new NetTcpBinding(SecurityMode.None);
+                tcpBinding.SendTimeout = pipeBinding.SendTimeout;
+                s_SelfHost.AddServiceEndpoint(typeof(IInstrumentControlService), tcpBinding, inprocessDescriptor);
 
                 // Step 4 Metadata        Add the ability for clients to request metadata - mainly for development and testing purposes.
-                // Enable metadata publishing.
+                // Enable metadata publishing (over the pipe only: a TCP mex endpoint would need a port of its own).
                 ServiceMetadataBehavior smd = new ServiceMetadataBehavior();
                 // Adding the metadata behavior together with the IMetadataExchange endpoint lets
                 // clients fetch the contract over the pipe.
@@ -348,8 +357,9 @@ namespace ZENLERA.InstrumentControl.ServiceHost
 
 
                 // Don't remove this. Allow the host to wait much much much longer for the logging to complete
-                // otherwise the process is killed while logging.
-                Process.GetCurrentProcess().WaitForExit();
+                // otherwise the process is killed while logging. The host serves until the process is stopped
+                // (waiting for the own process to exit returns at once under Mono).
+                Thread.Sleep(Timeout.Infinite);
 
                 #endregion
             }

@@ -26,6 +26,11 @@ namespace ZENLERA.InstrumentControl.Service
 
         public SystemTypes[] SupportedSystems { get; internal set; }
 
+        /// <summary>
+        /// TCP port on 127.0.0.1 of the host's net.tcp endpoint.
+        /// </summary>
+        public int InstrumentControlServicePort { get; internal set; }
+
         public string SecureKey { get; internal set; }
 
         public string ProductName { get; internal set; }
@@ -54,6 +59,7 @@ namespace ZENLERA.InstrumentControl.Service
             HistoryLogFileName,
             DebugLogFileName,
             SupportedSystems,
+            InstrumentControlServicePort,
             SecureKey,
             MasterDyeFileName
         }        

@@ -20,7 +20,7 @@ namespace ZENLERA.InstrumentControl.Service
         /// <summary>
         /// Relative to the executable's folder, not the working directory.
         /// </summary>
-        private const string c_ApplicationSettingsConfigFilePath = @"Settings\" + c_ApplicationSettingsConfigFileName;
+        private static readonly string c_ApplicationSettingsConfigFilePath = Path.Combine("Settings", c_ApplicationSettingsConfigFileName);
 
         private string m_JsonFileName;
 
@@ -48,7 +48,7 @@ namespace ZENLERA.InstrumentControl.Service
 
         private static string m_ApplicationExePath = null;
         /// <summary>
-        /// Resolved lazily from the process main module and cached. Assigning it only takes effect
+        /// Resolved lazily from the application's base folder and cached. Assigning it only takes effect
         /// if done before Instance is first read, because the constructor captures the path once.
         /// </summary>
         public static string ApplicationExecutableFolder
@@ -57,8 +57,8 @@ namespace ZENLERA.InstrumentControl.Service
             {
                 if(string.IsNullOrEmpty(m_ApplicationExePath))
                 {
-                    var pi = Process.GetCurrentProcess().MainModule;
-                    m_ApplicationExePath = Path.GetDirectoryName(pi.FileName);
+                    // The process main module is the runtime, not the exe, under Mono.
+                    m_ApplicationExePath = AppDomain.CurrentDomain.BaseDirectory;
                 }
                 return m_ApplicationExePath;
             }
@@ -288,6 +288,14 @@ namespace ZENLERA.InstrumentControl.Service
                                                             .Select(s => s.Value)
                                                             .ToArray();
                     break;
+                case ApplicationSettingsData.GeneralApplicationSettings.InstrumentControlServicePort:
+                    int port = 0;
+                    if(!ConvertFrom.Convert<int>(optionValue, ref port))
+                    {
+                        return false;
+                    }
+                    AppSettingsData.InstrumentControlServicePort = port;
+                    break;
                 case ApplicationSettingsData.GeneralApplicationSettings.SecureKey:
                     AppSettingsData.SecureKey = optionValue;
                     break;
@@ -330,6 +338,7 @@ namespace ZENLERA.InstrumentControl.Service
 							""HistoryLogFileName"": ""ZENLERAStandardInstrument.History.log"",
 							""DebugLogFileName"": ""ZENLERAStandardInstrument.Debug.log"",
 							""SupportedSystems"": ""DNA2"",
+							""InstrumentControlServicePort"": ""8733"",
 							""SecureKey"": ""SECURE_KEY_PLACEHOLDER"",
 							""MasterDyeFileName"": ""MasterDyeList.json""
 						}

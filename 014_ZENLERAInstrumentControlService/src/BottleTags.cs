@@ -1,5 +1,5 @@
 using System.Runtime.Serialization;
-using ZENLERA.Instrument;
+using Instrument;
 
 namespace ZENLERA.InstrumentControl.Service
 {

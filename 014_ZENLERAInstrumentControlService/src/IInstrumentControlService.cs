@@ -1,4 +1,4 @@
-using ZENLERA.InstrumentControl.Shared;
+using Instrument;
 using System.Collections.Generic;
 using System.ServiceModel;
 

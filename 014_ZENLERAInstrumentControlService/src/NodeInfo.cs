@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using ZENLERA.Instrument;
+using Instrument;
 
 namespace ZENLERA.InstrumentControl.Service
 {

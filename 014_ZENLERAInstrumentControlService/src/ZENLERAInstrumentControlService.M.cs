@@ -4,6 +4,7 @@ using System.IO;
 using System.Runtime.Serialization;
 
 using NLog;
+using Instrument;
 
 namespace ZENLERA.InstrumentControl.Service
 {

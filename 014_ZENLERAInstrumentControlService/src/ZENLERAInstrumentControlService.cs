@@ -11,11 +11,10 @@ using System.IO;
 using ZENLERA.InstrumentControl.Service.Views;
 using System.Threading;
 using System.Threading.Tasks;
-using ZENLERA.InstrumentControl.Simulator.Constants;
+using Instrument;
 
 using BRSProcessing = PriviNor.ddPCR.ZENLERA.SignalProcessing;
 using PriviNor.ddPCR.Application.Model;
-using static InstrumentControlService.DataTransferObject.DrDetector.Model.Enums;
 
 using AppWellStatus = PriviNor.ddPCR.ZENLERA.SignalProcessing.WellStatus;
 
@@ -1177,7 +1176,10 @@ namespace ZENLERA.InstrumentControl.Service
 
         public override void NewPlateSlotAvailability(Instrument.SlotAvailability availability)
         {
-            m_Callback.NewPlateSlotAvailability((SlotAvailability)availability);
+            if (IsCallbackOpen)
+            {
+                m_Callback.NewPlateSlotAvailability((SlotAvailability)availability);
+            }
         }
 
         public override void SlotStatusSummary(Instrument.VectorSlotStatus slotStatusVector)
@@ -1196,7 +1198,10 @@ namespace ZENLERA.InstrumentControl.Service
                     }
                 }
             }
-            m_Callback.SlotStatusSummary(slotStatusArray);
+            if (IsCallbackOpen)
+            {
+                m_Callback.SlotStatusSummary(slotStatusArray);
+            }
         }
 
         public override void CurrentCalInfo(Instrument.VectorByte buffer, ushort buffersize)
@@ -1212,13 +1217,19 @@ namespace ZENLERA.InstrumentControl.Service
                     retBuffer[i] = buffer[i];
             }
 
-            m_Callback.CurrentCalInfo(retBuffer);
+            if (IsCallbackOpen)
+            {
+                m_Callback.CurrentCalInfo(retBuffer);
+            }
         }
 
         public override void ReserveVolumesConsumableStatus(Instrument.ConsumableStatus status)
         {
-            ConsumableStatus consumableStatus = new ConsumableStatus(status);
-            m_Callback.ReserveVolumesConsumableStatus(consumableStatus);
+            if (IsCallbackOpen)
+            {
+                ConsumableStatus consumableStatus = new ConsumableStatus(status);
+                m_Callback.ReserveVolumesConsumableStatus(consumableStatus);
+            }
         }
         #endregion
 

@@ -17,6 +17,8 @@ namespace PriviNor.ddPCR.DataDefinitions
         JsonParseError,
 
         ApplicationSettingGeneralSettingsParseError,
-        ApplicationSettingTemperatureCyclerParseError
+        ApplicationSettingTemperatureCyclerParseError,
+
+        ThermalProtocolParseError
     }
 }

@@ -18,6 +18,14 @@ namespace DotNet.Utils
             return (Dictionary<string, object>)ToValue(JToken.ReadFrom(reader));
         }
 
+        /// <summary>
+        /// Local time as "yyyy-MM-dd_HH-mm-ss", safe to use inside file names.
+        /// </summary>
+        public static string GetTimeStamp()
+        {
+            return System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
+        }
+
         private static object ToValue(JToken token)
         {
             switch (token.Type)

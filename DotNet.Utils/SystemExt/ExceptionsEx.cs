@@ -9,7 +9,7 @@ namespace DotNet.Utils.SystemExt
         /// The messages of an exception and of all exceptions inside it (inner and aggregated), one a line,
         /// each level indented one step further.
         /// </summary>
-        public static string UnpackExceptions(Exception ex)
+        public static string UnpackExceptions(this Exception ex)
         {
             var text = new StringBuilder();
             Unpack(ex, 0, text);

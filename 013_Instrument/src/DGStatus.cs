@@ -8,7 +8,13 @@ public enum DGStatus {
   DGIdle,
   DGBusy,
   DGRecovery,
-  DGInError
+  DGInError,
+  // Names used by the simulator: found means initializing, chip generation means busy.
+  Somewhere = DGInitializing,
+  NoDG = DGNotPresent,
+  A_DG_IDLE = DGIdle,
+  A_DG_CHIPGEN = DGBusy,
+  A_DG_UNRECOVERABLE_ERROR = DGInError
 }
 
 }

@@ -8,7 +8,13 @@ public enum DRStatus {
   DRIdle,
   DRBusy,
   DRRecovery,
-  DRInError
+  DRInError,
+  // Names used by the simulator: found ("Normally") means initializing; the halting state
+  // that starts a hardware abort is the error state.
+  Normally = DRInitializing,
+  NoDR = DRNotPresent,
+  Idle = DRIdle,
+  HWAbortStart = DRInError
 }
 
 }

@@ -4,7 +4,10 @@ namespace Instrument {
 /// </summary>
 public enum DoorControl {
   Open = 1,
-  Close
+  Close,
+  // Names used by the simulator.
+  OPEN = Open,
+  CLOSE = Close
 }
 
 }

@@ -19,7 +19,19 @@ public enum DoorStatus {
   ExitDoorOpening,
   ExitDoorWaitingForRobot,
   ExitDoorClosed,
-  ExitDoorClosing
+  ExitDoorClosing,
+  // Names used by the simulator: the inbox door is the entry door, the outbox door the exit
+  // door; found means initializing.
+  Somewhere = DoorsInitializing,
+  NoDoor = DoorsNotPresent,
+  OPEN = EntryDoorOpened,
+  OPENING = EntryDoorOpening,
+  CLOSED = EntryDoorClosed,
+  CLOSING = EntryDoorClosing,
+  OUTBOX_OPEN = ExitDoorOpened,
+  OUTBOX_OPENING = ExitDoorOpening,
+  OUTBOX_CLOSED = ExitDoorClosed,
+  OUTBOX_CLOSING = ExitDoorClosing
 }
 
 }

@@ -7,7 +7,11 @@ public enum HandlerStatus {
   HandlerInitializing,
   HandlerIdle,
   HandlerBusy,
-  HandlerInError
+  HandlerInError,
+  // Names used by the simulator: found means initializing.
+  Present = HandlerInitializing,
+  NotPresent = HandlerNotPresent,
+  Idle = HandlerIdle
 }
 
 }

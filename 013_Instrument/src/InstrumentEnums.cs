@@ -16,6 +16,15 @@ namespace Instrument
 		WellAquisitionDone = 4,
 		WellDataUploaded = 5,
 		WellDone = 6,
+		// Names used by the simulator (another generation of this API), one value per meaning.
+		Reading = WellAquisitionStarted,
+		Processing = WellAquisitionDone,
+		Well_Acquired = WellAquisitionDone,
+		WellService_Processing = WellDataUploaded,
+		Failed = WellError,
+		Well_Acquired_Failed = WellError,
+		WellService_Processing_Failed = WellError,
+		Complete = WellDone
 	}
 
 	/// <summary>
@@ -31,7 +40,9 @@ namespace Instrument
 		Warn,
 		Error,
 		Fatal,
-		Off
+		Off,
+		// The host's name for Info.
+		INFO = Info
 	}
 
 	public enum Slots
@@ -49,7 +60,24 @@ namespace Instrument
 		Slot2 = 1,
 		Slot3 = 2,
 		Slot4 = 3,
-		Slot5 = 4
+		Slot5 = 4,
+		// Names used by the service and the simulator: the five slots, and "no slot" under every
+		// spelling (all one value, since the simulator compares them with each other).
+		SLOT_1 = Slot1,
+		SLOT_2 = Slot2,
+		SLOT_3 = Slot3,
+		SLOT_4 = Slot4,
+		SLOT_5 = Slot5,
+		NONE = SlotNotAvailable,
+		None = SlotNotAvailable,
+		NONE_SLOT = SlotNotAvailable,
+		NO_SLOT = SlotNotAvailable,
+		NA = SlotNotAvailable,
+		NoPlateSlot = SlotNotAvailable,
+		Slots_Invalid = SlotNotAvailable,
+		CONTROLLER = SlotNotAvailable,
+		// The number of slots.
+		MaxSlots = Slot5 + 1
 	}
 
 	public enum NodeIds
@@ -225,6 +253,14 @@ namespace Instrument
 		/// Thermocycler communications suspended
 		/// </summary>
 		TCCommSuspended,
+		// Names used by the simulator: found means initializing, ready means idle.
+		Somewhere = TCInitializing,
+		NoTC = TCNotPresent,
+		TCStatus_Ready = TCIdle,
+		Processing = TCBusy,
+		TCStatus_Error = TCInError,
+		// The thermal-cycling state a new plate's tag carries; no status above means it.
+		NormalScan = TCCommSuspended + 1
 	}
 
 	/// <summary>
@@ -306,7 +342,14 @@ namespace Instrument
 		/// <summary>
 		/// Slots are not available
 		/// </summary>
-		SlotsNotAvailable
+		SlotsNotAvailable,
+		// Names used by the simulator: idle means accepting plates; start-up is reported before the
+		// doors are found, initializing while the handler is found.
+		IDLE = AcceptingPlates,
+		A_IDLE = AcceptingPlates,
+		FAULT = Error,
+		START_UP = InitializingDoors,
+		Initializing = InitializingHandler
 	}
 
 	/// <summary>
@@ -426,6 +469,22 @@ namespace Instrument
 		/// The host is waiting for the user to validate a plate after a run.
 		/// </summary>
 		WaitingForValidation,
+		// Names used by the simulator: in/out of each station, and the inbox loading states.
+		IN_DG = DGInProgress,
+		OUT_DG = DGDone,
+		OUT_DG_TO_IN = DGDoneInHotel,
+		IN_TC = TCInProgress,
+		OUT_TC = TCDone,
+		IN_DR = DRInProgress,
+		OUT_DR = DRDone,
+		IN_OUT = PlateDone,
+		CANCELLED = PlateCancelled,
+		REMOVED = PlateRemoved,
+		NoPlate = Undefined,
+		Unknown = Undefined,
+		PS_PLATE_IN_CARTRIDGE = PlateInserted,
+		PS_PLATE_ORIENTATION_ERROR = PlateHasWrongOrientation,
+		PS_PLATE_CORNER_NOT_FOUND = PlateScanned
 	}
 
 	/// <summary>
@@ -477,6 +536,12 @@ namespace Instrument
 		/// A plate has been processed and is waiting to be ejected
 		/// </summary>
 		Done = 8,
+		// Names used by the simulator.
+		LT_Scanned = Allocated,
+		LT_Loading = Allocated,
+		LT_Loaded = Loaded,
+		Available = Free,
+		Ready = Free
 	}
 
 	/// <summary>
@@ -496,6 +561,10 @@ namespace Instrument
 		AssistanceNeeded = 2,
 
 		ServiceCall = 3,
+		// Names used by the simulator; an unexpected plate needs the user to remove it.
+		WarningError = Warning,
+		UnexpectedPlate = AssistanceNeeded,
+		SERVICE_CALL = ServiceCall
 	}
 
 	/// <summary>
@@ -505,6 +574,9 @@ namespace Instrument
 	{
 		SlotsNotAvailable = 0,
 		SlotsAvailable,
+		// Names used by the simulator.
+		NEW_SLOT_ALLOC = SlotsAvailable,
+		NO_SLOT_AVAIL = SlotsNotAvailable
 	}
 
 	/// <summary>

@@ -49,16 +49,12 @@ namespace Dna2InstrumentNative
         }
 
         /// <summary>
-        /// Copies value into the member, which keeps its address.
+        /// Copies value into the member, which keeps its address. Like the native setter, a null value
+        /// is dereferenced (NullReferenceException here).
         /// </summary>
         public static void SetMember(HandleRef self, string field, HandleRef value)
         {
             var s = NativeHeap.Get<NativeStruct>(self);
-            if (value.Handle == IntPtr.Zero)
-            {
-                Pending.Set(new ArgumentNullException(field + " const & is null"));
-                return;
-            }
             object source = NativeHeap.Get<object>(value);
             var vector = source as NativeVector;
             if (vector != null)

@@ -316,39 +316,29 @@ namespace ZENLERA.InstrumentControl.ServiceHost
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                // Step 1 Create a URI to serve as the base address.
-                Uri baseAddress = new Uri("net.pipe://localhost/ZENLERA/InstrumentControl");
-                // The same contract is also served over TCP on the loopback address, for clients
-                // without a working named-pipe transport (Mono).
-                Uri tcpBaseAddress = new Uri(string.Format("net.tcp://127.0.0.1:{0}/ZENLERA/InstrumentControl",
-                                                           applicationParser.AppSettingsData.InstrumentControlServicePort));
+                // Step 1 Create a URI to serve as the base address. The service is served over TCP on the
+                // loopback address with the port from the settings (the named-pipe transport has no working
+                // client under Mono).
+                Uri baseAddress = new Uri(string.Format("net.tcp://127.0.0.1:{0}/ZENLERA/InstrumentControl",
+                                                        applicationParser.AppSettingsData.InstrumentControlServicePort));
 
                 // select what comes next in each endpoint URI
                 string inprocessDescriptor = "Service";
                 // Endpoint addresses are relative to baseAddress, which gives
-                // .../InstrumentControl/Service and .../InstrumentControl/mex.
-                string metadataDescriptor = "mex";
+                // .../InstrumentControl/Service.
 
                 // Step 2 Create a ServiceHost instance
-                s_SelfHost = new System.ServiceModel.ServiceHost(new ZENLERAInstrumentControlService(enableSimulation, enableDebugMode, s_Logger, logSink, debugLogPathName), baseAddress, tcpBaseAddress);
-                // The pipe binding is created with no transport security. A five-minute send
+                s_SelfHost = new System.ServiceModel.ServiceHost(new ZENLERAInstrumentControlService(enableSimulation, enableDebugMode, s_Logger, logSink, debugLogPathName), baseAddress);
+                // The TCP binding is created with no transport security. A five-minute send
                 // timeout leaves time for long instrument replies before a send fails.
-                NetNamedPipeBinding pipeBinding = new NetNamedPipeBinding(NetNamedPipeSecurityMode.None);
-                // To send commands and recieve responses we use a particular URI and binding.
-                pipeBinding.SendTimeout = TimeSpan.FromMinutes(5);
-                // Step 3 Add a service endpoint.
-                s_SelfHost.AddServiceEndpoint(typeof(IInstrumentControlService), pipeBinding, inprocessDescriptor);
                 NetTcpBinding tcpBinding = new NetTcpBinding(SecurityMode.None);
-                tcpBinding.SendTimeout = pipeBinding.SendTimeout;
+                // To send commands and recieve responses we use a particular URI and binding.
+                tcpBinding.SendTimeout = TimeSpan.FromMinutes(5);
+                // Step 3 Add a service endpoint.
                 s_SelfHost.AddServiceEndpoint(typeof(IInstrumentControlService), tcpBinding, inprocessDescriptor);
 
-                // Step 4 Metadata        Add the ability for clients to request metadata - mainly for development and testing purposes.
-                // Enable metadata publishing (over the pipe only: a TCP mex endpoint would need a port of its own).
-                ServiceMetadataBehavior smd = new ServiceMetadataBehavior();
-                // Adding the metadata behavior together with the IMetadataExchange endpoint lets
-                // clients fetch the contract over the pipe.
-                s_SelfHost.Description.Behaviors.Add(smd);
-                s_SelfHost.AddServiceEndpoint("IMetadataExchange", MetadataExchangeBindings.CreateMexNamedPipeBinding(), metadataDescriptor);
+                // Step 4 Metadata: no mex endpoint. A TCP mex endpoint cannot share the service's port,
+                // and clients use the contract assembly (ZENLERA.InstrumentControl.Service) directly.
                 // Step 5 Open the ServiceHost object to start listening for incoming requests.
                 s_SelfHost.Open();
 

@@ -36,7 +36,7 @@ namespace ZENLERA.InstrumentControl.Service
             chipInfo.ChipIndex = ChipIndex;
             chipInfo.DrivePressureMOffset = DrivePressureMOffset;
             chipInfo.DrivePressureBOffset = DrivePressureBOffset;
-            chipInfo.OilType = OilType;
+            chipInfo.OilType = (Instrument.UserOilType_e)OilType;
         }
     }
 }

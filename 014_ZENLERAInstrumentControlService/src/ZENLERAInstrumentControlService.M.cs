@@ -189,7 +189,7 @@ namespace ZENLERA.InstrumentControl.Service
          tcInfo.EstimatedRunTime = this.EstimatedRunTime;
          tcInfo.ThermalProtocol = ThermalProtocol;
          tcInfo.ThermalProtocolName = ThermalProtocolName;
-         tcInfo.Status = this.Status;
+         tcInfo.Status = (Instrument.TcPlateStatus)this.Status;
       }
    }
 
@@ -402,7 +402,7 @@ namespace ZENLERA.InstrumentControl.Service
          plateInfo.DoDr = this.DoDr;
          plateInfo.DoTc = this.DoTc;
          plateInfo.RipFolderPath = RipFolderPath;
-         plateInfo.SlotNum = this.SlotNum;
+         plateInfo.SlotNum = (Instrument.Slots)this.SlotNum;
          plateInfo.WaitTimeBeforeSchdulingInS = this.WaitTimeBeforeSchedulingInSeconds;
          // The cast picks the vector constructor that copies from a sequence. PlateUId is never
          // null, so an unset id becomes an empty vector.

@@ -413,7 +413,7 @@ namespace ZENLERA.InstrumentControl.Service
         }
         public void AbortPlate(Slots slot)
         {
-            m_Instrument.AbortPlate(slot);
+            m_Instrument.AbortPlate((Instrument.Slots)slot);
         }
         public void AddPlate(PlateInfo plateInfo)
         {
@@ -614,11 +614,11 @@ namespace ZENLERA.InstrumentControl.Service
         public void CancelNewPlate(Slots slot)
         {
             s_CompositeLogger.LogMessage(String.Format("Got Cancel New Plate({0})", (int)slot));
-            m_Instrument.CancelNewPlate(slot);
+            m_Instrument.CancelNewPlate((Instrument.Slots)slot);
         }
         public void ReserveVolumes(int EGChips, int ProbesChips, int EGWells, int ProbeWells, Slots slot)
         {
-            m_Instrument.ReserveVolumes(EGChips, ProbesChips, EGWells, ProbeWells, slot);
+            m_Instrument.ReserveVolumes(EGChips, ProbesChips, EGWells, ProbeWells, (Instrument.Slots)slot);
         }
         public void UnreserveVolumes()
         {
@@ -879,7 +879,7 @@ namespace ZENLERA.InstrumentControl.Service
         {
             // The error is cached before it is forwarded, so GetInstrumentErrorType and
             // GetInstrumentErrorCode return it even without a subscriber.
-            m_LastInstrumentErrorType = type;
+            m_LastInstrumentErrorType = (InstrumentErrorType)type;
             m_LastInstrumentErrorCode = code;
             s_CompositeLogger.LogMessage("ZENLERA instrument had an error.  Type = " + type + ", Code = " + code);
 
@@ -932,7 +932,7 @@ namespace ZENLERA.InstrumentControl.Service
         /// </summary> 
         public override void InstrumentStatusUpdate(Instrument.InstrumentStatus status)
         {
-            m_LastInstrumentStatus = status;
+            m_LastInstrumentStatus = (InstrumentStatus)status;
 
             try
             {
@@ -1048,7 +1048,7 @@ namespace ZENLERA.InstrumentControl.Service
         /// </summary>  
         public override void RFIDStatusUpdate(Instrument.RFIDStatus status)
         {
-            m_LastRFIDStatus = status;
+            m_LastRFIDStatus = (RFIDStatus)status;
 
             try
             {
@@ -1072,7 +1072,7 @@ namespace ZENLERA.InstrumentControl.Service
             {
                 if (IsCallbackOpen)
                 {
-                    m_Callback.SlotStatusUpdate((Slots)slot, status);
+                    m_Callback.SlotStatusUpdate((Slots)slot, (SlotLifecycleStatus)status);
                 }
             }
             catch (Exception ex)
@@ -1104,7 +1104,7 @@ namespace ZENLERA.InstrumentControl.Service
         /// </summary>  
         public override void TCStatusUpdate(Instrument.TCStatus status)
         {
-            m_LastTCStatus = status;
+            m_LastTCStatus = (TCStatus)status;
 
             try
             {
@@ -1147,7 +1147,7 @@ namespace ZENLERA.InstrumentControl.Service
             {
                 if (IsCallbackOpen)
                 {
-                    m_Callback.WellStatusUpdate(slot, wellnum, wellStatus);
+                    m_Callback.WellStatusUpdate((Slots)slot, wellnum, (WellStatus)wellStatus);
                 }
             }
             catch (Exception ex)
@@ -1163,7 +1163,7 @@ namespace ZENLERA.InstrumentControl.Service
             {
                 if (IsCallbackOpen)
                 {
-                    m_Callback.PlateTimingStatusUpdate(slot, remainingSeconds);
+                    m_Callback.PlateTimingStatusUpdate((Slots)slot, remainingSeconds);
                 }
             }
             catch (Exception ex)

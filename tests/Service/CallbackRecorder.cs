@@ -3,17 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
 using System.Threading;
-using Instrument;
 using ZENLERA.InstrumentControl.Service;
-using Slots = ZENLERA.InstrumentControl.Service.Slots;
-using PlateStatus = ZENLERA.InstrumentControl.Service.PlateStatus;
-using InstrumentStatus = ZENLERA.InstrumentControl.Service.InstrumentStatus;
-using InstrumentErrorType = ZENLERA.InstrumentControl.Service.InstrumentErrorType;
-using RFIDStatus = ZENLERA.InstrumentControl.Service.RFIDStatus;
-using TCStatus = ZENLERA.InstrumentControl.Service.TCStatus;
-using SlotLifecycleStatus = ZENLERA.InstrumentControl.Service.SlotLifecycleStatus;
-using SlotAvailability = ZENLERA.InstrumentControl.Service.SlotAvailability;
-using WellStatus = ZENLERA.InstrumentControl.Service.WellStatus;
 
 namespace Tests.Service
 {
@@ -67,14 +57,14 @@ namespace Tests.Service
 
         public void BottleUpdate(BottleTags bottleTags) { Record("BottleUpdate", bottleTags); }
         public void BottlesMisplaced(BottleTags bottleTags) { Record("BottlesMisplaced", bottleTags); }
-        public void DGStatusUpdate(DGStatus status) { Record("DGStatusUpdate", status); }
+        public void DGStatusUpdate(global::Instrument.DGStatus status) { Record("DGStatusUpdate", status); }
         public void DgTimingStatusUpdate(int remainingSeconds) { Record("DgTimingStatusUpdate", remainingSeconds); }
-        public void DoorStatusUpdate(DoorStatus status) { Record("DoorStatusUpdate", status); }
-        public void DRStatusUpdate(DRStatus status) { Record("DRStatusUpdate", status); }
+        public void DoorStatusUpdate(global::Instrument.DoorStatus status) { Record("DoorStatusUpdate", status); }
+        public void DRStatusUpdate(global::Instrument.DRStatus status) { Record("DRStatusUpdate", status); }
         public void DrTimingStatusUpdate(int remainingSeconds) { Record("DrTimingStatusUpdate", remainingSeconds); }
-        public void HandlerStatusUpdate(HandlerStatus status) { Record("HandlerStatusUpdate", status); }
-        public void InstrumentHadError(InstrumentErrorType type, InstrumentErrorCodes code) { Record("InstrumentHadError", type, code); }
-        public void InstrumentClearedError(InstrumentErrorCodes code) { Record("InstrumentClearedError", code); }
+        public void HandlerStatusUpdate(global::Instrument.HandlerStatus status) { Record("HandlerStatusUpdate", status); }
+        public void InstrumentHadError(InstrumentErrorType type, global::Instrument.InstrumentErrorCodes code) { Record("InstrumentHadError", type, code); }
+        public void InstrumentClearedError(global::Instrument.InstrumentErrorCodes code) { Record("InstrumentClearedError", code); }
         public void InstrumentStatusUpdate(InstrumentStatus status) { Record("InstrumentStatusUpdate", status); }
         public void NewPlateInserted(Slots insertedSlot) { Record("NewPlateInserted", insertedSlot); }
         public void NewPlateScanned(PlateRfidTag plateTag, Slots assignedSlot) { Record("NewPlateScanned", plateTag, assignedSlot); }

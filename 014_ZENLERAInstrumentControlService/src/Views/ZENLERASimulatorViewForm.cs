@@ -25,7 +25,7 @@ namespace ZENLERA.InstrumentControl.Service.Views
             ClientSize = new Size(520, 120);
 
             m_ErrorTypeBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
-            foreach (object errorType in Enum.GetValues(typeof(InstrumentErrorType)))
+            foreach (object errorType in Enum.GetValues(typeof(Instrument.InstrumentErrorType)))
             {
                 m_ErrorTypeBox.Items.Add(errorType);
             }
@@ -38,7 +38,7 @@ namespace ZENLERA.InstrumentControl.Service.Views
             m_ErrorCodeBox.SelectedIndex = 0;
 
             Button triggerButton = new Button { Text = "Trigger error", AutoSize = true };
-            triggerButton.Click += (sender, e) => m_ErrorTrigger.TriggerInstrumentError((InstrumentErrorType)m_ErrorTypeBox.SelectedItem, (InstrumentErrorCodes)m_ErrorCodeBox.SelectedItem);
+            triggerButton.Click += (sender, e) => m_ErrorTrigger.TriggerInstrumentError((Instrument.InstrumentErrorType)m_ErrorTypeBox.SelectedItem, (InstrumentErrorCodes)m_ErrorCodeBox.SelectedItem);
             Button clearButton = new Button { Text = "Clear error", AutoSize = true };
             clearButton.Click += (sender, e) => m_ErrorTrigger.ClearInstrumentError((InstrumentErrorCodes)m_ErrorCodeBox.SelectedItem);
             Button wellReadErrorButton = new Button { Text = "Well read error", AutoSize = true };

@@ -1,0 +1,154 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.ServiceModel;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+using ZENLERA.InstrumentControl.Service;
+
+namespace Tests.Service
+{
+    /// <summary>
+    /// Starts the host exe (003) as its README says, "mono ZENLERAInstrumentControlServiceHost.exe [-s]",
+    /// in a temp working folder, with the simulator's configuration copied there with short timings,
+    /// and stops it (by its process id) when disposed.
+    /// </summary>
+    public class ServiceHostProcess : IDisposable
+    {
+        public const string Address = "net.tcp://127.0.0.1:8733/ZENLERA/InstrumentControl/Service";
+
+        private readonly Process m_Process;
+        private readonly ManualResetEventSlim m_Ready = new ManualResetEventSlim(false);
+        private readonly System.Text.StringBuilder m_Output = new System.Text.StringBuilder();
+
+        public string WorkFolder { get; private set; }
+
+        public ServiceHostProcess(string arguments)
+        {
+            string binFolder = AppDomain.CurrentDomain.BaseDirectory;
+            WorkFolder = Path.Combine(Path.GetTempPath(), "svc-" + Path.GetRandomFileName());
+            try
+            {
+                m_Process = Start(binFolder, arguments);
+            }
+            catch (Exception)
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        private Process Start(string binFolder, string arguments)
+        {
+            CopyFolder(Path.Combine(binFolder, "ZENLERASimulator"), Path.Combine(WorkFolder, "ZENLERASimulator"));
+            string configPath = Path.Combine(WorkFolder, "ZENLERASimulator", "ZENLERASimulatedInstrumentControlConfig.json");
+            JObject config = JObject.Parse(File.ReadAllText(configPath));
+            foreach (string key in new[] { "PlateScanWaitTime", "PlateLoadWaitTime", "DGProcessingTime", "TCProcessingTime", "RFIDProcessingTime",
+                                           "PlateLoadingTime", "PlateUnloadingTime", "PlateOutboxTime", "WaitTimePerWell",
+                                           "InboxDoorOpening", "InboxDoorClosing", "OutboxDoorOpening", "OutboxDoorClosing" })
+            {
+                config[key] = 200;
+            }
+            File.WriteAllText(configPath, config.ToString());
+
+            ProcessStartInfo startInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(binFolder, "ZENLERAInstrumentControlServiceHost.exe") + "\" " + arguments)
+            {
+                WorkingDirectory = WorkFolder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+            };
+            startInfo.EnvironmentVariables["ZENLERA_SIMULATOR_ROOT"] = WorkFolder;
+            Process process = new Process { StartInfo = startInfo };
+            process.OutputDataReceived += OnOutput;
+            process.ErrorDataReceived += OnOutput;
+            process.Start();
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            if (!m_Ready.Wait(TimeSpan.FromSeconds(60)))
+            {
+                process.Kill();
+                throw new TimeoutException("The host did not report ready:\n" + Output);
+            }
+            return process;
+        }
+
+        public string Output
+        {
+            get { lock (m_Output) { return m_Output.ToString(); } }
+        }
+
+        public bool HasExited
+        {
+            get { return m_Process.HasExited; }
+        }
+
+        private void OnOutput(object sender, DataReceivedEventArgs e)
+        {
+            if (e.Data == null)
+            {
+                return;
+            }
+            lock (m_Output)
+            {
+                m_Output.AppendLine(e.Data);
+            }
+            if (e.Data.Contains("The service is ready."))
+            {
+                m_Ready.Set();
+            }
+        }
+
+        /// <summary>A duplex client on 014's contract, subscribed to the callbacks.</summary>
+        public IInstrumentControlService Connect(CallbackRecorder callbacks)
+        {
+            DuplexChannelFactory<IInstrumentControlService> factory = new DuplexChannelFactory<IInstrumentControlService>(
+                new InstanceContext(callbacks), new NetTcpBinding(SecurityMode.None), Address);
+            IInstrumentControlService client = factory.CreateChannel();
+            client.SubscribeToCallbacks();
+            return client;
+        }
+
+        /// <summary>Mono's duplex channel hangs in Close, so clients are aborted.</summary>
+        public static void Disconnect(IInstrumentControlService client)
+        {
+            client.UnsubscribeFromCallbacks();
+            ((IClientChannel)client).Abort();
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (m_Process != null && !m_Process.HasExited)
+                {
+                    m_Process.Kill();
+                    m_Process.WaitForExit(10000);
+                }
+            }
+            catch (InvalidOperationException)
+            {
+            }
+            try
+            {
+                Directory.Delete(WorkFolder, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        private static void CopyFolder(string source, string target)
+        {
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(source))
+            {
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)));
+            }
+            foreach (string folder in Directory.GetDirectories(source))
+            {
+                CopyFolder(folder, Path.Combine(target, Path.GetFileName(folder)));
+            }
+        }
+    }
+}

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
 
 namespace DotNet.Utils
 {
@@ -11,6 +13,24 @@ namespace DotNet.Utils
         public static IEnumerable<T> GetValues<T>()
         {
             return Enum.GetValues(typeof(T)).Cast<T>();
+        }
+
+        /// <summary>Decodes bytes as UTF-8 text; bytes that are no valid UTF-8 become U+FFFD.</summary>
+        public static string ConvertToString(this byte[] data)
+        {
+            return Encoding.UTF8.GetString(data);
+        }
+
+        /// <summary>Encodes text as UTF-8 bytes.</summary>
+        public static byte[] ConvertToByteArray(this string text)
+        {
+            return Encoding.UTF8.GetBytes(text);
+        }
+
+        /// <summary>A reader over the bytes (little-endian values, as BinaryReader reads them).</summary>
+        public static BinaryReader ToBinaryReader(this byte[] data)
+        {
+            return new BinaryReader(new MemoryStream(data));
         }
     }
 }

@@ -5,6 +5,7 @@ namespace JLink
     public enum GlobalErrorCodes
     {
         NoError = 0x000,
+        JLINK_ERR_NONE = NoError,
         /// <summary>
         /// Errors are negative from -256 upward; -(0x100 + 0) is -256.
         /// </summary>

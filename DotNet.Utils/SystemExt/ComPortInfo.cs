@@ -7,8 +7,24 @@ using System.Threading.Tasks;
 namespace DotNet.Utils.SystemExt
 {
     /// <summary>Serial ports of this machine and the devices behind them.</summary>
-    public static class ComPortInfo
+    public class ComPortInfo
     {
+        /// <summary>The port name, e.g. COM3 or /dev/ttyUSB0.</summary>
+        public string Name { get; set; }
+
+        /// <summary>The device description followed by the port name in brackets, e.g. "USB Serial Port (COM3)".</summary>
+        public string Description { get; set; }
+
+        /// <summary>The ports whose device description contains the given text (all ports for an empty text).</summary>
+        public static ComPortInfo[] GetPortNamesForDeviceMethod(string deviceDescription)
+        {
+            return SerialPort.GetPortNames()
+                .Select(p => new ComPortInfo { Name = p, Description = GetDeviceDescription(p) + " (" + Path.GetFileName(p) + ")" })
+                .Where(p => p.Description.IndexOf(deviceDescription ?? "", StringComparison.OrdinalIgnoreCase) >= 0)
+                .OrderBy(p => p.Name)
+                .ToArray();
+        }
+
         /// <summary>
         /// The device description Windows shows for a port ("USB Serial Port" for USB-serial converters,
         /// "USB Serial Device" for CDC-ACM devices, "Communications Port" for on-board ports). On Windows a

@@ -69,6 +69,20 @@ namespace Dna2InstrumentNative
             }
         }
 
+        /// <summary>
+        /// Drops the addresses of objects a struct or vector no longer holds (replaced or removed
+        /// members and elements).
+        /// </summary>
+        internal static void Release(IEnumerable<object> dropped)
+        {
+            lock (s_Sync)
+            {
+                foreach (object o in dropped)
+                    if (o is NativeStruct || o is NativeVector)
+                        Forget(o);
+            }
+        }
+
         private static void Forget(object o)
         {
             IntPtr address;

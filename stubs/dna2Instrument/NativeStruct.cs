@@ -59,12 +59,14 @@ namespace Dna2InstrumentNative
         public void Assign(NativeStruct other)
         {
             var copy = other.Clone();
+            var dropped = Members();
             lock (m_Fields)
             {
                 m_Fields.Clear();
                 foreach (var field in copy.m_Fields)
                     m_Fields[field.Key] = field.Value;
             }
+            NativeHeap.Release(dropped);
         }
 
         public NativeStruct Clone()

@@ -39,11 +39,14 @@ namespace Dna2InstrumentNative
         public void Replace(IEnumerable items)
         {
             var list = items.Cast<object>().ToList();
+            List<object> dropped;
             lock (Items)
             {
+                dropped = Items.ToList();
                 Items.Clear();
                 Items.AddRange(list);
             }
+            NativeHeap.Release(dropped);
         }
     }
 }

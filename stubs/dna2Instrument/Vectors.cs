@@ -1,6 +1,7 @@
 // Stand-in for the native instrument library (dna2Instrument): the std::vector entry points of the
 // Vector* proxies. Out-of-range indexes and null arguments become pending exceptions.
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Dna2InstrumentNative
@@ -77,7 +78,14 @@ namespace Dna2InstrumentNative
 
         public static void SetItem(HandleRef self, int index, object value)
         {
-            Apply(self, value, (v, e) => v.Items[Index(index, v.Items.Count)] = e);
+            object old = null;
+            Apply(self, value, (v, e) =>
+            {
+                int i = Index(index, v.Items.Count);
+                old = v.Items[i];
+                v.Items[i] = e;
+            });
+            NativeHeap.Release(new[] { old });
         }
 
         public static void Add(HandleRef self, object value)
@@ -102,14 +110,17 @@ namespace Dna2InstrumentNative
 
         public static void SetRange(HandleRef self, int index, HandleRef values)
         {
+            var dropped = new List<object>();
             Apply(self, values, (v, e) =>
             {
                 var items = ((NativeVector)e).Items;
                 if (index < 0 || index + items.Count > v.Items.Count)
                     throw new ArgumentOutOfRangeException("index");
+                dropped.AddRange(v.Items.GetRange(index, items.Count));
                 for (int i = 0; i < items.Count; i++)
                     v.Items[index + i] = items[i];
             });
+            NativeHeap.Release(dropped);
         }
 
         public static IntPtr GetRange(HandleRef self, int index, int count)
@@ -124,13 +135,32 @@ namespace Dna2InstrumentNative
         public static void RemoveAt(HandleRef self, int index)
         {
             var v = Of(self);
-            Try(() => { lock (v.Items) v.Items.RemoveAt(Index(index, v.Items.Count)); });
+            object old = null;
+            Try(() =>
+            {
+                lock (v.Items)
+                {
+                    int i = Index(index, v.Items.Count);
+                    old = v.Items[i];
+                    v.Items.RemoveAt(i);
+                }
+            });
+            NativeHeap.Release(new[] { old });
         }
 
         public static void RemoveRange(HandleRef self, int index, int count)
         {
             var v = Of(self);
-            Try(() => { lock (v.Items) v.Items.RemoveRange(index, count); });
+            var removed = new List<object>();
+            Try(() =>
+            {
+                lock (v.Items)
+                {
+                    removed.AddRange(v.Items.GetRange(index, count));
+                    v.Items.RemoveRange(index, count);
+                }
+            });
+            NativeHeap.Release(removed);
         }
 
         public static IntPtr Repeat(object value, int count)
@@ -163,8 +193,7 @@ namespace Dna2InstrumentNative
 
         public static void Clear(HandleRef self)
         {
-            var v = Of(self);
-            lock (v.Items) v.Items.Clear();
+            Of(self).Replace(new object[0]);
         }
 
         private static NativeVector Of(HandleRef self)

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using IC = InstrumentControl.ServiceClient.ZENLERA;
+using IC = Instrument;
 
 
 namespace ZENLERA.InstrumentControl.Simulator
@@ -39,11 +39,9 @@ namespace ZENLERA.InstrumentControl.Simulator
         /// <remarks><seealso cref="DNA2InstrumentErrorHandler"/> for more details about the internal variables</remarks>
         public DNA2InstrumentErrorHandlerAdapter(ISimConfiguration simConfig)
         {
-            // The file is looked up under the root of the drive holding the system directory, not
-            // the application folder: Path.GetPathRoot of a system directory under C:\ gives
-            // "C:\", so Path "Sim" and ErrorCodeConfig "codes.json" resolve to
-            // "C:\Sim\codes.json".
-            string filePath = System.IO.Path.Combine(System.IO.Path.Combine(System.IO.Path.GetPathRoot(Environment.SystemDirectory), simConfig.Path), simConfig.ErrorCodeConfig);
+            // The file is looked up in the simulator's configuration folder (SimConfigurationFolder):
+            // Path "Sim" and ErrorCodeConfig "codes.json" resolve to "C:\Sim\codes.json" on Windows.
+            string filePath = System.IO.Path.Combine(SimConfigurationFolder.Of(simConfig), simConfig.ErrorCodeConfig);
 
             // When the file is absent m_ErrorHandler stays null, and AllErrorCodesInfo then
             // returns a new empty dictionary on each read instead of throwing.

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ZENLERA.InstrumentControl.Simulator.Instrument;
+using Instrument;
 
 namespace ZENLERA.InstrumentControl.Simulator
 {

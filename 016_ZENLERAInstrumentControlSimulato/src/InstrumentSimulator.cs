@@ -8,17 +8,15 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 
-using InstrumentControl.ServiceClient.ZENLERA;
+using InstrumentErrorCodes = Instrument.InstrumentErrorCodes;
 using ZENLERA.InstrumentControl.Simulator.Data;
 using ZENLERA.InstrumentControl.Simulator.Data.Bottle;
 using ZENLERA.InstrumentControl.Simulator.Data.ErrorHandler;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
-using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.Plate;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
 using ZENLERA.InstrumentControl.Simulator.Data.Run.Extensions;
 using ZENLERA.InstrumentControl.Simulator.Model;
-using ZENLERA.InstrumentControl.Simulator.Model.Interface;
 using ZENLERA.InstrumentControl.Simulator.Model.Messaging;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.BottleSM;
@@ -653,16 +651,17 @@ namespace ZENLERA.InstrumentControl.Simulator
 
             // The handler has to be attached before parsing, because the parser raises the event
             // during Parse.
-            partial.DataFilesPathEvent += ValidateDataFilePath;
+            // A relative data folder is taken from the configuration folder.
+            partial.DataFilesPathEvent += p => ValidateDataFilePath(string.IsNullOrEmpty(p) ? p : Path.Combine(SimConfigurationFolder.Of(m_SimConfig), p));
 
             ReadInstrumentConfigFile(partial);
         }
 
         private IErrorResult ReadInstrumentConfigFile(IInstrumentConfigParser parser)
         {
-            // The config path is relative to the system drive root. For example, a path of "Sim"
-            // becomes C:\Sim\<FileName> when Windows is on C:.
-            var filePath = Path.Combine(Path.Combine(Path.GetPathRoot(Environment.SystemDirectory),m_SimConfig.Path),m_SimConfig.FileName);
+            // The config path is relative to the simulator's configuration folder. For example, a
+            // path of "Sim" becomes C:\Sim\<FileName> when Windows is on C:.
+            var filePath = Path.Combine(SimConfigurationFolder.Of(m_SimConfig),m_SimConfig.FileName);
             // StreamReader throws if the file is missing. In the constructor nothing catches this;
             // in Connect it is caught and Connect returns false.
             using (var readStream = new StreamReader(filePath))
@@ -749,7 +748,7 @@ namespace ZENLERA.InstrumentControl.Simulator
             m_Logger.LogMessage("Discovering and starting modules within instrument simulator");
 
             m_Callback.InstrumentStatusUpdate(Instrument.InstrumentStatus.START_UP);
-            m_PlateRunner = new PlateRunner(m_Logger, new DirectoryInfo(obj.DataFilesLocation));
+            m_PlateRunner = new PlateRunner(m_Logger, new DirectoryInfo(Path.Combine(SimConfigurationFolder.Of(m_SimConfig), obj.DataFilesLocation)));
             _bottleReservationManager = new BottleReservationManager(obj.Bottles);
             _estimatedTimeCalculator = new ElapsedTimeCalculator(new PlateTourBuilder(), obj);
 
@@ -849,7 +848,7 @@ namespace ZENLERA.InstrumentControl.Simulator
                   {
                       // The thread is created only once, so a second successful Connect reuses the
                       // existing consumer.
-                      m_ControlTxThread = new Thread(MessengerThread);
+                      m_ControlTxThread = new Thread(MessengerThread) { IsBackground = true };
                       m_ControlTxThread.Start();
                   }
               }
@@ -1019,7 +1018,7 @@ namespace ZENLERA.InstrumentControl.Simulator
 
         public void GetCalInfo()
         {
-            var calInfoFilePath = Path.Combine(Path.Combine(Path.GetPathRoot(System.Environment.SystemDirectory),m_SimConfig.Path), c_CalibrationInfoJsonFilename);
+            var calInfoFilePath = Path.Combine(SimConfigurationFolder.Of(m_SimConfig), c_CalibrationInfoJsonFilename);
             if (!File.Exists(calInfoFilePath))
             {
                 m_Logger.LogMessage("GetCalInfo: File doesn't exist - " + calInfoFilePath);
@@ -1083,7 +1082,7 @@ namespace ZENLERA.InstrumentControl.Simulator
                 return;
             }
 
-            string defaultPath = Path.Combine(Path.GetPathRoot(System.Environment.SystemDirectory), m_SimConfig.Path);
+            string defaultPath = SimConfigurationFolder.Of(m_SimConfig);
             string calInfoFilePath = Path.Combine(defaultPath, c_CalibrationInfoJsonFilename);
             if (!Directory.Exists(defaultPath))
             {

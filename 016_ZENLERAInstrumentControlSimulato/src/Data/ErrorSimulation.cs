@@ -13,7 +13,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Data
         /// <value>
         /// The abort load on plate.
         /// </value>
-        public PriviNor.ZenleRa.Instrument.Slots AbortLoadOnPlate { get; }
+        public Instrument.Slots AbortLoadOnPlate { get; }
         
         /// <summary>
         /// Gets type of the abort load on plate.
@@ -50,7 +50,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Data
         /// <param name="type">                     The type.</param>
         /// <param name="abortLoadOnPlateCount">    Number of abort load on plates.</param>
         /// <param name="abortLoadOnPlateWaitTime"> Time the abort load on plate wait.</param>
-        public ErrorSimulation(PriviNor.ZenleRa.Instrument.Slots abortLoadOnPlate, AbortLoadOnPlateType type, int abortLoadOnPlateCount, int abortLoadOnPlateWaitTime)
+        public ErrorSimulation(Instrument.Slots abortLoadOnPlate, AbortLoadOnPlateType type, int abortLoadOnPlateCount, int abortLoadOnPlateWaitTime)
         {
             AbortLoadOnPlate = abortLoadOnPlate;
             AbortLoadOnPlateType = type;

@@ -1,4 +1,4 @@
-using PriviNor.ZenleRa.Instrument;
+using Instrument;
 using System.Collections.Generic;
 using ZENLERA.InstrumentControl.Simulator.Data.Bottle;
 

@@ -10,6 +10,7 @@ using ZENLERA.InstrumentControl.Simulator.Data;
 using ZENLERA.InstrumentControl.Simulator.Data.Bottle;
 using ZENLERA.InstrumentControl.Simulator.Data.ErrorHandler;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.PlateInfo;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model
 {

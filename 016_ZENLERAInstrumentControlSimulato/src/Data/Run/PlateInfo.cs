@@ -61,6 +61,14 @@ namespace ZENLERA.InstrumentControl.Simulator.Data.Run
         }
 
         /// <summary>
+        /// A plate that stands for no run: nothing to do, no wells.
+        /// </summary>
+        public PlateInfo(Slots slotNum, float waitTimeBeforeSchedulingInS)
+            : this(slotNum, waitTimeBeforeSchedulingInS, new List<byte>(), string.Empty, false, false, false, null, null, null)
+        {
+        }
+
+        /// <summary>
         /// Joins the slot, the enabled steps and the read time with commas, dropping empty parts;
         /// for example "SLOT_2,Dg,Dr, D=2".
         /// </summary>

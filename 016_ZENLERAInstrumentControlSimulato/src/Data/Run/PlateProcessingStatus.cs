@@ -9,6 +9,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Data.Run
         Unprocessed,
         Transferring,
         Processing,
-        Completed
+        Completed,
+        Skip
     }
 }

@@ -34,12 +34,11 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.Messaging
         }
 
         /// <summary>
-        /// The enumeration never ends; each MoveNext blocks until a signal arrives, and disposing
-        /// stops it.
+        /// Each MoveNext blocks until a signal arrives; disposing ends the enumeration.
         /// </summary>
         public IEnumerable<Message> ReceiveMessage()
         {
-            while (true)
+            while (!disposed)
             {
                 bool signalReceived = false;
                 Exception exc = null;
@@ -52,6 +51,10 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.Messaging
                 }
                 catch (Exception e)
                 {
+                    if (disposed)
+                    {
+                        break;
+                    }
                     m_Logger.LogMessage("Received messaging error exception: " + e?.ToString());
                     exc = e;
                 }
@@ -85,16 +88,18 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.Messaging
         }
 
         #region dispose pattern
-        bool disposed = false;
+        volatile bool disposed = false;
         protected virtual void Dispose(bool disposing)
         {
             if (!this.disposed)
             {
+                this.disposed = true;
                 if (disposing)
                 {
+                    // Wakes the reader, which then sees the flag and stops.
+                    m_Signal.Set();
                     m_Signal.Dispose();
                 }
-                this.disposed = true;
             }
         }
         /// <summary>

@@ -10,11 +10,15 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.Messaging
     public static class SimMessageBox
     {
         /// <summary>
-        /// Calls the Win32 MessageBox with no owner window. It blocks until closed and returns the
-        /// button id.
+        /// Shows a message box with no owner window, as Win32's MessageBox does (Windows Forms,
+        /// so it also shows where user32 is absent). It blocks until closed and returns the
+        /// button id; type holds the Win32 button and icon flags, which Windows Forms numbers alike.
         /// </summary>
-        [DllImport("User32.dll", CharSet = CharSet.Unicode)]
-        public static extern int MessageBox(IntPtr h, string message, string caption, int type);
+        public static int MessageBox(IntPtr h, string message, string caption, int type)
+        {
+            return (int)System.Windows.Forms.MessageBox.Show(message, caption,
+                (System.Windows.Forms.MessageBoxButtons)(type & 0xF), (System.Windows.Forms.MessageBoxIcon)(type & 0xF0));
+        }
 
         public static int Display(string output)
         {

@@ -4,12 +4,10 @@ using System.Linq;
 using DotNet.Utils;
 using qf4net;
 using ZENLERA.InstrumentControl.Simulator.Data;
-using ZENLERA.InstrumentControl.Simulator.Data.Dispatchers;
 using ZENLERA.InstrumentControl.Simulator.Data.ErrorHandler;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using ZENLERA.InstrumentControl.Simulator.Data.Run.Extensions;
-using ZENLERA.InstrumentControl.Simulator.Data.Timer;
 using ZENLERA.InstrumentControl.Simulator.Data.Utilities;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.InboxSM;
 

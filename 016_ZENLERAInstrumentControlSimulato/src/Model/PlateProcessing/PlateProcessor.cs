@@ -7,6 +7,7 @@ using ZENLERA.InstrumentControl.Simulator.Data.Run;
 using Instrument;
 using qf4net;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
+using HandlerCalibratedLocationIDs_e = ZENLERA.InstrumentControl.Simulator.Data.Run.HandlerCalibratedLocationIDs_e;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing
 {

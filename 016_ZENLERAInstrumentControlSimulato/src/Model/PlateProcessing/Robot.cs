@@ -366,7 +366,7 @@ public class Robot : QActive
 
         private void LogMessage(string message, bool isTrace = false)
         {
-            LogLevel level = !isTrace ? LogLevel.Debug : LogLevel.Trace;
+            NLog.LogLevel level = !isTrace ? NLog.LogLevel.Debug : NLog.LogLevel.Trace;
 
             _logger.LogMessage(Thread.CurrentThread.Name + ": " + message);
         }

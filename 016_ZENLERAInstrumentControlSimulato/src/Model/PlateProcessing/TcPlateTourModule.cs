@@ -3,6 +3,7 @@ using PriviNor.ddPCR.DataDefinitions;
 using PriviNor.ddPCR.Shared.Data;
 using ZENLERA.InstrumentControl.Simulator.Data;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.Run.PlateInfo;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing
 {

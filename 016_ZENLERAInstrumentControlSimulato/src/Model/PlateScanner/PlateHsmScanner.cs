@@ -7,6 +7,7 @@ using ZENLERA.InstrumentControl.Simulator.Data.ErrorHandler;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing;
 using qf4net;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.PlateInfo;
 
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateScanner

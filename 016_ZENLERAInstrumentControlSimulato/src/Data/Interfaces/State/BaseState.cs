@@ -4,7 +4,6 @@ namespace ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State
     using System.Collections.Generic;
     using Model.PlateProcessing;
     using Data.Run.Extensions;
-    using Extensions;
     using qf4net;
 
     /// <summary>

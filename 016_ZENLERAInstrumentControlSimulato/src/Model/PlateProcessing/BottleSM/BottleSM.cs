@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DotNet.Utils;
-using InstrumentControl.ServiceClient.ZENLERA;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.BottleSM
 {

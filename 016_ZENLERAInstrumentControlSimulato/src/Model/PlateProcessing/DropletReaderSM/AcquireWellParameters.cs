@@ -1,6 +1,8 @@
 using System;
 using Instrument;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.Run.PlateInfo;
+using Well = ZENLERA.InstrumentControl.Simulator.Data.Run.Well;
 
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReaderSM

@@ -1,6 +1,7 @@
 using Instrument;
 using qf4net;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.Run.PlateInfo;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReaderSM
 {
@@ -12,7 +13,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReade
         /// <summary>
         /// Raises BEGIN_PLATE together with the slot and plate to acquire.
         /// </summary>
-        public BeginAcquirePlateEvent(Slots slot, PlateInfo plate) : base(Signals.BEGIN_PLATE)
+        public BeginAcquirePlateEvent(Slots slot, PlateInfo plate) : base((int)QpSignals.DR_INTERNAL_ACQUIRE_PLATE)
         {
             Slot = slot;
             Plate = plate;

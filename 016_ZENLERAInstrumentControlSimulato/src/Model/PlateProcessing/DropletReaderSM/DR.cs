@@ -1,16 +1,12 @@
-using PriviNor.ZenleRa.Instrument;
-using PriviNor.ZenleRa.InstrumentSimulator.Core;
 using ZENLERA.InstrumentControl.Simulator.Data;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
-using ZENLERA.InstrumentControl.Simulator.Model.Interfaces;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.StateMachine;
-using ZENLERA.InstrumentControl.Simulator.Simulator.Source;
 using System;
 using System.Linq;
 using System.Threading;
 using DotNet.Utils;
 using qf4net;
-using Instrument = PriviNor.ZenleRa.Instrument;
+using Instrument;
 using ILogger = ZENLERA.InstrumentControl.Simulator.Data.Interfaces.ILogger;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReaderSM
@@ -347,7 +343,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReade
                         var stepFactory = new DropletReaderStepFactory(_drCallbacks, _logger, _plateRunner,
                             instrumentErrorCancellation.Token,
                             _controlConfig, () => new TcpCommunication("127.0.0.1", 2000));
-                        var drStep = stepFactory.CreateAquireWellStep();
+                        IDropletReaderStep drStep = stepFactory.CreateAquireWellStep();
                         var parameters = new AcquireWellParameters(plateEvent.Slot, stepFactory, plateEvent.Plate,
                             plateEvent.Plate.Dr.Wells[wellIndex], isLastWell: plateEvent.Plate.Dr.Wells.Count == wellIndex + 1, checkResetWell, resetCheck);
                         // run as steps through this substate loop

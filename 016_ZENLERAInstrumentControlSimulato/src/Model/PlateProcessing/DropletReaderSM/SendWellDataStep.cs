@@ -2,10 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using PriviNor.ZenleRa.Instrument;
 using PriviNor.Shared;
 using ZENLERA.InstrumentControl.Simulator.Data;
-using Instrument = PriviNor.ZenleRa.Instrument;
+using Instrument;
 using ILogger = ZENLERA.InstrumentControl.Simulator.Data.Interfaces.ILogger;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReaderSM

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Linq;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
+using Slots = Instrument.Slots;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
 {

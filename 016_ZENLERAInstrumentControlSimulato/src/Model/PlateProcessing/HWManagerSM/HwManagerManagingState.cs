@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using PriviNor.Shared;
 using PriviNor.ddPCR.Instrument.DNA2.Data;
-using ZENLERA.InstrumentControl.Simulator.Data.Instrument;
+using Instrument;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
 using ZENLERA.InstrumentControl.Simulator.Data.Run.Extensions;
 using qf4net;
+using HandlerCalibratedLocationIDs_e = ZENLERA.InstrumentControl.Simulator.Data.Run.HandlerCalibratedLocationIDs_e;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.Run.PlateInfo;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
 {

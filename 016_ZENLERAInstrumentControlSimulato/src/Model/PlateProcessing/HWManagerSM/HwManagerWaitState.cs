@@ -1,5 +1,5 @@
 using System;
-using ZENLERA.InstrumentControl.Simulator.Data.Instrument;
+using Instrument;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using qf4net;
 

@@ -5,6 +5,7 @@ using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
 using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
+using Slots = Instrument.Slots;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
 {

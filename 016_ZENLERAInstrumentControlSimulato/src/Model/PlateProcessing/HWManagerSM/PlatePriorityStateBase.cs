@@ -3,6 +3,7 @@ using System.Linq;
 using Instrument;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
+using HandlerCalibratedLocationIDs_e = ZENLERA.InstrumentControl.Simulator.Data.Run.HandlerCalibratedLocationIDs_e;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
 {

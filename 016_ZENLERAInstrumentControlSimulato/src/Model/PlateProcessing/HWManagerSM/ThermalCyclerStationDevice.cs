@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Instrument;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.Run.PlateInfo;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
 {

@@ -1,6 +1,7 @@
 using Instrument;
 using ZENLERA.InstrumentControl.Simulator.Data;
 using System;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.PlateInfo;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.InboxSM
 {

@@ -2,16 +2,11 @@ using qf4net;
 using ZENLERA.InstrumentControl.Simulator.Data;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
-using ZENLERA.InstrumentControl.Simulator.Model.Crimper;
 using ZENLERA.InstrumentControl.Simulator.Model.Messaging;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.BottleSM;
-using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletGeneratorSM;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.DropletReaderSM;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.InboxDoorSM;
-using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.OutboxDoorSM;
-using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.PipetterSM;
-using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.PHSM;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.ThermalCyclerSM;
 using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.TimeKeeping;
 

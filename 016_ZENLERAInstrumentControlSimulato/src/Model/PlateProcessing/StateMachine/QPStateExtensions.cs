@@ -1,6 +1,5 @@
 using System;
 using PriviNor.ddPCR.DataDefinitions;
-using InstrumentControl.ServiceClient.ZENLERA;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using qf4net;
 

@@ -5,7 +5,6 @@ using PriviNor.ddPCR.DataDefinitions;
 using PriviNor.ddPCR.Shared.Data;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
-using ZENLERA.InstrumentControl.Simulator.Data.State;
 using qf4net;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.ThermalCyclerSM

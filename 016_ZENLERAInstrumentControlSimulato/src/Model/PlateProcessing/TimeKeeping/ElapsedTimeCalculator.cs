@@ -1,6 +1,7 @@
 using PriviNor.Shared;
 using ZENLERA.InstrumentControl.Simulator.Data;
 using ZENLERA.InstrumentControl.Simulator.Data.Run;
+using PlateInfo = ZENLERA.InstrumentControl.Simulator.Data.Run.PlateInfo;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.TimeKeeping
 {

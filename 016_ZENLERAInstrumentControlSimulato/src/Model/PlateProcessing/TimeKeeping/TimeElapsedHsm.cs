@@ -9,6 +9,7 @@ using ZENLERA.InstrumentControl.Simulator.Data.Interfaces;
 using ZENLERA.InstrumentControl.Simulator.Data.Interfaces.State;
 using qf4net;
 using NLog;
+using HandlerCalibratedLocationIDs_e = ZENLERA.InstrumentControl.Simulator.Data.Run.HandlerCalibratedLocationIDs_e;
 
 namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.TimeKeeping
 {
@@ -137,19 +138,11 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.TimeKeeping
                 // other destination returns false.
                 switch (e)
                 {
-                    case HandlerCalibratedLocationIDs_e.CLI_DROPLET_GENERATOR_SOURCE:
-                    case HandlerCalibratedLocationIDs_e.CLI_DROPLET_GENERATOR_25C_DEST_TOP:
-                    case HandlerCalibratedLocationIDs_e.CLI_DROPLET_GENERATOR_10C_DEST_TOP:
-                    case HandlerCalibratedLocationIDs_e.CLI_DROPLET_GENERATOR_5C_DEST_TOP:
-                    case HandlerCalibratedLocationIDs_e.CLI_DROPLET_GENERATOR_SAMPLE_DEST_TOP:
+                    case HandlerCalibratedLocationIDs_e.HandlerLocationDG:
                         {
                             return true;
                         }
-                    case HandlerCalibratedLocationIDs_e.CLI_THERMAL_CYCLER_SOURCE:
-                    case HandlerCalibratedLocationIDs_e.CLI_THERMAL_CYCLER_25C_DEST_TOP:
-                    case HandlerCalibratedLocationIDs_e.CLI_THERMAL_CYCLER_10C_DEST_TOP:
-                    case HandlerCalibratedLocationIDs_e.CLI_THERMAL_CYCLER_5C_DEST_TOP:
-                    case HandlerCalibratedLocationIDs_e.CLI_THERMAL_CYCLER_SAMPLE_DEST_TOP:
+                    case HandlerCalibratedLocationIDs_e.HandlerLocationTC:
                         {
                             // Remaining time is reported as zero only when the plate goes to the
                             // thermal cycler. A move to the generator does not report it.

@@ -55,6 +55,14 @@ namespace Tests.Service
             }
         }
 
+        /// <summary>As WaitFor, failing the test when the callback does not arrive.</summary>
+        public object[] Expect(string name, Func<object[], bool> match = null, int timeoutSeconds = 30)
+        {
+            object[] args = WaitFor(name, match, timeoutSeconds);
+            Xunit.Assert.True(args != null, name + " not received");
+            return args;
+        }
+
         public void BottleUpdate(BottleTags bottleTags) { Record("BottleUpdate", bottleTags); }
         public void BottlesMisplaced(BottleTags bottleTags) { Record("BottlesMisplaced", bottleTags); }
         public void DGStatusUpdate(global::Instrument.DGStatus status) { Record("DGStatusUpdate", status); }

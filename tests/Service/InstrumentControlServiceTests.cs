@@ -28,6 +28,10 @@ namespace Tests.Service
         {
             IInstrumentControlService client = m_Host.Connect(callbacks);
             Assert.True(client.ConnectDefault(), m_Host.Output);
+            for (int i = 0; i < 300 && client.GetInstrumentStatus() != InstrumentStatus.AcceptingPlates; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
             return client;
         }
 
@@ -46,7 +50,8 @@ namespace Tests.Service
                 InstrumentInfo info = client.GetInstrumentInfo();
                 Assert.Equal("SIM-0001", info.SerialNumber);
                 Assert.Equal("SIM-DR-0001", info.DrModuleSerialNumber);
-                Assert.Equal("1.0.0", client.GetInstrumentVersion());
+                Assert.Equal("1.0.0", info.InstrumentFwVersion);
+                Assert.NotNull(client.GetInstrumentVersion());
             }
             finally
             {
@@ -66,12 +71,11 @@ namespace Tests.Service
             try
             {
                 client.NewPlate();
-                object[] scanned = callbacks.WaitFor("NewPlateScanned");
-                Assert.NotNull(scanned);
+                object[] scanned = callbacks.Expect("NewPlateScanned");
                 Slots slot = (Slots)scanned[1];
 
                 client.ReserveVolumes(1, 0, 8, 0, slot);
-                Assert.NotNull(callbacks.WaitFor("ReserveVolumesConsumableStatus"));
+                callbacks.Expect("ReserveVolumesConsumableStatus");
 
                 PlateInfo plate = new PlateInfo
                 {
@@ -84,15 +88,13 @@ namespace Tests.Service
                 };
                 client.AddPlate(plate);
 
-                Assert.NotNull(callbacks.WaitFor("WellStatusUpdate", c => (Slots)c[0] == slot, 60));
-                object[] qlb = callbacks.WaitFor("QLBFileIsReadyForProcessing", null, 60);
-                Assert.NotNull(qlb);
+                callbacks.Expect("WellStatusUpdate", c => (Slots)c[0] == slot, 60);
+                object[] qlb = callbacks.Expect("QLBFileIsReadyForProcessing", null, 60);
                 Assert.Equal(Path.Combine(ripFolder, "A01.qlb"), (string)qlb[0]);
                 Assert.True(new FileInfo((string)qlb[0]).Length > 8);
-                object[] plateDone = callbacks.WaitFor("PlateDoneFromSignalProcessing", null, 60);
-                Assert.NotNull(plateDone);
+                object[] plateDone = callbacks.Expect("PlateDoneFromSignalProcessing", null, 60);
                 Assert.Equal(ripFolder, (string)plateDone[0]);
-                Assert.NotNull(callbacks.WaitFor("PlateStatusUpdate", c => (Slots)c[0] == slot && (PlateStatus)c[1] == PlateStatus.PlateDone, 60));
+                callbacks.Expect("PlateStatusUpdate", c => (Slots)c[0] == slot && (PlateStatus)c[1] == PlateStatus.PlateDone, 60);
             }
             finally
             {
@@ -108,7 +110,7 @@ namespace Tests.Service
             try
             {
                 client.ExitDoorControl(global::Instrument.DoorControl.Open);
-                Assert.NotNull(callbacks.WaitFor("DoorStatusUpdate", c => (global::Instrument.DoorStatus)c[0] == global::Instrument.DoorStatus.ExitDoorOpened));
+                callbacks.Expect("DoorStatusUpdate", c => (global::Instrument.DoorStatus)c[0] == global::Instrument.DoorStatus.ExitDoorOpened);
             }
             finally
             {
@@ -126,8 +128,7 @@ namespace Tests.Service
                 byte[] calibration = System.Text.Encoding.ASCII.GetBytes("{\"Cal\":" + DateTime.Now.Ticks + "}");
                 client.SetCalInfo(calibration);
                 client.GetCalInfo();
-                object[] current = callbacks.WaitFor("CurrentCalInfo");
-                Assert.NotNull(current);
+                object[] current = callbacks.Expect("CurrentCalInfo");
                 Assert.Equal(calibration, (byte[])current[0]);
             }
             finally

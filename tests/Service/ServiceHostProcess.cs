@@ -40,10 +40,19 @@ namespace Tests.Service
 
         private Process Start(string binFolder, string arguments)
         {
+            // The service port and the simulator's fixed raw-data port 2000 may still be held by
+            // another program's test: wait for them.
+            foreach (int port in new[] { 8733, 2000 })
+            {
+                WaitUntilFree(port);
+            }
             CopyFolder(Path.Combine(binFolder, "ZENLERASimulator"), Path.Combine(WorkFolder, "ZENLERASimulator"));
             string configPath = Path.Combine(WorkFolder, "ZENLERASimulator", "ZENLERASimulatedInstrumentControlConfig.json");
             JObject config = JObject.Parse(File.ReadAllText(configPath));
-            foreach (string key in new[] { "PlateScanWaitTime", "PlateLoadWaitTime", "DGProcessingTime", "TCProcessingTime", "RFIDProcessingTime",
+            // Scan and load waits are in seconds, the other times in ms.
+            config["PlateScanWaitTime"] = 1;
+            config["PlateLoadWaitTime"] = 1;
+            foreach (string key in new[] { "DGProcessingTime", "TCProcessingTime", "RFIDProcessingTime",
                                            "PlateLoadingTime", "PlateUnloadingTime", "PlateOutboxTime", "WaitTimePerWell",
                                            "InboxDoorOpening", "InboxDoorClosing", "OutboxDoorOpening", "OutboxDoorClosing" })
             {
@@ -109,10 +118,15 @@ namespace Tests.Service
             return client;
         }
 
-        /// <summary>Mono's duplex channel hangs in Close, so clients are aborted.</summary>
+        /// <summary>
+        /// Mono's duplex channel hangs in Close, so clients are aborted; the service is first given
+        /// time to close its callback channel, since an abort during that close leaves Mono's client
+        /// side unable to open the next session.
+        /// </summary>
         public static void Disconnect(IInstrumentControlService client)
         {
             client.UnsubscribeFromCallbacks();
+            Thread.Sleep(2000);
             ((IClientChannel)client).Abort();
         }
 
@@ -135,6 +149,24 @@ namespace Tests.Service
             }
             catch (IOException)
             {
+            }
+        }
+
+        private static void WaitUntilFree(int port)
+        {
+            for (int i = 0; i < 120; i++)
+            {
+                System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, port);
+                try
+                {
+                    probe.Start();
+                    probe.Stop();
+                    return;
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    Thread.Sleep(500);
+                }
             }
         }
 

@@ -121,6 +121,15 @@ public class Dna2Client : IDisposable {
     if (Dna2PINVOKE.SWIGPendingException.Pending) throw Dna2PINVOKE.SWIGPendingException.Retrieve();
   }
 
+  /// <summary>
+  /// Chooses the Komodo CAN adapter with the library's default bit rate and channel; false when no
+  /// adapter is found.
+  /// </summary>
+  public bool UseCanKomodoDefault() {
+    bool ret = Dna2PINVOKE.Dna2Client_UseCanKomodoDefault(swigCPtr);
+    return ret;
+  }
+
   public void UseRs232(string port, Rs232Baudrate baudrate, uint timeout) {
     Dna2PINVOKE.Dna2Client_UseRs232__SWIG_0(swigCPtr, port, (int)baudrate, timeout);
     if (Dna2PINVOKE.SWIGPendingException.Pending) throw Dna2PINVOKE.SWIGPendingException.Retrieve();

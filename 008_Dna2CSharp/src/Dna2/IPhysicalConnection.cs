@@ -1,5 +1,4 @@
-namespace Dna2 {
-
+// In the global namespace: namespace Dna2 would clash with the SWIG module class Dna2.
 using System;
 using System.Runtime.InteropServices;
 
@@ -101,7 +100,5 @@ public class IPhysicalConnection : IDisposable {
     if (Dna2PINVOKE.SWIGPendingException.Pending) throw Dna2PINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
-
-}
 
 }

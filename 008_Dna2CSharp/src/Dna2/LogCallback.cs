@@ -1,5 +1,4 @@
-namespace Dna2 {
-
+// In the global namespace: namespace Dna2 would clash with the SWIG module class Dna2.
 using System;
 using System.Runtime.InteropServices;
 
@@ -88,6 +87,4 @@ public class LogCallback : IDisposable {
   private SwigDelegateLogCallback_0 swigDelegate0;
 
   private static Type[] swigMethodTypes0 = new Type[] { typeof(LogLevel), typeof(string), typeof(int), typeof(string) };
-}
-
 }

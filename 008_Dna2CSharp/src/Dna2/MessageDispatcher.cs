@@ -1,5 +1,4 @@
-namespace Dna2 {
-
+// In the global namespace: namespace Dna2 would clash with the SWIG module class Dna2.
 using System;
 using System.Runtime.InteropServices;
 
@@ -167,7 +166,5 @@ public class MessageDispatcher : IDisposable {
       return ret;
     } 
   }
-
-}
 
 }

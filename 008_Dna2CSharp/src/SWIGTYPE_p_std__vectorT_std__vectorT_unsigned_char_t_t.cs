@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle to a native std::vector of std::vector of unsigned char pointer; it never frees that memory.
+/// </summary>
+public class SWIGTYPE_p_std__vectorT_std__vectorT_unsigned_char_t_t {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_std__vectorT_std__vectorT_unsigned_char_t_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_std__vectorT_std__vectorT_unsigned_char_t_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_std__vectorT_std__vectorT_unsigned_char_t_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}

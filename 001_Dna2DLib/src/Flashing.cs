@@ -10,6 +10,7 @@ namespace Dna2DLib
         {
             Unknown,
             STM32F415RG,
+            Sam3U,
         }
         /// <summary>
         /// Opens the probe, loads settings, selects the device, connects, resets, downloads the

@@ -1,5 +1,5 @@
 using NLog;
-using LogLevel = NLog.LogLevel;
+using NLogLevel = NLog.LogLevel;
 using Path = System.IO.Path;
 
 namespace Dna2DLib
@@ -14,7 +14,7 @@ namespace Dna2DLib
         public override void OnMessage(global::LogLevel verbosityLevel, string fileName, int line, string message)
         {
             // Maps levels by name, so each native level name must match an NLog level name.
-            var logLevel = LogLevel.FromString(verbosityLevel.ToString());
+            var logLevel = NLogLevel.FromString(verbosityLevel.ToString());
             // Logger name is "Dna2Api." plus the source file name, e.g. "Dna2Api.Motor" for
             // "src/Motor.cpp".
             var loggerName = string.Format("Dna2Api.{0}",Path.GetFileNameWithoutExtension(fileName));

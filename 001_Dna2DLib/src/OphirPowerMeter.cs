@@ -34,12 +34,8 @@ namespace Dna2DLib
         public OphirPowerMeter()
         {
 
-            Type classType = System.Type.GetTypeFromCLSID(
-                new Guid("B180613C-E514-4739-AADC-CAD4493910D7"));
-
-            // Creates the COM measurement object from its class ID. This needs the vendor library
-            // registered on the machine.
-            lm_Co1 = (OphirLMMeasurementLib.CoLMMeasurement)System.Activator.CreateInstance(classType);
+            // Creates the vendor's measurement object (COM class B180613C-E514-4739-AADC-CAD4493910D7).
+            lm_Co1 = new OphirLMMeasurementLib.CoLMMeasurement();
 
             object serials;
 

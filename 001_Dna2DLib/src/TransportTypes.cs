@@ -8,6 +8,8 @@ using System.Threading;
 using NLog;
 using NLog.Targets;
 using DotNet.Utils;
+using IoSerialPort = System.IO.Ports.SerialPort;
+using SystemExt = DotNet.Utils.SystemExt;
 
 namespace Dna2DLib
 {
@@ -49,7 +51,7 @@ namespace Dna2DLib
         private Rs232Ports _portName;
         private string _portNameSelected;
         private int _baudRate;
-        private SerialPort _serialPort;
+        private IoSerialPort _serialPort;
         private bool _isConnected;
         private bool _dteEnable;
         public int Baudrate { get { return _baudRate;} set { _baudRate = value; } }
@@ -164,7 +166,7 @@ namespace Dna2DLib
 
                 if (_serialPort == null)
                 {
-                    _serialPort = new SerialPort(_portNameSelected, _baudRate, Parity.None, 8, StopBits.One);
+                    _serialPort = new IoSerialPort(_portNameSelected, _baudRate, Parity.None, 8, StopBits.One);
                 }
                 if (!_serialPort.IsOpen) _serialPort.Open();
 

@@ -9,7 +9,6 @@ using DotNet.Utils;
 using NLog;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Utils;
 
 namespace Dna2DLib
 {
@@ -20,8 +19,8 @@ namespace Dna2DLib
         public const int NUM_HOTEL_SLOTS = 5;
         private const int NUM_AXES = 12;
         
-        public static string INSTRUMENT_INFO = @"Instrument\InstrumentInfo.json";
-        public static string FIRMWARE_VERSION_FILE = @"..\..\BuildVersion\BuildVersion.h";
+        public static string INSTRUMENT_INFO = Path.Combine("Instrument", "InstrumentInfo.json");
+        public static string FIRMWARE_VERSION_FILE = Path.Combine("..", "..", "BuildVersion", "BuildVersion.h");
 
         public static string PRIVINOR_DIR = @"PriviNor";
         public static string QX_ONE_DIR = @"QX ONE";
@@ -383,7 +382,7 @@ namespace Dna2DLib
 
             Response response = service.ConfigSet(idByte, value);
 
-            if (response.Status == CommunicationStatus.Okay)
+            if (response.Status == CommunicationStatus.OK)
             {
                 // A failed SaveConfig is not checked; its response is returned to the caller
                 // instead of throwing.
@@ -448,7 +447,7 @@ namespace Dna2DLib
 
                 // A failed set is logged and the loop continues, so the remaining items are still
                 // written and saved.
-                if (response.Status != CommunicationStatus.Okay)
+                if (response.Status != CommunicationStatus.OK)
                 {
                     var error = $"Setting {config.ConfigId} = {config.Value} in Node = {nodeId} failed with Error:  {response.CommandId}";
                     Log.Fatal(error);
@@ -473,7 +472,7 @@ namespace Dna2DLib
                 // read the config
                 var response = GetConfigGeneric(client, nodeId, config.ConfigId);
 
-                if (response.Status == CommunicationStatus.Okay)
+                if (response.Status == CommunicationStatus.OK)
                 {
                     // Splits at most once, so a parameter name that itself contains underscores is
                     // kept whole, e.g. "Axis_Over_Limit" gives "Over_Limit".
@@ -521,7 +520,7 @@ namespace Dna2DLib
             var buffer = new VectorByte();
             // Fills buffer synchronously. The method is marked async but never awaits, so it runs
             // to completion on the caller's thread.
-            node.TransferReverse(MasterPlaceholderBulkTransferTypes.ReqBoardIdent, buffer);
+            node.TransferReverse(MasterPlaceholderBulkTransferTypes.BulkTypeReadBoardIdent, buffer);
 
             for (var i = 0; i < buffer.Count; ++i)
                 Console.Write("0x{0}, ", buffer[i].ToString("x2"));
@@ -565,7 +564,7 @@ namespace Dna2DLib
                 if (node == null) throw new StepFailedException(stepDescription, "BottleAndFanController node not found.");
 
                 await Task.Run(() => node.TransferReverse(
-                    BottleAndFanControllerBulkTransferTypes.RFIDCapturePlateData,
+                    BottleAndFanControllerBulkTransferTypes.BulkTypeReadPlateRfidTag,
                     buffer));
             }
             else
@@ -598,7 +597,7 @@ namespace Dna2DLib
                 if (node == null) throw new StepFailedException(stepDescription, "Invalid BottleAndFanController node.");
 
                 var result = await Task.Run(() => node.Transfer(
-                    BottleAndFanControllerBulkTransferTypes.RFIDWritePlateData, 
+                    BottleAndFanControllerBulkTransferTypes.BulkTypeWritePlateRFID, 
                     buffer));
 
                 // The transfer result is narrowed to a byte, so only its low 8 bits are returned.
@@ -623,7 +622,7 @@ namespace Dna2DLib
             if (node == null) throw new StepFailedException(stepDescription, "Invalid Otp write hw target node.");
 
             var result = await Task.Run(() => node.Transfer(
-                AxisYBulkTransferTypes.OtpWrite,
+                AxisYBulkTransferTypes.BulkTypeWriteOtpData,
                 buffer));
             
             cccdCount = result;
@@ -643,11 +642,29 @@ namespace Dna2DLib
             {
                 newAction = "Step failed while " + action + " with a response of:  ";
             }
-            if (response.Status != CommunicationStatus.Okay)
+            if (response.Status != CommunicationStatus.OK)
             {
                 throw new StepFailedException(stepDescription,newAction + response.Status);
             }
             return response;
+        }
+        /// <summary>Every node id except the given ones.</summary>
+        public static List<NodeIds> GetNodeIdList(List<NodeIds> nodeIdsToExclude)
+        {
+            return Enum.GetValues(typeof(NodeIds)).Cast<NodeIds>().Distinct()
+                .Where(nodeId => !nodeIdsToExclude.Contains(nodeId)).ToList();
+        }
+
+        /// <summary>The bytes as text, without the NUL padding at the end.</summary>
+        public static string ByteVectorToString(VectorByte data)
+        {
+            return Conversion.ConvertToString(data.ToArray()).TrimEnd('\0');
+        }
+
+        /// <summary>Reads one config item of a service got from GetServiceForNodeFromType.</summary>
+        public static Response ConfigGet(object service, byte configId)
+        {
+            return ((dynamic)service).ConfigGet(configId);
         }
         #endregion
 

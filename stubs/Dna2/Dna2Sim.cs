@@ -60,8 +60,10 @@ namespace Dna2Stub
         /// The JSON file that describes the instrument: {"nodes": [{"id": 92 or "FrontDoorBoard",
         /// "status": 0, "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
         /// {"Status": 8192}}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
-        /// "service": "FrontDoorService", "event": 1}], "ip": "127.0.0.1", "port": 5000}. Set by the caller, else taken from the
-        /// DNA2_DEVICE_FILE environment variable or app setting; read again when a client is made.
+        /// "service": "FrontDoorService", "event": 1}], "ip": "127.0.0.1", "port": 5000}. A client
+        /// reads it when made: the configuration file given to the client when that describes
+        /// nodes, else this path, set by the caller or taken from the DNA2_DEVICE_FILE environment
+        /// variable or app setting.
         /// </summary>
         public static string DeviceFile
         {
@@ -127,6 +129,18 @@ namespace Dna2Stub
             error["ServiceType"] = serviceType;
             error["ErrorId"] = errorId;
             CallBack(1, error);
+        }
+
+        /// <summary>The bulk data a node of the device holds for a transfer type (what it was sent), or null.</summary>
+        public static byte[] BulkData(int nodeId, int type)
+        {
+            lock (Sync)
+            {
+                byte[] data = null;
+                var node = _deviceNodes.FirstOrDefault(n => (int)n["NodeId"] == nodeId);
+                (node?["bulk"] as Dictionary<int, byte[]>)?.TryGetValue(type, out data);
+                return data;
+            }
         }
 
         // ---- dispatch ----
@@ -213,7 +227,7 @@ namespace Dna2Stub
                     if (args.Length == 1) o["CommandId"] = args[0];
                     break;
                 case "Dna2Client":
-                    LoadDevice();
+                    LoadDevice(args.OfType<string>().LastOrDefault());
                     o["Version"] = "Dna2 stand-in";
                     o["nodes"] = new Dictionary<int, SimObject>();
                     break;
@@ -376,7 +390,9 @@ namespace Dna2Stub
             {
                 if (path != null && !File.Exists(path))
                     return 254;
-                bulk[type] = path != null ? File.ReadAllBytes(path) : Obj(target).Items.Select(i => Convert.ToByte(i.Value)).ToArray();
+                var sent = path != null ? File.ReadAllBytes(path) : Obj(target).Items.Select(i => Convert.ToByte(i.Value)).ToArray();
+                // A firmware image (type 0 on every board) comes in chunks; other types replace the data.
+                bulk[type] = type == 0 && bulk.ContainsKey(0) ? bulk[0].Concat(sent).ToArray() : sent;
                 return 0;
             }
             byte[] data;
@@ -578,10 +594,12 @@ namespace Dna2Stub
 
         // ---- the device file ----
 
-        private static void LoadDevice()
+        /// <summary>The client's configuration file when it describes nodes, else the device file.</summary>
+        private static void LoadDevice(string configFile)
         {
-            string path = DeviceFile;
-            _device = path != null && File.Exists(path) ? JObject.Parse(File.ReadAllText(path)) : null;
+            _device = configFile != null && File.Exists(configFile) ? JObject.Parse(File.ReadAllText(configFile)) : null;
+            if (_device?["nodes"] == null)
+                _device = DeviceFile != null && File.Exists(DeviceFile) ? JObject.Parse(File.ReadAllText(DeviceFile)) : null;
             _deviceNodes = ReadNodes().ToList();
         }
 

@@ -101,7 +101,7 @@ namespace C1.C1Pdf
             return new XFont(font.FontFamily.Name, font.SizeInPoints, style);
         }
 
-        /// <summary>Splits at line breaks, then breaks each line between words so it fits the width.</summary>
+        /// <summary>Splits at line breaks, then breaks each line between words (or inside a too long word) to fit the width.</summary>
         private List<string> Wrap(string text, XFont font, double width)
         {
             var result = new List<string>();
@@ -119,6 +119,14 @@ namespace C1.C1Pdf
                     else
                     {
                         line = candidate;
+                    }
+                    // A word wider than the whole width is broken between characters.
+                    while (line.Length > 1 && _graphics.MeasureString(line, font).Width > width)
+                    {
+                        var fit = line.Length - 1;
+                        while (fit > 1 && _graphics.MeasureString(line.Substring(0, fit), font).Width > width) fit--;
+                        result.Add(line.Substring(0, fit));
+                        line = line.Substring(fit);
                     }
                 }
                 result.Add(line);

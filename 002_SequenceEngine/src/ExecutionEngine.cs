@@ -1,5 +1,4 @@
 using DotNet.Utils;
-using DotNet.Utils.IoC;
 using DotNet.Utils.SystemExt;
 using NLog;
 using SequenceEngine.Events;
@@ -94,12 +93,12 @@ namespace SequenceEngine
             _visitor = new ExecutionVisitor(_eventMediator, _windowsService);
             // An unnamed empty set is loaded at construction, so SequenceRoot and RenderedRoot are
             // never null after the constructor returns.
-            LoadStepSet(string.Empty, UserLevel.Engineer);
+            LoadStepSet(string.Empty, UserLevel.Engineering);
         }
 
         public void NewStepSet()
         {
-            LoadStepSet(string.Empty, UserLevel.Engineer);
+            LoadStepSet(string.Empty, UserLevel.Engineering);
         }
 
         /// <summary>
@@ -131,7 +130,7 @@ namespace SequenceEngine
         /// A null, empty or missing filename quietly falls back to a new empty set named "Unnamed"
         /// instead of failing.
         /// </summary>
-        public void LoadStepSet(string filename, UserLevel user = UserLevel.Engineer)
+        public void LoadStepSet(string filename, UserLevel user = UserLevel.Engineering)
         {
             if (!string.IsNullOrEmpty(filename) && File.Exists(filename))
             {

@@ -1,4 +1,3 @@
-using Dna2DLib.Runtime;
 using NLog;
 using SequenceEngine.Events;
 using StepInterfaces.Exceptions;
@@ -84,7 +83,7 @@ namespace SequenceEngine
             // The source node is null for an unrecognized node type. The try body then fails with
             // a null reference before the node runs, and that error is reported through the
             // general catch.
-            Node sourceNode = GetSourceNode(nodeToExecute);
+            Sequence.Node sourceNode = GetSourceNode(nodeToExecute);
             try
             {
                 // The handler is attached only while the node runs and is always detached in the
@@ -135,7 +134,7 @@ namespace SequenceEngine
         /// <summary>
         /// Returns null for any node type other than step, set or context.
         /// </summary>
-        private Node GetSourceNode(RenderedSequenceNode node)
+        private Sequence.Node GetSourceNode(RenderedSequenceNode node)
         {
             var step = node as RenderedStepNode;
             if (step != null)

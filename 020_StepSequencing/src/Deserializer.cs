@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using static Sequence;
-using static Serialization;
-using Utilities;
+using static StepSequencing.Sequence;
+using static StepSequencing.Serialization;
 
 namespace StepSequencing
 {
@@ -176,6 +175,25 @@ namespace StepSequencing
             using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 return Deserialize(fileStream, user);
+            }
+        }
+
+        /// <summary>
+        /// Reads only the header: false when it refuses this user.
+        /// </summary>
+        internal static bool CanOpen(string filePath, Sequence.UserLevel user)
+        {
+            using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                try
+                {
+                    new Deserializer(fileStream, user).Dispose();
+                    return true;
+                }
+                catch (FormatException)
+                {
+                    return false;
+                }
             }
         }
 

@@ -1,4 +1,4 @@
-using Sequence;
+using static StepSequencing.Sequence;
 using System;
 using System.Threading.Tasks;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Sequence;
+using static StepSequencing.Sequence;
 
 namespace StepSequencing
 {

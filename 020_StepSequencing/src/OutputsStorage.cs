@@ -8,7 +8,7 @@ namespace StepSequencing
 	using NLog;
 
 	using StepInterfaces;
-	using FileServicesUtilities;
+	using static StepSequencing.FileServicesUtilities;
 
 	public class OutputsStorage
 	{
@@ -112,12 +112,7 @@ namespace StepSequencing
 
 			private static string DecorateLogPath(string rootPath, Sequence.StepNode node, int ID)
 			{
-				if (!rootPath.EndsWith(@"\"))
-				{
-					rootPath += @"\";
-				}
-
-				return rootPath + ID.ToString() + " - " + UnallowedCharacterConvertor.ConvertToAllowedString(node.Name) + @"\";
+				return Path.Combine(rootPath, ID.ToString() + " - " + UnallowedCharacterConvertor.ConvertToAllowedString(node.Name)) + Path.DirectorySeparatorChar;
 			}
 
 			private readonly IReadOnlyDictionary<Sequence.StepNode, OutputsStorage> _preceding;

@@ -55,12 +55,9 @@ namespace StepSequencing
 			if (logPath == null)
 				throw new NoLogPathAvailableException();
 
-			// Ensures the file name is appended as a child of the folder rather than glued onto
-			// its last segment.
-			if (!logPath.EndsWith("\\"))
-				logPath += "\\";
-
-			logPath += setTitle + " Results_" + DotNet.Utils.Formatting.GetTimeStamp() + ".csv";
+			// The file name is appended as a child of the folder rather than glued onto its last
+			// segment.
+			logPath = Path.Combine(logPath, setTitle + " Results_" + DotNet.Utils.Formatting.GetTimeStamp() + ".csv");
 
 			ResultsWriter writer = new ResultsWriter(setTitle);
 			root.Travel(writer);

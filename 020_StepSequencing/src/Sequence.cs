@@ -1033,6 +1033,21 @@ namespace StepSequencing
 			return Deserializer.Deserialize(path, user);
 		}
 
+		/// <summary>
+		/// The users that may open the step set at path: each level whose load the file header
+		/// accepts.
+		/// </summary>
+		public static StepSetPermission LoadPermission(string path)
+		{
+			var permission = StepSetPermission.None;
+			foreach (var user in new[] { UserLevel.Manufacturing, UserLevel.Service, UserLevel.Engineering })
+			{
+				if (Deserializer.CanOpen(path, user))
+					permission |= user.ToStepSetPermission();
+			}
+			return permission;
+		}
+
 		public static SetNode CreateNewSet()
 		{
 			// New sets have no factories of their own, so they see only their ancestors' factories

@@ -1,6 +1,6 @@
 using System.IO;
 using System.Security.Cryptography;
-using Sequence;
+using static StepSequencing.Sequence;
 
 namespace StepSequencing
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Sequence;
+using static StepSequencing.Sequence;
 using StepInterfaces;
 
 namespace StepSequencing

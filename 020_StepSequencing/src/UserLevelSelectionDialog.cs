@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Sequence;
+using static StepSequencing.Sequence;
 
 namespace StepSequencing {
 	public class UserLevelSelectionDialog : Form {

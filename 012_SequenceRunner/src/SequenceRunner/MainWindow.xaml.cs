@@ -13,10 +13,10 @@ namespace SequenceRunner
     using StepInterfaces;
     using System.Windows;
     using StepSequencing;
-    using StepSequencing.ResultsWriter;
-    using StepSequencing.RunStateSerialization;
-    using StepSequencing.Sequence;
-    using StepSequencing.Sequence.Deserialization;
+    using static StepSequencing.ResultsWriter;
+    using static StepSequencing.RunStateSerialization;
+    using static StepSequencing.Sequence;
+    using static StepSequencing.Sequence.Deserialization;
 
 
     /// <summary>
@@ -57,7 +57,7 @@ namespace SequenceRunner
 
         // ===============================================================================================
 
-        private string BASE_TITLE = SystemExt.AssemblyInfoApi.GetNameShortVersionTextWithDate(null);
+        private string BASE_TITLE = DotNet.Utils.SystemExt.AssemblyInfoApi.GetNameShortVersionTextWithDate(null);
 
         /// <summary>
         /// The constructor always sets this to true.
@@ -128,7 +128,7 @@ namespace SequenceRunner
             
             // This relative path resolves against the process working directory, not the
             // executable folder.
-            string configFile = @".\Config_File\config.json";
+            string configFile = Path.Combine(".", "Config_File", "config.json");
             if (File.Exists(configFile))
             {
                 string robotType = this.FindResource("role").ToString();
@@ -281,14 +281,12 @@ namespace SequenceRunner
                 // C:\Tools\StepSets\Service.
                 var localUserLevel = (UserLevel)Enum.Parse(typeof(UserLevel), FindResource("role").ToString());
                 string exeDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                var lastSlash = exeDir.LastIndexOf('\\');
-                // Remove keeps everything up to and including the last backslash, so this drops
-                // the executable's own folder name.
-                string initDir = exeDir.Remove(lastSlash + 1) + "StepSets";
+                // The parent of the executable's own folder.
+                string initDir = Path.Combine(Path.GetDirectoryName(exeDir), "StepSets");
                 if (localUserLevel == UserLevel.Service)
-                    initDir += "\\Service";
+                    initDir = Path.Combine(initDir, "Service");
                 else if (localUserLevel == UserLevel.Manufacturing)
-                    initDir += "\\Manufacturing";
+                    initDir = Path.Combine(initDir, "Manufacturing");
 
                 ofd.InitialDirectory = initDir;
             }

@@ -111,7 +111,7 @@ namespace SequenceRunner
             OnExecutionStateChanged(sender as RenderedSequenceNode, state);
 
             // When executing, start a count down
-            if (state == ExecutionState.Complete || state == ExecutionState.Executing)
+            if (state == ExecutionState.Succeeded || state == ExecutionState.Executing)
                 TimeStamp = DateTime.Now;
             else
                 TimeStamp = DateTime.MinValue;

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using SequenceEngine;
 using SequenceEngine.Travellers;
 using StepSequencing;
-using StepSequencing.Modification;
-using StepSequencing.Sequence;
+using static StepSequencing.Sequence;
 
 namespace SequenceRunner
 {

@@ -23,7 +23,7 @@ namespace SequenceRunner.UI
             ExecutionState executionState = (ExecutionState)value;
             switch (executionState)
             {
-                case ExecutionState.YetToExecute:
+                case ExecutionState.NotExecuted:
                     return Visibility.Visible;
                 default:
                     return Visibility.Hidden;

@@ -22,13 +22,13 @@ namespace SequenceRunner.UI
             Color color = Colors.Transparent;
             switch (executionState)
             {
-                case ExecutionState.YetToExecute:
+                case ExecutionState.NotExecuted:
                     color = Colors.Yellow;
                     break;
                 case ExecutionState.Executing:
                     color = Colors.Red;
                     break;
-                case ExecutionState.Complete:
+                case ExecutionState.Succeeded:
                     color = Colors.LimeGreen;
                     break;
                 // Any state without a colour leaves the whole gradient transparent.

@@ -431,10 +431,19 @@ namespace Dna2Stub
             else if (member != "ConfigGet" && given.Length > 0)
                 service[key] = given[0];
             else if (service?[key] != null)
-                values.Add(new KeyValuePair<string, object>(member == "ConfigGet" ? "Value" : member, service[key]));
+                values.Add(new KeyValuePair<string, object>(member == "ConfigGet" ? ConfigName(cls, given[0]) : member, service[key]));
             response["values"] = values;
             RaiseFollowingEvents(cls + "_" + member, node);
             return response;
+        }
+
+        /// <summary>A device answers ConfigGet with the value named after the config item (the service's *ConfigurationIds name).</summary>
+        private static string ConfigName(string cls, object id)
+        {
+            var type = AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => new[] { "", "Lib.", "Dna2CSharp." }.Select(ns => a.GetType(ns + cls + "ConfigurationIds")))
+                .FirstOrDefault(t => t != null && t.IsEnum);
+            return (type == null ? null : Enum.GetName(type, Convert.ToInt32(id))) ?? "Value";
         }
 
         private static void RaiseFollowingEvents(string command, SimObject node)

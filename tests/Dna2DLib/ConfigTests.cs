@@ -38,5 +38,16 @@ namespace Tests.Dna2DLib
             Assert.Throws<StepFailedException>(() => Utils.JsonConfigToConfigItems(
                 @"{ ""NodeName"": ""AxisX"", ""Services"": { ""Axis"": { ""MaxSpeed"": 1 } } }"));
         }
+
+        [Fact]
+        public void CheckForApiErrorPassesOkAndThrowsOnFailure()
+        {
+            var ok = new Response { Status = CommunicationStatus.OK };
+            Assert.Same(ok, Utils.CheckForApiError(ok, "Step"));
+
+            var failed = new Response { Status = CommunicationStatus.Timeout };
+            var e = Assert.Throws<StepFailedException>(() => Utils.CheckForApiError(failed, "Step", "homing"));
+            Assert.Contains("while homing with a response of:  Timeout", e.Message);
+        }
     }
 }

@@ -60,19 +60,19 @@ namespace Tests.Dna2DLib
                 Flashing.FlashFirmware(Path.Combine(Path.GetTempPath(), "missing.hex"), Flashing.JLinkDeviceTypes.STM32F415RG));
 
             var path = Path.GetTempFileName();
+            var image = WriteImage();
             try
             {
                 File.WriteAllText(path, "not a hex file\n");
                 var e = Assert.Throws<SystemException>(() => Flashing.FlashFirmware(path, Flashing.JLinkDeviceTypes.STM32F415RG));
                 Assert.Equal("Error during download: UnknownFileFormat", e.Message);
 
-                var image = WriteImage();
                 Flashing.FlashFirmware(image, Flashing.JLinkDeviceTypes.STM32F415RG);
-                File.Delete(image);
             }
             finally
             {
                 File.Delete(path);
+                File.Delete(image);
             }
         }
     }

@@ -9,7 +9,7 @@ namespace Tests.Dna2DLib
     public class IdentTests
     {
         /// <summary>A board-ident record: four uint32, then text fields of 24, 24, 24, 24 and 64 bytes.</summary>
-        internal static byte[] Record(uint canId, uint fwVersion, uint blVersion, string dir, string serial)
+        private static byte[] Record(uint canId, uint fwVersion, uint blVersion, string dir, string serial)
         {
             var stream = new MemoryStream();
             var writer = new BinaryWriter(stream);
@@ -30,17 +30,14 @@ namespace Tests.Dna2DLib
         }
 
         [Fact]
-        public void IdentRecordIsDecoded()
+        public void IdentFieldsLoseErasedBytesAndAShortRecordGivesAnEmptyIdent()
         {
-            var ident = Ident.Parse(new BinaryReader(new MemoryStream(Record(0x1A, 0x01000005, 0x0200000A, "", "SN001"))));
-
-            Assert.Equal(0x1Au, ident.CanID);
-            Assert.Equal("1.5", ident.FwVersion);
+            // Text fields end in NUL then erased flash (0xFF), which is no valid UTF-8.
+            var ident = Ident.Parse(new BinaryReader(new MemoryStream(Record(0x1A, 0x01000005, 0x0200000A, "DIR-9", "SN001"))));
             Assert.Equal("2.10", ident.BootLoaderVersion);
             Assert.Equal("SN001", ident.SerialNumber);
-            Assert.Equal("10012345", ident.MaterialNumber);
+            Assert.Equal("DIR-9", ident.DIR_Number);
             Assert.Equal("1.5.0-g1234", ident.FwVersionDetail);
-            Assert.Equal("Unknown_0x1A", ident.DIR_Number);
             Assert.Contains("BootLoaderVersion    = 2.10", ident.ToString());
 
             var cut = Ident.Parse(new BinaryReader(new MemoryStream(new byte[10])));

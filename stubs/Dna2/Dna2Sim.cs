@@ -178,6 +178,12 @@ namespace Dna2Stub
                 case "ParameterValue":
                     if (member.EndsWith("_set")) self.Value = args[1];
                     return self.Value;
+                case "Event":
+                case "Error":
+                    // Two events (errors) are equal when they come from the same node and service and have the same id.
+                    if (member == "IsEqual")
+                        return new[] { "NodeId", "ServiceType", cls + "Id" }.All(f => Equals(Convert.ToInt32(self[f] ?? 0), Convert.ToInt32(Obj(args[1])[f] ?? 0)));
+                    break;
                 case "ApiCallback":
                 case "LogCallback":
                     if (member == "director_connect") self["directors"] = args.Skip(1).ToArray();

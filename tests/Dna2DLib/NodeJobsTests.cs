@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
 using Dna2DLib;
 using Dna2Stub;
 using Xunit;
@@ -60,6 +62,29 @@ namespace Tests.Dna2DLib
             // Items of another node are refused before anything is sent.
             Assert.Throws<InvalidDataException>(() =>
                 Utils.LoadConfigToNode(_client, Utils.JsonConfigToConfigItems(json), NodeIds.FrontDoorBoard));
+        }
+
+        [Fact]
+        public void ApiCallbackWaitEndsWhenTheAwaitedEventArrives()
+        {
+            var api = new global::Dna2DLib.ApiCallback();
+            _client.SetCallbackApi(api);
+            try
+            {
+                var wait = api.WaitForEvent(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, 3),
+                    new CancellationTokenSource(20000).Token);
+                Dna2Sim.RaiseEvent((int)NodeIds.FrontDoorBoard, (int)ServiceTypes.FrontDoorService, 4);
+                Thread.Sleep(200);
+                Assert.False(wait.IsCompleted);
+
+                Dna2Sim.RaiseEvent((int)NodeIds.FrontDoorBoard, (int)ServiceTypes.FrontDoorService, 3);
+                Assert.True(wait.Wait(10000));
+                Assert.True(wait.Result);
+            }
+            finally
+            {
+                _client.DelCallbackApi();
+            }
         }
     }
 }

@@ -2,11 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Instrument;
 using Xunit;
 
 namespace Tests.Instrument
 {
+    // Inside the namespace: 008 declares types of the same names (NodeIds, VectorByte...) globally.
+    using global::Instrument;
+
     public class InstrumentBindingTests
     {
         private class RecordingCallback : IStatusCallback

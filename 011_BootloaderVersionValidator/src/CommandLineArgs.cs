@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace BootloaderVersionValidator
@@ -12,7 +13,7 @@ namespace BootloaderVersionValidator
     {
         #region private members
 
-        private const string Dna2ConfigFileName = "\\config.json";
+        private const string Dna2ConfigFileName = "config.json";
 
         private enum Args
         {
@@ -48,10 +49,8 @@ namespace BootloaderVersionValidator
 
             FileHashesPath = args[(int)Args.FileHashesPath];
             LogDirectory = args[(int)Args.LogDirectory];
-            // The file name is appended with a leading backslash, so the argument is expected to
-            // be a directory without a trailing separator, e.g. "C:\cfg" gives
-            // "C:\cfg\config.json".
-            Dna2ConfigPath = args[(int)Args.Dna2ConfigPath] + Dna2ConfigFileName;
+            // The argument is the directory holding config.json, e.g. "cfg" gives "cfg/config.json".
+            Dna2ConfigPath = Path.Combine(args[(int)Args.Dna2ConfigPath], Dna2ConfigFileName);
         }
         
         #endregion

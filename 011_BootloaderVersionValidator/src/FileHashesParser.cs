@@ -14,7 +14,7 @@ namespace BootloaderVersionValidator
         #region private members
 
         private List<string> _lines;
-        private const string FILE_NAME = "\\FileHashes.txt";
+        private const string FILE_NAME = "FileHashes.txt";
         private const string TAG = "BootloaderVersion";
         private const char DELIMITER = '=';
 
@@ -24,9 +24,8 @@ namespace BootloaderVersionValidator
 
         public FileHashesParser(string path)
         {
-            // The path must be a directory without a trailing separator; a backslash is added
-            // before the file name.
-            string fullPath = path + FILE_NAME;
+            // The path is the directory holding the file.
+            string fullPath = Path.Combine(path, FILE_NAME);
             if (!File.Exists(fullPath))
                 throw new FileNotFoundException(fullPath);
  

@@ -65,7 +65,7 @@ namespace BootloaderVersionValidator
                 Check(string.Format("Discovering {0}", _commandLineArgs.NodeId), _client.DiscoverDevice(_commandLineArgs.NodeId), string.Format("Node: {0} was not discovered", _commandLineArgs.NodeId));
 
                 _logger.Debug("Getting BoardIdent");
-                Ident boardIdent = Utils.GetIdentForNode(_client, _commandLineArgs.NodeId);
+                Ident boardIdent = Utils.GetIdentForNode(_client, _commandLineArgs.NodeId).Result;
                 // Flattens the multi-line Ident text into one line; spaces are removed before the
                 // tab sequences are replaced.
                 string formattedBoardIdent = boardIdent.ToString().Replace(" ", string.Empty).Replace("\r\n\t", ", ").Replace("\t", string.Empty);

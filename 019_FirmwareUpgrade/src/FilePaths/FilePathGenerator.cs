@@ -27,10 +27,10 @@ namespace FirmwareUpgrade.FilePaths
 
             List<String> microtiterPlatePaths = new List<string>
             {
-                Combine(currentDirectory, @"..\..\..\APIBinaries\python\config.json"),
-                Combine(currentDirectory, @"..\..\..\dist\APIBinaries\python\config.json"),
-                Combine(currentDirectory, @"..\..\..\..\dist\APIBinaries\python\config.json"),
-                Combine(currentDirectory, @"..\..\..\..\APIBinaries\python\config.json"),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "APIBinaries", "python", "config.json")),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "dist", "APIBinaries", "python", "config.json")),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "..", "dist", "APIBinaries", "python", "config.json")),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "..", "APIBinaries", "python", "config.json")),
             };
 
             foreach (var path in microtiterPlatePaths)
@@ -53,10 +53,10 @@ namespace FirmwareUpgrade.FilePaths
 
             List<String> microtiterPlatePaths = new List<string>
             {
-                Combine(currentDirectory, @"..\..\..\Firmware"),
-                Combine(currentDirectory, @"..\..\..\dist\Firmware"),
-                Combine(currentDirectory, @"..\..\..\..\dist\Firmware"),
-                Combine(currentDirectory, @"..\..\..\..\Firmware"),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "Firmware")),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "dist", "Firmware")),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "..", "dist", "Firmware")),
+                Combine(currentDirectory, Path.Combine("..", "..", "..", "..", "Firmware")),
             };
 
             foreach (var path in microtiterPlatePaths)

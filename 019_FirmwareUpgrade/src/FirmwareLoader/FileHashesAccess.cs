@@ -4,7 +4,7 @@ namespace FirmwareUpgrade.FirmwareLoader
 {
   public class FileHashesAccess
   {
-    private static readonly string HashFile = "\\FileHashes.txt";
+    private static readonly string HashFile = "FileHashes.txt";
     private static readonly int FwVerLineNo = 1;
     private static readonly int FwVerItemNo = 2;
 
@@ -12,9 +12,8 @@ namespace FirmwareUpgrade.FirmwareLoader
 
     public string GetFwVersion(string path)
     {
-      // The path is concatenated as is, so it must not end with a backslash; the file is looked
-      // for directly inside it.
-      string pathname = path + HashFile;
+      // The file is looked for directly inside the given directory.
+      string pathname = Path.Combine(path, HashFile);
       if (!File.Exists(pathname)) return "";
       string[] lines = System.IO.File.ReadAllLines(pathname);
       // The second line (index 1) holds the version; split on single spaces, the third item is

@@ -7,6 +7,8 @@ using DotNet.Utils;
 
 using Dna2CSharp;
 
+using Lib;
+
 using Dna2DLib;
 
 using FirmwareUpgrade.CpuDefinitions;
@@ -310,15 +312,15 @@ namespace FirmwareUpgrade.FirmwareLoader
             _message = "Connecting to Server";
             // The client configuration is read from config.json in the folder given to the
             // constructor.
-            var i = _dna2ConfigPath + @"\config.json";
+            var i = System.IO.Path.Combine(_dna2ConfigPath, "config.json");
             _client = new Dna2Client(i);
             _logCallback = new Dna2DLib.LogCallback();
             // The callback object is kept in a field so it stays referenced for as long as the
             // client may call it.
             _logCallback.disownMemory();
             _client.SetCallbackLog(_logCallback);
-            _client.SetLogType(LogTypes.LOG_ON);
-            _client.SetDebugVerbosity(LogLevel.INFO, LogLevel.INFO);
+            _client.SetLogType(LogTypes.Sync);
+            _client.SetDebugVerbosity(LogLevel.Info, LogLevel.Info);
             // The interface must be chosen before Connect. A connection type with no case here
             // selects no interface.
             ConfigureCommunicationProtocol();
@@ -343,7 +345,7 @@ namespace FirmwareUpgrade.FirmwareLoader
             {
                 case InstrumentConnections.CanBus:
                     LoggerProxy.LogInfo("Using CAN interface");
-                    _client.UseCanKomodo(CanBitrateHz.CAN_BITRATE_500K, CanChannel.CAN_CHANNEL_0);
+                    _client.UseCanKomodo(CanBitrateHz.BitRate500k, CanChannel.A);
                     break;
                 case InstrumentConnections.Ethernet:
                     LoggerProxy.LogInfo("Using ETHERNET interface");
@@ -351,7 +353,7 @@ namespace FirmwareUpgrade.FirmwareLoader
                     break;
                 case InstrumentConnections.Rs232:
                     LoggerProxy.LogInfo("Using UART interface");
-                    _client.UseRs232Async(_comPort, Rs232Baudrate.RS232_BAUDRATE_921600);
+                    _client.UseRs232Async(_comPort, Rs232Baudrate.BaudRate921600);
                     break;
             }
         }
@@ -394,11 +396,9 @@ namespace FirmwareUpgrade.FirmwareLoader
 
             foreach (var deviceInfo in nodes)
             {
-                // Host, Detector, Thermocycler and InstrumentMaster are not added to DeviceInfo,
-                // so they are never offered for a normal upgrade or reset through this list.
-                if (deviceInfo.NodeId != NodeIds.Host &&
-                    deviceInfo.NodeId != NodeIds.Detector &&
-                    deviceInfo.NodeId != NodeIds.Thermocycler &&
+                // Detector and InstrumentMaster are not added to DeviceInfo, so they are never
+                // offered for a normal upgrade or reset through this list.
+                if (deviceInfo.NodeId != NodeIds.Detector &&
                     deviceInfo.NodeId != NodeIds.InstrumentMaster)
                 {
                     _deviceInfo.Add(deviceInfo);
@@ -616,12 +616,11 @@ namespace FirmwareUpgrade.FirmwareLoader
         /// </summary>
         public void ResetNodes()
         {
-            // The three excluded nodes are not reset here. InstrumentMaster has its own ResetZynq.
+            // The two excluded nodes are not reset here. InstrumentMaster has its own ResetZynq.
             foreach (var deviceInfo in _deviceInfo)
             {
                 if (deviceInfo.NodeId != NodeIds.InstrumentMaster &&
-                    deviceInfo.NodeId != NodeIds.Detector &&
-                    deviceInfo.NodeId != NodeIds.Thermocycler)
+                    deviceInfo.NodeId != NodeIds.Detector)
                 {
                     var node = _client.GetNode(deviceInfo.NodeId);
                     node.GetGlobalSvc().SystemReset(_resetKey);
@@ -883,68 +882,68 @@ namespace FirmwareUpgrade.FirmwareLoader
         {
             switch (id)
             {
-                case NodeIds.MotionX:
-                    return AxisXBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                case NodeIds.AxisX:
+                    return AxisXBulkTransferTypes.BulkTypeFirmwareUpdate;
 
-                case NodeIds.MotionY:
-                    return AxisYBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                case NodeIds.AxisY:
+                    return AxisYBulkTransferTypes.BulkTypeFirmwareUpdate;
 
-                case NodeIds.MotionZ:
-                    return AxisZBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                case NodeIds.AxisZ:
+                    return AxisZBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.PistonPump1:
-                    return PistonPump1BulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return PistonPump1BulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.PistonPump2:
-                    return PistonPump2BulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return PistonPump2BulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.DetectorLedDrive:
-                    return DetectorLedDriveBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return DetectorLedDriveBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.DGFluidicsController:
-                    return DGFluidicsControllerBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return DGFluidicsControllerBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.DRFluidicsController:
-                    return DRFluidicsControllerBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return DRFluidicsControllerBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.DGLocalController:
-                    return DGLocalControllerBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return DGLocalControllerBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.TCLocalController:
-                    return TCLocalControllerBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return TCLocalControllerBulkTransferTypes.BulkTypeFirmwareUpdate;
 
-                case NodeIds.HandlerX:
-                    return HandlerXAxisBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                case NodeIds.HandlerXAxis:
+                    return HandlerXAxisBulkTransferTypes.BulkTypeFirmwareUpdate;
 
-                case NodeIds.HandlerY:
-                    return HandlerYAxisBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                case NodeIds.HandlerYAxis:
+                    return HandlerYAxisBulkTransferTypes.BulkTypeFirmwareUpdate;
 
-                case NodeIds.HandlerZ:
-                    return HandlerZAxisBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                case NodeIds.HandlerZAxis:
+                    return HandlerZAxisBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.TCEjector:
-                    return TCEjectorBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return TCEjectorBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.EntryHotel:
-                    return EntryHotelBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return EntryHotelBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.ExitHotel:
-                    return ExitHotelBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return ExitHotelBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.BottleAndFanController:
-                    return BottleAndFanControllerBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return BottleAndFanControllerBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.BusSentinel:
-                    return BusSentinelBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return BusSentinelBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.PowerCanDist:
-                    return PowerCanDistBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return PowerCanDistBulkTransferTypes.BulkTypeFirmwareUpdate;
 
-                case NodeIds.FrontDoor:
-                    return FrontDoorBoardBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                case NodeIds.FrontDoorBoard:
+                    return FrontDoorBoardBulkTransferTypes.BulkTypeFirmwareUpdate;
 
                 case NodeIds.InstrumentMaster:
-                    return InstrumentMasterBulkTransferTypes.BULK_WRITE_DATA_SPI_FIRMWARE;
+                    return InstrumentMasterBulkTransferTypes.BulkTypeFirmwareUpdate;
             }
 
             // Only the node ids listed above can be upgraded. Any other id throws here, before any

@@ -10,7 +10,7 @@ namespace Dna2Components
         /// <summary>
         /// Relative path, so it resolves against the current working directory.
         /// </summary>
-        private static readonly string _calValueDefs = @"Configuration\CalibrationValues.json";
+        private static readonly string _calValueDefs = Path.Combine("Configuration", "CalibrationValues.json");
 
         /// <summary>
         /// Returns list of calibration value names from JSON definition file
@@ -32,25 +32,25 @@ namespace Dna2Components
             Dictionary<string, object> nodeDict;
             switch (nodeId)
             {
-                case NodeIds.EH:
+                case NodeIds.EntryHotel:
                     nodeDict = nodes["EntryHotel"] as Dictionary<string, object>;
                     break;
-                case NodeIds.XH:
+                case NodeIds.ExitHotel:
                     nodeDict = nodes["ExitHotel"] as Dictionary<string, object>;
                     break;
-                case NodeIds.FD:
+                case NodeIds.FrontDoorBoard:
                     nodeDict = nodes["FrontDoorBoard"] as Dictionary<string, object>;
                     break;
-                case NodeIds.HX:
+                case NodeIds.HandlerXAxis:
                     nodeDict = nodes["HandlerXAxis"] as Dictionary<string, object>;
                     break;
-                case NodeIds.DG:
+                case NodeIds.DGLocalController:
                     nodeDict = nodes["DGLocalController"] as Dictionary<string, object>;
                     break;
-                case NodeIds.TC:
+                case NodeIds.TCLocalController:
                     nodeDict = nodes["TCLocalController"] as Dictionary<string, object>;
                     break;
-                case NodeIds.DR:
+                case NodeIds.DRMaster:
                     nodeDict = nodes["DRMaster"] as Dictionary<string, object>;
                     break;
                 // Any node not listed, including ALL, gets no section and so an empty list.

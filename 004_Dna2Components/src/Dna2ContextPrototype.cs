@@ -402,7 +402,7 @@ namespace Dna2Components
         /// </summary>
         public KomodoParams()
         {
-            CanBitrate = CanBitrateHz.BitRateHz500000;
+            CanBitrate = CanBitrateHz.BitRate500k;
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace Dna2Components
         /// </summary>
         public SerialParams()
         {
-            Baudrate = Rs232Baudrate.SerialBaudHz921600;
+            Baudrate = Rs232Baudrate.BaudRate921600;
             SerialPort = "COM11";
         }
 

@@ -47,8 +47,7 @@ namespace Dna2Components
         }
 
         /// <summary>
-        /// In simulation nothing is connected and no devices are discovered; Close still expects a
-        /// client to exist.
+        /// In simulation nothing is connected and no devices are discovered.
         /// </summary>
         public async Task Open()
         {
@@ -89,8 +88,8 @@ namespace Dna2Components
                     _dna2.LogCallback.disownMemory();
                     _dna2.Client.SetCallbackLog(_dna2.LogCallback);
 
-                    _dna2.Client.SetLogType(Dna2DLib.LogTypes.WriteToScreen);
-                    _dna2.Client.SetDebugVerbosity(Dna2DLib.LogLevel.Full, Dna2DLib.LogLevel.Full);
+                    _dna2.Client.SetLogType(LogTypes.Sync);
+                    _dna2.Client.SetDebugVerbosity(LogLevel.Trace, LogLevel.Trace);
                 
                     switch (_dna2Interface)
                     {
@@ -164,11 +163,14 @@ namespace Dna2Components
         }
 
         /// <summary>
-        /// Assumes Open connected a client; after a simulated Open, Client and the callbacks are
-        /// null.
+        /// Closes the client that Open connected; in simulation Open connected nothing, so there
+        /// is nothing to close.
         /// </summary>
         public Task Close()
         {
+            if (_simulation)
+                return Task.FromResult(0);
+
             // Close up the client
             _dna2.Callback.Dispose();
             _dna2.LogCallback.Dispose();

@@ -2,7 +2,6 @@ using Dna2DLib;
 using NLog;
 using System.ComponentModel.Composition;
 using System.Windows.Forms;
-using Logger = DotNet.Utils.Logger;
 
 namespace Dna2Components
 {

@@ -62,162 +62,162 @@ namespace Dna2Components
 
             // Each block below follows one pattern: ask the mapper, then fetch the proxy from the
             // node. A new service needs a property plus one such block.
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.AdcBasedMotionService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.AdcBasedMotion))
             {
                 this.AdcBasedMotion = node.GetAdcBasedMotion();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.AxisService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.Axis))
             {
                 this.Axis = node.GetAxis();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.BottleAndFanControllerService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.BottleAndFanController))
             {
                 this.BottleAndFanController = node.GetBottleAndFanController();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.BottleAndFanControllerMfgTestService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.BottleAndFanControllerMfgTest))
             {
                 this.BottleAndFanControllerMfgTest = node.GetBottleAndFanControllerMfgTest();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.BusSentinelService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.BusSentinel))
             {
                 this.BusSentinel = node.GetBusSentinel();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DetectorService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.Detector))
             {
                 this.Detector = node.GetDetector();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DetectorLedDriveService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DetectorLedDrive))
             {
                 this.DetectorLedDrive = node.GetDetectorLedDrive();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DGFluidicsControllerService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DGFluidicsController))
             {
                 this.DGFluidicsController = node.GetDGFluidicsController();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DGLocalControllerService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DGLocalController))
             {
                 this.DGLocalController = node.GetDGLocalController();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DGMasterService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DGMaster))
             {
                 this.DGMaster = node.GetDGMaster();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DGOilTrimmingService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DGOilTrimming))
             {
                 this.DGOilTrimming = node.GetDGOilTrimming();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DRFluidicsControllerService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DRFluidicsController))
             {
                 this.DRFluidicsController = node.GetDRFluidicsController();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DRFluidicsRoutinesService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DRFluidicsRoutines))
             {
                 this.DRFluidicsRoutines = node.GetDRFluidicsRoutines();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DRMasterService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DRMasterSvc))
             {
                 this.DRMasterSvc = node.GetDRMasterSvc();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DRStageService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DRStage))
             {
                 this.DRStage = node.GetDRStage();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.DRZAxisService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.DRZAxis))
             {
                 this.DRZAxis = node.GetDRZAxis();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.EntryHotelService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.EntryHotel))
             {
                 this.EntryHotel = node.GetEntryHotel();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.EntryHotelMfgTestService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.EntryHotelMfgTest))
             {
                 this.EntryHotelMfgTest = node.GetEntryHotelMfgTest();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.ExitHotelService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.ExitHotel))
             {
                 this.ExitHotel = node.GetExitHotel();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.ExitHotelMfgTestService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.ExitHotelMfgTest))
             {
                 this.ExitHotelMfgTest = node.GetExitHotelMfgTest();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.FrontDoorService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.FrontDoorService))
             {
                 this.FrontDoorService = node.GetFrontDoorService();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.GenericMotorBoard))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.GenericMotorBoard))
             {
                 this.GenericMotorBoard = node.GetGenericMotorBoard();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.GlobalSvcService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.GlobalSvc))
             {
                 this.GlobalSvc = node.GetGlobalSvc();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.HandlerMasterService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.HandlerMasterService))
             {
                 this.HandlerMasterSvc = node.GetHandlerMasterService();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.HXAxisBoardService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.HXAxisBoard))
             {
                 this.HXAxisBoard = node.GetHXAxisBoard();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.InstrumentMasterService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.InstrumentMasterService))
             {
                 this.InstrumentMasterSvc = node.GetInstrumentMasterService();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.MasterPlaceholderService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.MasterPlaceholder))
             {
                 this.MasterPlaceholder = node.GetMasterPlaceholder();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.PowerMgmtService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.PowerMgmtSvc))
             {
                 this.PowerMgmtSvc = node.GetPowerMgmtSvc();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.PulseGeneratorService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.PulseGeneratorService))
             {
                 this.PulseGeneratorService = node.GetPulseGeneratorService();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.RFIDWriteService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.RFIDWriteService))
             {
                 this.RFIDWriteService = node.GetRFIDWriteService();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.TCLocalControllerService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.TCLocalController))
             {
                 this.TCLocalController = node.GetTCLocalController();
             }
 
-            if (svcMapper.NodeContainsService(nodeId, CodeGenEnums.ServiceTypes.TcService))
+            if (svcMapper.NodeContainsService(nodeId, ServiceTypes.TcService))
             {
                 this.TcService = node.GetTcService();
             }

@@ -1,11 +1,7 @@
 using Dna2DLib;
-using Dna2DLib.GnmMessageServices;
-using Dna2DLib.GnmMessageServices.LED_PM100USB.Devices;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.ComponentModel;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Serialization;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -15,6 +11,7 @@ using System.Xml.Serialization;
 using System.Threading;
 using NLog;
 using System.Windows.Forms;
+using Dna2Components.DR;
 
 namespace Dna2Components.DiagnosticDevices
 {
@@ -63,7 +60,7 @@ namespace Dna2Components.DiagnosticDevices
             public double Threshold { get; set; }
 
             [DisplayName("LED Type")]
-            public LEDType LED_Type { get; set; }
+            public LedType LED_Type { get; set; }
 
             [DisplayName("Wavelength")]
             public double Wavelength { get; set; }
@@ -87,7 +84,7 @@ namespace Dna2Components.DiagnosticDevices
             {
                 _deviceHolder = deviceHolder;
                 Threshold = 7.0;
-                LED_Type = default(LEDType);
+                LED_Type = default(LedType);
                 Wavelength = 630;
             }
 
@@ -122,7 +119,7 @@ namespace Dna2Components.DiagnosticDevices
         private readonly IInputSource<string> _operator;
 
         private readonly PM100USBHolder _pm;
-        private readonly LEDType _ledType;
+        private readonly LedType _ledType;
         private readonly double _wavelength;
 
         /// <summary>
@@ -138,7 +135,7 @@ namespace Dna2Components.DiagnosticDevices
         private bool _done = false;
         private bool _testPassed = false;
 
-        public AlignLedStep(PM100USBHolder pm, bool simulation, double threshold, LEDType ledType, double wavelength, IInputSource<string> serialNumber, IInputSource<string> Operator)
+        public AlignLedStep(PM100USBHolder pm, bool simulation, double threshold, LedType ledType, double wavelength, IInputSource<string> serialNumber, IInputSource<string> Operator)
         {
             _simulation = simulation;
             _threshold = threshold;

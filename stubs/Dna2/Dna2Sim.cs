@@ -58,7 +58,7 @@ namespace Dna2Stub
 
         /// <summary>
         /// The JSON file that describes the instrument: {"nodes": [{"id": 92 or "FrontDoorBoard",
-        /// "status": 0, "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
+        /// "status": 0, "services": ["FrontDoorService", "GlobalSvc"] (all when absent), "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
         /// {"Status": 8192}}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
         /// "service": "FrontDoorService", "event": 1}], "ip": "127.0.0.1", "port": 5000}. A client
         /// reads it when made: the configuration file given to the client when that describes
@@ -178,6 +178,9 @@ namespace Dna2Stub
                 case "ParameterValue":
                     if (member.EndsWith("_set")) self.Value = args[1];
                     return self.Value;
+                case "ServiceMapperBase":
+                    if (member == "NodeContainsService") return NodeContainsService(Convert.ToInt32(args[1]), Convert.ToInt32(args[2]));
+                    break;
                 case "ApiCallback":
                 case "LogCallback":
                     if (member == "director_connect") self["directors"] = args.Skip(1).ToArray();
@@ -626,6 +629,7 @@ namespace Dna2Stub
                 node["NodeId"] = NodeId(n["id"]);
                 node["Status"] = (uint?)n["status"] ?? 0u;
                 node["values"] = n["values"];
+                node["services"] = (n["services"] as JArray)?.Select(v => EnumValue(v, "ServiceTypes")).ToList();
                 var bulk = new Dictionary<int, byte[]>();
                 foreach (var b in (n["bulk"] as JObject)?.Properties() ?? Enumerable.Empty<JProperty>())
                     bulk[int.Parse(b.Name)] = Hex((string)b.Value);
@@ -637,6 +641,17 @@ namespace Dna2Stub
         }
 
         private static int NodeId(JToken id) => EnumValue(id, "NodeIds");
+
+        /// <summary>
+        /// The services a node of the device file offers: those its "services" list names (names or
+        /// numbers of ServiceTypes), every service when it has no list.
+        /// </summary>
+        private static bool NodeContainsService(int nodeId, int service)
+        {
+            var node = _deviceNodes.FirstOrDefault(n => (int)n["NodeId"] == nodeId);
+            var services = node?["services"] as List<int>;
+            return node != null && (services == null || services.Contains(service));
+        }
 
         /// <summary>A number, or a name of one of 008's enums (NodeIds, ServiceTypes).</summary>
         private static int EnumValue(JToken value, string enumName)

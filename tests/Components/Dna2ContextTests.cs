@@ -48,8 +48,13 @@ namespace Tests.Components
             await context.Open();
             var dna2 = DotNet.Utils.SingletonBase<Dna2Components.Dna2>.Instance;
             Assert.True(dna2.Client.IsConnected);
-            Assert.True(new NodeContainer(dna2, NodeIds.TCLocalController).IsNodeAvailable);
-            Assert.True(new NodeContainer(dna2, NodeIds.DRMaster).IsNodeAvailable);
+            var tc = new NodeContainer(dna2, NodeIds.TCLocalController);
+            Assert.True(tc.IsNodeAvailable);
+            Assert.NotNull(tc.TCLocalController);
+            Assert.NotNull(tc.TcService);
+            Assert.NotNull(tc.GlobalSvc);
+            Assert.Null(tc.DRMasterSvc);
+            Assert.NotNull(new NodeContainer(dna2, NodeIds.DRMaster).DRMasterSvc);
             Assert.False(new NodeContainer(dna2, NodeIds.FrontDoorBoard).IsNodeAvailable);
 
             using (var link = _instrument.AcceptTcpClient())

@@ -11,7 +11,10 @@ using StepInterfaces;
 using StepInterfaces.Attributes;
 using DotNet.Utils;
 
+using Dna2Components.PowerCanDist;
+using Dna2Components.BottleFanController;
 using Dna2Components.DR;
+using Dna2Components.Motor;
 
 namespace Dna2Components
 {
@@ -90,6 +93,11 @@ namespace Dna2Components
 
                 //Step Categories
                 new ReadApiVersionStepFactory(_dna2),
+                new GetCurrentPositionStepFactory(_dna2),
+                new GetMinimumSpeedStepFactory(_dna2),
+                new ReinitAxisDeviceStepFactory(_dna2),
+                new StepperMotorFrictionTestStepFactory(_dna2),
+                new MfgStepperMotorFrictionTestStepFactory(_dna2),
                 //Handler
 
                 //DGcan
@@ -99,12 +107,49 @@ namespace Dna2Components
                 //Topcap and loadcell
                 //DEtect
                 //BFC 
+                new RequestDgVentEvagreenStepFactory(_dna2),
+                new ReleaseDgVentEvagreenStepFactory(_dna2),
+                new RequestDgVentProbesStepFactory(_dna2),
+                new ReleaseDgVentProbesStepFactory(_dna2),
+                new RequestDrOilStepFactory(_dna2),
+                new ReleaseDrOilStepFactory(_dna2),
+                new RequestEvagreenOilStepFactory(_dna2),
+                new ReleaseEvagreenOilStepFactory(_dna2),
+                new RequestProbesOilStepFactory(_dna2),
+                new ReleaseProbesOilStepFactory(_dna2),
+                new RequestWasteForDgStepFactory(_dna2),
+                new ReleaseWasteForDgStepFactory(_dna2),
+                new RequestWasteForDrStepFactory(_dna2),
+                new ReleaseWasteForDrStepFactory(_dna2),
+                new GetCurrentRotatorValvePositionStepFactory(_dna2),
+                new ReleaseOnTimeoutDrOilStepFactory(_dna2),
+                new ReleaseOnTimeoutEvagreenOilStepFactory(_dna2),
+                new ReleaseOnTimeoutProbesOilStepFactory(_dna2),
+                new SetFansStepFactory(_dna2),
+                new SetLiquidLevelSensorTeachStepFactory(_dna2),
+                new SetValveStateStepFactory(_dna2),
+                new ControlBfcValveStepFactory(_dna2),
+                new CloseAllBfcValvesStepFactory(_dna2),
+                new ControlDgSelectorValveStepFactory(_dna2),
+                new StartPeristalticPumpStepFactory(_dna2),
+                new StopPeristalticPumpStepFactory(_dna2),
+                new GetWasteReservoirLevelStepFactory(_dna2),
+                new TeachWasteLevelSensorStepFactory(_dna2),
                 //Hotel
 
                 
                 //front Door
                 
                 //PowerCanDist
+                new PutPowerInStandbyStepFactory(_dna2),
+                new SetLedStatusToErrorStepFactory(_dna2),
+                new SetLedStatusToPostStepFactory(_dna2),
+                new SetLedStatusToReadyStepFactory(_dna2),
+                new Set24VoltPowerCmdStepFactory(_dna2),
+                new SetBoardErrorLedCmdStepFactory(_dna2),
+                new SetEsPowerCmdCmdStepFactory(_dna2),
+                new Set24VoltPowerStepFactory(_dna2),
+                new SetBoardErrorLedStepFactory(_dna2),
                 //Instrument
             };
         }

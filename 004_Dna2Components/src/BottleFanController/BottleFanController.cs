@@ -8,7 +8,6 @@ using StepInterfaces;
 using StepInterfaces.Exceptions;
 using StepInterfaces.Attributes;
 using static Dna2DLib.Utils;
-using static Dna2DLib.Dna2NodeCodes;
 using System.ComponentModel;
 
 namespace Dna2Components.BottleFanController
@@ -49,14 +48,14 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             EventSet EventsToListenFor = new EventSet(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.Service, WasteRequestedEventId)
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, WasteRequestedEventId)
                 );
 
             EventsToListenFor.Add(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.Service, WasteDeniedEventId)
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, WasteDeniedEventId)
                 );
 
-            EventsToListenFor.Activate(EventSet.WaitTypes.WaitForAny);
+            EventsToListenFor.Activate(EventSet.WaitTypes.Any);
 
 			// The listener is armed before the request is sent, so a grant or denial that arrives
 			// quickly after the request is still caught. Moving the request above Activate risks a
@@ -231,14 +230,14 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             EventSet EventsToListenFor = new EventSet(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.Service, WasteRequestedEventId)
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, WasteRequestedEventId)
                 );
 
             EventsToListenFor.Add(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.Service, WasteDeniedEventId)
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, WasteDeniedEventId)
                 );
 
-            EventsToListenFor.Activate(EventSet.WaitTypes.WaitForAny);
+            EventsToListenFor.Activate(EventSet.WaitTypes.Any);
 
             // The listener is armed before the request is sent, so a grant or denial that arrives
             // quickly after the request is still caught.
@@ -388,16 +387,16 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             EventSet EventsToListenFor = new EventSet(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.Service, OilRequestedEventId)
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, OilRequestedEventId)
                 );
 
             EventsToListenFor.Add(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.Service, OilDeniedEventId)
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, OilDeniedEventId)
                 );
 
             // The listener is armed before the request is sent, so a quick reply from the board is
             // not missed.
-            EventsToListenFor.Activate(EventSet.WaitTypes.WaitForAny);
+            EventsToListenFor.Activate(EventSet.WaitTypes.Any);
 
             // The signed volume is cast to uint without a range check, so a negative value wraps
             // to a large count.
@@ -542,15 +541,15 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         public Task Execute()
         {
-            // In simulation nothing runs, including the DontCare check, so a DontCare state passes
+            // In simulation nothing runs, including the UNKNOWN check, so a UNKNOWN state passes
             // silently there.
             if (!_simulation)
             {
                 InitializeNodes();
 
-                // DontCare is the prototype default. A step left at that default fails at run time
+                // UNKNOWN is the prototype default. A step left at that default fails at run time
                 // outside simulation, before any command is sent.
-                if (_state == OnOff_e.DontCare)
+                if (_state == OnOff_e.UNKNOWN)
                 {
                     throw new StepFailedException(StepDescription, _state.ToString() + " is not a valid state");
                 }
@@ -600,7 +599,7 @@ namespace Dna2Components.BottleFanController
         {
             XmlSerializer serializer = new XmlSerializer(typeof(SetValveStateStepPrototype));
             // The driver is not stored in the XML and is reattached here after loading. A missing
-            // State element leaves DontCare.
+            // State element leaves UNKNOWN.
             var step = serializer.Deserialize(dataStream) as SetValveStateStepPrototype;
             step.Dna2 = _dna2;
             return step;
@@ -638,13 +637,13 @@ namespace Dna2Components.BottleFanController
             }
 
             /// <summary>
-            /// State defaults to DontCare, which Execute rejects, so the user has to pick On or
+            /// State defaults to UNKNOWN, which Execute rejects, so the user has to pick On or
             /// Off.
             /// </summary>
             public SetValveStateStepPrototype()
             {
                 // set defaults for parameters
-                State = OnOff_e.DontCare;
+                State = OnOff_e.UNKNOWN;
                 ValveId = 1;
             }
 
@@ -693,14 +692,14 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         public Task Execute()
         {
-            // In simulation nothing runs, including the DontCare check below.
+            // In simulation nothing runs, including the UNKNOWN check below.
             if (!_simulation)
             {
                 InitializeNodes();
 
-                // DontCare is the prototype default, so the state must be set explicitly before a
+                // UNKNOWN is the prototype default, so the state must be set explicitly before a
                 // real run.
-                if (_state == OnOff_e.DontCare)
+                if (_state == OnOff_e.UNKNOWN)
                 {
                     throw new StepFailedException(StepDescription, _state.ToString() + " is not a valid state");
                 }
@@ -784,12 +783,12 @@ namespace Dna2Components.BottleFanController
             }
 
             /// <summary>
-            /// State defaults to DontCare, which Execute rejects outside simulation.
+            /// State defaults to UNKNOWN, which Execute rejects outside simulation.
             /// </summary>
             public SetLiquidLevelSensorTeachStepPrototype()
             {
                 // set defaults for parameters
-                State = OnOff_e.DontCare;
+                State = OnOff_e.UNKNOWN;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -5,7 +5,6 @@ using StepInterfaces.Exceptions;
 using Dna2CSharp;
 using Dna2DLib;
 using DotNet.Utils;
-using Dna2CSharp.Ieb;
 
 namespace Dna2Components.BottleFanController
 {

@@ -81,7 +81,7 @@ namespace Dna2Components.BottleFanController
             /// </summary>
             public ControlBfcValveStepPrototype()
             {
-                ValveState = OnOff_e.On;
+                ValveState = OnOff_e.ON;
                 Valve = BfcValves.DrOil1;
             }
 

@@ -15,7 +15,7 @@ namespace Dna2Components.BottleFanController
             get { return ReleaseDgVentEvagreenStep.StepDescription; }
         }
 
-        internal ReleaseDgVentEvagreenStepFactory(Dna2DLib.Dna2 dna2)
+        internal ReleaseDgVentEvagreenStepFactory(Dna2 dna2)
         {
             _dna2 = dna2;
         }
@@ -35,7 +35,7 @@ namespace Dna2Components.BottleFanController
             return prototype;
         }
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
 
         public class ReleaseDgVentEvagreenStepPrototype : StepInterfaces.IStepPrototype
         {
@@ -44,8 +44,8 @@ namespace Dna2Components.BottleFanController
             /// is private.
             /// </summary>
             [NonSerialized]
-            private Dna2DLib.Dna2 _dna2;
-            internal Dna2DLib.Dna2 Dna2 { set { _dna2 = value; } }
+            private Dna2 _dna2;
+            internal Dna2 Dna2 { set { _dna2 = value; } }
 
             [DisplayName("Simulation")]
             [SimulationFlag]
@@ -56,7 +56,7 @@ namespace Dna2Components.BottleFanController
                 return ReleaseDgVentEvagreenStep.StepDescription;
             }
 
-            public ReleaseDgVentEvagreenStepPrototype(Dna2DLib.Dna2 dna2)
+            public ReleaseDgVentEvagreenStepPrototype(Dna2 dna2)
                 : this()
             {
                 _dna2 = dna2;
@@ -89,7 +89,7 @@ namespace Dna2Components.BottleFanController
     {
         public const string StepDescription = "BottleFanController - Release DG Vent Evagreen";
 
-        public ReleaseDgVentEvagreenStep(Dna2DLib.Dna2 dna2, bool simulation)
+        public ReleaseDgVentEvagreenStep(Dna2 dna2, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -100,13 +100,13 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             // Wait for API acknowledgment
-            var eventSet = new Dna2DLib.EventSet(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDgVentEvagreenApiAccept));
+            var eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_EVAGREEN_RELEASED));
             // Both outcomes go into one set so that a single wait ends on whichever reply the
             // controller sends first.
-            eventSet.Add(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDgVentEvagreenApiDeny));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_EVAGREEN_DENIED));
             // The set is armed before the request goes out, so a reply that arrives right after
             // the send is still caught.
-            eventSet.Activate(Dna2DLib.EventSet.WaitTypes.WaitForAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Send API request
             Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseDgVentEvagreen(), StepDescription, "releasing DG vent Evagreen");
@@ -117,7 +117,7 @@ namespace Dna2Components.BottleFanController
             // other than the deny event counts as acceptance.
             if (triggered)
             {
-                if (eventSet.EventsTriggered[0].EventId == (byte)Dna2DLib.OutputEvent.ReleaseDgVentEvagreenApiDeny)
+                if (eventSet.EventsTriggered[0].EventId == (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_EVAGREEN_DENIED)
                 {
                     throw new StepFailedException(StepDescription, "DG vent Evagreen release denied");
                 }
@@ -138,7 +138,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private void InitializeNodes()
         {
-            BottleAndFanController = new NodeContainer(_dna2, Dna2DLib.NodeIds.BottleAndFanController);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
             if (BottleAndFanController.BottleAndFanController == null) throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
         }
 
@@ -148,7 +148,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private static uint _requestTimeout = 1000;
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
         private bool _simulation;
         private NodeContainer BottleAndFanController;
     }

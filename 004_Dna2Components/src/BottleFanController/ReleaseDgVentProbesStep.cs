@@ -15,7 +15,7 @@ namespace Dna2Components.BottleFanController
             get { return ReleaseDgVentProbesStep.StepDescription; }
         }
 
-        internal ReleaseDgVentProbesStepFactory(Dna2DLib.Dna2 dna2)
+        internal ReleaseDgVentProbesStepFactory(Dna2 dna2)
         {
             _dna2 = dna2;
         }
@@ -35,13 +35,13 @@ namespace Dna2Components.BottleFanController
             return prototype;
         }
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
 
         public class ReleaseDgVentProbesStepPrototype : StepInterfaces.IStepPrototype
         {
             [NonSerialized]
-            private Dna2DLib.Dna2 _dna2;
-            internal Dna2DLib.Dna2 Dna2 { set { _dna2 = value; } }
+            private Dna2 _dna2;
+            internal Dna2 Dna2 { set { _dna2 = value; } }
 
             [DisplayName("Simulation")]
             [SimulationFlag]
@@ -55,7 +55,7 @@ namespace Dna2Components.BottleFanController
                 return ReleaseDgVentProbesStep.StepDescription;
             }
 
-            public ReleaseDgVentProbesStepPrototype(Dna2DLib.Dna2 dna2)
+            public ReleaseDgVentProbesStepPrototype(Dna2 dna2)
                 : this()
             {
                 _dna2 = dna2;
@@ -91,7 +91,7 @@ namespace Dna2Components.BottleFanController
     {
         public const string StepDescription = "BottleFanController - Release DG Vent Probes";
 
-        public ReleaseDgVentProbesStep(Dna2DLib.Dna2 dna2, int microLiters, bool simulation)
+        public ReleaseDgVentProbesStep(Dna2 dna2, int microLiters, bool simulation)
         {
             _dna2 = dna2;
             // This value is stored but never used in Execute; the request sent to the controller
@@ -105,13 +105,13 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             // Wait for API acknowledgment
-            var eventSet = new Dna2DLib.EventSet(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDgVentProbesApiAccept));
+            var eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_PROBES_RELEASED));
             // Accept and deny are both registered, so the wait ends on whichever reply the
             // controller sends first.
-            eventSet.Add(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDgVentProbesApiDeny));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_PROBES_DENIED));
             // The set is armed before the request is sent, so a fast reply from the controller is
             // not lost.
-            eventSet.Activate(Dna2DLib.EventSet.WaitTypes.WaitForAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Send API request
             Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseDgVentProbes(), StepDescription, "releasing DG vent Probes");
@@ -122,7 +122,7 @@ namespace Dna2Components.BottleFanController
             {
                 // Only the first triggered event is inspected; anything that is not a deny is
                 // taken as acceptance.
-                if (eventSet.EventsTriggered[0].EventId == (byte)Dna2DLib.OutputEvent.ReleaseDgVentProbesApiDeny)
+                if (eventSet.EventsTriggered[0].EventId == (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_PROBES_DENIED)
                 {
                     throw new StepFailedException(StepDescription, "DG vent Provbes release denied");
                 }
@@ -141,7 +141,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private void InitializeNodes()
         {
-            BottleAndFanController = new NodeContainer(_dna2, Dna2DLib.NodeIds.BottleAndFanController);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
             if (BottleAndFanController.BottleAndFanController == null) throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
         }
 
@@ -150,7 +150,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private static uint _releaseTimeout = 1000;
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
         private readonly int _microLiters;
         private bool _simulation;
         private NodeContainer BottleAndFanController;

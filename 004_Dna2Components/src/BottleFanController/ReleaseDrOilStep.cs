@@ -15,7 +15,7 @@ namespace Dna2Components.BottleFanController
             get { return ReleaseDrOilStep.StepDescription; }
         }
 
-        internal ReleaseDrOilStepFactory(Dna2DLib.Dna2 dna2)
+        internal ReleaseDrOilStepFactory(Dna2 dna2)
         {
             _dna2 = dna2;
         }
@@ -35,13 +35,13 @@ namespace Dna2Components.BottleFanController
             return prototype;
         }
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
 
         public class ReleaseDrOilStepPrototype : StepInterfaces.IStepPrototype
         {
             [NonSerialized]
-            private Dna2DLib.Dna2 _dna2;
-            internal Dna2DLib.Dna2 Dna2 { set { _dna2 = value; } }
+            private Dna2 _dna2;
+            internal Dna2 Dna2 { set { _dna2 = value; } }
 
             [SimulationFlag]
             [DisplayName("Simulation")]
@@ -52,7 +52,7 @@ namespace Dna2Components.BottleFanController
                 return ReleaseDrOilStep.StepDescription;
             }
 
-            public ReleaseDrOilStepPrototype(Dna2DLib.Dna2 dna2)
+            public ReleaseDrOilStepPrototype(Dna2 dna2)
                 : this()
             {
                 _dna2 = dna2;
@@ -85,7 +85,7 @@ namespace Dna2Components.BottleFanController
     {
         public const string StepDescription = "BottleFanController - Release DR oil";
 
-        public ReleaseDrOilStep(Dna2DLib.Dna2 dna2, bool simulation)
+        public ReleaseDrOilStep(Dna2 dna2, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -96,12 +96,12 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             // Wait for API acknowledgment
-            var eventSet = new Dna2DLib.EventSet(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDrOilApiAccept));
+            var eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED));
             // Both replies go into one set so that a single wait-for-any covers both the denial
             // and the acceptance.
-            eventSet.Add(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDrOilApiDeny));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
             // This is armed before the request so that a reply arriving immediately is not missed.
-            eventSet.Activate(Dna2DLib.EventSet.WaitTypes.WaitForAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Send API request
             Dna2DLib.Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.ReleaseDrOil(), StepDescription, "releasing DR oil");
@@ -112,7 +112,7 @@ namespace Dna2Components.BottleFanController
             {
                 // The step fails only on the deny id; any other first trigger means the oil
                 // release was accepted.
-                if (eventSet.EventsTriggered[0].EventId == (byte)Dna2DLib.OutputEvent.ReleaseDrOilApiDeny)
+                if (eventSet.EventsTriggered[0].EventId == (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED)
                 {
                     throw new StepFailedException(StepDescription, "DR oil release denied");
                 }
@@ -130,7 +130,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private void InitializeNodes()
         {
-            this.BottleAndFanController = new NodeContainer(_dna2, Dna2DLib.NodeIds.BottleAndFanController);
+            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
             if (this.BottleAndFanController.BottleAndFanController == null) throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
         }
 
@@ -140,7 +140,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private static uint _requestTimeout = 1000;
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
         private bool _simulation;
         private NodeContainer BottleAndFanController;
     }

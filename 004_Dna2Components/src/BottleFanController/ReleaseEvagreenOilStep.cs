@@ -15,7 +15,7 @@ namespace Dna2Components.BottleFanController
             get { return ReleaseEvagreenOilStep.StepDescription; }
         }
 
-        internal ReleaseEvagreenOilStepFactory(Dna2DLib.Dna2 dna2)
+        internal ReleaseEvagreenOilStepFactory(Dna2 dna2)
         {
             _dna2 = dna2;
         }
@@ -34,13 +34,13 @@ namespace Dna2Components.BottleFanController
             return prototype;
         }
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
 
         public class ReleaseEvagreenOilStepPrototype : StepInterfaces.IStepPrototype
         {
             [NonSerialized]
-            private Dna2DLib.Dna2 _dna2;
-            internal Dna2DLib.Dna2 Dna2 { set { _dna2 = value; } }
+            private Dna2 _dna2;
+            internal Dna2 Dna2 { set { _dna2 = value; } }
 
             [SimulationFlag]
             [DisplayName("Simulation")]
@@ -51,7 +51,7 @@ namespace Dna2Components.BottleFanController
                 return ReleaseEvagreenOilStep.StepDescription;
             }
 
-            public ReleaseEvagreenOilStepPrototype(Dna2DLib.Dna2 dna2)
+            public ReleaseEvagreenOilStepPrototype(Dna2 dna2)
                 : this()
             {
                 _dna2 = dna2;
@@ -84,7 +84,7 @@ namespace Dna2Components.BottleFanController
     {
         public const string StepDescription = "BottleFanController - Release Evagreen oil";
 
-        public ReleaseEvagreenOilStep(Dna2DLib.Dna2 dna2, bool simulation)
+        public ReleaseEvagreenOilStep(Dna2 dna2, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -95,12 +95,12 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             // Wait for API acknowledgment
-            var eventSet = new Dna2DLib.EventSet(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseEvagreenOilApiAccept));
+            var eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_EVAGREEN_OIL_RELEASED));
             // The deny event shares the set with accept, so either reply ends the wait.
-            eventSet.Add(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseEvagreenOilApiDeny));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_EVAGREEN_OIL_DENIED));
             // The set is armed before the send so that a reply arriving before the wait starts is
             // still recorded.
-            eventSet.Activate(Dna2DLib.EventSet.WaitTypes.WaitForAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Send API request
             Dna2DLib.Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.ReleaseEvagreenOil(), StepDescription, "releasing DG Evagreen oil");
@@ -111,7 +111,7 @@ namespace Dna2Components.BottleFanController
             {
                 // Only the first triggered event decides the result, and a non-deny event counts
                 // as accepted.
-                if (eventSet.EventsTriggered[0].EventId == (byte)Dna2DLib.OutputEvent.ReleaseEvagreenOilApiDeny)
+                if (eventSet.EventsTriggered[0].EventId == (byte)BottleAndFanControllerEvents.EXTERN_DG_EVAGREEN_OIL_DENIED)
                 {
                     throw new StepFailedException(StepDescription, "DG Evegreen oil release denied");
                 }
@@ -129,7 +129,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private void InitializeNodes()
         {
-            this.BottleAndFanController = new NodeContainer(_dna2, Dna2DLib.NodeIds.BottleAndFanController);
+            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
             if (this.BottleAndFanController.BottleAndFanController == null) throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
         }
 
@@ -138,7 +138,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private static uint _requestTimeout = 1000;
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
         private bool _simulation;
         private NodeContainer BottleAndFanController;
     }

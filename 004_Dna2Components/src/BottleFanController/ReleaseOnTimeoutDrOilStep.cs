@@ -15,7 +15,7 @@ namespace Dna2Components.BottleFanController
             get { return ReleaseOnTimeoutDrOilStep.StepDescription; }
         }
 
-        internal ReleaseOnTimeoutDrOilStepFactory(Dna2DLib.Dna2 dna2)
+        internal ReleaseOnTimeoutDrOilStepFactory(Dna2 dna2)
         {
             _dna2 = dna2;
         }
@@ -34,13 +34,13 @@ namespace Dna2Components.BottleFanController
             return prototype;
         }
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
 
         public class ReleaseOnTimeoutDrOilStepPrototype : StepInterfaces.IStepPrototype
         {
             [NonSerialized]
-            private Dna2DLib.Dna2 _dna2;
-            internal Dna2DLib.Dna2 Dna2 { set { _dna2 = value; } }
+            private Dna2 _dna2;
+            internal Dna2 Dna2 { set { _dna2 = value; } }
 
             [DisplayName("Simulation")]
             [SimulationFlag]
@@ -51,7 +51,7 @@ namespace Dna2Components.BottleFanController
                 return ReleaseOnTimeoutDrOilStep.StepDescription;
             }
 
-            public ReleaseOnTimeoutDrOilStepPrototype(Dna2DLib.Dna2 dna2)
+            public ReleaseOnTimeoutDrOilStepPrototype(Dna2 dna2)
                 : this()
             {
                 _dna2 = dna2;
@@ -84,7 +84,7 @@ namespace Dna2Components.BottleFanController
     {
         public const string StepDescription = "BottleFanController - Release On Timeout DR oil";
 
-        public ReleaseOnTimeoutDrOilStep(Dna2DLib.Dna2 dna2, bool simulation)
+        public ReleaseOnTimeoutDrOilStep(Dna2 dna2, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -95,10 +95,10 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             // Wait for API acknowledgment
-            var eventSet = new Dna2DLib.EventSet(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDrOilApiAccept));
-            eventSet.Add(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseDrOilApiDeny));
+            var eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
             // The set is armed before sending so that an immediate reply is still caught.
-            eventSet.Activate(Dna2DLib.EventSet.WaitTypes.WaitForAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Send API request
             Dna2DLib.Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.ReleaseOnTimeoutDrOil(), StepDescription, "releasing On Timeout DR oil");
@@ -109,7 +109,7 @@ namespace Dna2Components.BottleFanController
             {
                 // The first triggered event decides: deny fails the step, and anything else
                 // passes.
-                if (eventSet.EventsTriggered[0].EventId == (byte)Dna2DLib.OutputEvent.ReleaseDrOilApiDeny)
+                if (eventSet.EventsTriggered[0].EventId == (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED)
                 {
                     throw new StepFailedException(StepDescription, "DR on timeout oil release denied");
                 }
@@ -127,7 +127,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private void InitializeNodes()
         {
-            this.BottleAndFanController = new NodeContainer(_dna2, Dna2DLib.NodeIds.BottleAndFanController);
+            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
             if (this.BottleAndFanController.BottleAndFanController == null) throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
         }
 
@@ -136,7 +136,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private static uint _requestTimeout = 1000;
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
         private bool _simulation;
         private NodeContainer BottleAndFanController;
     }

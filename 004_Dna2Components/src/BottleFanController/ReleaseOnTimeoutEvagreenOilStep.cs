@@ -15,7 +15,7 @@ namespace Dna2Components.BottleFanController
             get { return ReleaseOnTimeoutEvagreenOilStep.StepDescription; }
         }
 
-        internal ReleaseOnTimeoutEvagreenOilStepFactory(Dna2DLib.Dna2 dna2)
+        internal ReleaseOnTimeoutEvagreenOilStepFactory(Dna2 dna2)
         {
             _dna2 = dna2;
         }
@@ -34,13 +34,13 @@ namespace Dna2Components.BottleFanController
             return prototype;
         }
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
 
         public class ReleaseOnTimeoutEvagreenOilStepPrototype : StepInterfaces.IStepPrototype
         {
             [NonSerialized]
-            private Dna2DLib.Dna2 _dna2;
-            internal Dna2DLib.Dna2 Dna2 { set { _dna2 = value; } }
+            private Dna2 _dna2;
+            internal Dna2 Dna2 { set { _dna2 = value; } }
 
             [SimulationFlag]
             [DisplayName("Simulation")]
@@ -51,7 +51,7 @@ namespace Dna2Components.BottleFanController
                 return ReleaseOnTimeoutEvagreenOilStep.StepDescription;
             }
 
-            public ReleaseOnTimeoutEvagreenOilStepPrototype(Dna2DLib.Dna2 dna2)
+            public ReleaseOnTimeoutEvagreenOilStepPrototype(Dna2 dna2)
                 : this()
             {
                 _dna2 = dna2;
@@ -84,7 +84,7 @@ namespace Dna2Components.BottleFanController
     {
         public const string StepDescription = "BottleFanController - Release On Timeout Evagreen oil";
 
-        public ReleaseOnTimeoutEvagreenOilStep(Dna2DLib.Dna2 dna2, bool simulation)
+        public ReleaseOnTimeoutEvagreenOilStep(Dna2 dna2, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -95,10 +95,10 @@ namespace Dna2Components.BottleFanController
             InitializeNodes();
 
             // Wait for API acknowledgment
-            var eventSet = new Dna2DLib.EventSet(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseEvagreenOilApiAccept));
-            eventSet.Add(new Dna2DLib.Event(Dna2DLib.NodeIds.BottleAndFanController, Dna2DLib.ServiceTypes.Output, (byte)Dna2DLib.OutputEvent.ReleaseEvagreenOilApiDeny));
+            var eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_EVAGREEN_OIL_RELEASED));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_EVAGREEN_OIL_DENIED));
             // The set is armed before the request so that a fast reply is not missed.
-            eventSet.Activate(Dna2DLib.EventSet.WaitTypes.WaitForAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Send API request
             Dna2DLib.Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.ReleaseOnTimeoutEvagreenOil(), StepDescription, "releasing on timeout DG Evagreen oil");
@@ -108,7 +108,7 @@ namespace Dna2Components.BottleFanController
             if (triggered)
             {
                 // Any first event other than deny is treated as acceptance.
-                if (eventSet.EventsTriggered[0].EventId == (byte)Dna2DLib.OutputEvent.ReleaseEvagreenOilApiDeny)
+                if (eventSet.EventsTriggered[0].EventId == (byte)BottleAndFanControllerEvents.EXTERN_DG_EVAGREEN_OIL_DENIED)
                 {
                     throw new StepFailedException(StepDescription, " on timeout DG Evegreen oil release denied");
                 }
@@ -126,7 +126,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private void InitializeNodes()
         {
-            this.BottleAndFanController = new NodeContainer(_dna2, Dna2DLib.NodeIds.BottleAndFanController);
+            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
             if (this.BottleAndFanController.BottleAndFanController == null) throw new StepFailedException(StepDescription, "Bottle and Fan Controller node unavailable");
         }
 
@@ -135,7 +135,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private static uint _requestTimeout = 1000;
 
-        private Dna2DLib.Dna2 _dna2;
+        private Dna2 _dna2;
         private bool _simulation;
         private NodeContainer BottleAndFanController;
     }

@@ -34,8 +34,8 @@ namespace Dna2Components.BottleFanController
 
          // Both answers are armed before the request is sent, so a reply that arrives at once is
          // not lost.
-         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseProbesOilAck));
-         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseProbesOilNack));
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_PROBES_OIL_RELEASED));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_PROBES_OIL_DENIED));
          // Any means the wait ends on whichever answer comes first.
          events.Activate(EventSet.WaitTypes.Any);
 
@@ -48,7 +48,7 @@ namespace Dna2Components.BottleFanController
          {
             // Only one answer is expected, so the first triggered event decides the outcome; an
             // acceptance falls through to success.
-            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.ReleaseProbesOilNack)
+            if ((BottleAndFanControllerEvents)events.EventsTriggered[0].EventId == BottleAndFanControllerEvents.EXTERN_DG_PROBES_OIL_DENIED)
             {
                throw new StepFailedException(StepDescription, "DG Probes oil release denied");
             }

@@ -34,8 +34,8 @@ namespace Dna2Components.BottleFanController
 
          // Both answers are armed before the request goes out, so an immediate reply is not
          // missed.
-         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseWasteForDgAck));
-         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseWasteForDgNack));
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DG_RELEASED));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DG_DENIED));
          // Any means the wait ends on whichever answer comes first.
          events.Activate(EventSet.WaitTypes.Any);
 
@@ -48,7 +48,7 @@ namespace Dna2Components.BottleFanController
          {
             // The first triggered event decides the outcome; an acceptance falls through to
             // success.
-            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.ReleaseWasteForDgNack)
+            if ((BottleAndFanControllerEvents)events.EventsTriggered[0].EventId == BottleAndFanControllerEvents.EXTERN_WASTE_DG_DENIED)
             {
                throw new StepFailedException(StepDescription, "DG waste release denied");
             }

@@ -33,8 +33,8 @@ namespace Dna2Components.BottleFanController
          InitializeNodes();
 
          // Both answers are armed before the request is sent, so a fast reply is not lost.
-         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseWasteForDrAck));
-         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.ReleaseWasteForDrNack));
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_RELEASED));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_DENIED));
          // Any means the wait ends on whichever answer comes first.
          events.Activate(EventSet.WaitTypes.Any);
 
@@ -47,7 +47,7 @@ namespace Dna2Components.BottleFanController
          {
             // The first triggered event decides the outcome; an acceptance falls through to
             // success.
-            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.ReleaseWasteForDrNack)
+            if ((BottleAndFanControllerEvents)events.EventsTriggered[0].EventId == BottleAndFanControllerEvents.EXTERN_WASTE_DR_DENIED)
             {
                throw new StepFailedException(StepDescription, "DR waste release denied");
             }

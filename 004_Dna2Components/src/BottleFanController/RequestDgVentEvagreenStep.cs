@@ -35,8 +35,8 @@ namespace Dna2Components.BottleFanController
          InitializeNodes();
 
          // Both answers are armed before the request is sent, so an immediate reply is not missed.
-         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestDgVentEvagreenAck));
-         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestDgVentEvagreenNack));
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_EVAGREEN_APPROVED));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_EVAGREEN_DENIED));
          // Any means the wait ends on whichever answer comes first.
          events.Activate(EventSet.WaitTypes.Any);
 
@@ -49,7 +49,7 @@ namespace Dna2Components.BottleFanController
          {
             // The first triggered event decides the outcome; an acceptance falls through to
             // success.
-            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.RequestDgVentEvagreenNack)
+            if ((BottleAndFanControllerEvents)events.EventsTriggered[0].EventId == BottleAndFanControllerEvents.EXTERN_DG_VENT_EVAGREEN_DENIED)
             {
                throw new StepFailedException(StepDescription, "DG vent Evagreen request denied");
             }

@@ -35,8 +35,8 @@ namespace Dna2Components.BottleFanController
          InitializeNodes();
 
          // Both answers are armed before the request is sent, so an immediate reply is not missed.
-         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestDgVentProbesAck));
-         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestDgVentProbesNack));
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_PROBES_APPROVED));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DG_VENT_PROBES_DENIED));
          // Any means the wait ends on whichever answer comes first.
          events.Activate(EventSet.WaitTypes.Any);
 
@@ -49,7 +49,7 @@ namespace Dna2Components.BottleFanController
          {
             // The first triggered event decides the outcome; an acceptance falls through to
             // success.
-            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.RequestDgVentProbesNack)
+            if ((BottleAndFanControllerEvents)events.EventsTriggered[0].EventId == BottleAndFanControllerEvents.EXTERN_DG_VENT_PROBES_DENIED)
             {
                throw new StepFailedException(StepDescription, "DG vent Probes request denied");
             }

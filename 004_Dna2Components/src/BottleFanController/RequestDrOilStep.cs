@@ -35,8 +35,8 @@ namespace Dna2Components.BottleFanController
          InitializeNodes();
 
          // Both answers are armed before the request is sent, so an immediate reply is not missed.
-         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestDrOilAck));
-         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEventIds.RequestDrOilNack));
+         var events = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_APPROVED));
+         events.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
          events.Activate(EventSet.WaitTypes.Any);
 
          // The volume is passed as uint, so a negative setting wraps, for example -1 becomes
@@ -50,7 +50,7 @@ namespace Dna2Components.BottleFanController
          {
             // The first triggered event decides the outcome; an acceptance falls through to
             // success.
-            if ((BottleAndFanControllerEventIds)events.EventsTriggered[0].EventId == BottleAndFanControllerEventIds.RequestDrOilNack)
+            if ((BottleAndFanControllerEvents)events.EventsTriggered[0].EventId == BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED)
             {
                throw new StepFailedException(StepDescription, "DR oil request denied");
             }

@@ -45,7 +45,7 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         private void InitializeNodes()
         {
-            BottleFanController = new NodeContainer(_dna2, NodeIds.ID_BFC);
+            BottleFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
 
             if (BottleFanController.BottleAndFanControllerMfgTest == null)
             {

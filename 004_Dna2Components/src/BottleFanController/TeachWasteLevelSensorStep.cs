@@ -1,6 +1,4 @@
 using Dna2DLib;
-using Dna2DLib.Nodes;
-using Dna2DLib.Nodes.BottleFanController;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using System;
@@ -48,19 +46,19 @@ namespace Dna2Components.BottleFanController
 
         private void InitializeNodes()
         {
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.ID_BFC);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
         }
 
         private void TeachWasteLevelSensor()
         {
-            Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.SetLiquidLevelSensorTeach((byte) WasteLevelSensor.BFC_LIQUID_SENSOR_TEACH_MODE_ON),
+            Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.SetLiquidLevelSensorTeach((byte)OnOff_e.ON),
                                    StepDescription, "turning on the level sensor teach mode");
 
             // The length of the on pulse is what the sensor uses to choose between the full and
             // empty points.
             Thread.Sleep(_signalDuration);
 
-            Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.SetLiquidLevelSensorTeach((byte)WasteLevelSensor.BFC_LIQUID_SENSOR_TEACH_MODE_OFF),
+            Utils.CheckForApiError(this.BottleAndFanController.BottleAndFanController.SetLiquidLevelSensorTeach((byte)OnOff_e.OFF),
                                    StepDescription, "turning off the level sensor teach mode");
 
             // Waits after switching off so a following step does not start while the sensor is

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using Dna2.Utils;
-using DotNet.Utils.Scheduling;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
@@ -97,7 +95,7 @@ namespace Dna2Components.Motor
         {
             // The node container is created on every execution instead of in the constructor, so a
             // step built at design time holds no device node until it runs.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalControllerId);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
     }

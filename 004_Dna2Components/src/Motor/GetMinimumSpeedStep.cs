@@ -5,8 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Serialization;
-using Dna2.Utils;
-using DotNet.Utils.Scheduling;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
@@ -84,7 +82,7 @@ namespace Dna2Components.Motor
         {
             // The node is created per execution, so nothing touches the device before the step
             // runs.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalControllerId);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
     }

@@ -6,8 +6,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using Dna2.Utils;
-using DotNet.Utils.Scheduling;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
@@ -94,12 +92,12 @@ namespace Dna2Components.Motor
                         await DG.DG_Utils.RegulatePressure(cts.Token, DGFluidicsController.DGFluidicsController, _dna2);
 
                         // move head and heatstaker to their "upper" position before homing the stage
-                        bool checkHeadStatus = DG.DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.HeadUpper,
+                        bool checkHeadStatus = DG.DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP,
                             3000,
                             DGLocalController.DGLocalController, 
                             DGFluidicsController.DGFluidicsController,
                             false);
-                        bool checkHeatstakerStatus = DG.DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.HeadUpper,
+                        bool checkHeatstakerStatus = DG.DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP,
                             3000,
                             DGLocalController.DGLocalController,
                             DGFluidicsController.DGFluidicsController,
@@ -114,7 +112,7 @@ namespace Dna2Components.Motor
 
                         // The DG stage uses the general 60000 ms timeout; direction and speed come
                         // from per-axis lookups in MotorUtils.
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.DGLocalControllerId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.DGLocalController,
                             DGLocalController.Axis,
                             MotorUtils.Direction(_axis),
                             MotorUtils.HomingSpeed(_axis),
@@ -129,7 +127,7 @@ namespace Dna2Components.Motor
                             throw new StepFailedException(StepDescription, "TC lid Axis service not available");
                         }
                         // The TC lid uses its own 15000 ms timeout instead of the general one.
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.TCLocalControllerId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.TCLocalController,
                                                         TCLocalController.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -142,7 +140,7 @@ namespace Dna2Components.Motor
                             // checked.
                             throw new StepFailedException(StepDescription, "HandlerMasterSvc service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.TCEjectorId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.TCEjector,
                                                         TCEjector.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -153,7 +151,7 @@ namespace Dna2Components.Motor
                         {
                             throw new StepFailedException(StepDescription, "Piston Pump 1 Axis service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.DGPumpOneId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.PistonPump1,
                                                         PistonPump1.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -164,7 +162,7 @@ namespace Dna2Components.Motor
                         {
                             throw new StepFailedException(StepDescription, "Piston Pump 2 Axis service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.DGPumpTwoId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.PistonPump2,
                                                         PistonPump2.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -175,7 +173,7 @@ namespace Dna2Components.Motor
                         {
                             throw new StepFailedException(StepDescription, "DR X Axis service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.DRXAxisId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.AxisX,
                                                         DRXAxis.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -186,7 +184,7 @@ namespace Dna2Components.Motor
                         {
                             throw new StepFailedException(StepDescription, "DR Y Axis service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.DRYAxisId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.AxisY,
                                                         DRYAxis.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -197,7 +195,7 @@ namespace Dna2Components.Motor
                         {
                             throw new StepFailedException(StepDescription, "DR Z Axis service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.DRZAxisId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.AxisZ,
                                                         DRZAxis.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -209,7 +207,7 @@ namespace Dna2Components.Motor
                             throw new StepFailedException(StepDescription, "Handler X Axis service not available");
                         }
                         // The handler X axis uses a shorter 5000 ms timeout.
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.HandlerXAxisId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.HandlerXAxis,
                                                         HandlerXAxis.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -220,7 +218,7 @@ namespace Dna2Components.Motor
                         {
                             throw new StepFailedException(StepDescription, "Handler Y Axis service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.HandlerYAxisId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.HandlerYAxis,
                                                         HandlerYAxis.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -231,7 +229,7 @@ namespace Dna2Components.Motor
                         {
                             throw new StepFailedException(StepDescription, "Handler Z Axis service not available");
                         }
-                        axisEvt = MotorUtils.HomeAxis(NodeIds.HandlerZAxisId,
+                        axisEvt = MotorUtils.HomeAxis(NodeIds.HandlerZAxis,
                                                         HandlerZAxis.Axis,
                                                         MotorUtils.Direction(_axis),
                                                         MotorUtils.HomingSpeed(_axis),
@@ -245,7 +243,7 @@ namespace Dna2Components.Motor
 
                 // Only EndedWithError fails the step; every other event value returned by HomeAxis
                 // counts as success.
-                if (axisEvt == AxisEvents.EndedWithError)
+                if (axisEvt == AxisEvents.AxisFataled)
                 {
                     throw new StepFailedException(StepDescription,
                                                         "home axis failed with error:  " + axisEvt);
@@ -259,19 +257,19 @@ namespace Dna2Components.Motor
         {
             // Containers are built for every axis even though only one is used per run, including
             // DRMaster, which no case reads.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalControllerId);           //  DGLocal        == 79
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsControllerId);     //  DGFluidics     == 76
-            TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalControllerId);           //  TCLocal        == 80 
-            TCEjector = new NodeContainer(_dna2, NodeIds.TCEjectorId);                           //  TCEjector      == 84
-            PistonPump1 = new NodeContainer(_dna2, NodeIds.DGPumpOneId);                         //  DGPumpOne      == 73
-            PistonPump2 = new NodeContainer(_dna2, NodeIds.DGPumpTwoId);                         //  DGPumpTwo      == 74
-            DRMaster = new NodeContainer(_dna2, NodeIds.DRMasterId);                             //  DRMaster       == 88
-            DRXAxis = new NodeContainer(_dna2, NodeIds.DRXAxisId);                               //  DRXAxis        == 70
-            DRYAxis = new NodeContainer(_dna2, NodeIds.DRYAxisId);                               //  DRYAxis        == 71
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DRZAxisId);                               //  DRZAxis        == 72
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxisId);                     //  HandlerXAxis   == 81
-            HandlerYAxis = new NodeContainer(_dna2, NodeIds.HandlerYAxisId);                     //  HandlerYAxis   == 82
-            HandlerZAxis = new NodeContainer(_dna2, NodeIds.HandlerZAxisId);                     //  HandlerZAxis   == 83 
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);           //  DGLocal        == 79
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);     //  DGFluidics     == 76
+            TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);           //  TCLocal        == 80 
+            TCEjector = new NodeContainer(_dna2, NodeIds.TCEjector);                           //  TCEjector      == 84
+            PistonPump1 = new NodeContainer(_dna2, NodeIds.PistonPump1);                         //  DGPumpOne      == 73
+            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);                         //  DGPumpTwo      == 74
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);                             //  DRMaster       == 88
+            DRXAxis = new NodeContainer(_dna2, NodeIds.AxisX);                               //  DRXAxis        == 70
+            DRYAxis = new NodeContainer(_dna2, NodeIds.AxisY);                               //  DRYAxis        == 71
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);                               //  DRZAxis        == 72
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);                     //  HandlerXAxis   == 81
+            HandlerYAxis = new NodeContainer(_dna2, NodeIds.HandlerYAxis);                     //  HandlerYAxis   == 82
+            HandlerZAxis = new NodeContainer(_dna2, NodeIds.HandlerZAxis);                     //  HandlerZAxis   == 83 
         }
 
         private NodeContainer       DGLocalController;

@@ -89,8 +89,8 @@ namespace Dna2Components.Motor
 
                     // Both head checks run even if the first one fails, so the heatstaker is
                     // always commanded to PCR as well. Each check is given 3000 as its limit.
-                    bool pos = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.PCR, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
-                    bool stake = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.PCR, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                    bool pos = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                    bool stake = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
 
                     if (!pos || !stake)
                     {
@@ -99,7 +99,7 @@ namespace Dna2Components.Motor
 
                     // The DG stage is homed through the DGLocal_Controller node id with the Axis
                     // service of the local controller, not through a separate axis node.
-                    var hx = MotorUtils.HomeAxis(NodeIds.DGLocal_Controller, DGLocalController.Axis,
+                    var hx = MotorUtils.HomeAxis(NodeIds.DGLocalController, DGLocalController.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
@@ -108,9 +108,9 @@ namespace Dna2Components.Motor
                     // throws instead of returning, this line is skipped.
                     DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
 
-                    // Only AxisEvents.Moved counts as success. Any other event is put into the
+                    // Only AxisEvents.AxisHomed counts as success. Any other event is put into the
                     // failure message.
-                    if (hx != AxisEvents.Moved)
+                    if (hx != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + hx);
@@ -127,11 +127,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "TC lid Axis service not available");
                     }
 
-                    var ha = MotorUtils.HomeAxis(NodeIds.TCLid_Motor_Axis, Axis.Axis,
+                    var ha = MotorUtils.HomeAxis(NodeIds.TCLocalController, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (ha != AxisEvents.Moved)
+                    if (ha != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + ha);
@@ -144,11 +144,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "HandlerMasterSvc service not available");
                     }
 
-                    var hm = MotorUtils.HomeAxis(NodeIds.HandlerMaster_Axis, Axis.Axis,
+                    var hm = MotorUtils.HomeAxis(NodeIds.Undefined, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (hm != AxisEvents.Moved)
+                    if (hm != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + hm);
@@ -161,11 +161,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "Piston Pump 1 Axis service not available");
                     }
 
-                    var pp1 = MotorUtils.HomeAxis(NodeIds.PistonPump1_Axis, Axis.Axis,
+                    var pp1 = MotorUtils.HomeAxis(NodeIds.PistonPump1, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (pp1 != AxisEvents.Moved)
+                    if (pp1 != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + pp1);
@@ -178,11 +178,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "Piston Pump 2 Axis service not available");
                     }
 
-                    var pp2 = MotorUtils.HomeAxis(NodeIds.PistonPump2_Axis, Axis.Axis,
+                    var pp2 = MotorUtils.HomeAxis(NodeIds.PistonPump2, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (pp2 != AxisEvents.Moved)
+                    if (pp2 != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + pp2);
@@ -195,11 +195,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "DR X Axis service not available");
                     }
 
-                    var drx = MotorUtils.HomeAxis(NodeIds.DriveRotateX_Axis, Axis.Axis,
+                    var drx = MotorUtils.HomeAxis(NodeIds.AxisX, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (drx != AxisEvents.Moved)
+                    if (drx != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + drx);
@@ -211,11 +211,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "DR Y Axis service not available");
                     }
 
-                    var dry = MotorUtils.HomeAxis(NodeIds.DriveRotateY_Axis, Axis.Axis,
+                    var dry = MotorUtils.HomeAxis(NodeIds.AxisY, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (dry != AxisEvents.Moved)
+                    if (dry != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + dry);
@@ -227,11 +227,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "DR Z Axis service not available");
                     }
 
-                    var drz = MotorUtils.HomeAxis(NodeIds.DriveRotateZ_Axis, Axis.Axis,
+                    var drz = MotorUtils.HomeAxis(NodeIds.AxisZ, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (drz != AxisEvents.Moved)
+                    if (drz != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + drz);
@@ -244,11 +244,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "Handler X Axis service not available");
                     }
 
-                    var hx_ = MotorUtils.HomeAxis(NodeIds.Handler_X_Axis, Axis.Axis,
+                    var hx_ = MotorUtils.HomeAxis(NodeIds.HandlerXAxis, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (hx_ != AxisEvents.Moved)
+                    if (hx_ != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + hx_);
@@ -260,11 +260,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "Handler Y Axis service not available");
                     }
 
-                    var hy = MotorUtils.HomeAxis(NodeIds.Handler_Y_Axis, Axis.Axis,
+                    var hy = MotorUtils.HomeAxis(NodeIds.HandlerYAxis, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (hy != AxisEvents.Moved)
+                    if (hy != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + hy);
@@ -276,11 +276,11 @@ namespace Dna2Components.Motor
                         throw new StepFailedException(StepDescription, "Handler Z Axis service not available");
                     }
 
-                    var hz = MotorUtils.HomeAxis(NodeIds.Handler_Z_Axis, Axis.Axis,
+                    var hz = MotorUtils.HomeAxis(NodeIds.HandlerZAxis, Axis.Axis,
                         MotorUtils.Direction(_axis),
                         MotorUtils.HomingSpeed(_axis), _timeout, StepDescription);
 
-                    if (hz != AxisEvents.Moved)
+                    if (hz != AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription,
                             "home axis failed with error:  " + hz);
@@ -305,46 +305,46 @@ namespace Dna2Components.Motor
                 case Axes.DGMotor:
                     // The DG stage needs two nodes: the local controller, which moves the heads
                     // and homes the stage, and the fluidics controller, which regulates pressure.
-                    DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocal_Controller);
-                    DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidics_Controller);
+                    DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
+                    DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
                     break;
 
                 case Axes.TCLidMotor:
-                    Axis = new NodeContainer(_dna2, NodeIds.TCLid_Motor_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.TCLocalController);
                     break;
 
                 case Axes.HandlerMaster:
-                    Axis = new NodeContainer(_dna2, NodeIds.HandlerMaster_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
 
                 case Axes.PistonPump1:
 
-                    Axis = new NodeContainer(_dna2, NodeIds.PistonPump1_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.PistonPump1);
                     break;
 
                 case Axes.PistonPump2:
 
-                    Axis = new NodeContainer(_dna2, NodeIds.PistonPump2_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.PistonPump2);
                     break;
 
                 case Axes.DriveRotateX:
-                    Axis = new NodeContainer(_dna2, NodeIds.DriveRotateX_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.AxisX);
                     break;
                 case Axes.DriveRotateY:
-                    Axis = new NodeContainer(_dna2, NodeIds.DriveRotateY_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.AxisY);
                     break;
                 case Axes.DriveRotateZ:
-                    Axis = new NodeContainer(_dna2, NodeIds.DriveRotateZ_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.AxisZ);
                     break;
 
                 case Axes.HandlerX:
-                    Axis = new NodeContainer(_dna2, NodeIds.Handler_X_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
                     break;
                 case Axes.HandlerY:
-                    Axis = new NodeContainer(_dna2, NodeIds.Handler_Y_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.HandlerYAxis);
                     break;
                 case Axes.HandlerZ:
-                    Axis = new NodeContainer(_dna2, NodeIds.Handler_Z_Axis);
+                    Axis = new NodeContainer(_dna2, NodeIds.HandlerZAxis);
                     break;
             }
         }

@@ -6,12 +6,8 @@ using StepInterfaces;
 using StepInterfaces.Attributes;
 using System.IO;
 using System.ComponentModel;
-using Dna2Components.DG;
-using Dna2CSharp.Instruments;
-using Dna2CSharp.SX;
 using DotNet.Utils;
 using Dna2CSharp;
-using StepDescriptions = StepInterfaces.StepDescriptions;
 
 namespace Dna2Components.Motor
 {

@@ -2,8 +2,6 @@ using System.Threading.Tasks;
 using Dna2DLib;
 using NLog;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Logging;
-using LogLevel = StepInterfaces.Logging.LogLevel;
 
 namespace Dna2Components.Motor
 {
@@ -127,7 +125,7 @@ namespace Dna2Components.Motor
             // Full travel in microsteps is the distance away from home plus the distance past
             // home, e.g. 20 mm + 0 mm gives the microstep count for 20 mm.
             uint totalAllowedMoveDistance = MotorUtils.MmToMicroSteps(_axisToTest, _positiveDistance + _negativeDistance);
-            AxisEvents lastError = AxisEvents.Success;
+            AxisEvents lastError = AxisEvents.AxisSettled;
             // One pass of this loop is one trial; it repeats while the operator answers Yes.
             while (!done)
             {
@@ -139,25 +137,25 @@ namespace Dna2Components.Motor
                 System.Windows.Forms.DialogResult dialogResult;
 
                 // If we succeeded in the home
-                if (lastError == AxisEvents.LimitSwitchEncountered)
+                if (lastError == AxisEvents.AxisHomed)
                 {
                     // Move the motor off the limit switch
                     lastError = MoveAxis(Axis.NodeId, Axis.Axis, moveDir, MotorUtils.MmToMicroSteps(_axisToTest, _negativeDistance), 1, homingTimeout);
 
                     // If we successfully moved the axis off the homing sensor, try to move and back and forth the distance of the range of motion
                     // once for each chunk
-                    if (lastError == AxisEvents.Success)
+                    if (lastError == AxisEvents.AxisSettled)
                     {
                         // Travel toward home over the full range, split into _numChunks moves;
                         // each later move runs only if the previous one succeeded.
                         lastError = MoveAxis(Axis.NodeId, Axis.Axis, homeDir, totalAllowedMoveDistance, _numChunks, homingTimeout);
 
-                        if (lastError == AxisEvents.Success)
+                        if (lastError == AxisEvents.AxisSettled)
                         {
                             lastError = MoveAxis(Axis.NodeId, Axis.Axis, moveDir, totalAllowedMoveDistance, _numChunks, homingTimeout);
 
                             // Move the axis back so that the home limit switch is still relative to the endpoint
-                            if (lastError == AxisEvents.Success)
+                            if (lastError == AxisEvents.AxisSettled)
                             {
                                 // Returns the axis to the spot reached after the first offset
                                 // move, so the next trial starts from the same place relative to
@@ -168,7 +166,7 @@ namespace Dna2Components.Motor
                     }
 
                     // Ask the user if they would like to do another trial
-                    if (lastError == AxisEvents.Success)
+                    if (lastError == AxisEvents.AxisSettled)
                     {
                         dialogResult = System.Windows.Forms.MessageBox.Show("Friction trial was successful.  Do you want to run another trial?",
                             "Trial Successful", System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
@@ -204,7 +202,7 @@ namespace Dna2Components.Motor
             }
 
             // If the last error was that a move failed or a home failed, end the friction test and throw a step failed exception
-            if (lastError != AxisEvents.Success)
+            if (lastError != AxisEvents.AxisSettled)
             {
                 // Restoring happens before the exception so the axis does not keep its reduced
                 // drive strength.
@@ -215,16 +213,16 @@ namespace Dna2Components.Motor
             // Otherwise, move the axis back (in case a final trial was canceled) and complete the step.
             lastError = MoveAxis(Axis.NodeId, Axis.Axis, moveDir, MotorUtils.MmToMicroSteps(_axisToTest, _negativeDistance), 1, homingTimeout);
 
-            if (lastError == AxisEvents.Success)
+            if (lastError == AxisEvents.AxisSettled)
             {
                 lastError = MoveAxis(Axis.NodeId, Axis.Axis, homeDir, totalAllowedMoveDistance, _numChunks, homingTimeout);
 
-                if (lastError == AxisEvents.Success)
+                if (lastError == AxisEvents.AxisSettled)
                 {
                     lastError = MoveAxis(Axis.NodeId, Axis.Axis, moveDir, totalAllowedMoveDistance, _numChunks, homingTimeout);
 
                     // Move the axis back so that the home limit switch is still relative to the endpoint
-                    if (lastError == AxisEvents.Success)
+                    if (lastError == AxisEvents.AxisSettled)
                     {
                         lastError = MoveAxis(Axis.NodeId, Axis.Axis, homeDir, MotorUtils.MmToMicroSteps(_axisToTest, _negativeDistance), 1, homingTimeout);
                     }
@@ -234,7 +232,7 @@ namespace Dna2Components.Motor
             // Restored before the result is checked, so the axis has its original K values whether
             // or not the throw below happens.
             EndFrictionTest();
-            if (lastError != AxisEvents.Success)
+            if (lastError != AxisEvents.AxisSettled)
             {
                 throw new StepFailedException(StepDescription, "Friction test failed.");
             }
@@ -252,15 +250,15 @@ namespace Dna2Components.Motor
             // A zero distance is a no-op success, which covers a distance past home of 0 mm.
             if (distance == 0)
             {
-                return AxisEvents.Success;
+                return AxisEvents.AxisSettled;
             }
 
             // Integer division drops the remainder, e.g. 1000 microsteps in 3 chunks moves 333
             // three times, 999 in total.
             uint distancePerChunk = distance / numChunks;
-            AxisEvents lastResult = AxisEvents.Success;
+            AxisEvents lastResult = AxisEvents.AxisSettled;
             // Stops at the first chunk that does not return Success and reports that result.
-            for (int chunk = 0; lastResult == AxisEvents.Success && chunk < numChunks; chunk++)
+            for (int chunk = 0; lastResult == AxisEvents.AxisSettled && chunk < numChunks; chunk++)
             {
                 lastResult = MotorUtils.MoveAxis(nodeId, axis, direction, distancePerChunk, timeout, StepDescription);
             }
@@ -284,31 +282,31 @@ namespace Dna2Components.Motor
             switch (axisToTest)
             {
                 case Dna2DLib.Axes.TransporterCartRotation:
-                    Axis = new NodeContainer(_dna2, NodeIds.TransporterRotation);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.SamplePrepDispense1:
-                    Axis = new NodeContainer(_dna2, NodeIds.SpdSyringePump1);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.SamplePrepDispense2:
-                    Axis = new NodeContainer(_dna2, NodeIds.SpdSyringePump2);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.SamplePrepDispense3:
-                    Axis = new NodeContainer(_dna2, NodeIds.SpdSyringePump3);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.TransporterCart:
-                    Axis = new NodeContainer(_dna2, NodeIds.TransporterCart);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.TransporterVertical:
-                    Axis = new NodeContainer(_dna2, NodeIds.TransporterLift);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.TransporterClamp:
-                    Axis = new NodeContainer(_dna2, NodeIds.TransporterClamp);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.SamplePrepStage:
-                    Axis = new NodeContainer(_dna2, NodeIds.SpdXAxis);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 case Dna2DLib.Axes.SamplePrepGate:
-                    Axis = new NodeContainer(_dna2, NodeIds.SpdGate);
+                    Axis = new NodeContainer(_dna2, NodeIds.Undefined);
                     break;
                 default:
                     // Axes without a case here are refused before any K value is read or changed.

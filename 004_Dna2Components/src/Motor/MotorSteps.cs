@@ -3,10 +3,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Threading.Tasks;
-using Dna2Components.Attributes;
-using Dna2Components.CapWH;
-using Dna2Components.DG;
-using Dna2Components.TC;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
@@ -48,7 +44,7 @@ namespace Dna2Components.Motor
         /// <summary>
         /// The axis is stored unchecked; Axes.None is only rejected when Execute runs.
         /// </summary>
-        public ReinitAxisDeviceStep([NotNull] Dna2 dna2, Axes axis, bool simulation)
+        public ReinitAxisDeviceStep(Dna2 dna2, Axes axis, bool simulation)
         {
             _dna2 = dna2;
             _axis = axis;
@@ -76,58 +72,57 @@ namespace Dna2Components.Motor
                 // The DG stage has no container of its own; its axis lives on the DG local
                 // controller node.
                 case Axes.DGStage:
-                    DGLocalController.Axis.ReinitDeviceWH()
-                        .CheckForApiError(StepDescription, "reinitializing DG stage the CSpin");
+                    Utils.CheckForApiError(DGLocalController.Axis.ReinitDeviceWH(), StepDescription, "reinitializing DG stage the CSpin");
                     break;
 
                 case Axes.DeviceResuspensionX:
-                    DRXAxis.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(DRXAxis.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the DR X axis CSPin");
                     break;
 
                 case Axes.DeviceResuspensionY:
-                    DRYAxis.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(DRYAxis.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the DR Y axis CSPin");
                     break;
 
                 case Axes.DeviceResuspensionZ:
-                    DRZAxis.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(DRZAxis.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the DR Z axis CSPin");
                     break;
 
                 case Axes.HandlerX:
-                    HandlerXAxis.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(HandlerXAxis.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the handler X axis CSPin");
                     break;
 
                 case Axes.HandlerY:
-                    HandlerYAxis.Axis.ReinitDevice().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(HandlerYAxis.Axis.ReinitDevice(), StepDescription,
                         "reinitializing the handler Y axis CSPin");
                     break;
 
                 case Axes.HandlerZ:
-                    HandlerZAxis.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(HandlerZAxis.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the handler Z axis CSPin");
                     break;
 
                 case Axes.PistonPump1:
-                    PistonPump1.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(PistonPump1.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the piston pump 1 axis CSPin");
                     break;
 
                 case Axes.PistonPump2:
-                    PistonPump2.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(PistonPump2.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the piston pump 2 axis CSPin");
                     break;
 
                 case Axes.TCEjector:
-                    TCEjector.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(TCEjector.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the TC ejector axis CSPin");
                     break;
 
                 // The TC lid axis likewise lives on the TC local controller node.
                 case Axes.TCLid:
-                    TCLocalController.Axis.ReinitDeviceWH().CheckForApiError(StepDescription,
+                    Utils.CheckForApiError(TCLocalController.Axis.ReinitDeviceWH(), StepDescription,
                         "reinitializing the TC lid axis CSPin");
                     break;
 
@@ -146,9 +141,9 @@ namespace Dna2Components.Motor
             DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
             TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
             TCEjector = new NodeContainer(_dna2, NodeIds.TCEjector);
-            DRXAxis = new NodeContainer(_dna2, NodeIds.DRXAxis);
-            DRYAxis = new NodeContainer(_dna2, NodeIds.DRYAxis);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DRZAxis);
+            DRXAxis = new NodeContainer(_dna2, NodeIds.AxisX);
+            DRYAxis = new NodeContainer(_dna2, NodeIds.AxisY);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
             PistonPump1 = new NodeContainer(_dna2, NodeIds.PistonPump1);
             PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);
             HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
@@ -243,7 +238,7 @@ namespace Dna2Components.Motor
             /// Chains to the parameterless constructor so both construction paths share its
             /// initialization.
             /// </summary>
-            public ReinitAxisDeviceStepPrototype([NotNull] Dna2 dna2) : this()
+            public ReinitAxisDeviceStepPrototype(Dna2 dna2) : this()
             {
                 _dna2 = dna2;
             }
@@ -252,7 +247,6 @@ namespace Dna2Components.Motor
             /// XmlSerializer needs a public parameterless constructor, and it is also used when the
             /// step is loaded as an add-in.
             /// </summary>
-            [Util.SuppressAllCodeAnalysisWarnings] // used by Add-In loader (i.e. do not delete)
             public ReinitAxisDeviceStepPrototype()
             {
                 // Default Constructor needed for serialization

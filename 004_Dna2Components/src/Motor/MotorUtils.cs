@@ -15,18 +15,18 @@ namespace Dna2Components.Motor
         /// This path is relative, so it resolves against the process's current working directory,
         /// not the assembly location. Every config path below depends on it.
         /// </summary>
-        private static readonly string _folder_build = @"..\..\StdConfig\";
+        private static readonly string _folder_build = Path.Combine("..", "..", "StdConfig");
 
         
         /// <summary>
         /// One file serves the handler X, Y and Z axes and the TC ejector. All of them read from
         /// its "HandlerMasterService" section.
         /// </summary>
-        private static readonly string _handlerXConfig = _folder_build + "HandlerXAxis.json";
-        private static readonly string _dgLocalControllerConfig = _folder_build + "DGLocalController.json";
-        private static readonly string _tcLocalControllerConfig = _folder_build + "TCLocalController.json";
-        private static readonly string _drFluidicsControllerConfig = _folder_build + "DRFluidicsController.json";
-        private static readonly string _drMasterConfig = _folder_build + "DRMaster.json";
+        private static readonly string _handlerXConfig = Path.Combine(_folder_build, "HandlerXAxis.json");
+        private static readonly string _dgLocalControllerConfig = Path.Combine(_folder_build, "DGLocalController.json");
+        private static readonly string _tcLocalControllerConfig = Path.Combine(_folder_build, "TCLocalController.json");
+        private static readonly string _drFluidicsControllerConfig = Path.Combine(_folder_build, "DRFluidicsController.json");
+        private static readonly string _drMasterConfig = Path.Combine(_folder_build, "DRMaster.json");
 
 
 
@@ -38,15 +38,14 @@ namespace Dna2Components.Motor
             // The set holds every event the axis can end a homing or move with: success, abort,
             // failure or a soft limit. A wait on it therefore returns on whichever of these comes
             // first.
-            EventSet eventSet = new EventSet(new Event(nodeId, ServiceTypes.Service, EventIds.MoveCompleted));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.Homed));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.Aborted));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.AbortFailed));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.StartupFailed));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.HomingFailed));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.MotionFailed));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.SoftLimitPositive));
-            eventSet.Add(new Event(nodeId, ServiceTypes.Service, EventIds.SoftLimitNegative));
+            EventSet eventSet = new EventSet(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
+            eventSet.Add(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisHomed));
+            eventSet.Add(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisAborted));
+            eventSet.Add(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisFataled));
+            eventSet.Add(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisInvalidParamerter));
+            eventSet.Add(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisTimedout));
+            eventSet.Add(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.BumpDetected));
+            eventSet.Add(new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.CalibrationReachedLimit));
 
             return eventSet;
         }
@@ -784,7 +783,7 @@ namespace Dna2Components.Motor
             EventSet ev = AxisEventsSet(nodeId);
 
             // Activate a wait for 1 event from the set....
-            ev.Activate();
+            ev.Activate(EventSet.WaitTypes.Any);
 
             // The event set must be activated before the command is issued. Otherwise a completion
             // raised quickly by the node could be missed and the wait would run to its timeout.
@@ -796,11 +795,11 @@ namespace Dna2Components.Motor
             {
                 if (nodeId == NodeIds.HandlerYAxis || nodeId == NodeIds.HandlerXAxis)
                 {
-                    return AxisEvents.StartupFailed;
+                    return AxisEvents.AxisFataled;
                 }
                 else
                 {
-                    return AxisEvents.TimedOut;
+                    return AxisEvents.AxisTimedout;
                 }
             }
             else
@@ -823,7 +822,7 @@ namespace Dna2Components.Motor
             EventSet ev = AxisEventsSet(nodeId);
 
             // Activate a wait for 1 event from the set....
-            ev.Activate();
+            ev.Activate(EventSet.WaitTypes.Any);
 
             // As with homing, the wait is armed before the move is commanded. Steps is an unsigned
             // count, and direction comes separately.
@@ -833,11 +832,11 @@ namespace Dna2Components.Motor
             {
                 if (nodeId == NodeIds.HandlerYAxis || nodeId == NodeIds.HandlerXAxis)
                 {
-                    return AxisEvents.Complete;
+                    return AxisEvents.AxisSettled;
                 }
                 else
                 {
-                    return AxisEvents.TimedOut;
+                    return AxisEvents.AxisTimedout;
                 }
             }
             else

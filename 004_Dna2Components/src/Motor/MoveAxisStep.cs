@@ -115,8 +115,8 @@ namespace Dna2Components.Motor
 
                     // Both checks run before either result is tested, so the heatstaker is always
                     // moved and checked even when the head check fails.
-                    bool headOk = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.Up, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
-                    bool heatstakerOk = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.Up, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                    bool headOk = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                    bool heatstakerOk = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
                     if (!headOk || !heatstakerOk)
                     {
                         throw new StepFailedException(StepDescription, "Head position check failed");
@@ -190,7 +190,7 @@ namespace Dna2Components.Motor
                             dir = (dir == (byte) 1) ? (byte) 0 : (byte) 1;
                         }
 
-                        motorError = MotorUtils.MoveAxis(NodeIds.DRXAxis, DRXAxis.Axis, dir, MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
+                        motorError = MotorUtils.MoveAxis(NodeIds.AxisX, DRXAxis.Axis, dir, MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
                             
                         break;
                     }
@@ -208,7 +208,7 @@ namespace Dna2Components.Motor
                             dir = (dir == (byte) 1) ? (byte) 0 : (byte) 1;
                         }
 
-                        motorError = MotorUtils.MoveAxis(NodeIds.DRYAxis, DRYAxis.Axis, dir, MotorUtils.MmToMicroSteps(_axis, _distance), _timeout,StepDescription);
+                        motorError = MotorUtils.MoveAxis(NodeIds.AxisY, DRYAxis.Axis, dir, MotorUtils.MmToMicroSteps(_axis, _distance), _timeout,StepDescription);
                             
                         break;
                     }
@@ -225,7 +225,7 @@ namespace Dna2Components.Motor
                         {
                             dir = (dir == (byte)1) ? (byte)0 : (byte)1;
                         }
-                        motorError = MotorUtils.MoveAxis(NodeIds.DRZAxis, DRZAxis.Axis, dir, MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
+                        motorError = MotorUtils.MoveAxis(NodeIds.AxisZ, DRZAxis.Axis, dir, MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
                             
                         break;
                     }
@@ -343,9 +343,9 @@ namespace Dna2Components.Motor
             TCEjector = new NodeContainer(_dna2, NodeIds.TCEjector);
             DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
             DRFluidicsController = new NodeContainer (_dna2, NodeIds.DRFluidicsController);
-            DRXAxis  = new NodeContainer (_dna2, NodeIds.DRXAxis);
-            DRYAxis = new NodeContainer(_dna2, NodeIds.DRYAxis);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DRZAxis);
+            DRXAxis  = new NodeContainer (_dna2, NodeIds.AxisX);
+            DRYAxis = new NodeContainer(_dna2, NodeIds.AxisY);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
             PistonPump1 = new NodeContainer(_dna2, NodeIds.PistonPump1);
             PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);
             HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);

@@ -98,8 +98,8 @@ namespace Dna2Components.Motor
 
                     // Each head is moved out and checked with a 3000 ms limit. Both checks always
                     // run, and then either failure aborts the step before the stage moves.
-                    var swing = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.HeadOut, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
-                    var heatstaker = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.HeadOut, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                    var swing = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                    var heatstaker = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
                     if (!swing || !heatstaker)
                     {
                         throw new StepFailedException(StepDescription, "Head position check failed");
@@ -123,7 +123,7 @@ namespace Dna2Components.Motor
                     DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
                     // Any event other than ActionComplete fails the step, and the event name is
                     // placed in the message.
-                    if (eventStatic != AxisEvents.ActionComplete)
+                    if (eventStatic != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventStatic.ToString());
@@ -148,7 +148,7 @@ namespace Dna2Components.Motor
 
                     var eventTc = MotorUtils.MoveAxis(NodeIds.TCLocalController, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventTc != AxisEvents.ActionComplete)
+                    if (eventTc != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventTc.ToString());
@@ -168,7 +168,7 @@ namespace Dna2Components.Motor
 
                     var eventPwr = MotorUtils.MoveAxis(NodeIds.TCEjector, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventPwr != AxisEvents.ActionComplete)
+                    if (eventPwr != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventPwr.ToString());
@@ -186,9 +186,9 @@ namespace Dna2Components.Motor
                         direction = direction == 1 ? (byte)0 : (byte)1; // reverse direction
                     }
 
-                    var eventDrx = MotorUtils.MoveAxis(NodeIds.DRXAxis, Axis.Axis, direction,
+                    var eventDrx = MotorUtils.MoveAxis(NodeIds.AxisX, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventDrx != AxisEvents.ActionComplete)
+                    if (eventDrx != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventDrx.ToString());
@@ -205,9 +205,9 @@ namespace Dna2Components.Motor
                         direction = direction == 1 ? (byte)0 : (byte)1; // reverse direction
                     }
 
-                    var eventDry = MotorUtils.MoveAxis(NodeIds.DRYAxis, Axis.Axis, direction,
+                    var eventDry = MotorUtils.MoveAxis(NodeIds.AxisY, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventDry != AxisEvents.ActionComplete)
+                    if (eventDry != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventDry.ToString());
@@ -225,9 +225,9 @@ namespace Dna2Components.Motor
                         direction = direction == 1 ? (byte)0 : (byte)1; // reverse direction
                     }
 
-                    var eventDrz = MotorUtils.MoveAxis(NodeIds.DRZAxis, Axis.Axis, direction,
+                    var eventDrz = MotorUtils.MoveAxis(NodeIds.AxisZ, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventDrz != AxisEvents.ActionComplete)
+                    if (eventDrz != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventDrz.ToString());
@@ -247,7 +247,7 @@ namespace Dna2Components.Motor
 
                     var eventPiston1 = MotorUtils.MoveAxis(NodeIds.PistonPump1, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventPiston1 != AxisEvents.ActionComplete)
+                    if (eventPiston1 != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventPiston1.ToString());
@@ -267,7 +267,7 @@ namespace Dna2Components.Motor
 
                     var eventPiston2 = MotorUtils.MoveAxis(NodeIds.PistonPump2, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventPiston2 != AxisEvents.ActionComplete)
+                    if (eventPiston2 != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventPiston2.ToString());
@@ -287,7 +287,7 @@ namespace Dna2Components.Motor
 
                     var eventHx = MotorUtils.MoveAxis(NodeIds.HandlerXAxis, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventHx != AxisEvents.ActionComplete)
+                    if (eventHx != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventHx.ToString());
@@ -307,7 +307,7 @@ namespace Dna2Components.Motor
 
                     var eventHy = MotorUtils.MoveAxis(NodeIds.HandlerYAxis, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventHy != AxisEvents.ActionComplete)
+                    if (eventHy != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventHy.ToString());
@@ -327,7 +327,7 @@ namespace Dna2Components.Motor
 
                     var eventHz = MotorUtils.MoveAxis(NodeIds.HandlerZAxis, Axis.Axis, direction,
                         MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    if (eventHz != AxisEvents.ActionComplete)
+                    if (eventHz != AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription,
                             "move axis failed with error:  " + eventHz.ToString());
@@ -358,13 +358,13 @@ namespace Dna2Components.Motor
                     Axis = new NodeContainer(_dna2, NodeIds.DGLocalController);
                     break;
                 case Axes.DeviceResuspensionX:
-                    Axis = new NodeContainer(_dna2, NodeIds.DRXAxis);
+                    Axis = new NodeContainer(_dna2, NodeIds.AxisX);
                     break;
                 case Axes.DeviceResuspensionY:
-                    Axis = new NodeContainer(_dna2, NodeIds.DRYAxis);
+                    Axis = new NodeContainer(_dna2, NodeIds.AxisY);
                     break;
                 case Axes.DeviceResuspensionZ:
-                    Axis = new NodeContainer(_dna2, NodeIds.DRZAxis);
+                    Axis = new NodeContainer(_dna2, NodeIds.AxisZ);
                     break;
                 case Axes.HandlerX:
                     Axis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
@@ -499,12 +499,11 @@ namespace Dna2Components.Motor
             }
             #region Construction
 
-          public MoveMotorStepPrototype([NotNull] Dna2 dna2) : this()
+          public MoveMotorStepPrototype(Dna2 dna2) : this()
             {
                 this._dna2 = dna2;
             }
 
-            [Util.SuppressAllCodeAnalysisWarnings] // used only by Add-In loader (i.e. do not delete)
             public MoveMotorStepPrototype()
             {
                 // Defaults apply both to new steps and before XML values are read in, so any

@@ -1,6 +1,5 @@
 using Dna2Components.Motor;
 using Dna2CSharp;
-using GuiCore;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using System;
@@ -68,39 +67,39 @@ namespace Dna2Components.Motor
             switch (axisToTest)
             {
                 case Motors.DGAxis:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.DGMotor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.DGLocalController);
                     break;
                 case Motors.DRXAxis:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.DROptics_XMotor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.AxisX);
                     break;
                 case Motors.DRYAxis:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.DROptics_YMotor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.AxisY);
                     break;
                 case Motors.DRZAxis:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.DROptics_ZMotor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.AxisZ);
                     break;
                 // All three handler X variants share the HandlerXMotor node.
                 case Motors.HandlerXAxis_Fingers_DC:
                 case Motors.HandlerXAxis_Extend_Stepper:
                 case Motors.HandlerXAxis_Extend_DC:                    
-                    AxisNode = new NodeContainer(_dna2, NodeIds.HandlerXMotor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
                     break;
                 case Motors.HandlerYAxis:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.HandlerYMotor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.HandlerYAxis);
                     break;
                 case Motors.HandlerZAxis:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.HandlerZMotor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.HandlerZAxis);
                     break;
                 case Motors.TCEjector:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.TemperatureControlEjectorSled);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.TCEjector);
                     break;
                 case Motors.TCLid:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.TemperatureControlLid);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.TCLocalController);
                     break;
                 // Both front door DC motors share the FrontDoor node.
                 case Motors.FrontDoor_Entry_DC:
                 case Motors.FrontDoor_Exit_DC:
-                    AxisNode = new NodeContainer(_dna2, NodeIds.FrontDoor);
+                    AxisNode = new NodeContainer(_dna2, NodeIds.FrontDoorBoard);
                     break;
             }
         }

@@ -22,6 +22,9 @@ namespace Dna2Components.PowerCanDist
 
         public Task Execute()
         {
+            // In simulation nothing is sent to the node.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // The node container is rebuilt on every run, so a service looked up on an earlier run
             // is never reused.
             InitializeNodes();

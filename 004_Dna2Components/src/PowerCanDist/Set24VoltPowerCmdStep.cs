@@ -23,6 +23,9 @@ namespace Dna2Components.PowerCanDist
 
         public Task Execute()
         {
+            // In simulation nothing is sent to the node.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // The enum's numeric value is what the call receives, so OnOff_e values must match the
             // node's command encoding.
@@ -110,7 +113,7 @@ namespace Dna2Components.PowerCanDist
             {
                 // On is the default both for new prototypes and for saved XML that has no Mode
                 // element, since XmlSerializer runs this constructor before reading.
-                Mode = OnOff_e.OnOff_On;
+                Mode = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -23,6 +23,9 @@ namespace Dna2Components.PowerCanDist
 
         public Task Execute()
         {
+            // In simulation nothing is sent to the node.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // Mode is cast to byte, so the enum value itself is the command argument.
             Dna2DLib.Utils.CheckForApiError(PowerCanDist.PowerMgmtSvc.SetBoardErrorLedCmd((byte)_mode),
@@ -108,7 +111,7 @@ namespace Dna2Components.PowerCanDist
             public SetBoardErrorLedCmdStepPrototype()
             {
                 // New or loaded prototypes without a Mode element start with the LED On.
-                Mode = OnOff_e.OnOff_On;
+                Mode = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

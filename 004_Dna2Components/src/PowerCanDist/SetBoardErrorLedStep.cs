@@ -3,13 +3,11 @@ using NLog;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using System.Threading.Tasks;
-using GenericComponents;
 
 namespace Dna2Components.PowerCanDist
 {
     /// <summary>
-    /// Sets the error LED on the PowerCanDist node; the simulation flag is stored but not checked,
-    /// so the command is always sent.
+    /// Sets the error LED on the PowerCanDist node; in simulation nothing is sent.
     /// </summary>
     public class SetBoardErrorLedStep : IStep
     {
@@ -29,12 +27,15 @@ namespace Dna2Components.PowerCanDist
 
         public Task Execute()
         {
+            // In simulation nothing is sent to the node.
+            if (_simulation)
+                return Task.FromResult<object>(null);
 
             InitializeNodes();
 
             // CheckForApiError is given the step description and context text for its error
             // report; the step itself does not inspect the response.
-            Dna2DLib.Utils.CheckForApiError(PowerCanDist.PowerMgmtSvc.SetBoardErrorLed(_mode), StepDescription, " setting the board error LED to " + _mode + ".", "");
+            Dna2DLib.Utils.CheckForApiError(PowerCanDist.PowerMgmtSvc.SetBoardErrorLedCmd((byte)_mode), StepDescription, " setting the board error LED to " + _mode + ".");
 
             return Task.FromResult<object>(null);
         }

@@ -65,7 +65,7 @@ namespace Dna2Components.PowerCanDist
             /// </summary>
             public SetBoardErrorLedStepPrototype()
             {
-                Mode = OnOff_e.On;
+                Mode = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

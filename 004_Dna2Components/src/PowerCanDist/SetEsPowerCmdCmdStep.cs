@@ -23,6 +23,9 @@ namespace Dna2Components.PowerCanDist
 
         public Task Execute()
         {
+            // In simulation nothing is sent to the node.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // The mode is passed as its byte value; the message uses the enum name.
             Dna2DLib.Utils.CheckForApiError(PowerCanDist.PowerMgmtSvc.SetEsPowerCmd((byte)_mode),
@@ -109,7 +112,7 @@ namespace Dna2Components.PowerCanDist
             public SetEsPowerCmdCmdStepPrototype()
             {
                 // Defaults to On for new prototypes and for saved XML with no Mode element.
-                Mode = OnOff_e.OnOff_On;
+                Mode = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -22,6 +22,9 @@ namespace Dna2Components.PowerCanDist
 
         public Task Execute()
         {
+            // In simulation nothing is sent to the node.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // This command takes no arguments; only the API result is checked.
             Dna2DLib.Utils.CheckForApiError(PowerCanDist.PowerMgmtSvc.SetLedStatusToError(),

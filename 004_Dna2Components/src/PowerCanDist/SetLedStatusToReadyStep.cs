@@ -18,6 +18,9 @@ namespace Dna2Components.PowerCanDist
 
         public Task Execute()
         {
+            // In simulation nothing is sent to the node.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // Takes no argument; only the API result is checked.
             Dna2DLib.Utils.CheckForApiError(PowerCanDist.PowerMgmtSvc.SetLedStatusToReady(),

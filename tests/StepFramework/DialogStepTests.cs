@@ -134,7 +134,7 @@ namespace Tests.StepFramework
                     StepSetRun.Click(f, "btnOk");
                 });
                 Assert.Equal(new[] { "run info:Succeeded", "check:Succeeded" }, states.Skip(5));
-                Assert.Equal(System.IO.Path.Combine(run.Dir, "DG42", "Reports"), Dna2DLib.Utils.MTS_REPORT_BASE_DIR);
+                Assert.Equal(System.IO.Path.Combine(run.Dir, "DG42", "Reports"), global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR);
             }
         }
     }

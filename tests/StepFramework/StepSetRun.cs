@@ -58,9 +58,9 @@ namespace Tests.StepFramework
         public StepSetRun()
         {
             Directory.CreateDirectory(Dir);
-            Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR = Dir;
-            Dna2DLib.Utils.MTS_REPORT_BASE_DIR = Dir;
-            Dna2DLib.Utils.MTS_LOG_BASE_DIR = Path.Combine(Dir, "Logs");
+            global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR = Dir;
+            global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR = Dir;
+            global::Dna2DLib.Utils.MTS_LOG_BASE_DIR = Path.Combine(Dir, "Logs");
             _events = _mediator.GetSubscriptionContext();
             _events.Subscribe<IExecutionEvents>(e => e.ExecutionStateChanged += n => StateEvents.Enqueue(n.SourceSequenceNode.Name + ":" + n.State));
             _events.Subscribe<IExecutionEngineEvents>(e => e.ExecutionStopped += () => _stopped.Release());

@@ -1,0 +1,57 @@
+using System.Linq;
+using Dna2Components.BottleFanController;
+using Xunit;
+
+namespace Tests.Components.BottleFanController
+{
+    /// <summary>
+    /// Bottle and fan controller steps in the "Dna2 System" context: resource requests answered by the
+    /// controller's accept or deny event (raised by the Dna2 stand-in after the command), or by none.
+    /// </summary>
+    public class BottleFanControllerTests
+    {
+        [Fact]
+        public void RequestWaitsForTheAcceptEventThenValvePumpAndReleaseRun()
+        {
+            using (var set = new Dna2SystemSet("instrument.json"))
+            {
+                set.Add<RequestDrOilStepFactory.RequestDrOilStepPrototype>(RequestDrOilStep.StepDescription, "request oil", p => p.MicroLiters = 250);
+                set.Add<object>(ControlBfcValveStep.StepDescription, "valve");
+                set.Add<object>(StartPeristalticPumpStep.StepDescription, "pump on");
+                set.Add<object>(StopPeristalticPumpStep.StepDescription, "pump off");
+                set.Add<object>(ReleaseDrOilStep.StepDescription, "release oil");
+
+                Assert.Equal(new[] { "request oil:Succeeded", "valve:Succeeded", "pump on:Succeeded", "pump off:Succeeded", "release oil:Succeeded" }, set.Execute());
+                Assert.Empty(set.Run.Prompts);
+            }
+        }
+
+        [Fact]
+        public void RequestFailsOnTheDenyEventAndWhenNoAnswerComes()
+        {
+            using (var set = new Dna2SystemSet("instrument.json"))
+            {
+                set.Run.ContinueAfterError = true;
+                set.Add<object>(RequestEvagreenOilStep.StepDescription, "denied");
+                set.Add<object>(RequestDgVentProbesStep.StepDescription, "unanswered");
+
+                Assert.Equal(new[] { "denied:Faulted", "unanswered:Faulted" }, set.Execute());
+                var prompts = set.Run.Prompts.ToArray();
+                Assert.Contains("oil request denied", prompts[0]);
+                Assert.Contains("timed out", prompts[1]);
+            }
+        }
+
+        [Fact]
+        public void SimulatedSetRunsWithoutAnInstrument()
+        {
+            using (var set = new Dna2SystemSet("instrument.json", simulation: true))
+            {
+                set.Add<SetValveStateStepFactory.SetValveStateStepPrototype>(SetValveStateStep.StepDescription, "valve", p => p.Simulation = true);
+                set.Add<SetFansStepFactory.SetFansStepPrototype>(SetFansStep.StepDescription, "fans", p => p.Simulation = true);
+
+                Assert.Equal(new[] { "valve:Succeeded", "fans:Succeeded" }, set.Execute());
+            }
+        }
+    }
+}

@@ -53,7 +53,7 @@ namespace Tests.Simulator
         public override void PlateStatusUpdate(Slots slot, PlateStatus state) => Add("Plate", slot, state);
         public override void WellStatusChanged(Slots slot, byte wellnum, WellStatus wellStatus) => Add("Well", slot, wellnum, wellStatus);
         public override void SlotStatusChanged(Slots slot, SlotLifecycleStatus status) => Add("Slot", slot, status);
-        public override void NewPlateScanned(BulkDataPlateRfidTag plateTag, Slots assignedSlot) => Add("Scanned", assignedSlot, plateTag.GetBarcode().ToArray());
+        public override void NewPlateScanned(BulkDataPlateRfidTag plateTag, Slots assignedSlot) => Add("Scanned", assignedSlot, System.Text.Encoding.ASCII.GetString(plateTag.GetBarcode().ToArray()));
         public override void NewPlateSlotAvailability(SlotAvailability availability) => Add("Availability", availability);
         public override void DoorStatusUpdate(DoorStatus status) => Add("Door", status);
         public override void InstrumentHadError(InstrumentErrorType type, InstrumentErrorCodes code) => Add("Error", type, code);
@@ -101,7 +101,9 @@ namespace Tests.Simulator
 
             var config = JObject.Parse(File.ReadAllText(Path.Combine(shipped, "ZENLERASimulatedInstrumentControlConfig.json")));
             config["DataFilesLocation"] = "qlb";
-            foreach (var key in new[] { "PlateScanWaitTime", "PlateLoadWaitTime", "DGProcessingTime", "TCProcessingTime", "RFIDProcessingTime",
+            config["PlateScanWaitTime"] = 1;
+            config["PlateLoadWaitTime"] = 1;
+            foreach (var key in new[] { "DGProcessingTime", "TCProcessingTime", "RFIDProcessingTime",
                                         "PlateLoadingTime", "PlateUnloadingTime", "PlateOutboxTime", "WaitTimePerWell",
                                         "InboxDoorOpeningTime", "InboxDoorClosingTime" })
                 config[key] = 100;

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using DotNet.Utils;
-using Instrument;
 using PriviNor.ddPCR.DataDefinitions;
 using PriviNor.ddPCR.Instrument.DNA2.Data;
 using qf4net;
@@ -15,6 +14,9 @@ using ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing;
 
 namespace Tests.Simulator
 {
+    // Inside the namespace: 008 declares types of the same names (NodeIds, VectorByte...) globally.
+    using global::Instrument;
+
     /// <summary>
     /// The state-machine framework as the simulator's active objects use it, through the droplet
     /// generator: the initial transition, entry and exit on transitions, a one-shot timer posting

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Instrument;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using ZENLERA.InstrumentControl.Simulator;
@@ -11,6 +10,9 @@ using ZENLERA.InstrumentControl.Simulator.Model;
 
 namespace Tests.Simulator
 {
+    // Inside the namespace: 008 declares types of the same names (NodeIds, VectorByte...) globally.
+    using global::Instrument;
+
     /// <summary>Every status callback the simulator makes, as (name, arguments...).</summary>
     public class RecordingCallback : IStatusCallback
     {

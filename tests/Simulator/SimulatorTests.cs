@@ -5,11 +5,13 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using Instrument;
 using Xunit;
 
 namespace Tests.Simulator
 {
+    // Inside the namespace: 008 declares types of the same names (NodeIds, VectorByte...) globally.
+    using global::Instrument;
+
     [Collection("Simulator")]
     public class SimulatorTests
     {

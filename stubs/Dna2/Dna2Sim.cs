@@ -58,7 +58,7 @@ namespace Dna2Stub
 
         /// <summary>
         /// The JSON file that describes the instrument: {"nodes": [{"id": 92 or "FrontDoorBoard",
-        /// "status": 0, "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
+        /// "status": 0, "services": ["FrontDoorService", "GlobalSvc"] (all when absent), "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
         /// {"Status": 8192}}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
         /// "service": "FrontDoorService", "event": 1}], "ip": "127.0.0.1", "port": 5000}. A client
         /// reads it when made: the configuration file given to the client when that describes
@@ -178,6 +178,15 @@ namespace Dna2Stub
                 case "ParameterValue":
                     if (member.EndsWith("_set")) self.Value = args[1];
                     return self.Value;
+                case "Event":
+                case "Error":
+                    // Two events (errors) are equal when they come from the same node and service and have the same id.
+                    if (member == "IsEqual")
+                        return new[] { "NodeId", "ServiceType", cls + "Id" }.All(f => Equals(Convert.ToInt32(self[f] ?? 0), Convert.ToInt32(Obj(args[1])[f] ?? 0)));
+                    break;
+                case "ServiceMapperBase":
+                    if (member == "NodeContainsService") return NodeContainsService(Convert.ToInt32(args[1]), Convert.ToInt32(args[2]));
+                    break;
                 case "ApiCallback":
                 case "LogCallback":
                     if (member == "director_connect") self["directors"] = args.Skip(1).ToArray();
@@ -431,10 +440,19 @@ namespace Dna2Stub
             else if (member != "ConfigGet" && given.Length > 0)
                 service[key] = given[0];
             else if (service?[key] != null)
-                values.Add(new KeyValuePair<string, object>(member == "ConfigGet" ? "Value" : member, service[key]));
+                values.Add(new KeyValuePair<string, object>(member == "ConfigGet" ? ConfigName(cls, given[0]) : member, service[key]));
             response["values"] = values;
             RaiseFollowingEvents(cls + "_" + member, node);
             return response;
+        }
+
+        /// <summary>A device answers ConfigGet with the value named after the config item (the service's *ConfigurationIds name).</summary>
+        private static string ConfigName(string cls, object id)
+        {
+            var type = AppDomain.CurrentDomain.GetAssemblies()
+                .SelectMany(a => new[] { "", "Lib.", "Dna2CSharp." }.Select(ns => a.GetType(ns + cls + "ConfigurationIds")))
+                .FirstOrDefault(t => t != null && t.IsEnum);
+            return (type == null ? null : Enum.GetName(type, Convert.ToInt32(id))) ?? "Value";
         }
 
         private static void RaiseFollowingEvents(string command, SimObject node)
@@ -617,6 +635,7 @@ namespace Dna2Stub
                 node["NodeId"] = NodeId(n["id"]);
                 node["Status"] = (uint?)n["status"] ?? 0u;
                 node["values"] = n["values"];
+                node["services"] = (n["services"] as JArray)?.Select(v => EnumValue(v, "ServiceTypes")).ToList();
                 var bulk = new Dictionary<int, byte[]>();
                 foreach (var b in (n["bulk"] as JObject)?.Properties() ?? Enumerable.Empty<JProperty>())
                     bulk[int.Parse(b.Name)] = Hex((string)b.Value);
@@ -628,6 +647,17 @@ namespace Dna2Stub
         }
 
         private static int NodeId(JToken id) => EnumValue(id, "NodeIds");
+
+        /// <summary>
+        /// The services a node of the device file offers: those its "services" list names (names or
+        /// numbers of ServiceTypes), every service when it has no list.
+        /// </summary>
+        private static bool NodeContainsService(int nodeId, int service)
+        {
+            var node = _deviceNodes.FirstOrDefault(n => (int)n["NodeId"] == nodeId);
+            var services = node?["services"] as List<int>;
+            return node != null && (services == null || services.Contains(service));
+        }
 
         /// <summary>A number, or a name of one of 008's enums (NodeIds, ServiceTypes).</summary>
         private static int EnumValue(JToken value, string enumName)

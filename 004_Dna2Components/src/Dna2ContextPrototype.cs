@@ -12,13 +12,7 @@ using StepInterfaces.Attributes;
 using DotNet.Utils;
 
 using Dna2Components.PowerCanDist;
-using Dna2Components.Hotel;
-using Dna2Components.FrontDoor;
-using Dna2Components.Instrument;
-using Dna2Components.Handler;
 using Dna2Components.BottleFanController;
-using Dna2Components.DG;
-using Dna2Components.TC;
 using Dna2Components.DR;
 using Dna2Components.Motor;
 
@@ -99,178 +93,19 @@ namespace Dna2Components
 
                 //Step Categories
                 new ReadApiVersionStepFactory(_dna2),
-                new VerifyApiVersionStepFactory(_dna2),
-                new GetUserConfigurationStepFactory(_dna2),
-                new CheckNodePresenceStepFactory(_dna2),
-                new ResetNodeStepFactory(_dna2),
-                new GetConfigValueStepFactory(_dna2),
-                new ConfigValueSetFactory(_dna2),
-                new SetConfigValueTempSetStepFactory(_dna2),
-                new LoadConfigToNodeStepFactory(_dna2),
-                new LoadBackupConfigToNodeStepFactory(_dna2),
-                new VerifyNodeConfigStepFactory(_dna2),
-                new UpdateNodeConfigFromFileStepFactory(_dna2),
-                new SaveNodeConfigToCsvPdfStepFactory(_dna2),
-                new DisplayConfigValueStepFactory(_dna2),
-                new SaveCalibrationValuesToFileStepFactory(_dna2),
-                new SetConfigValueByPercentageStepFactory(_dna2),
-                new SetConfigValueFromUserInputStepFactory(_dna2),
-                new SetConfigValueStepFactory(_dna2),
-                new MakeConfigChangesPermanentStepFactory(_dna2),
-                new UpdateNodeToStdConfigValuesStepFactory(_dna2),
-                new BackupNodeConfigAndCalValuesStepFactory(_dna2),
-                new HomeMotorStepFactory(_dna2),
-                new MoveMotorStepFactory(_dna2),
                 new GetCurrentPositionStepFactory(_dna2),
                 new GetMinimumSpeedStepFactory(_dna2),
                 new ReinitAxisDeviceStepFactory(_dna2),
                 new StepperMotorFrictionTestStepFactory(_dna2),
                 new MfgStepperMotorFrictionTestStepFactory(_dna2),
                 //Handler
-                new CalibrateHandlerStepFactory(_dna2),
-                new CalibrateHandlerEngStepFactory(_dna2),
-                new CalibrateEjectorPositionStepFactory(_dna2),
-                new ComputeHotelPositionsFactory(_dna2),
-                new GotoPositionStepFactory(_dna2),
-                new MovePlateStepFactory(_dna2),
-                new HomeHandlerStepFactory(_dna2),
-                new HandlerLifetimeTestStepFactory(_dna2),
-                new EjectorMotorTestStepFactory(_dna2),
-                new HomeHandlerTestStepFactory(_dna2),
-                new MoveHandlerStepFactory(_dna2),
-                new HandlerLifetimeMotionTestStepFactory(_dna2),
-                new CheckForPlatePresenceStepFactory(_dna2),
-                new GripperActuationStepFactory(_dna2),
-                new GripperFingerActuationStepFactory(_dna2),
 
                 //DGcan
-                new DGCalibrationStepFactory(_dna2),
-                new DGCalibrationVerificationStepFactory(_dna2),
-                new SetHeaterKillSwitchStepFactory(_dna2),
-                new ControlOilTrimmingPressureVacuumSelectorStepFactory(_dna2),
-                new VentDGWhenNoOilInReserviorStepFactory(_dna2),
-                new CompareCoarsePressureStepStepFactory(_dna2),
-                new ComparePressuresStepFactory(_dna2),
-                new ControlAirPumpStepFactory(_dna2),
-                new ControlDgHeadStepFactory(_dna2),
-                new ControlFineVacuumRegulationStepFactory(_dna2),
-                new ControlPressureValveStepFactory(_dna2),
-                new ControlVacuumValveStepFactory(_dna2),
-                new CreateVacuumStepFactory(_dna2),
-                new DgOneChipStepFactory(_dna2),
-                new DisplayDGConfigurationStepFactory(_dna2),
-                new GetAirflowStepFactory(_dna2),
-                new GetCoarsePressureStepFactory(_dna2),
-                new GetCoarseVacuumStepFactory(_dna2),
-                new GetFineVacuumStepFactory(_dna2),
-                new GetLiquidLevelSensorStateStepFactory(_dna2),
-                new HomePlateAndIdleDgStepFactory(_dna2),
-                new HsOneChipStepFactory(_dna2),
-                new LowerHsHeadStepFactory(_dna2),
-                new MaintainCoarsePressureStepFactory(_dna2),
-                new PrimeDgOilStepFactory(_dna2),
-                new RaiseHsHeadStepFactory(_dna2),
-                new SaveDGLocalControllerConfigurationStepFactory(_dna2),
-                new SetDgLocalControllerConfigParameterStepFactory(_dna2),
-                new SetDgMasterConfigParameterStepFactory(_dna2),
-                new StartFineVacuumRegulationStepFactory(_dna2),
-                new StartHeaterAndPressureRegStepFactory(_dna2),
-                new StopFineVacuumRegulationStepFactory(_dna2),
-                new TeachLiquidLevelSensorStepFactory(_dna2),
-                new TurnOffStageHoldStepFactory(_dna2),
-                new ReadCatchSensorStateStepFactory(_dna2),
-                new VerifyDgHeadPositionStepFactory(_dna2),
-                new VerifyHsHeadPositionStepFactory(_dna2),
-                new VerifyPlateSensorStateStepFactory(_dna2),
-                new HeaterTestStepFactory(_dna2),
-                new OilTrimmingPressureOrVacuumStepFactory(_dna2),
-                new MoveStageStepFactory(_dna2),
-                new CloseAllValvesStepFactory(_dna2),
-                new StartOilTrimmingStepFactory(_dna2),
-                new StopOilTrimmingStepFactory(_dna2),
-                new StopCoarsePressureRegulationStepFactory(_dna2),
-                new GetOilTrimmingPressureStepFactory(_dna2),
-                new BottomFindingTestStepFactory(_dna2),
-                new PressureDecayChartStepFactory(_dna2),
-                new ChartCoarseVacuumStepFactory(_dna2),
-                new ControlOilBottlePressureValveStepFactory(_dna2),
-                new ControlHeadVacuumValveStepFactory(_dna2),
-                new ControlHeadOilValveStepFactory(_dna2),
-                new ControlChipVentValveStepFactory(_dna2),
-                new PositionOilPassthroughUnderHeadStepFactory(_dna2),
-                new ChartOilTrimmingPressureStepFactory(_dna2),
-                new FillDGOilReservoirStepFactory(_dna2),
-                new FillDGOilReservoir_NoBottleCheckStepFactory(_dna2),
-                new DgStageLifetimeMotionTestStepFactory(_dna2),
                 
                 //DRcan
                 
-                new TeachDrLiquidLevelSensorStepFactory(_dna2),
-                new GetDrLiquidLevelSensorStateStepFactory(_dna2),
-                new PrimePump1LinesStepFactory(_dna2),
-                new PrimePump2SelectorValvePathsStep1StepFactory(_dna2),
-                new PrimePump2SelectorValvePathsStep2StepFactory(_dna2),
-                new PrimePump2SelectorValvePathsStep3StepFactory(_dna2),
-                new PrimePump2SelectorValvePathsStep4StepFactory(_dna2),
-                new StartOilPumpStepFactory(_dna2),
-                new StopOilPumpStepFactory(_dna2),
-                new ControlAmbientOilValveStepFactory(_dna2),
-                new ControlPump1ValveStepFactory(_dna2),
-                new ControlSelectorValveStepFactory(_dna2),
-                new ControlWasteValveStepFactory(_dna2),
-                new ResetValvesStepFactory(_dna2),
-                new CalibrateStageStepFactory(_dna2),
-                new VerifyStageCalibrationStepFactory(_dna2),
-                new TestForContinuityStepFactory(_dna2),
-                new GetReadyForPlateExchangeStepFactory(_dna2),
-                new PlateExchangeDoneStepFactory(_dna2),
-                new StartWastePumpStepFactory(_dna2),
-                new StopWastePumpStepFactory(_dna2),
-                new GetDrWiperValueStepFactory(_dna2),
-                new ReadLoadCellVoltageStepFactory(_dna2),
-                new ReadLoadCellLbsStepFactory(_dna2),
-                new SetVoltsPerLbStepFactory(_dna2),
-                new ComputeVoltsPerLbSlopeStepFactory(_dna2),
-                new ComputeVoltsPerLbSlopeFromWeightsStepFactory(_dna2),
-                new StageXYMotionTestStepFactory(_dna2),
                 //Topcap and loadcell
-                new LoadCellTestStepFactory(_dna2),
-                new LoadCellWithZMotionTestStepFactory(_dna2),
-                new SetKillSwitchByVoltageStepFactory(_dna2),
-                new SetKillSwitchByWeightStepFactory(_dna2),
-                new SetKillSwitchStepFactory(_dna2),
-                new LoadCellWithZFootLiftTestStepFactory(_dna2),
-                new GetFootAndStageWeightStepFactory(_dna2),
                 //DEtect
-                new SetLedDacStepFactory(_dna2),
-                new TurnLedsOffStepFactory(_dna2),
-                new TurnLedsOnStepFactory(_dna2),
-                new AlignMppcInputSignalStepFactory(_dna2),
-                new TelescopeAlignmentStepSetFactory(_dna2),
-                new GoToWasteWellStepFactory(_dna2),
-                new MonitorMppcDataChannelsStepFactory(_dna2),
-                new HandTestDrLoadCellStepFactory(_dna2),
-                new AverageChannelDataStepFactory(_dna2),
-                new RunLedPidStepFactory(_dna2),
-                new InitializeDrStepFactory (_dna2),
-                new DRStepsFromCSVFactory(_dna2),
-                new SetDrModuleSerialNumberStepFactory(_dna2),
-                new ReinitializeZyncStepFactory(_dna2),
-                new HandTestLoadCellStepFactory (_dna2),
-                new LidForceCalibrationAtWeightStepFactory (_dna2),
-                new ComputeAndSaveVoltsPerPoundStepFactory(_dna2),
-                new OpenTCLidStepFactory (_dna2),
-                new CloseLidStepFactory (_dna2),
-                new SetVoltsPerPoundStepFactory(_dna2),
-                new SetKillSwitchVoltsStepFactory(_dna2),
-                new SetTemporaryApproachDistanceStepFactory (_dna2),
-                new GetKillSwitchVoltsStepFactory(_dna2),
-                new GetCurrentKillSwitchVoltsStepFactory(_dna2),
-                new GetWiperValueStepFactory(_dna2),
-                new GetVoltsPerPoundStepFactory(_dna2),
-                new FindPlatePositionStepFactory (_dna2),
-                new TCLidLifetimeTestStepFactory(_dna2),
-                new GetCurrentLoadCellVoltsStepFactory(_dna2),
                 //BFC 
                 new RequestDgVentEvagreenStepFactory(_dna2),
                 new ReleaseDgVentEvagreenStepFactory(_dna2),
@@ -301,35 +136,9 @@ namespace Dna2Components
                 new GetWasteReservoirLevelStepFactory(_dna2),
                 new TeachWasteLevelSensorStepFactory(_dna2),
                 //Hotel
-                new ReadWasteBottleVolumeStepFactory(_dna2),
-                new ReadOilBottleVolumeStepFactory(_dna2),
-                new IterativelyReadWasteBottleVolumeStepFactory(_dna2),
-                new SetEntryHotelSensorPowerStepFactory(_dna2),
-                new SetExitHotelSensorPowerStepFactory(_dna2),
-                new ReadEntryHotelSensorPowerStepFactory(_dna2),
-                new ReadExitHotelSensorPowerStepFactory(_dna2),
-                new RfidReadIterationTestStepFactory(_dna2),
-                new ReadWriteOilBottleVolumeStepFactory(_dna2),
-                new ReadWriteWasteBottleVolumeStepFactory(_dna2),
-                new WriteWasteBottleVolumeStepFactory(_dna2),
-                new WriteOilBottleVolumeStepFactory(_dna2),
 
-                new ControlEntryHotelBottleLedStepFactory(_dna2),
-                new ControlExitHotelBottleLedStepFactory(_dna2),
-                new TuneHotelPlateSensorsStepFactory(_dna2),
                 
                 //front Door
-                new FrontDoorCalibrationStepFactory(_dna2),
-                new OpenDoorStepFactory(_dna2),
-                new CloseDoorStepFactory(_dna2),
-                new HomeDoorStepFactory(_dna2),
-                new MoveDoorStepFactory(_dna2),
-                new MoveDoorBasicStepFactory(_dna2),
-                new SetDoorLockStepFactory(_dna2),
-                new SetFrontDoorLedStepFactory(_dna2),
-                new GetDoorStateStepFactory(_dna2),
-                new FrontDoorMotionRfidInterferenceTestStepFactory(_dna2),
-                new FrontDoorLifetimeTestStepFactory(_dna2),
                 
                 //PowerCanDist
                 new PutPowerInStandbyStepFactory(_dna2),
@@ -339,18 +148,9 @@ namespace Dna2Components
                 new Set24VoltPowerCmdStepFactory(_dna2),
                 new SetBoardErrorLedCmdStepFactory(_dna2),
                 new SetEsPowerCmdCmdStepFactory(_dna2),
+                new Set24VoltPowerStepFactory(_dna2),
+                new SetBoardErrorLedStepFactory(_dna2),
                 //Instrument
-                new RoleCallStepFactory (_dna2),
-                new SetZenleRaInfoStepFactory(_dna2),
-                new ShowZenleRaInfoStepFactory(_dna2),
-                new SerialNumberReportStepFactory(_dna2),
-                new PlateRfidTagReadStepFactory(_dna2),
-                new OtpWriteAllStepFactory(_dna2),
-                new OtpWriteStepFactory(_dna2),
-                new OtpReadStepFactory(_dna2),
-                new OtpCheckContentStepFactory(_dna2),
-                new OtpUpdateCanIdStepFactory(_dna2),
-                new OtpVerifyCanIdStepFactory(_dna2),
             };
         }
 
@@ -402,7 +202,7 @@ namespace Dna2Components
         /// </summary>
         public KomodoParams()
         {
-            CanBitrate = CanBitrateHz.BitRateHz500000;
+            CanBitrate = CanBitrateHz.BitRate500k;
         }
 
         /// <summary>
@@ -462,7 +262,7 @@ namespace Dna2Components
         /// </summary>
         public SerialParams()
         {
-            Baudrate = Rs232Baudrate.SerialBaudHz921600;
+            Baudrate = Rs232Baudrate.BaudRate921600;
             SerialPort = "COM11";
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using Instrument;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using ZENLERA.InstrumentControl.Simulator;
@@ -11,6 +10,9 @@ using ZENLERA.InstrumentControl.Simulator.Model;
 
 namespace Tests.Simulator
 {
+    // Inside the namespace: 008 declares types of the same names (NodeIds, VectorByte...) globally.
+    using global::Instrument;
+
     /// <summary>Every status callback the simulator makes, as (name, arguments...).</summary>
     public class RecordingCallback : IStatusCallback
     {
@@ -53,7 +55,7 @@ namespace Tests.Simulator
         public override void PlateStatusUpdate(Slots slot, PlateStatus state) => Add("Plate", slot, state);
         public override void WellStatusChanged(Slots slot, byte wellnum, WellStatus wellStatus) => Add("Well", slot, wellnum, wellStatus);
         public override void SlotStatusChanged(Slots slot, SlotLifecycleStatus status) => Add("Slot", slot, status);
-        public override void NewPlateScanned(BulkDataPlateRfidTag plateTag, Slots assignedSlot) => Add("Scanned", assignedSlot, plateTag.GetBarcode().ToArray());
+        public override void NewPlateScanned(BulkDataPlateRfidTag plateTag, Slots assignedSlot) => Add("Scanned", assignedSlot, System.Text.Encoding.ASCII.GetString(plateTag.GetBarcode().ToArray()));
         public override void NewPlateSlotAvailability(SlotAvailability availability) => Add("Availability", availability);
         public override void DoorStatusUpdate(DoorStatus status) => Add("Door", status);
         public override void InstrumentHadError(InstrumentErrorType type, InstrumentErrorCodes code) => Add("Error", type, code);
@@ -101,7 +103,9 @@ namespace Tests.Simulator
 
             var config = JObject.Parse(File.ReadAllText(Path.Combine(shipped, "ZENLERASimulatedInstrumentControlConfig.json")));
             config["DataFilesLocation"] = "qlb";
-            foreach (var key in new[] { "PlateScanWaitTime", "PlateLoadWaitTime", "DGProcessingTime", "TCProcessingTime", "RFIDProcessingTime",
+            config["PlateScanWaitTime"] = 1;
+            config["PlateLoadWaitTime"] = 1;
+            foreach (var key in new[] { "DGProcessingTime", "TCProcessingTime", "RFIDProcessingTime",
                                         "PlateLoadingTime", "PlateUnloadingTime", "PlateOutboxTime", "WaitTimePerWell",
                                         "InboxDoorOpeningTime", "InboxDoorClosingTime" })
                 config[key] = 100;

@@ -52,7 +52,16 @@ namespace RunStepSet
             });
 
             var engine = new ExecutionEngine(new ConsoleWindowsService(), mediator);
-            engine.LoadStepSet(Path.GetFullPath(args[0]), user);
+            try
+            {
+                engine.LoadStepSet(Path.GetFullPath(args[0]), user);
+            }
+            catch (FormatException)
+            {
+                // As SequenceRunner: the file's user level refuses this user.
+                Console.WriteLine($"The {user} user does not have permission to load this step set.");
+                return 1;
+            }
             Console.WriteLine($"Loaded {engine.LastFileName}: {Sequence.RootFactories.Count} step factories available");
             engine.ExecuteStepSet(true);
             stopped.Wait();

@@ -55,9 +55,10 @@ namespace Tests.StepFramework
             Directory.Delete(dir, true);
         }
 
+        private readonly string[] _paths = { global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR, global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR, global::Dna2DLib.Utils.MTS_LOG_BASE_DIR };
+
         public StepSetRun()
         {
-            Directory.CreateDirectory(Dir);
             global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR = Dir;
             global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR = Dir;
             global::Dna2DLib.Utils.MTS_LOG_BASE_DIR = Path.Combine(Dir, "Logs");
@@ -65,6 +66,7 @@ namespace Tests.StepFramework
             _events.Subscribe<IExecutionEvents>(e => e.ExecutionStateChanged += n => StateEvents.Enqueue(n.SourceSequenceNode.Name + ":" + n.State));
             _events.Subscribe<IExecutionEngineEvents>(e => e.ExecutionStopped += () => _stopped.Release());
             Engine = new ExecutionEngine(this, _mediator);
+            Directory.CreateDirectory(Dir);
         }
 
         public string PathOf(string file) => Path.Combine(Dir, file);
@@ -111,6 +113,9 @@ namespace Tests.StepFramework
             _events.Dispose();
             _mediator.Dispose();
             Directory.Delete(Dir, true);
+            global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR = _paths[0];
+            global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR = _paths[1];
+            global::Dna2DLib.Utils.MTS_LOG_BASE_DIR = _paths[2];
         }
 
         /// <summary>

@@ -56,6 +56,9 @@ namespace Tests.StepFramework
         }
 
         private readonly string[] _paths = { global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR, global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR, global::Dna2DLib.Utils.MTS_LOG_BASE_DIR };
+        private readonly NLog.Layouts.Layout[] _logFiles = { LogTarget("file").FileName, LogTarget("exception").FileName };
+
+        private static NLog.Targets.FileTarget LogTarget(string name) => DotNet.Utils.SystemExt.NLog.GetNLogTarget(name);
 
         public StepSetRun()
         {
@@ -116,6 +119,11 @@ namespace Tests.StepFramework
             global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR = _paths[0];
             global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR = _paths[1];
             global::Dna2DLib.Utils.MTS_LOG_BASE_DIR = _paths[2];
+            // The engine pointed the log files into the deleted folder: later logging goes back to the
+            // configured files.
+            LogTarget("file").FileName = _logFiles[0];
+            LogTarget("exception").FileName = _logFiles[1];
+            NLog.LogManager.ReconfigExistingLoggers();
         }
 
         /// <summary>

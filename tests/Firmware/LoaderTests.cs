@@ -58,13 +58,19 @@ namespace Tests.Firmware
             var progress = new System.Windows.Forms.Timer { Interval = 10 };
             progress.Tick += (s, e) => dialog.SetPercentage((int)loader.Percentage);
             int result = 0;
-            dialog.Shown += async (s, e) =>
+            // The test's own synchronization context is not the dialog's: the end of the upload is handed back to
+            // the dialog's thread, where the dialog may be closed.
+            dialog.Shown += (s, e) =>
             {
                 progress.Start();
-                result = await Task.Run(() => loader.FirmwareUpgrade(loader.DeviceInfo[0], _dir, CancellationToken.None, "2.4"));
-                progress.Stop();
-                dialog.SetStatus(loader.StatusMessage);
-                dialog.Close();
+                Task.Run(() => loader.FirmwareUpgrade(loader.DeviceInfo[0], _dir, CancellationToken.None, "2.4"))
+                    .ContinueWith(upload => dialog.BeginInvoke((Action)(() =>
+                    {
+                        result = upload.Result;
+                        progress.Stop();
+                        dialog.SetStatus(loader.StatusMessage);
+                        dialog.Close();
+                    })));
             };
             dialog.ShowDialog();
             loader.Disconnect();

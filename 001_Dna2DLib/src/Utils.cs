@@ -630,7 +630,7 @@ namespace Dna2DLib
             return (byte)cccdCount;
         }
 
-        public static Response CheckForApiError(this Response response, string stepDescription,string action = "")
+        public static Response CheckForApiError(Response response, string stepDescription,string action = "")
         {
             string newAction;
             // An empty action gives the generic message; anything else is wrapped in "while ...".

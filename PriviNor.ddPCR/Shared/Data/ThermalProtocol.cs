@@ -62,21 +62,21 @@ namespace PriviNor.ddPCR.Shared.Data
         {
             var space = line.IndexOf(' ');
             var keyword = space < 0 ? line : line.Substring(0, space);
-            var args = space < 0 ? new double[0] : line.Substring(space + 1).Split(',').Select(Number).ToArray();
+            var text = space < 0 ? new string[0] : line.Substring(space + 1).Split(',');
             switch (keyword.ToUpperInvariant())
             {
                 case "HOTLID":
-                    LidTemperature = (int)Arg(args, 0);
+                    LidTemperature = (int)Arg(text, 0);
                     break;
                 case "TEMP":
-                    StepsList.Add(new TemperatureStep { StepNumber = StepsList.Count, Temperature = Arg(args, 0), HoldTime = (int)Arg(args, 1) });
+                    StepsList.Add(new TemperatureStep { StepNumber = StepsList.Count, Temperature = Arg(text, 0), HoldTime = (int)Arg(text, 1) });
                     break;
                 case "RATE":
                     if (StepsList.LastOrDefault() is TemperatureStep step)
-                        step.RampRate = Arg(args, 0);
+                        step.RampRate = Arg(text, 0);
                     break;
                 case "GOTO":
-                    StepsList.Add(new GotoStep { StepNumber = StepsList.Count, GotoTargetStepNumber = (int)Arg(args, 0) - 1, GotoCycleNumber = (int)Arg(args, 1) });
+                    StepsList.Add(new GotoStep { StepNumber = StepsList.Count, GotoTargetStepNumber = (int)Arg(text, 0) - 1, GotoCycleNumber = (int)Arg(text, 1) });
                     break;
             }
         }
@@ -86,11 +86,11 @@ namespace PriviNor.ddPCR.Shared.Data
             return double.Parse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
-        private static double Arg(double[] args, int index)
+        private static double Arg(string[] args, int index)
         {
             if (index >= args.Length)
                 throw new FormatException("Missing value " + (index + 1));
-            return args[index];
+            return Number(args[index]);
         }
 
         /// <summary>Seconds to run the steps in order, a goto running its range again as many times as it says.</summary>

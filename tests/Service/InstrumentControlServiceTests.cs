@@ -70,6 +70,9 @@ namespace Tests.Service
             IInstrumentControlService client = ConnectedClient(callbacks);
             try
             {
+                // The inbox door must be open for the plate to be loaded.
+                client.EntryDoorControl(global::Instrument.DoorControl.Open);
+                callbacks.Expect("DoorStatusUpdate", c => (global::Instrument.DoorStatus)c[0] == global::Instrument.DoorStatus.EntryDoorOpened);
                 client.NewPlate();
                 object[] scanned = callbacks.Expect("NewPlateScanned");
                 Slots slot = (Slots)scanned[1];

@@ -101,8 +101,9 @@ namespace Tests.Simulator
                         }
                     }
                 }
-                catch (SocketException)
+                catch (Exception)
                 {
+                    // The listener was stopped.
                 }
             }) { IsBackground = true };
             acceptor.Start();

@@ -49,7 +49,7 @@ namespace Dna2Components.DR
                 Thread.Sleep(5000);
 
                 DetectorChannelDataProducer dcdp = new DetectorChannelDataProducer(DetectorNode,
-                                                                                   DetectorDataProcessingMode.PeakImage,
+                                                                                   DetectorDataProcessingMode.FilteringAndDecimatedPeak,
                                                                                    _peakDataLoc,
                                                                                    StepDescription);
                 dcdp.Start();

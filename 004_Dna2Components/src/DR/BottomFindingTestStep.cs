@@ -4,7 +4,6 @@ using System.Text;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 using OxyPlot;
 using System.Windows.Forms;
 using System.Threading;
@@ -66,18 +65,18 @@ namespace Dna2Components.DR
             _voltsPerLb = response.ParameterByNameAsDecimal("LoadcellVoltsPerPound");
 
             // wait for load cell calibration event
-            EventSet es = new EventSet(new Event(NodeIds.ID_SVC_DR_MASTER_OS, ServiceTypes.MasterSvc, (byte)DrMasterEvents.LOADCELL_CALIBRATED));
+            EventSet es = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.LOADCELL_CALIBRATED));
 
             // This adds the same calibrated event that the constructor already registered, so the
             // set holds it twice.
-            es.Add(new Event(NodeIds.ID_SVC_DR_MASTER_OS, ServiceTypes.MasterSvc, (byte)DrMasterEvents.LOADCELL_CALIBRATED));
-            es.Add(new Event(NodeIds.ID_SVC_DR_MASTER_OS, ServiceTypes.MasterSvc, (byte)DrMasterEvents.LOADCELL_CALIBRATION_FAILED));
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.LOADCELL_CALIBRATED));
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.LOADCELL_CALIBRATION_FAILED));
 
             // The event set is built before InitializeDr is sent, so a calibration event raised
             // quickly after the command is not lost.
             Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializiing DR");
 
-            es.Activate(EventSet.WaitTypes.WaitAny);
+            es.Activate(EventSet.WaitTypes.Any);
 
             // The wait is five minutes, in milliseconds; if it runs out, the step fails instead of
             // continuing with an uncalibrated load cell.
@@ -111,7 +110,7 @@ namespace Dna2Components.DR
 
             // As with initialization, the set is activated before HomeStage so the homed event
             // cannot arrive unobserved.
-            es2.Activate(EventSet.WaitTypes.WaitAny);
+            es2.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 
@@ -224,7 +223,7 @@ namespace Dna2Components.DR
             es2.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DrStageEvents.DR_STAGE_COMMAND_FAILED));
             es2.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DrStageEvents.DR_STAGE_PLATE_FOUND));
 
-            es2.Activate(EventSet.WaitTypes.WaitAny);
+            es2.Activate(EventSet.WaitTypes.Any);
 
             // go to well 0
             Utils.CheckForApiError(DRMaster.DRStage.GoToWell(((byte)(_wellNum - 1))), StepDescription, "going to well 0");
@@ -245,7 +244,7 @@ namespace Dna2Components.DR
             es2.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DrStageEvents.DR_STAGE_COMMAND_FAILED));
             es2.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DrStageEvents.DR_STAGE_PLATE_FOUND));
 
-            es2.Activate(EventSet.WaitTypes.WaitAny);
+            es2.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(DRMaster.DRStage.PositionToStartFindingBottom(), StepDescription, "bottom finding");
 
@@ -264,7 +263,7 @@ namespace Dna2Components.DR
             es2.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DrStageEvents.DR_STAGE_COMMAND_FAILED));
             es2.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DrStageEvents.DR_STAGE_PLATE_FOUND));
 
-            es2.Activate(EventSet.WaitTypes.WaitAny);
+            es2.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(DRMaster.DRStage.BottomFindAndRetract(), StepDescription, "bottom finding");
 
@@ -284,7 +283,7 @@ namespace Dna2Components.DR
             es2.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DrStageEvents.DR_STAGE_PLATE_FOUND));
 
 
-            es2.Activate(EventSet.WaitTypes.WaitAny);
+            es2.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 
@@ -310,8 +309,8 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.ID_SVC_DR_MASTER_OS);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.ID_SVC_DR_ZAXIS_OS);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
 
         /// <summary>

@@ -1,7 +1,6 @@
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 
 namespace Dna2Components.DR
 {
@@ -35,13 +34,13 @@ namespace Dna2Components.DR
             // All outcome events are registered and activated before DoStageCalibration is sent,
             // so a fast reply is still caught.
             EventSet es = new EventSet(
-                new Event(NodeIds.ID_SVC_DR_MASTER_OS, ServiceTypes.MasterSvc, (byte)DrMasterEvents.STAGE_CALIBRATION_COMPLETE));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.STAGE_CALIBRATION_COMPLETE));
 
-            es.Add(new Event(NodeIds.ID_SVC_DR_MASTER_OS, ServiceTypes.MasterSvc, (byte)DrMasterEvents.STAGE_CALIBRATION_FAILED));
-            es.Add(new Event(NodeIds.ID_SVC_DR_MASTER_OS, ServiceTypes.MasterSvc, (byte)DrMasterEvents.STATE_ERROR_STATE));
-            es.Add(new Event(NodeIds.ID_SVC_DR_MASTER_OS, ServiceTypes.MasterSvc, (byte)DrMasterEvents.DR_MASTER_PLATE_FOUND));  
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.STAGE_CALIBRATION_FAILED));
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.STATE_ERROR_STATE));
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.DR_MASTER_PLATE_FOUND));  
 
-            es.Activate(EventSet.WaitTypes.WaitAny);
+            es.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(DRMaster.DRMasterSvc.DoStageCalibration(), StepDescription, "doing automatic stage calibration");
 
@@ -80,7 +79,7 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.ID_SVC_DR_MASTER_OS);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
         }
     }
 }

@@ -171,9 +171,9 @@ namespace Dna2Components.DR
             // Approval, denial and error are all watched, so a denial ends the wait at once
             // instead of waiting for the timeout.
             EventSet pumpEvents = new EventSet(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.BFC, (byte)BFC.EventIds.WasteVolToDrApprovedEvId));
-            pumpEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BFC, (byte)BFC.EventIds.WasteVolToDrDeniedEvId));
-            pumpEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BFC, (byte)BFC.EventIds.ErrorEvId));
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BFC.EventIds.WasteVolToDrApprovedEvId));
+            pumpEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BFC.EventIds.WasteVolToDrDeniedEvId));
+            pumpEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BFC.EventIds.ErrorEvId));
 
             pumpEvents.Activate(EventSet.WaitTypes.OR);
 
@@ -208,8 +208,8 @@ namespace Dna2Components.DR
                 StepDescription, "stopping the DR waste pump", "");
 
             EventSet pumpEvents = new EventSet(
-                new Event(NodeIds.BottleAndFanController, ServiceTypes.BFC, (byte)BFC.EventIds.ReleaseWasteVolOccurred));
-            pumpEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BFC, (byte)BFC.EventIds.ErrorEvId));
+                new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BFC.EventIds.ReleaseWasteVolOccurred));
+            pumpEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BFC.EventIds.ErrorEvId));
 
             pumpEvents.Activate(EventSet.WaitTypes.OR);
 

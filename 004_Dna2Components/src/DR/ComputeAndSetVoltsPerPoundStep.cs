@@ -213,7 +213,7 @@ namespace Dna2Components.DR
         private void InitializeNodes()
         {
             this.DRMaster = new NodeContainer(this._dna2, NodeIds.DRMaster);
-            this.DRZAxis = new NodeContainer(this._dna2, NodeIds.DRZAxis);
+            this.DRZAxis = new NodeContainer(this._dna2, NodeIds.AxisZ);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace Dna2Components.DR
             public bool Simulation { get; set; } = false;
 
             [DisplayName("Desired ambient oil valve state")]
-            public OnOff_e AmbientOilValveState { get; set; } = OnOff_e.On; // turn on the valve if no state is specified 
+            public OnOff_e AmbientOilValveState { get; set; } = OnOff_e.ON; // turn on the valve if no state is specified 
 
             public override string ToString()
             {
@@ -106,7 +106,7 @@ namespace Dna2Components.DR
             // Dna2 instance.
             InitializeNodes();
             // Any value other than On turns the valve off.
-            if (_ambientOilValveState == OnOff_e.On)
+            if (_ambientOilValveState == OnOff_e.ON)
             {
                 // CheckForApiError turns a failed controller call into a step failure that names
                 // this step and the action taken.

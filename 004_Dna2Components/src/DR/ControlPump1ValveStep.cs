@@ -51,7 +51,7 @@ namespace Dna2Components.DR
             public bool Simulation { get; set; } = false;
 
             [DisplayName("Desired pump 1 valve state")]
-            public OnOff_e Pump1ValveState { get; set; } = OnOff_e.On; // turn on the valve if no state is specified 
+            public OnOff_e Pump1ValveState { get; set; } = OnOff_e.ON; // turn on the valve if no state is specified 
 
             public override string ToString()
             {
@@ -107,7 +107,7 @@ namespace Dna2Components.DR
             // Dna2 instance.
             InitializeNodes();
             // Any value other than On closes the pump 1 valve.
-            if (_pump1ValveState == OnOff_e.On)
+            if (_pump1ValveState == OnOff_e.ON)
             {
                 // A failed controller call becomes a step failure carrying this step's
                 // description.

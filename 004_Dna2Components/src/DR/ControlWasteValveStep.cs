@@ -50,7 +50,7 @@ namespace Dna2Components.DR
             public bool Simulation { get; set; } = false;
 
             [DisplayName("Desired waste valve state")]
-            public OnOff_e WasteValveState { get; set; } = OnOff_e.On; // turn on the valve if no state is specified 
+            public OnOff_e WasteValveState { get; set; } = OnOff_e.ON; // turn on the valve if no state is specified 
 
             public override string ToString()
             {
@@ -106,7 +106,7 @@ namespace Dna2Components.DR
             // Dna2 instance.
             InitializeNodes();
             // Any value other than On closes the waste valve.
-            if (_wasteValveState == OnOff_e.On)
+            if (_wasteValveState == OnOff_e.ON)
             {
               Dna2DLib.Utils.CheckForApiError(DRFluidicsController.DRFluidicsController.WasteValveOn(), StepDescription, "turning on the waste valve");
             }

@@ -168,13 +168,13 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                DRMaster = new NodeContainer(_dna2, NodeIds.kNodeIdMczDrStageController);
-                DRZAxis = new NodeContainer(_dna2, NodeIds.kNodeIdMczDrZAxis);
-                DRFluidicsController = new NodeContainer(_dna2, NodeIds.kNodeIdMczDrFluidicsController);
-                Detector = new NodeContainer(_dna2, NodeIds.kNodeIdDrDetector);
-                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.kNodeIdMczDrFluidicsApplicationSyringe));
-                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.kNodeIdMczDrFluidicsHarvestSyringe));
-                BottleAndFanController = new NodeContainer(_dna2, NodeIds.kNodeIdBottleFanController);
+                DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+                DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
+                DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
+                Detector = new NodeContainer(_dna2, NodeIds.Detector);
+                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.PistonPump1));
+                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.PistonPump2));
+                BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
 
                 // The check fails only if every service is missing. If some services are present
                 // and others are not, the code carries on, and later calls on the missing ones
@@ -187,19 +187,19 @@ namespace Dna2Components.DR
                 // The set is armed before InitializeDr is called, so an event sent back quickly is
                 // not lost. Some event ids appear twice in the set, which changes nothing about
                 // which events end the wait.
-                var initDrEvents = new EventSet(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
+                var initDrEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
                     (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
                     (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationFailed));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
                     (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
                     (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorInfo));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
                     (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
                     (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning));
-                initDrEvents.Activate();
+                initDrEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializing DR");
 
@@ -955,10 +955,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishHomingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageReadyToGo));
-                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishHomingEvents.Activate();
+                var finishHomingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageReadyToGo));
+                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishHomingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 
@@ -1033,8 +1033,8 @@ namespace Dna2Components.DR
         /// </summary>
         private void HomeStageZ()
         {
-            EventSet events = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrZAxis);
-            events.Activate();
+            EventSet events = MotorUtils.AxisEventsSet(NodeIds.AxisZ);
+            events.Activate(EventSet.WaitTypes.Any);
             // Convert the mm/s speed to microsteps/cycle, which the DR expects
             double speed = Math.Round(_ZHomingSpeed / (_ZmmPerMicroStep * 16));
                         
@@ -1065,10 +1065,10 @@ namespace Dna2Components.DR
             {
                 EventSet events;
                 if (pumpNumber == 1)
-                    events = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsApplicationSyringe);
+                    events = MotorUtils.AxisEventsSet(NodeIds.PistonPump1);
                 else
-                    events = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsHarvestSyringe);
-                events.Activate();
+                    events = MotorUtils.AxisEventsSet(NodeIds.PistonPump2);
+                events.Activate(EventSet.WaitTypes.Any);
                 // The result of Home is not checked. Failure shows up only as a non-home event or
                 // a timeout.
                 PistonPumps[pumpNumber - 1].Axis.Home(_pistonPumpDirOutOfFlag, _pistonPumpHomeSpeed_uLPerMin);
@@ -1128,12 +1128,12 @@ namespace Dna2Components.DR
                 {
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanControllerEvents = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestApproved))
+                        var respAndFanControllerEvents = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestApproved))
                         {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController ,ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
+                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
+                            new Event(NodeIds.BottleAndFanController ,ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
                         };
-                        respAndFanControllerEvents.Activate();
+                        respAndFanControllerEvents.Activate(EventSet.WaitTypes.Any);
 
                         // The value 2500 is passed to the controller as the request timeout, while
                         // the wait for approval here is only 1 s. A denial, a cancel or no answer
@@ -1173,12 +1173,12 @@ namespace Dna2Components.DR
                     if (oilApproved)
                     {
 
-                        EventSet respAndFanEventsRelease = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilUsageComplete))
+                        EventSet respAndFanEventsRelease = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilUsageComplete))
                         {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
+                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
+                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
                         };
-                        respAndFanEventsRelease.Activate();                       
+                        respAndFanEventsRelease.Activate(EventSet.WaitTypes.Any);                       
 
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseDrOil(), StepDescription, "Releasing DR oil");
 
@@ -1223,12 +1223,12 @@ namespace Dna2Components.DR
                 
                 EventSet satEvents = null;
                 if (pumpNumber == 1)
-                    satEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsApplicationSyringe);
+                    satEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump1);
                 else if (pumpNumber == 2)
-                    satEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsHarvestSyringe);
+                    satEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump2);
                 else
                     throw new StepFailedException(StepDescription, "Invalid piston pump number");
-                satEvents.Activate();
+                satEvents.Activate(EventSet.WaitTypes.Any);
 
                 if (speedType == SpeedOption.CONSTANT)
                     Dna2DLib.Utils.CheckForApiError(PistonPumps[pumpNumber - 1].Axis.PositionAtConstantSpeed(pumpDirection, speed, no_of_steps), 
@@ -1272,10 +1272,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageMovementFinished));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageMovementFinished));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWell((byte)(_currentWell - 1)), StepDescription, string.Format("going to well {0}", _currentWell));
 
@@ -1300,10 +1300,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageMovementFinished));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageMovementFinished));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWasteWell(), StepDescription, string.Format("going to waste well"));
 
@@ -1348,8 +1348,8 @@ namespace Dna2Components.DR
 
                 int microSteps = (int) Math.Round(microSTepsToGo/_ZmmPerMicroStep);
                 
-                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrZAxis);
-                finishMovingEvents.Activate();
+                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.AxisZ);
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 // A negative count moves down and a positive one moves up. Axis.Position takes the
                 // size of the move without a sign.
@@ -1403,8 +1403,8 @@ namespace Dna2Components.DR
 
                 int microSteps = (int)Math.Round(relativeMove / _ZmmPerMicroStep);
                 
-                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrZAxis);
-                finishMovingEvents.Activate();
+                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.AxisZ);
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 byte moveDir = microSteps < 0 ? _ZDirDown : _ZDirUp;
                 Dna2DLib.Utils.CheckForApiError(DRZAxis.Axis.Position(moveDir, (uint)Math.Abs(microSteps)), "Moving Z Stage to specified height", "");
@@ -1438,10 +1438,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToRetractPosition(), StepDescription, "Going to retract position");
 
@@ -1470,10 +1470,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.RinseInTheWell(), StepDescription, "Going to rinse position");
 
@@ -1502,10 +1502,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToSalvationPosition(), StepDescription, "Going to salvation position");
 
@@ -1534,10 +1534,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToSalvationPosition(), StepDescription, "Going to waste position");
 
@@ -1566,10 +1566,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.VentTheWell(), StepDescription, "Venting well");
 
@@ -1603,10 +1603,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                EventSet finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                EventSet finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.PositionToStartFindingBottom(), StepDescription, "bottom finding");
 
@@ -1623,10 +1623,10 @@ namespace Dna2Components.DR
                     throw new StepFailedException(StepDescription, "MTS timed out while positioning Z for bottom finding");
                 }
 
-                finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageBottomForce));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageBottomForce));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.BottomFindAndRetract(), StepDescription, "bottom finding");
 
@@ -1662,7 +1662,7 @@ namespace Dna2Components.DR
             if (!_simulation)
             {
                 string csvReportOutputLocIndiPeak = Path.Combine(_newPeakDataLoc, wellIndex + ".ddpeakjson");
-                Node detector = _dna2.Client.GetNode(NodeIds.kNodeIdDrDetector);
+                Node detector = _dna2.Client.GetNode(NodeIds.Detector);
                 // The path is sent as UTF-8 bytes for the copy transfer, and as a string for the
                 // set-file transfer.
                 VectorByte filename = new VectorByte(System.Text.Encoding.UTF8.GetBytes(csvReportOutputLocIndiPeak));
@@ -1671,10 +1671,10 @@ namespace Dna2Components.DR
 
                 DetectorStartAquisition(DetectorDataProcessingMode.kModePeakData);
 
-                EventSet fluidTriggersEvents = new EventSet(new Event(NodeIds.kNodeIdMczDrFluidicsController, ServiceTypes.kSvcIdDrFluidicsRoutinesSvc, (byte)EventIds.kEventIdPickUpAndReadComplete));
-                fluidTriggersEvents.Add(new Event(NodeIds.kNodeIdMczDrFluidicsController, ServiceTypes.kSvcIdDrFluidicsRoutinesSvc, (byte)EventIds.kEventIdPickUpAndReadFailed));
+                EventSet fluidTriggersEvents = new EventSet(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)EventIds.kEventIdPickUpAndReadComplete));
+                fluidTriggersEvents.Add(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)EventIds.kEventIdPickUpAndReadFailed));
 
-                fluidTriggersEvents.Activate();
+                fluidTriggersEvents.Activate(EventSet.WaitTypes.Any);
                 // The sample skin type from the CSV header is passed as a byte. If the header line
                 // is missing, the enum's default value is sent.
                 Dna2DLib.Utils.CheckForApiError(DRFluidicsController.DRFluidicsRoutines.PickupAndRead((byte)_sampleSkinType), StepDescription, "Pick up and read samples");
@@ -1724,7 +1724,7 @@ namespace Dna2Components.DR
         {
             Detector.Detector.StopAquisition();
 
-            EventSet stopAqEvents = new EventSet(new Event(NodeIds.kNodeIdDrDetector, ServiceTypes.kSvcIdDetectorSvc, (byte)EventIds.kEventIdDetectorSvcAcquisitionStopped));
+            EventSet stopAqEvents = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)EventIds.kEventIdDetectorSvcAcquisitionStopped));
             stopAqEvents.Activate(EventSet.WaitTypes.kWaitTypeSingleEvent);
             bool stopAqTriggered = stopAqEvents.Wait(2 * 60 * 1000);
         }
@@ -1851,12 +1851,12 @@ namespace Dna2Components.DR
                 {
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanEventsApproved = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestApproved))
+                        var respAndFanEventsApproved = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestApproved))
                         {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppTimeOut)
+                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
+                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppTimeOut)
                         };
-                        respAndFanEventsApproved.Activate();
+                        respAndFanEventsApproved.Activate(EventSet.WaitTypes.Any);
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.RequestWasteForDr(REQUEST_DR_WASTE_TIMEOUT), StepDescription, "Requesting DR waste");
 
                         bool requestDrWasteTriggered = respAndFanEventsApproved.Wait(DEFAULT_RESPONSE_WAIT_TIMEOUT_MS);
@@ -1881,12 +1881,12 @@ namespace Dna2Components.DR
                     
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanEventsDrop = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteUsageComplete))
+                        var respAndFanEventsDrop = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteUsageComplete))
                         {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
+                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
+                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
                         };
-                        respAndFanEventsDrop.Activate();
+                        respAndFanEventsDrop.Activate(EventSet.WaitTypes.Any);
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseWasteForDr(), StepDescription, "Releasing DR waste");
 
                         bool dropOilTriggered = respAndFanEventsDrop.Wait(DEFAULT_RESPONSE_WAIT_TIMEOUT_MS);

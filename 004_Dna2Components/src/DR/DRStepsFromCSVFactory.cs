@@ -107,7 +107,7 @@ namespace Dna2Components.DR
             }
 
             [DisplayName("Simulation")]
-            [Attributes.SimulationFlagAttribute]
+            [StepInterfaces.Attributes.SimulationFlagAttribute]
             public bool Simulation
             {
                 get;

@@ -303,17 +303,17 @@ namespace Dna2Components.DR
                 // released.
                 if (bafc != null)
                 {
-                    eventSet = new EventSet(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteRequestApproved));
-                    eventSet.Add(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteRequestFailed));
-                    eventSet.Add(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteFinished));
-                    eventSet.Activate();
+                    eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_APPROVED));
+                    eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
+                    eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
+                    eventSet.Activate(EventSet.WaitTypes.Any);
                     response = Utils.CheckForApiError(bafc.RequestDrOil(fillVolume), stepDesc, "Requesting DR oil");
                     bool ok = eventSet.Wait(requestTimeout);
                     if (ok)
                     {
                         // Only the first triggered event is checked; approval is required to
                         // continue.
-                        if (eventSet.EventsTriggered[0].EventId == EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteRequestApproved)
+                        if (eventSet.EventsTriggered[0].EventId == (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_APPROVED)
                         {
                             // Records that oil was granted so it is handed back after pumping.
                             reservoirRelease = true;
@@ -338,17 +338,17 @@ namespace Dna2Components.DR
                 {
                     EventSet eventSetEnd;
                     bool okEnd;
-                    eventSetEnd = new EventSet(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteStartedHere));
-                    eventSetEnd.Add(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteRequestFailed));
-                    eventSetEnd.Add(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteFinished));
-                    eventSetEnd.Activate();
+                    eventSetEnd = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED));
+                    eventSetEnd.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
+                    eventSetEnd.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
+                    eventSetEnd.Activate(EventSet.WaitTypes.Any);
                     // The release must be answered by the started-here event; a failed or finished
                     // reply fails the step.
                     response = Utils.CheckForApiError(bafc.ReleaseDrOil(), stepDesc, "Releasing DR oil");
                     okEnd = eventSetEnd.Wait(requestTimeout);
                     if (okEnd)
                     {
-                        if (eventSetEnd.EventsTriggered[0].EventId != EventIds.RefactoryBottleAndFanController.EventFluidMoveCompleteStartedHere)
+                        if (eventSetEnd.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED)
                         {
                             throw new StepFailedException(stepDesc, "DR oil release failed");
                         }
@@ -371,16 +371,16 @@ namespace Dna2Components.DR
         public static void StartDrWasteViaBottleController(BottleAndFanController bafc, string stepDesc, UInt32 pumpIterations)
         {
             //  Request waste fluid.
-            EventSet eventSet = new EventSet(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventMoveFluidRequestApproved));
-            eventSet.Add(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventMoveFluidRequestFailed));
-            eventSet.Add(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventMoveFluidError));
-            eventSet.Activate();
+            EventSet eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_APPROVED));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_DENIED));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_BOTTLE_ERROR_WITH_PAYLOAD));
+            eventSet.Activate(EventSet.WaitTypes.Any);
             // Example: 3 iterations request 500 * 3 = 1500 uL.
             Utils.CheckForApiError(bafc.RequestWasteForDr((uint)(wasteVolume * pumpIterations)), stepDesc, "Requesting DR waste");
             bool ok = eventSet.Wait(requestTimeout);
             if (ok)
             {
-                if (eventSet.EventsTriggered[0].EventId != EventIds.RefactoryBottleAndFanController.EventMoveFluidRequestApproved)
+                if (eventSet.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_APPROVED)
                 {
                     throw new StepFailedException(stepDesc, "DR waste not approved");
                 }
@@ -396,14 +396,14 @@ namespace Dna2Components.DR
         /// </summary>
         public static void StopDrWasteViaBottleController(BottleAndFanController bafc, string stepDesc)
         {
-            EventSet eventSet = new EventSet(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventMoveFluidFinished));
-            eventSet.Add(new Event(NodeIds.RefactoryBottleAndFanController, ServiceTypes.Events, EventIds.RefactoryBottleAndFanController.EventMoveFluidError));
-            eventSet.Activate();
+            EventSet eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_RELEASED));
+            eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_BOTTLE_ERROR_WITH_PAYLOAD));
+            eventSet.Activate(EventSet.WaitTypes.Any);
             Utils.CheckForApiError(bafc.ReleaseWasteForDr(), stepDesc, "Releasing DR waste");
             bool ok = eventSet.Wait(requestTimeout);
             if (ok)
             {
-                if (eventSet.EventsTriggered[0].EventId != EventIds.RefactoryBottleAndFanController.EventMoveFluidFinished)
+                if (eventSet.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_RELEASED)
                 {
                     throw new StepFailedException(stepDesc, "DR waste not released");
                 }
@@ -426,20 +426,20 @@ namespace Dna2Components.DR
             // Any pump number other than 1 listens on axis 2.
             if (pumpNum == 1)
             {
-                axisEvents = MotorUtils.AxisEventsSet(NodeIds.Axis1Motor);
+                axisEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump1);
             }
             else
             {
-                axisEvents = MotorUtils.AxisEventsSet(NodeIds.Axis2Motor);
+                axisEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump2);
             }
             // The move is commanded before the listeners are activated, so an event sent very
             // quickly may be missed and end as a timeout.
             Utils.CheckForApiError(pump.PositionAtDynamicSpeed(direction, PistonPumpFillRate(drfr, stepDesc), VolumeAsMicroSteps(drfr, stepDesc, volume)), stepDesc, "filling pump " + pumpNum);
-            axisEvents.Activate();
+            axisEvents.Activate(EventSet.WaitTypes.Any);
             ok = axisEvents.Wait(timeout);
             if (ok)
             {
-                if (axisEvents.EventsTriggered[0].EventId == EventIds.DnaAxis.EventPositionMoveComplete)
+                if ((AxisEvents)axisEvents.EventsTriggered[0].EventId == AxisEvents.AxisSettled)
                 {
                     ok = true;
                 }
@@ -505,11 +505,11 @@ namespace Dna2Components.DR
             EventSet axisEvents;
             if (pumpNum == 1)
             {
-                axisEvents = MotorUtils.AxisEventsSet(NodeIds.Axis1Motor);
+                axisEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump1);
             }
             else
             {
-                axisEvents = MotorUtils.AxisEventsSet(NodeIds.Axis2Motor);
+                axisEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump2);
             }
             //----------------------------------------------------------------------------------------------
             //  Home the pump.
@@ -518,12 +518,12 @@ namespace Dna2Components.DR
             float speed = response.ParameterByNameAsDecimal("PistonPumpHomeSpeedMicroLiterPerMin");
             response = drfr.PistonPumpDirOutOfFlag();
             byte dir = (byte)response.ParameterByNameAsDecimal("PistonPumpDirOutOfFlag");
-            axisEvents.Activate();
+            axisEvents.Activate(EventSet.WaitTypes.Any);
             pump.Home(dir, speed);
             bool ok = axisEvents.Wait(timeout);
             if (ok)
             {
-                if (axisEvents.EventsTriggered[0].EventId == EventIds.DnaAxis.EventPositionMoveComplete)
+                if ((AxisEvents)axisEvents.EventsTriggered[0].EventId == AxisEvents.AxisHomed)
                 {
                     ok = true;
                 }

@@ -81,17 +81,17 @@ namespace Dna2Components.DR
           while (!_stopRequested)
           {
               // The test data is reloaded on every pass, before acquisition starts.
-              _detectorNode.Transfer(DetectorBulkTransferTypes.LoadCompressionData, _plateData);
-              _detectorNode.Transfer(DetectorBulkTransferTypes.LoadFromFile, _wellddpeakJsonFile);
+              _detectorNode.Transfer(DetectorBulkTransferTypes.BulkTypeMultiPlateData, _plateData);
+              _detectorNode.Transfer(DetectorBulkTransferTypes.BulkTypeDataTransfer, _wellddpeakJsonFile);
 
               _detector.StartAquisition();
               // Acquisition runs for about 500 ms per pass.
               Thread.Sleep(500);
               _detector.StopAquisition();
 
-              EventSet wellAllDataUploaded = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)EventTypes.DetectorEventAllDataUploaded));
+              EventSet wellAllDataUploaded = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)DetectorEvents.AllDataUploaded));
               // The event set is armed before waiting, so the upload event ends the wait.
-              wellAllDataUploaded.Activate(EventSet.WaitTypes.WaitOne);
+              wellAllDataUploaded.Activate(EventSet.WaitTypes.Any);
               // The loop waits up to 120000 ms (two minutes) for the upload, then fails the step.
               bool waitResult = wellAllDataUploaded.Wait(120000);
               if (!waitResult)

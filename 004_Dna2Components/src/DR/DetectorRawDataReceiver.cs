@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Linq;
 using System.Net.Sockets;
 using System.Net;
@@ -14,7 +15,11 @@ namespace Dna2Components.DR
     {
         #region [Private Members]
 
-        private static IPAddress _ipAddress = IPAddress.Parse("10.3.98.1");
+        /// <summary>
+        /// The address the detector sends its raw data to: the appSettings key "DetectorRawDataAddress",
+        /// 10.3.98.1 (this computer on the instrument network) when the setting is absent.
+        /// </summary>
+        private static IPAddress _ipAddress = IPAddress.Parse(ConfigurationManager.AppSettings["DetectorRawDataAddress"] ?? "10.3.98.1");
 
         private static readonly int _numChannels = 5;
         private static uint[] _channelData = new uint[_numChannels];

@@ -169,12 +169,12 @@ namespace Dna2Components.DR
         private void InitializeNodes()
         {
 
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.NodeHandlerXAxis);
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             if (HandlerXAxis.HandlerMasterSvc == null)
             {
                 throw new StepFailedException(StepDescription, "HandlerMasterSvc service is unavailable");
             }
-            Ejector = new NodeContainer(_dna2, NodeIds.NodeEjector);
+            Ejector = new NodeContainer(_dna2, NodeIds.TCEjector);
             if (Ejector.Axis == null)
             {
                 throw new StepFailedException(StepDescription, "Axis service is unavailable");

@@ -46,7 +46,7 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DR_FluidicsController);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
         }
 
         private void GetLiquidLevelSensorState()

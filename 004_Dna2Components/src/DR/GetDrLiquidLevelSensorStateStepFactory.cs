@@ -89,7 +89,7 @@ namespace Dna2Components.DR
             }
 
             [DisplayName("Simulation")]
-            [Attributes.SimulationFlagAttribute]
+            [StepInterfaces.Attributes.SimulationFlagAttribute]
             public bool Simulation { get; set; }
 
             public override string ToString()

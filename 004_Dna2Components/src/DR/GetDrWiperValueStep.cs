@@ -44,8 +44,8 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.DR_MasterController);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DR_ZAxisMotor);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
 
         public double WiperValue() { return _volts; }

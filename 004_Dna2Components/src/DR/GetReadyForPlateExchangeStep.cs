@@ -35,12 +35,12 @@ namespace Dna2Components.DR
                 InitializeNodes();
                 // The set is built before InitializeDr is called, so a completion event that
                 // arrives quickly is not missed once the set is active.
-                EventSet DrInitializeEvents = new EventSet(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 1));
-                DrInitializeEvents.Add(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 1));
-                DrInitializeEvents.Add(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 5));
-                DrInitializeEvents.Add(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 5));
+                EventSet DrInitializeEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
+                DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
+                DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 5));
+                DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 5));
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializiing DR");
-                DrInitializeEvents.Activate();
+                DrInitializeEvents.Activate(EventSet.WaitTypes.Any);
                 // Initialization waits a fixed 300000 ms (five minutes), independent of the
                 // configurable timeout used for the plate exchange.
                 var result = DrInitializeEvents.Wait(300000);
@@ -67,10 +67,10 @@ namespace Dna2Components.DR
 
                 // Event 0 on the stage service is the only id accepted as a successful home; ids 3
                 // and 4 end the wait but fail the step.
-                EventSet DRStageHomeEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DR_STAGE, 0));
-                DRStageHomeEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DR_STAGE, 3));
-                DRStageHomeEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DR_STAGE, 4));
-                DRStageHomeEvents.Activate();
+                EventSet DRStageHomeEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 0));
+                DRStageHomeEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 3));
+                DRStageHomeEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 4));
+                DRStageHomeEvents.Activate(EventSet.WaitTypes.Any);
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
                 // A timeout here does not fail the step; execution continues to the plate-exchange
                 // command.
@@ -81,10 +81,10 @@ namespace Dna2Components.DR
                         throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "stage did not home");
                 }
 
-                EventSet DRMasterReadyForPlateInEvents = new EventSet(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 6));
-                DRMasterReadyForPlateInEvents.Add(new Event(NodeIds.DR, ServiceTypes.DR_STAGE, 1));
-                DRMasterReadyForPlateInEvents.Add(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 1));
-                DRMasterReadyForPlateInEvents.Activate();
+                EventSet DRMasterReadyForPlateInEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 6));
+                DRMasterReadyForPlateInEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRStage, 1));
+                DRMasterReadyForPlateInEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
+                DRMasterReadyForPlateInEvents.Activate(EventSet.WaitTypes.Any);
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.GetReadyForPlateExchange(), StepDescription, "getting ready for plate exchange");
                 // Uses the configured timeout, 60000 ms unless the sequence sets another value.
                 result = DRMasterReadyForPlateInEvents.Wait(_timeout);
@@ -108,7 +108,7 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.DR);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
             // Fails early with a step error rather than a null reference once the service calls
             // start.
             if (DRMaster.DRMasterSvc == null || DRMaster.DRStage == null)

@@ -33,11 +33,11 @@ namespace Dna2Components.DR
         public Task Execute()
         {
             InitializeNodes();
-            EventSet DrInitializeEvents = new EventSet(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 1));
-            DrInitializeEvents.Add(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 1));
-            DrInitializeEvents.Add(new Event(NodeIds.DR, ServiceTypes.DR_MASTER, 5));
+            EventSet DrInitializeEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
+            DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
+            DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 5));
             Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializiing DR");
-            DrInitializeEvents.Activate();
+            DrInitializeEvents.Activate(EventSet.WaitTypes.Any);
             var result = DrInitializeEvents.Wait(300000);
             if (result == true)
             {
@@ -58,10 +58,10 @@ namespace Dna2Components.DR
             Thread.Sleep(5000);
 
             // Stage event 1 marks arrival at the waste well; ids 3 and 4 end the wait as failures.
-            EventSet stageSet = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DR_STAGE, 1));
-            stageSet.Add(new Event(DRMaster.NodeId, ServiceTypes.DR_STAGE, 3));
-            stageSet.Add(new Event(DRMaster.NodeId, ServiceTypes.DR_STAGE, 4));
-            stageSet.Activate();
+            EventSet stageSet = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 1));
+            stageSet.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 3));
+            stageSet.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 4));
+            stageSet.Activate(EventSet.WaitTypes.Any);
             Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWasteWell(), StepDescription, "going to waste well");
             // If the five-second wait times out, no error is raised and the module still returns
             // to normal state.
@@ -83,7 +83,7 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.DR);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
         }
         #endregion
     }

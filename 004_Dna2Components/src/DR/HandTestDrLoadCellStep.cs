@@ -20,7 +20,7 @@ namespace Dna2Components.DR
         private Dna2 _dna2;
         string _failureDescription = "";
         double _firstReading;
-        Dna2DLib.TestStatus _testStatus;
+        TestStatus _testStatus;
 
         private NodeContainer DRZAxis;
 
@@ -43,7 +43,7 @@ namespace Dna2Components.DR
             if (!_simulation)
             {
                 InitializeNodes();
-                _testStatus = Dna2DLib.TestStatus.Running;
+                _testStatus = TestStatus.InProgress;
 
                 var response = Dna2DLib.Utils.CheckForApiError(DRZAxis.DRZAxis.AdcKillSwitchValue(), StepDescription, "getting load cell voltage");
                 // This first reading is the baseline that both the baseline check and the trigger
@@ -74,13 +74,13 @@ namespace Dna2Components.DR
                     var sw = new Stopwatch();
                     sw.Start();
 
-                    while (_testStatus == Dna2DLib.TestStatus.Running)
+                    while (_testStatus == TestStatus.InProgress)
                     {
                         // Closing the chart stops the loop on its next check, but one more reading
                         // is still taken and plotted first.
                         if (chart.IsClosed)
                         {
-                            _testStatus = Dna2DLib.TestStatus.StoppedByUser;
+                            _testStatus = TestStatus.Cancelled;
                             _failureDescription = "DR Loadcell test cancelled";
                         }
 
@@ -97,7 +97,7 @@ namespace Dna2Components.DR
                         // closes it.
                         if (_loadCellVolts >= thresholdVoltage)
                         {
-                            _testStatus = Dna2DLib.TestStatus.Succeeded;
+                            _testStatus = TestStatus.Passed;
                             break;
                         }
                         await System.Threading.Tasks.Task.Delay(100);
@@ -111,7 +111,7 @@ namespace Dna2Components.DR
 
                 // Any status other than Succeeded fails the step, including a cancel, which is
                 // reported with the message set by the monitor.
-                if (_testStatus != Dna2DLib.TestStatus.Succeeded)
+                if (_testStatus != TestStatus.Passed)
                 {
                     throw new StepFailedException(StepDescription, _failureDescription);
                 }
@@ -130,7 +130,7 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DR_Z_AXIS);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
             // Only Axis is checked, while the readings come from the DRZAxis service of the same
             // container.
             if (DRZAxis.Axis == null)

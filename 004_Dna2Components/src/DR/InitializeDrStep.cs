@@ -40,7 +40,7 @@ namespace Dna2Components.DR
         {
             // No service check is made, so a missing master service shows up as a null reference
             // on the next call.
-            DRMaster = new NodeContainer(_dna2, NodeIds.DR);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
         }
         #endregion
     }

@@ -112,7 +112,7 @@ namespace Dna2Components.DR
                 // The receiver gets a 5 s head start before the producer begins writing peak data.
                 System.Threading.Thread.Sleep(5000);
 
-                DetectorChannelDataProducer producer = new DetectorChannelDataProducer(DetectorNode, DetectorDataProcessingMode.PROCESSING_NONE, _peakDataLoc, StepDescription);                
+                DetectorChannelDataProducer producer = new DetectorChannelDataProducer(DetectorNode, DetectorDataProcessingMode.RawData, _peakDataLoc, StepDescription);                
                 producer.Start();
 
                 // show the chart here
@@ -140,14 +140,14 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitalizeNodes()
         {
-            DetectorLedDrive = new NodeContainer(_dna2, NodeIds.detectorLedDrive);
+            DetectorLedDrive = new NodeContainer(_dna2, NodeIds.DetectorLedDrive);
             if (DetectorLedDrive.DetectorLedDrive == null)
             {
                 throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "DetectorLedDrive service not available");
             }
 
-            Detector = new NodeContainer(_dna2, NodeIds.detector);
-            DetectorNode = _dna2.Client.GetNode(NodeIds.detector);
+            Detector = new NodeContainer(_dna2, NodeIds.Detector);
+            DetectorNode = _dna2.Client.GetNode(NodeIds.Detector);
             if (Detector.Detector == null)
             {
                 throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "Detector service not available");

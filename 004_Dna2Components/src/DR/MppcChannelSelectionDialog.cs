@@ -7,18 +7,18 @@ namespace Dna2Components.DR
     {
         /// <summary>
         /// Any state other than the two filtered options, including RawData or nothing checked,
-        /// maps to PROCESSING_NONE.
+        /// maps to RawData.
         /// </summary>
         public DetectorDataProcessingMode Mode
         {
             get
             {
                 if (radioButtonFilteredPeak.Checked)
-                    return DetectorDataProcessingMode.PROCESSING_DR_FILTERED_PEAK;
+                    return DetectorDataProcessingMode.FilteringAndDecimatedPeak;
                 else if (radioButtonFilteredRaw.Checked)
-                    return DetectorDataProcessingMode.PROCESSING_DR_FILTERED_RAW;
+                    return DetectorDataProcessingMode.FilteringAndDecimatedRawData;
                 else
-                    return DetectorDataProcessingMode.PROCESSING_NONE;
+                    return DetectorDataProcessingMode.RawData;
             }
         }
 

@@ -41,7 +41,7 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            this.DRMaster = new NodeContainer(_dna2, NodeIds.MIDI_DR_MASTER);
+            this.DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
         }
     }
 

@@ -1,19 +1,12 @@
 using System;
 using StepInterfaces;
-using StepInterfaces.Views;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using StepInterfaces.Exceptions;
 using StepInterfaces.Attributes;
-using USBLib;
 using Dna2DLib;
-using Dna2Main.DeviceConfiguration;
-using Dna2DLib.ServiceApis;
-using Dna2DLib.ServiceApis.DR;
-using Dna2DLib.ServiceApis.PC;
-using Dna2DLib.ServiceApis.BC;
 
 namespace Dna2Components.DR
 {
@@ -179,7 +172,7 @@ namespace Dna2Components.DR
         }
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.NodeDrFluidectrics);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
             if (DRFluidicsController.DRFluidicsController == null)
             {
                 throw new StepFailedException(StepDescription, "DR Fluidics Controller service not available");
@@ -188,14 +181,14 @@ namespace Dna2Components.DR
             {
                 throw new StepFailedException(StepDescription, "DR Fluidics Routines service not available");
             }
-            PistonPump1 = new NodeContainer(_dna2, NodeIds.NodeDRPistonPump1);
+            PistonPump1 = new NodeContainer(_dna2, NodeIds.PistonPump1);
             if (PistonPump1.Axis == null)
             {
                 throw new StepFailedException(StepDescription, "Piston Pump 1 Axis service not available");
             }
             // Not null-checked, because a missing bottle controller selects the waste pump
             // fallback above.
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.NodeDRBottleController);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
 
         }
     }

@@ -239,7 +239,7 @@ namespace Dna2Components.DR
         private void InitializeNodes()
         {
             // Get the DR Fluidics Controller and fluidics routines, and make sure that they are servicable 
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsControllerNode);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
             // Both the controller and the routines object come from the same node; each is checked
             // on its own because every pumping helper takes both.
             if (DRFluidicsController.DRFluidicsController == null)
@@ -249,7 +249,7 @@ namespace Dna2Components.DR
 
 
             // initialize class level piston pump 2 containers
-            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2AxisNode);
+            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);
             // Piston pump 2's axis is required; the bottle controller below is optional and every
             // purge call guards it against null.
             if (PistonPump2.Axis == null)
@@ -258,7 +258,7 @@ namespace Dna2Components.DR
 
 
             // initialize the bottle wand controller
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanControllerNode);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
 
 
         }

@@ -217,7 +217,7 @@ namespace Dna2Components.DR
         private void InitializeNodes()
         {
             // Get the DR Fluidics Controller and fluidics routines, and make sure that they are servicable 
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsControllerNode);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
             // The controller and routines are checked separately because both are passed to every
             // pumping helper.
             if (DRFluidicsController.DRFluidicsController == null)
@@ -227,7 +227,7 @@ namespace Dna2Components.DR
 
 
             // initialize class level piston pump 2 containers
-            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2AxisNode);
+            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);
             // The bottle controller below is optional; only this axis and the fluidics node are
             // required.
             if (PistonPump2.Axis == null)
@@ -236,7 +236,7 @@ namespace Dna2Components.DR
 
 
             // initialize the bottle wand controller
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanControllerNode);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
 
 
         }

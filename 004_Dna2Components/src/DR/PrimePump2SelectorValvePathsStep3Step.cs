@@ -208,7 +208,7 @@ namespace Dna2Components.DR
         private void InitializeNodes()
         {
             // Get the DR Fluidics Controller and fluidics routines, and make sure that they are servicable 
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsControllerNode);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
             // Required services are checked first so a missing node fails the step before any
             // dialog or pump motion.
             if (DRFluidicsController.DRFluidicsController == null)
@@ -218,14 +218,14 @@ namespace Dna2Components.DR
 
 
             // initialize class level piston pump 2 containers
-            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2AxisNode);
+            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);
             if (PistonPump2.Axis == null)
                 throw new StepFailedException(StepDescription, "Piston Pump 1 Axis service not available");
 
 
 
             // initialize the bottle wand controller
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanControllerNode);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
 
 
         }

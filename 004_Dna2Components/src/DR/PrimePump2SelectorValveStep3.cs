@@ -114,6 +114,7 @@ namespace Dna2Components.DR
         }
     }
 
+#if OTHER_COPY // built from PrimePump2SelectorValvePathsStep3Step.cs
     /// <summary>
     /// Same flow as Step 4, but pushes with PrimePumpWithOilValveOpenAndAmbientOix, and its prompts
     /// list the path up to the flowcell oil line tee.
@@ -254,7 +255,7 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DR_FLUIDICS_CONTROLLER);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
             if (DRFluidicsController.DRFluidicsController == null)
             {
                 throw new StepFailedException(StepDescription, "DR Fluidics Controller service not available");
@@ -263,14 +264,15 @@ namespace Dna2Components.DR
             {
                 throw new StepFailedException(StepDescription, "DR Fluidics Routines service not available");
             }
-            PistonPump2 = new NodeContainer(_dna2, NodeIds.PISTON_PUMP_2_AXIS);
+            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);
             if (PistonPump2.Axis == null)
             {
                 // The text names Piston Pump 1 though the axis checked is pump 2.
                 throw new StepFailedException(StepDescription, "Piston Pump 1 Axis service not available");
             }
             // Left without a null check; the optional bottle controller is checked at each use.
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BOTTLE_AND_FAN_CONTROLLER);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
         }
     }
+#endif
 }

@@ -272,7 +272,7 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DR_FLUIDICS_CONTROLLER);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
             if (DRFluidicsController.DRFluidicsController == null)
             {
                 throw new StepFailedException(StepDescription, "DR Fluidics Controller service not available");
@@ -281,7 +281,7 @@ namespace Dna2Components.DR
             {
                 throw new StepFailedException(StepDescription, "DR Fluidics Routines service not available");
             }
-            PistonPump2 = new NodeContainer(_dna2, NodeIds.PISTON_PUMP_2_AXIS);
+            PistonPump2 = new NodeContainer(_dna2, NodeIds.PistonPump2);
             if (PistonPump2.Axis == null)
             {
                 // The message says Piston Pump 1, but the node checked is PISTON_PUMP_2_AXIS.
@@ -289,7 +289,7 @@ namespace Dna2Components.DR
             }
             // Not null-checked, so the Bottle and Fan node may be missing; PrimeLines checks its
             // BottleAndFanController before each start and stop of waste.
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BOTTLE_AND_FAN_CONTROLLER);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
         }
     }
 }

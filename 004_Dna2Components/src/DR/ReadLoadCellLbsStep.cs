@@ -78,7 +78,7 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            this.DRZAxis = new NodeContainer(_dna2, NodeIds.MIDI_DR_Z_AXIS);
+            this.DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
 
             // Failing early here gives a named step failure instead of a null dereference during
             // sampling.
@@ -87,7 +87,7 @@ namespace Dna2Components.DR
                 throw new StepFailedException(StepDescription, "unable to obtain reference to DRZAxis service");
             }
 
-            this.DRMaster = new NodeContainer(_dna2, NodeIds.MIDI_DR_MASTER);
+            this.DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
 
             if (this.DRMaster.DRStage == null)
             {

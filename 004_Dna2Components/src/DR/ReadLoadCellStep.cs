@@ -1,17 +1,12 @@
 using System;
 using System.Threading.Tasks;
 using StepInterfaces;
-using StepInterfaces.Views;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using StepInterfaces.Exceptions;
 using StepInterfaces.Attributes;
-using USBLib;
 using Dna2DLib;
-using Dna2Main.DeviceConfiguration;
-using Dna2DLib.ServiceApis;
-using Dna2DLib.ServiceApis.DR;
 
 namespace Dna2Components.DR
 {
@@ -85,7 +80,7 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRZAxis = new NodeContainer(_dna2, NodeIds.NodeDRZAxis);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
             if (DRZAxis.DRZAxis == null)
             {
                 throw new StepFailedException(StepDescription, "unable to obtain reference to DRZAxis service");
@@ -93,7 +88,7 @@ namespace Dna2Components.DR
 
             // Both services are checked before use, so a missing node fails the step before any
             // reading is taken.
-            DRMaster = new NodeContainer(_dna2, NodeIds.NodeDRMaster);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
             if (DRMaster.DRStage== null)
             {
                 throw new StepFailedException(StepDescription, "unable to obtain reference to DRStage service");

@@ -2,15 +2,12 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using StepInterfaces;
-using StepInterfaces.Views;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using StepInterfaces.Exceptions;
 using StepInterfaces.Attributes;
-using USBLib;
 using Dna2DLib;
-using Dna2Main.DeviceConfiguration;
 
 namespace Dna2Components.DR
 {
@@ -73,7 +70,7 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRZAxis = new NodeContainer(_dna2, NodeIds.NodeDRZAxis);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
             if (DRZAxis.DRZAxis == null)
             {
                 throw new StepFailedException(StepDescription, "unable to obtain reference to DRZAxis service");

@@ -53,7 +53,7 @@ namespace Dna2Components.DR
             // the reinitialize call.
             if (InstrumentMaster.InstrumentMasterSvc == null)
             {
-                throw new Exceptions.StepFailedException(StepDescription, "IntrumentMasterService is not available");
+                throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "IntrumentMasterService is not available");
             }
         }
 	}

@@ -40,7 +40,7 @@ namespace Dna2Components.DR
             var drReinitializeZynqEvents = new EventSet();
             drReinitializeZynqEvents.Add(new Event((NodeIds)InstrumentMaster.node.NodeId, (ServiceTypes)InstrumentMaster.InstrumentMasterSvc.ServiceTypeId, (byte)(Dna2InstrumentMasterServiceEvents.ReinitializeZynqSucceeded)));
             drReinitializeZynqEvents.Add(new Event((NodeIds)InstrumentMaster.node.NodeId, (ServiceTypes)InstrumentMaster.InstrumentMasterSvc.ServiceTypeId, (byte)(Dna2InstrumentMasterServiceEvents.ReinitializeZynqFailed)));
-            drReinitializeZynqEvents.Activate();
+            drReinitializeZynqEvents.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(InstrumentMaster.InstrumentMasterSvc.ReinitializeZynq(), StepDescription, $"Resetting the Zynq board processes");
 

@@ -142,7 +142,7 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DR_FLUIDICS_CONTROLLER);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
         }
     }
 }

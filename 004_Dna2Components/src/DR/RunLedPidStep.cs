@@ -137,7 +137,7 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DetectorLedDrive = new NodeContainer(_dna2, NodeIds.DETECTOR_LED_DRIVE);
+            DetectorLedDrive = new NodeContainer(_dna2, NodeIds.DetectorLedDrive);
         }
     }
 }

@@ -152,7 +152,7 @@ namespace Dna2Components.DR
         {
             // Taken straight from the client rather than through a NodeContainer, so the only
             // check is this null test.
-            InstrumentMaster = _dna2.Client.GetNode(NodeIds.INSTRUMENT_MASTER);
+            InstrumentMaster = _dna2.Client.GetNode(NodeIds.InstrumentMaster);
             if (InstrumentMaster == null)
             {
                 throw new StepFailedException(StepDescription, "InstrumentMaster not available");

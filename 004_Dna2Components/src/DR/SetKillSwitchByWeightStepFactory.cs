@@ -69,7 +69,7 @@ namespace Dna2Components.DR
                 // VoltsToCounts unchanged.
                 if ( newKillSwitchVoltage > 3.3)
                 {
-                    throw new Exceptions.StepFailedException(StepDescription, "Calculated Killswitch voltage out of range: " + newKillSwitchVoltage.ToString());
+                    throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "Calculated Killswitch voltage out of range: " + newKillSwitchVoltage.ToString());
                 }
 
                 // The pot has to be unlocked before the wiper can be written; if the status is not
@@ -97,15 +97,15 @@ namespace Dna2Components.DR
                 }
                 else
                 {
-                    throw new Exceptions.StepFailedException(StepDescription, "could not set digital pot");
+                    throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "could not set digital pot");
                 }
             }
         }
 
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.DrMaster);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DrZAxis);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
 	}
 

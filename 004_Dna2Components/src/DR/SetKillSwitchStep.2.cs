@@ -112,7 +112,7 @@ namespace Dna2Components.DR
         private void InitializeNodes()
         {
             DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DRZAxis);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
     }
 }

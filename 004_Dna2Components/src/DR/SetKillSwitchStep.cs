@@ -13,6 +13,7 @@ using System.Xml.Serialization;
 
 namespace Dna2Components.DR
 {
+#if OTHER_COPY // built from SetKillSwitchByVoltageStepFactory.cs, which matches 017
     /// <summary>
     /// Factory to instantiate the SetKillSwitchStep step.
     /// </summary>
@@ -106,6 +107,7 @@ namespace Dna2Components.DR
             return step;
         }
     }
+#endif
 
     /// <summary>
     /// Writes a new kill-switch voltage to the Z-axis digital pot: it reads the old wiper, unlocks,
@@ -173,8 +175,8 @@ namespace Dna2Components.DR
         private void InitializeNodes()
         {
             // DRMaster is created but not used by Execute, and neither container is null-checked.
-            DRMaster = new NodeContainer(_dna2, NodeIds.DR_CONTROLLER);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DR_Z_AXIS);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
     }
 }

@@ -76,7 +76,7 @@ namespace Dna2Components.DR
         {
             DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
             // Built but not used by this step.
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DRZAxis);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Dna2Components.DR
 
             // The set is armed after the initialize command is sent; an event raised before
             // activation may be missed.
-            eventSet.Activate();
+            eventSet.Activate(EventSet.WaitTypes.Any);
             bool status = eventSet.Wait(300000); // Wait up to 300 seconds for this
 
             if (status)
@@ -86,7 +86,7 @@ namespace Dna2Components.DR
             eventSet.Add(new Event(DRMaster.NodeId, ServiceTypes.Status, (Byte)DRMaster.Errors.PositionError));
             eventSet.Add(new Event(DRMaster.NodeId, ServiceTypes.Status, (Byte)DRMaster.Errors.DualHomingError));
             // Armed before the home command so a fast StageStopped cannot be missed.
-            eventSet.Activate();
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 
@@ -112,7 +112,7 @@ namespace Dna2Components.DR
                     eventSet.Add(new Event(DRMaster.NodeId, ServiceTypes.Status, (Byte)DRMaster.Errors.DualHomingError));
                     // A new event set per move, armed before the command, so each wait sees only
                     // that move's events.
-                    eventSet.Activate();
+                    eventSet.Activate(EventSet.WaitTypes.Any);
 
                     Utils.CheckForApiError(DRMaster.DRStage.GoToWell((Byte)wellNumber), StepDescription, "going to well" + wellNumber.ToString());
 
@@ -130,7 +130,7 @@ namespace Dna2Components.DR
                     // Add events that might prevent successful positioning
                     eventSet.Add(new Event(DRMaster.NodeId, ServiceTypes.Status, (Byte)DRMaster.Errors.PositionError));
                     eventSet.Add(new Event(DRMaster.NodeId, ServiceTypes.Status, (Byte)DRMaster.Errors.DualHomingError));
-                    eventSet.Activate();
+                    eventSet.Activate(EventSet.WaitTypes.Any);
 
                     // Every well move is followed by a trip to the waste well, so one iteration
                     // makes 192 moves.
@@ -151,7 +151,7 @@ namespace Dna2Components.DR
             eventSet = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.Status, (UInt16)DRMaster.Status.StageStopped));
             eventSet.Add(new Event(DRMaster.NodeId, ServiceTypes.Status, (Byte)DRMaster.Errors.PositionError));
             eventSet.Add(new Event(DRMaster.NodeId, ServiceTypes.Status, (Byte)DRMaster.Errors.DualHomingError));
-            eventSet.Activate();
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 

@@ -105,6 +105,7 @@ namespace Dna2Components.DR
         }
     }
 
+#if OTHER_COPY // built from StartOilPumpStep.cs
     public class StartOilPumpStep : IStep
     {
         public const string StepDescription = "DR - Start the oil pump";
@@ -137,7 +138,8 @@ namespace Dna2Components.DR
         /// </summary>
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.NODEID_DR_FLUIDICS_CONTROLLER);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
         }
     }
+#endif
 }

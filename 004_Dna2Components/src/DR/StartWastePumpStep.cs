@@ -134,14 +134,14 @@ namespace Dna2Components.DR
 
             if (BottleAndFanController.BottleAndFanController != null)
             {
-                EventSet eventSet = new EventSet(new Event(NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER, ServiceTypes.BOTTLE_AND_FAN_CONTROLLER, WasteOkEventId));
+                EventSet eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, WasteOkEventId));
                 
-                eventSet.Add(new Event(NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER, ServiceTypes.BOTTLE_AND_FAN_CONTROLLER, WasteTooHighEventId));
-                eventSet.Add(new Event(NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER, ServiceTypes.BOTTLE_AND_FAN_CONTROLLER, WasteSensorFailureEventId));
+                eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, WasteTooHighEventId));
+                eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, WasteSensorFailureEventId));
                 
                 // The set is activated before the request is sent, so a reply that comes back
                 // quickly is not lost.
-                eventSet.Activate(EventSet.WaitTypes.WaitAny);
+                eventSet.Activate(EventSet.WaitTypes.Any);
                 Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.RequestWasteForDr(wasteVolume), StepDescription, "Requesting DR waste");
 
                 // The true branch reads the first triggered event, so only a WasteOk reply lets
@@ -169,8 +169,8 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.NODEID_DR_FLUIDICS_CONTROLLER);
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
         }
     }
 }

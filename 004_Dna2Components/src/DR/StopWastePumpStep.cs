@@ -143,14 +143,14 @@ namespace Dna2Components.DR
                 // This is done by the bottle and fan controller (BF) which remembers that it applied this pressure.
                 // We now need to release this pressure - we therefore need to ask the BF to stop applying this pressure, and wait for confirmation.
 
-                EventSet eventSet = new EventSet(new Event(NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER, ServiceTypes.BOTTLE_AND_FAN_CONTROLLER, DrOilStopOkEventId));
+                EventSet eventSet = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, DrOilStopOkEventId));
 
-                eventSet.Add(new Event(NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER, ServiceTypes.BOTTLE_AND_FAN_CONTROLLER, GeneralFailedEventId));
-                eventSet.Add(new Event(NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER, ServiceTypes.BOTTLE_AND_FAN_CONTROLLER, DrOilStopRequestFailedEventId));
+                eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, GeneralFailedEventId));
+                eventSet.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, DrOilStopRequestFailedEventId));
 
                 // The set is activated before ReleaseDrOil is sent, so an early reply is still
                 // caught.
-                eventSet.Activate(EventSet.WaitTypes.WaitAny);
+                eventSet.Activate(EventSet.WaitTypes.Any);
                 Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseDrOil(), StepDescription, "Releasing DR waste");
 
                 // The true branch checks the first triggered event. The false branch reports a
@@ -174,8 +174,8 @@ namespace Dna2Components.DR
 
         private void InitializeNodes()
         {
-            DRFluidicsController = new NodeContainer(_dna2, NodeIds.NODEID_DR_FLUIDICS_CONTROLLER);
-            BottleAndFanController = new NodeContainer(_dna2, NodeIds.NODEID_BOTTLE_AND_FAN_CONTROLLER);
+            DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
+            BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
         }
     }
 }

@@ -136,7 +136,7 @@ namespace Dna2Components.DR
 
 		void InitializeNodes()
 		{
-			DRFluidicsController = new NodeContainer(_dna2, NodeIds.NODEID_DR_FLUIDICS_CONTROLLER);
+			DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
 		}
 
 		/// <summary>

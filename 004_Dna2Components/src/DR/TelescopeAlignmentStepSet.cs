@@ -307,7 +307,7 @@ namespace Dna2Components.DR
                 // it is listening before data arrives.
                 DetectorRawDataReceiver.Start(true);
                 Thread.Sleep(5000);
-                DetectorChannelDataProducer dataProducer = new DetectorChannelDataProducer(DetectorNode, DetectorDataProcessingMode.RawChannelData, _peadDataLoc, StepDescription);
+                DetectorChannelDataProducer dataProducer = new DetectorChannelDataProducer(DetectorNode, DetectorDataProcessingMode.RawData, _peadDataLoc, StepDescription);
                 dataProducer.Start();
 
                 dialog.ShowDialog();

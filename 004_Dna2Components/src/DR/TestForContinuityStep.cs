@@ -36,7 +36,7 @@ namespace Dna2Components.DR
             InitializeNodes();
             // This must be Pending before the watcher starts, because the wait loop below ends as
             // soon as it leaves Pending.
-            _status = TestStatus.Pending;
+            _status = TestStatus.InProgress;
 
             string instruction;
             string[] images;
@@ -71,7 +71,7 @@ namespace Dna2Components.DR
 
             // This blocks until the watcher sets a result, which takes up to the configured
             // timeout in ms.
-            while (_status == TestStatus.Pending)
+            while (_status == TestStatus.InProgress)
             {
                 System.Threading.Thread.Sleep(1000);
             }
@@ -94,7 +94,7 @@ namespace Dna2Components.DR
 
             if (timedout)
             {
-                _status = TestStatus.Available;
+                _status = TestStatus.Passed;
             }
             else
             {

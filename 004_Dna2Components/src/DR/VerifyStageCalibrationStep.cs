@@ -38,16 +38,16 @@ namespace Dna2Components.DR
             // The event set is built before the command is sent so that a fast reply is not
             // missed.
             EventSet initializeEvent = new EventSet(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMaster, DrStateMachineMasterEvents.Error));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.Error));
             initializeEvent.Add(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMaster, DrStateMachineMasterEvents.Initialized));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.Initialized));
 
             Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(),
                 StepDescription, "initializiing DR");
 
             // Waits for whichever listed event comes first; the initialize wait is fixed at 300000
             // ms (5 minutes) and ignores the configured timeout.
-            initializeEvent.Activate(EventSet.WaitTypes.AnyEvent);
+            initializeEvent.Activate(EventSet.WaitTypes.Any);
             bool eventFired = initializeEvent.Wait(300000);
 
             if (eventFired)
@@ -67,16 +67,16 @@ namespace Dna2Components.DR
 
             // Verified, Failed and Error are all armed before the command is sent.
             EventSet verifyEvent = new EventSet(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMaster, DrStateMachineMasterEvents.StageCalibrationVerified));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.StageCalibrationVerified));
             verifyEvent.Add(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMaster, DrStateMachineMasterEvents.StageCalibrationFailed));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.StageCalibrationFailed));
             verifyEvent.Add(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMaster, DrStateMachineMasterEvents.Error));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.Error));
 
             Utils.CheckForApiError(DRMaster.DRMasterSvc.VerifyStageCalibration(), 
                 StepDescription, "verifying stage calibration");
 
-            verifyEvent.Activate(EventSet.WaitTypes.AnyEvent);
+            verifyEvent.Activate(EventSet.WaitTypes.Any);
             // Uses the configured timeout, 900000 ms (15 minutes) unless changed in the settings.
             eventFired = verifyEvent.Wait(_timeout);
 

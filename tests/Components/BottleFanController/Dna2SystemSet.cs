@@ -43,11 +43,13 @@ namespace Tests.Components.BottleFanController
             return node;
         }
 
-        /// <summary>Saves the set, loads it into the engine, runs it and gives the steps' states.</summary>
-        public string[] Execute()
+        /// <summary>Saves the set (the steps before, then the context), loads it into the engine, runs it and gives the steps' states.</summary>
+        public string[] Execute(params StepNode[] before)
         {
             var root = CreateNewSet();
             root.Name = "Set";
+            foreach (var step in before)
+                root.AddNodeAtEnd(step);
             root.AddNodeAtEnd(_context);
             Run.SaveAndLoad(root);
             Run.Execute();

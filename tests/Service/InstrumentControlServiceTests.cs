@@ -8,11 +8,12 @@ namespace Tests.Service
 {
     public class SimulatedHost : ServiceHostProcess
     {
-        public SimulatedHost() : base("-s") { }
+        // -u as well: the acquisition log window and the console log, with no Win32 console calls off Windows.
+        public SimulatedHost() : base("-s -u") { }
     }
 
     /// <summary>
-    /// The host exe started with -s (simulated instrument) and driven by a duplex net.tcp client,
+    /// The host exe started with -s -u (simulated instrument, acquisition window) and driven by a duplex net.tcp client,
     /// as a client application does.
     /// </summary>
     public class InstrumentControlServiceTests : IClassFixture<SimulatedHost>

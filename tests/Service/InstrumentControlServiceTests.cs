@@ -154,11 +154,11 @@ namespace Tests.Service
                 ServiceHostProcess.Address).CreateChannel();
             try
             {
-                other.GetCalInfo();
-                System.Threading.Thread.Sleep(1000);
+                // The simulator answers a reservation at once, inside the call.
+                other.ReserveVolumes(0, 0, 0, 0, Slots.Slot1);
                 Assert.True(other.IsAlive());
                 Assert.False(m_Host.HasExited, m_Host.Output);
-                Assert.Empty(unsubscribed.Calls("CurrentCalInfo"));
+                Assert.Empty(unsubscribed.Calls("ReserveVolumesConsumableStatus"));
             }
             finally
             {

@@ -143,6 +143,7 @@ namespace Dna2Components
                 new AverageChannelDataStepFactory(_dna2),
                 new RunLedPidStepFactory(_dna2),
                 new InitializeDrStepFactory (_dna2),
+                new DRStepsFromCSVFactory(_dna2),
                 //BFC 
                 new RequestDgVentEvagreenStepFactory(_dna2),
                 new ReleaseDgVentEvagreenStepFactory(_dna2),

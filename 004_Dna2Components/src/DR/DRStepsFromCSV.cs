@@ -188,17 +188,17 @@ namespace Dna2Components.DR
                 // not lost. Some event ids appear twice in the set, which changes nothing about
                 // which events end the wait.
                 var initDrEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady));
+                    (byte)DRMasterSvcEvents.DRInitialized));
                 initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationFailed));
+                    (byte)DRMasterSvcEvents.DRInitialized));
                 initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning));
+                    (byte)DRMasterSvcEvents.DRInitialized));
                 initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorInfo));
+                    (byte)DRMasterSvcEvents.DRInitialized));
                 initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady));
+                    (byte)DRMasterSvcEvents.DRInitialized));
                 initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning));
+                    (byte)DRMasterSvcEvents.DRInitialized));
                 initDrEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializing DR");
@@ -210,8 +210,8 @@ namespace Dna2Components.DR
                 {
                     // Only the first event that fires counts. A warning is accepted as success; a
                     // failure event or an info-only error event stops the run.
-                    if (initDrEvents.EventsTriggered[0].EventId != (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady &&
-                        initDrEvents.EventsTriggered[0].EventId != (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning)
+                    if (initDrEvents.EventsTriggered[0].EventId != (byte)DRMasterSvcEvents.DRInitialized &&
+                        initDrEvents.EventsTriggered[0].EventId != (byte)DRMasterSvcEvents.DRInitialized)
                     {
                         throw new StepFailedException(StepDescription, "the DR failed to initialize");
                     }                    
@@ -317,14 +317,14 @@ namespace Dna2Components.DR
                             if (fields.Length > 1)
                             {
                                 if (fields[1].ToUpper() == "SKINNED")
-                                    _sampleSkinType = SampleSkinType.kSkinned;
+                                    _sampleSkinType = SampleSkinType.SAMPLE_TYPE_SKINNED;
                                 else if (fields[1].ToUpper() == "SKINLESS")
-                                    _sampleSkinType = SampleSkinType.kSkinLess;
+                                    _sampleSkinType = SampleSkinType.SAMPLE_TYPE_SKINLESS;
                                 else
-                                    _sampleSkinType = SampleSkinType.kUnknown;                              
+                                    _sampleSkinType = SampleSkinType.SAMPLE_TYPE_UNKNOWN;                              
                             }
                             else
-                                _sampleSkinType = SampleSkinType.kUnknown;
+                                _sampleSkinType = SampleSkinType.SAMPLE_TYPE_UNKNOWN;
 
                             Logger.Info("Sample skin type: {0}", _sampleSkinType);
                             break;
@@ -616,7 +616,10 @@ namespace Dna2Components.DR
                     file.Write(NewRedBoxConfig.ToString());
                 }
 
-                Process.Start(Path.Combine(_localRedBoxPath, "dna2viewer.exe"));
+                // The viewer is started only where it is installed.
+                var viewer = Path.Combine(_localRedBoxPath, "dna2viewer.exe");
+                if (File.Exists(viewer))
+                    Process.Start(viewer);
             }
         }
 
@@ -955,9 +958,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishHomingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageReadyToGo));
-                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishHomingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageHomed));
+                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishHomingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
@@ -966,7 +969,7 @@ namespace Dna2Components.DR
 
                 if (triggered)
                 {
-                    if (finishHomingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageReadyToGo)
+                    if (finishHomingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageHomed)
                     {
                         throw new StepFailedException(StepDescription, "stage did not home");
                     }                    
@@ -988,7 +991,7 @@ namespace Dna2Components.DR
         private void VerifyPlateNotOnDrPlateHolder()
         {
             Logger.Info("Step: VERIFY_PLATE_NOT_ON_DR");
-            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.NotTriggered ? false : true;
+            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Open ? false : true;
             if (plateDetected)
             {
                 System.Windows.Forms.MessageBox.Show("Plate is STILL on DR Plate Holder. Remove plate and click OK to continue", "Step", MessageBoxButtons.OK);
@@ -1001,7 +1004,7 @@ namespace Dna2Components.DR
         private void VerifyPlateOnDrPlateHolder()
         {
             Logger.Info("Step: VERIFY_PLATE_ON_DR");
-            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Triggered ? true : false;
+            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Blocked ? true : false;
             if (!plateDetected)
             {
                 System.Windows.Forms.MessageBox.Show("Plate is NOT on DR plate holder. Place Plate on DR plate holder and click OK to continue", "Step", MessageBoxButtons.OK);
@@ -1043,7 +1046,7 @@ namespace Dna2Components.DR
 
             if (triggered)
             {
-                if (events.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxHome)
+                if (events.EventsTriggered[0].EventId != (byte)AxisEvents.AxisHomed)
                 {
                     throw new StepFailedException(StepDescription, "Homing Z Axis failed");
                 }                
@@ -1076,7 +1079,7 @@ namespace Dna2Components.DR
                 bool triggered = events.Wait(60 * 1000);
                 if (triggered)
                 {
-                    if (events.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxHome)
+                    if (events.EventsTriggered[0].EventId != (byte)AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription, "stage did not home");
                     }                   
@@ -1128,11 +1131,9 @@ namespace Dna2Components.DR
                 {
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanControllerEvents = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestApproved))
-                        {
-                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
-                            new Event(NodeIds.BottleAndFanController ,ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
-                        };
+                        var respAndFanControllerEvents = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_APPROVED));
+                        respAndFanControllerEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
+                        respAndFanControllerEvents.Add(new Event(NodeIds.BottleAndFanController ,ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
                         respAndFanControllerEvents.Activate(EventSet.WaitTypes.Any);
 
                         // The value 2500 is passed to the controller as the request timeout, while
@@ -1144,7 +1145,7 @@ namespace Dna2Components.DR
 
                         if (requestDrOilTriggered)
                         {
-                            if (respAndFanControllerEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestApproved)
+                            if (respAndFanControllerEvents.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_APPROVED)
                             {
                                 throw new StepFailedException(StepDescription, "DR oil not approved");
                             }
@@ -1173,11 +1174,9 @@ namespace Dna2Components.DR
                     if (oilApproved)
                     {
 
-                        EventSet respAndFanEventsRelease = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilUsageComplete))
-                        {
-                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
-                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
-                        };
+                        EventSet respAndFanEventsRelease = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED));
+                        respAndFanEventsRelease.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
+                        respAndFanEventsRelease.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
                         respAndFanEventsRelease.Activate(EventSet.WaitTypes.Any);                       
 
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseDrOil(), StepDescription, "Releasing DR oil");
@@ -1186,7 +1185,7 @@ namespace Dna2Components.DR
 
                         if (dropOilTriggered)
                         {
-                            if (respAndFanEventsRelease.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilUsageComplete)
+                            if (respAndFanEventsRelease.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED)
                             {                                
                                 throw new StepFailedException(StepDescription, "DR oil release failed");
                             }  
@@ -1241,7 +1240,7 @@ namespace Dna2Components.DR
 
                 if (satTriggered)
                 {
-                    if (satEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxPosition)
+                    if (satEvents.EventsTriggered[0].EventId != (byte)AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription, "Piston Pump aspirate/dispense failed");
                     }
@@ -1272,9 +1271,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageMovementFinished));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWell((byte)(_currentWell - 1)), StepDescription, string.Format("going to well {0}", _currentWell));
@@ -1282,7 +1281,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(1 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageMovementFinished)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, string.Format("stage did not settle at well {0}", _currentWell));
                     }
@@ -1300,9 +1299,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageMovementFinished));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWasteWell(), StepDescription, string.Format("going to waste well"));
@@ -1310,7 +1309,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(1 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageMovementFinished)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, string.Format("stage did not settle at waste well"));
                     }
@@ -1358,7 +1357,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(5 * 60 * 1000); // 5 minute timeout
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription, "Stage Z Axis move failed");
                     }
@@ -1411,7 +1410,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(5 * 60 * 1000); // 5 minute timeout
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription, "Stage Z Axis move failed");
                     }
@@ -1438,9 +1437,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToRetractPosition(), StepDescription, "Going to retract position");
@@ -1448,7 +1447,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to retract position");
                     }
@@ -1470,9 +1469,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.RinseInTheWell(), StepDescription, "Going to rinse position");
@@ -1480,7 +1479,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to rinse position");
                     }
@@ -1502,9 +1501,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToSalvationPosition(), StepDescription, "Going to salvation position");
@@ -1512,7 +1511,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to salvation position");
                     }
@@ -1534,9 +1533,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToSalvationPosition(), StepDescription, "Going to waste position");
@@ -1544,7 +1543,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to waste position");
                     }
@@ -1566,9 +1565,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.VentTheWell(), StepDescription, "Venting well");
@@ -1576,7 +1575,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to vent well");
                     }
@@ -1603,9 +1602,9 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                EventSet finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                EventSet finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.PositionToStartFindingBottom(), StepDescription, "bottom finding");
@@ -1613,7 +1612,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "stage did not reach the safe height");
                     }
@@ -1623,9 +1622,9 @@ namespace Dna2Components.DR
                     throw new StepFailedException(StepDescription, "MTS timed out while positioning Z for bottom finding");
                 }
 
-                finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageBottomForce));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)EventIds.kEventIdStageFatal));
+                finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.AtWellBottom));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.BottomFindAndRetract(), StepDescription, "bottom finding");
@@ -1633,7 +1632,7 @@ namespace Dna2Components.DR
                 triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageBottomForce)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.AtWellBottom)
                     {
                         throw new StepFailedException(StepDescription, "stage did not settle at waste well");
                     }
@@ -1666,13 +1665,13 @@ namespace Dna2Components.DR
                 // The path is sent as UTF-8 bytes for the copy transfer, and as a string for the
                 // set-file transfer.
                 VectorByte filename = new VectorByte(System.Text.Encoding.UTF8.GetBytes(csvReportOutputLocIndiPeak));
-                detector.Transfer(DetectorBulkTransferTypes.kTypeCopyPeakFile, filename);
-                detector.Transfer(DetectorBulkTransferTypes.kTypeSetFilePeak, csvReportOutputLocIndiPeak);
+                detector.Transfer(DetectorBulkTransferTypes.BulkTypeDataTransfer, filename);
+                detector.Transfer(DetectorBulkTransferTypes.BulkTypeDataTransfer, csvReportOutputLocIndiPeak);
 
-                DetectorStartAquisition(DetectorDataProcessingMode.kModePeakData);
+                DetectorStartAquisition(DetectorDataProcessingMode.FilteringAndDecimatedPeak);
 
-                EventSet fluidTriggersEvents = new EventSet(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)EventIds.kEventIdPickUpAndReadComplete));
-                fluidTriggersEvents.Add(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)EventIds.kEventIdPickUpAndReadFailed));
+                EventSet fluidTriggersEvents = new EventSet(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)DRFluidicsRoutinesEvents.PICKUP_AND_READ_FLUIDICS_COMPLETE));
+                fluidTriggersEvents.Add(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)DRFluidicsRoutinesEvents.ROUTINES_ERROR_WITH_PAYLOAD));
 
                 fluidTriggersEvents.Activate(EventSet.WaitTypes.Any);
                 // The sample skin type from the CSV header is passed as a byte. If the header line
@@ -1682,7 +1681,7 @@ namespace Dna2Components.DR
                 bool pickupTriggered = fluidTriggersEvents.Wait(5 * 60 *1000);
                 if (pickupTriggered)
                 {
-                    if (fluidTriggersEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdPickUpAndReadComplete)
+                    if (fluidTriggersEvents.EventsTriggered[0].EventId != (byte)DRFluidicsRoutinesEvents.PICKUP_AND_READ_FLUIDICS_COMPLETE)
                     {
                         DetectorStopAquisition();
                         throw new StepFailedException(StepDescription, "Pick up and read fail");
@@ -1724,8 +1723,8 @@ namespace Dna2Components.DR
         {
             Detector.Detector.StopAquisition();
 
-            EventSet stopAqEvents = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)EventIds.kEventIdDetectorSvcAcquisitionStopped));
-            stopAqEvents.Activate(EventSet.WaitTypes.kWaitTypeSingleEvent);
+            EventSet stopAqEvents = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)DetectorEvents.AquistionDone));
+            stopAqEvents.Activate(EventSet.WaitTypes.Any);
             bool stopAqTriggered = stopAqEvents.Wait(2 * 60 * 1000);
         }
 
@@ -1851,11 +1850,9 @@ namespace Dna2Components.DR
                 {
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanEventsApproved = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestApproved))
-                        {
-                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
-                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppTimeOut)
-                        };
+                        var respAndFanEventsApproved = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_APPROVED));
+                        respAndFanEventsApproved.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_DENIED));
+                        respAndFanEventsApproved.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_BOTTLE_ERROR_WITH_PAYLOAD));
                         respAndFanEventsApproved.Activate(EventSet.WaitTypes.Any);
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.RequestWasteForDr(REQUEST_DR_WASTE_TIMEOUT), StepDescription, "Requesting DR waste");
 
@@ -1863,7 +1860,7 @@ namespace Dna2Components.DR
 
                         if (requestDrWasteTriggered)
                         {
-                            if (respAndFanEventsApproved.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestApproved)
+                            if (respAndFanEventsApproved.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_APPROVED)
                             {
                                 throw new StepFailedException(StepDescription, "DR waste not approved");
                             }
@@ -1881,11 +1878,9 @@ namespace Dna2Components.DR
                     
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanEventsDrop = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteUsageComplete))
-                        {
-                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
-                            new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
-                        };
+                        var respAndFanEventsDrop = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_RELEASED));
+                        respAndFanEventsDrop.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_DENIED));
+                        respAndFanEventsDrop.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
                         respAndFanEventsDrop.Activate(EventSet.WaitTypes.Any);
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseWasteForDr(), StepDescription, "Releasing DR waste");
 
@@ -1893,7 +1888,7 @@ namespace Dna2Components.DR
 
                         if (dropOilTriggered)
                         {
-                            if (respAndFanEventsDrop.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteUsageComplete)
+                            if (respAndFanEventsDrop.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_RELEASED)
                             {
                                 throw new StepFailedException(StepDescription, "DR waste release failed");
                             }

@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Dna2Components.DR;
 using Tests.Components.BottleFanController;
 using Tests.StepFramework;
 using Xunit;
+using static StepSequencing.Sequence;
 
 namespace Tests.Components.DR
 {
@@ -72,6 +77,67 @@ namespace Tests.Components.DR
                     dialog.Wait();
                 else
                     Assert.Contains("below the minimum threshold", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The CSV protocol in simulation: each instrument action is a message box, the loop runs its body
+        /// twice, the peak templates of the chosen wells are copied into the run's report folder and stamped,
+        /// and the viewer's configuration is pointed at it (the viewer itself is not installed here). Cancel
+        /// on the protocol's pop-up, confirmed, stops the run.
+        /// </summary>
+        [Theory]
+        [InlineData(false, "Step,Step,Info,Step,Step,Step", "protocol:Succeeded")]
+        [InlineData(true, "Step,Step,Info,Warning", "protocol:Faulted")]
+        public void CsvProtocolRunsInSimulation(bool cancel, string dialogs, string state)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile, simulation: true))
+            {
+                string peaks = Path.Combine(set.Run.Dir, "peaks"), redBox = Path.Combine(set.Run.Dir, "redbox");
+                Directory.CreateDirectory(peaks);
+                Directory.CreateDirectory(redBox);
+                File.WriteAllText(Path.Combine(peaks, "A01.ddpeakjson"), "{\"GeneralInfo\":{\"Software\":{}},\"PlateInfo\":{\"WellInfo\":{}},\"FileInfo\":{}}");
+                File.WriteAllText(Path.Combine(peaks, "B01.ddpeakjson"), "{}");
+                File.WriteAllText(Path.Combine(redBox, "dna2signal.cfg"), "METRICDIR = 'old'\nEXECUTE = 'replay'\n");
+                var serial = StepSetRun.Step<GenericComponents.FixedInputStringStepFactory.FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN7");
+                var protocol = set.Add<DRStepsFromCSVFactory.DRStepsFromCSVPrototype>(DRStepsFromCSV.StepDescription, "protocol", p =>
+                {
+                    p.Simulation = true;
+                    p.csvFileLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "components", "DR", "protocol.csv");
+                    p.peakFolderLoc = peaks;
+                    p.redBoxFolderLoc = redBox;
+                });
+                StepSetRun.Map(protocol, "Instrument serial number", serial, "Output Value");
+                set.Run.ContinueAfterError = true;
+                var shown = new List<string>();
+                var done = new CancellationTokenSource();
+                var operator_ = Task.Run(() =>
+                {
+                    var answered = new HashSet<Form>();
+                    while (!done.IsCancellationRequested)
+                    {
+                        var form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && !answered.Contains(f));
+                        if (form == null) { Thread.Sleep(50); continue; }
+                        answered.Add(form);
+                        Thread.Sleep(100);
+                        shown.Add(form.Text);
+                        string button = form.Text == "Warning" ? "Yes" : cancel && form.Text == "Info" ? "Cancel" : "OK";
+                        form.Invoke(new Action(() => StepSetRun.Click(form, button)));
+                    }
+                });
+
+                var states = set.Execute(serial);
+                var report = Directory.GetDirectories(global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR, "SN7_Demo_*").Single();
+                done.Cancel();
+                operator_.Wait();
+
+                Assert.Equal(new[] { "serial:Succeeded", state }, states);
+                Assert.Equal(dialogs, string.Join(",", shown));
+                Assert.Equal(new[] { "A01.ddpeakjson" }, Directory.GetFiles(Path.Combine(report, "PeakData")).Select(Path.GetFileName));
+                Assert.Contains("\"Notes\":\"SN7_Demo\"", File.ReadAllText(Path.Combine(report, "PeakData", "A01.ddpeakjson")));
+                Assert.Contains("EXECUTE = 'listen_detector'", File.ReadAllText(Path.Combine(redBox, "dna2signal.cfg")));
+                if (cancel)
+                    Assert.Contains("Step aborted by user.", set.Run.Prompts.Single());
             }
         }
     }

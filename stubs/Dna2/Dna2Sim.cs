@@ -59,7 +59,7 @@ namespace Dna2Stub
         /// <summary>
         /// The JSON file that describes the instrument: {"nodes": [{"id": 92 or "FrontDoorBoard",
         /// "status": 0, "services": ["FrontDoorService", "GlobalSvc"] (all when absent), "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
-        /// {"Status": 8192}}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
+        /// {"Status": 8192}}, "failures": {"GlobalSvc_Reset": "Timeout"}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
         /// "service": "FrontDoorService", "event": 1}], "ip": "127.0.0.1", "port": 5000}. A client
         /// reads it when made: the configuration file given to the client when that describes
         /// nodes, else this path, set by the caller or taken from the DNA2_DEVICE_FILE environment
@@ -433,6 +433,13 @@ namespace Dna2Stub
                 return response;
             var node = service["node"] as SimObject;
             var fromFile = node?["values"] as JObject;
+            // A node's "failures" ({"DGFluidicsController_SetPressureValve": "Timeout"}) answer that
+            // command with a failed CommunicationStatus (a name or a number) and no values.
+            if ((node?["failures"] as JObject)?[cls + "_" + member] is JToken failure)
+            {
+                response["Status"] = EnumValue(failure, "CommunicationStatus");
+                return response;
+            }
             if (fromFile?[cls + "_" + member] is JObject preset)
                 values.AddRange(preset.Properties().Select(p => new KeyValuePair<string, object>(p.Name, p.Value.ToObject<double>())));
             else if (member == "ConfigSet" && given.Length > 1)
@@ -635,6 +642,7 @@ namespace Dna2Stub
                 node["NodeId"] = NodeId(n["id"]);
                 node["Status"] = (uint?)n["status"] ?? 0u;
                 node["values"] = n["values"];
+                node["failures"] = n["failures"];
                 node["services"] = (n["services"] as JArray)?.Select(v => EnumValue(v, "ServiceTypes")).ToList();
                 var bulk = new Dictionary<int, byte[]>();
                 foreach (var b in (n["bulk"] as JObject)?.Properties() ?? Enumerable.Empty<JProperty>())

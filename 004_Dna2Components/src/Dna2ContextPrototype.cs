@@ -13,6 +13,7 @@ using DotNet.Utils;
 
 using Dna2Components.PowerCanDist;
 using Dna2Components.BottleFanController;
+using Dna2Components.DG;
 using Dna2Components.DR;
 using Dna2Components.Motor;
 
@@ -101,6 +102,69 @@ namespace Dna2Components
                 //Handler
 
                 //DGcan
+                new DGCalibrationStepFactory(_dna2),
+                new DGCalibrationVerificationStepFactory(_dna2),
+                new SetHeaterKillSwitchStepFactory(_dna2),
+                new ReadHeaterKillSwitchThresholdStepFactory(_dna2),
+                new ReadWiperValueStepFactory(_dna2),
+                new ControlOilTrimmingPressureVacuumSelectorStepFactory(_dna2),
+                new VentDGWhenNoOilInReserviorStepFactory(_dna2),
+                new CompareCoarsePressureStepStepFactory(_dna2),
+                new ComparePressuresStepFactory(_dna2),
+                new ControlAirPumpStepFactory(_dna2),
+                new ControlDgHeadStepFactory(_dna2),
+                new ControlFineVacuumRegulationStepFactory(_dna2),
+                new ControlPressureValveStepFactory(_dna2),
+                new ControlVacuumValveStepFactory(_dna2),
+                new CreateVacuumStepFactory(_dna2),
+                new DgOneChipStepFactory(_dna2),
+                new DisplayDGConfigurationStepFactory(_dna2),
+                new GetAirflowStepFactory(_dna2),
+                new GetCoarsePressureStepFactory(_dna2),
+                new GetCoarseVacuumStepFactory(_dna2),
+                new GetFineVacuumStepFactory(_dna2),
+                new GetLiquidLevelSensorStateStepFactory(_dna2),
+                new HomePlateAndIdleDgStepFactory(_dna2),
+                new HsOneChipStepFactory(_dna2),
+                new LowerHsHeadStepFactory(_dna2),
+                new MaintainCoarsePressureStepFactory(_dna2),
+                new PrimeDgOilStepFactory(_dna2),
+                new RaiseHsHeadStepFactory(_dna2),
+                new SaveDGLocalControllerConfigurationStepFactory(_dna2),
+                new SetDgLocalControllerConfigParameterStepFactory(_dna2),
+                new SetDgMasterConfigParameterStepFactory(_dna2),
+                new GetDgLocalControllerConfigParameterStepFactory(_dna2),
+                new GetDgMasterConfigParameterStepFactory(_dna2),
+                new StartFineVacuumRegulationStepFactory(_dna2),
+                new StartHeaterAndPressureRegStepFactory(_dna2),
+                new StopFineVacuumRegulationStepFactory(_dna2),
+                new TeachLiquidLevelSensorStepFactory(_dna2),
+                new TurnOffStageHoldStepFactory(_dna2),
+                new ReadCatchSensorStateStepFactory(_dna2),
+                new VerifyDgHeadPositionStepFactory(_dna2),
+                new VerifyHsHeadPositionStepFactory(_dna2),
+                new VerifyPlateSensorStateStepFactory(_dna2),
+                new HeaterTestStepFactory(_dna2),
+                new OilTrimmingPressureOrVacuumStepFactory(_dna2),
+                new MoveStageStepFactory(_dna2),
+                new CloseAllValvesStepFactory(_dna2),
+                new StartOilTrimmingStepFactory(_dna2),
+                new StopOilTrimmingStepFactory(_dna2),
+                new StopCoarsePressureRegulationStepFactory(_dna2),
+                new GetOilTrimmingPressureStepFactory(_dna2),
+                new PressureDecayChartStepFactory(_dna2),
+                new ChartCoarseVacuumStepFactory(_dna2),
+                new ControlOilBottlePressureValveStepFactory(_dna2),
+                new ControlHeadVacuumValveStepFactory(_dna2),
+                new ControlHeadOilValveStepFactory(_dna2),
+                new ControlChipVentValveStepFactory(_dna2),
+                new PositionOilPassthroughUnderHeadStepFactory(_dna2),
+                new ChartOilTrimmingPressureStepFactory(_dna2),
+                new FillDGOilReservoirStepFactory(_dna2),
+                new FillDGOilReservoir_NoBottleCheckStepFactory(_dna2),
+                new EmptyDGOilReservoirStepFactory(_dna2),
+                new EmptyDGWasteReservoirStepFactory(_dna2),
+                new DgStageLifetimeMotionTestStepFactory(_dna2),
                 
                 //DRcan
                 

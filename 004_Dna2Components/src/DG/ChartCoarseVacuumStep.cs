@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Utils;
 using System.Diagnostics;
 using OxyPlot;
 using OxyPlot.WindowsForms;

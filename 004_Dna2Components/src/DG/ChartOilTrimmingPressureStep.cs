@@ -137,7 +137,7 @@ namespace Dna2Components.DG
         {
             // The fluidics node must offer DGOilTrimming. It is checked before any chart is
             // created.
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.FLUIDICS_NODE);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
 
             if (DGFluidicsController.DGOilTrimming == null)
             {

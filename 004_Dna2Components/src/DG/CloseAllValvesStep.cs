@@ -43,13 +43,13 @@ namespace Dna2Components.DG
             InitializeNodes();
             // Valves are switched one after another and each result is checked before the next
             // call, so a failing call leaves every later valve in its previous state.
-            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)FluidicsValves_e.PressureOff), StepDescription, "turning off the pressure valve");
-            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetVacuumValve((byte)FluidicsValves_e.VacuumOff), StepDescription, "turning off the vacuum valve");
-            Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.Off), StepDescription, "turning off the oil bottle pressure valve");
-            Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilTrimmingPressureVacuumSelector((byte)OnOff_e.Off), StepDescription, "turning off the oil trimming pressure/vacuum selector valve");
-            Utils.CheckForApiError(DGLocalController.DGLocalController.SetChipVentValve((byte)OnOff_e.Off), StepDescription, "turning off the chip vent valve");
-            Utils.CheckForApiError(DGLocalController.DGLocalController.SetHeadOilValve((byte)OnOff_e.Off), StepDescription, "turning off the head oil valve");
-            Utils.CheckForApiError(DGLocalController.DGLocalController.SetHeadVacuumValve((byte)OnOff_e.Off), StepDescription, "turning off the head vacuum valve");
+            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)OnOff_e.OFF), StepDescription, "turning off the pressure valve");
+            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetVacuumValve((byte)OnOff_e.OFF), StepDescription, "turning off the vacuum valve");
+            Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.OFF), StepDescription, "turning off the oil bottle pressure valve");
+            Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilTrimmingPressureVacuumSelector((byte)OnOff_e.OFF), StepDescription, "turning off the oil trimming pressure/vacuum selector valve");
+            Utils.CheckForApiError(DGLocalController.DGLocalController.SetChipVentValve((byte)OnOff_e.OFF), StepDescription, "turning off the chip vent valve");
+            Utils.CheckForApiError(DGLocalController.DGLocalController.SetHeadOilValve((byte)OnOff_e.OFF), StepDescription, "turning off the head oil valve");
+            Utils.CheckForApiError(DGLocalController.DGLocalController.SetHeadVacuumValve((byte)OnOff_e.OFF), StepDescription, "turning off the head vacuum valve");
             // All work above is synchronous; the returned task is already complete, and the
             // simulation flag does not skip any valve call.
             return Task.FromResult<object>(null);
@@ -57,8 +57,8 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DeviceGuardFluidicsController);
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DeviceGuardLocalController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         private Dna2 _dna2;

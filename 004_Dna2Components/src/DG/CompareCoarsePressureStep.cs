@@ -91,7 +91,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DeviceGuardFluidicsController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         private void ComparePressures()

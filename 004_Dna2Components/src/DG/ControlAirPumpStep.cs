@@ -46,7 +46,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DeviceGuardFluidicsController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         private void SetAirPump()
@@ -131,7 +131,7 @@ namespace Dna2Components.DG
             public ControlAirPumpStepPrototype()
             {
                 // The default is On, so a new step or XML without this element turns the pump on.
-                AirPumpState = OnOff_e.On;
+                AirPumpState = OnOff_e.ON;
             }
 
             // Instantiate the real step

@@ -82,7 +82,7 @@ namespace Dna2Components.DG
             /// </summary>
             public ControlChipVentValveStepPrototype()
             {
-                ValveState = OnOff_e.On;
+                ValveState = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

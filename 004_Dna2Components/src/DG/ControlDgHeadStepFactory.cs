@@ -78,7 +78,7 @@ namespace Dna2Components.DG
             /// </summary>
             public ControlDgHeadStepPrototype()
             {
-                DgHeadState = OnOff_e.On;
+                DgHeadState = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -60,7 +60,7 @@ namespace Dna2Components.DG
         private void ControlFineVacuumRegulation()
         {
             // On maps to StartPid; every other value, including Off, maps to StopPid.
-            if (_fineVacuumRegulationState == OnOff_e.On)
+            if (_fineVacuumRegulationState == OnOff_e.ON)
             {
                 Dna2DLib.Utils.CheckForApiError(
                     DGFluidicsController.DGFluidicsController.StartPid(), StepDescription, "starting PID");

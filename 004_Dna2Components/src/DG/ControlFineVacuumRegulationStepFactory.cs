@@ -80,7 +80,7 @@ namespace Dna2Components.DG
             /// </summary>
             public ControlFineVacuumRegulationStepPrototype()
             {
-                FineVacuumRegulationState = OnOff_e.On;
+                FineVacuumRegulationState = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

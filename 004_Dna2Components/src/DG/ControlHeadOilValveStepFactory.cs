@@ -78,7 +78,7 @@ namespace Dna2Components.DG
             /// </summary>
             public ControlHeadOilValveStepPrototype()
             {
-                ValveState = OnOff_e.On;
+                ValveState = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

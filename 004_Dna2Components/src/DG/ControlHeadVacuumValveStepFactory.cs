@@ -77,7 +77,7 @@ namespace Dna2Components.DG
             /// </summary>
             public ControlHeadVacuumValveStepPrototype()
             {
-                ValveState = OnOff_e.On;
+                ValveState = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

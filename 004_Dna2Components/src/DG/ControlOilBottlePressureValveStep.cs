@@ -44,12 +44,12 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DG_Fluidics_Control);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
             // Fails the step with a clear message instead of a null reference when the node
             // exposes no oil trimming service.
             if (DGFluidicsController.DGOilTrimming == null)
             {
-                throw new Exceptions.StepFailedException(StepDescription, "DG Oil trimming service not available");
+                throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "DG Oil trimming service not available");
             }
         }
 
@@ -114,7 +114,7 @@ namespace Dna2Components.DG
             public ControlOilBottlePressureValveStepPrototype()
             {
                 // Defaults to On both for new prototypes and for XML that omits the element.
-                ValveState = OnOff_e.OnOff_On;
+                ValveState = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -42,10 +42,10 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DG_Fluidics_Control);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
             if (DGFluidicsController.DGOilTrimming == null)
             {
-                throw new Exceptions.StepFailedException(StepDescription, "DG Oil Trimming service not available");
+                throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "DG Oil Trimming service not available");
             }
         }
 

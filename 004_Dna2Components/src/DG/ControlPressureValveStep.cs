@@ -42,7 +42,7 @@ namespace Dna2Components.DG
         {
             // There is no availability check here; a node without the fluidics controller service
             // fails later with a null reference instead of a step failure.
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DG_Fluidics_Control);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         private void SetPressureValve(OnOff_e state)
@@ -111,7 +111,7 @@ namespace Dna2Components.DG
             {
                 // New and deserialized prototypes start with the valve On unless the XML says
                 // otherwise.
-                PressureValveState = OnOff_e.OnOff_On;
+                PressureValveState = OnOff_e.ON;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -42,7 +42,7 @@ namespace Dna2Components.DG
         {
             // The service is not checked for null here; a missing one shows up as a null reference
             // during the valve call.
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DG_Fluidics_Control);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         private void SetVacuumValve(OnOff_e state)
@@ -113,7 +113,7 @@ namespace Dna2Components.DG
             public ControlVacuumValveStepPrototype()
             {
                 // On is the default when the element is absent from saved XML.
-                VacuumValveState = OnOff_e.OnOff_On;
+                VacuumValveState = OnOff_e.ON;
             }
 
 

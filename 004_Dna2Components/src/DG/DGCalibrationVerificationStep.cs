@@ -59,7 +59,7 @@ namespace Dna2Components.DG
              // Each move gets a new 20 second token, because the first token's timer has already
              // been running.
              DG_Utils.MoveAbsolute(DGLocalController.Axis, dgHeadPositionMm, cancellationSource.Token, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, DGLocalController.DGMaster, _dna2, false);
-           DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.Attach_Position, 5000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+           DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_DOWN, 5000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
 
             // Prompt to verify the head alignment
             txt = "1. Is the Head aligned correctly?";
@@ -77,7 +77,7 @@ namespace Dna2Components.DG
             cancellationSource = new CancellationTokenSource(20000);
 
              DG_Utils.MoveAbsolute(DGLocalController.Axis, heatstakerMm, cancellationSource.Token, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, DGLocalController.DGMaster, _dna2, false);
-            DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.Attach_Position, 5000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+            DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_DOWN, 5000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
 
             // Prompt to verify the heat staker alignment
             txt = "1. Is the Heatstaker aligned correctly?";
@@ -91,7 +91,7 @@ namespace Dna2Components.DG
 
             // After a confirmed alignment the heat staker returns to the detach position, and only
             // then is coarse regulation stopped.
-            DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.Move_Detach_Position, 5000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+            DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 5000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
 
             DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
 

@@ -56,10 +56,10 @@ namespace Dna2Components.DG
                 uint distanceInMicrosteps = Motor.MotorUtils.MmToMicroSteps(Axes.VMax, dgHeadPositionMilliMeters - oilPassthroughOffsetInMilliMeters);
                 byte direction = Motor.MotorUtils.Direction(Axes.VMax);
 
-                // The move is bounded by a 30000 timeout; any end event other than MoveDone fails
+                // The move is bounded by a 30000 timeout; any end event other than AxisSettled fails
                 // the step.
                 AxisEvents axisEvents = Motor.MotorUtils.MoveAxis(DGLocalController.NodeId, DGLocalController.Axis, direction, distanceInMicrosteps, 30000, StepDescription);
-                if (axisEvents != AxisEvents.MoveDone)
+                if (axisEvents != AxisEvents.AxisSettled)
                 {
                     throw new StepFailedException(StepDescription, "positioning DG stage failed with event " + axisEvents);
                 }
@@ -72,7 +72,7 @@ namespace Dna2Components.DG
         /// </summary>
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.LocalController);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
             if (DGLocalController.DGMaster == null)
             {
                 throw new StepFailedException(StepDescription, "DG Master service is not available");
@@ -506,7 +506,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.LocalController);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
             DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
 
             // Every service used by priming or by sensor logging is checked here, so a missing one
@@ -527,9 +527,9 @@ namespace Dna2Components.DG
 
             Utils.CheckForApiError(DGLocalController.DGMaster.PrimeOil(), StepDescription, "Priming the DG oil");
 
-            // Completion is detected only by this generic event from the local controller; the
+            // Completion is detected only by the oil-flush-done event of the DG master; the
             // PrimeOil call returning without error does not mean priming has finished.
-            Event primeDgOilCompleteEvent = new Event(NodeIds.LocalController, ServiceTypes.GenericEventSender, (byte)GenericEvents.PrimeDgOilStepComplete);
+            Event primeDgOilCompleteEvent = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.OIL_FLUSH_DONE_EVENT);
             EventSet eventSet = new EventSet(primeDgOilCompleteEvent);
             eventSet.Activate(EventSet.WaitTypes.Any);
 
@@ -551,7 +551,7 @@ namespace Dna2Components.DG
         {
             // One new CSV per run, named by step description and start time to the second;
             // File.AppendText appends if a file with that name already exists.
-            string filePath = string.Format("{0}\\{1}_{2}.csv", _logFileLocation, StepDescription, DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss"));
+            string filePath = Path.Combine(_logFileLocation, string.Format("{0}_{1}.csv", StepDescription, DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")));
             StreamWriter logFile = File.AppendText(filePath);
 
             try

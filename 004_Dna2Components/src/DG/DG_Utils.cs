@@ -1,5 +1,4 @@
 using System;
-using Dna2DLib.Dna2Services;
 using System.Threading;
 using System.Threading.Tasks;
 using StepInterfaces.Exceptions;
@@ -71,7 +70,7 @@ namespace Dna2Components.DG
         public async static Task RegulatePressure(CancellationToken cancellationToken, DGFluidicsController fluidicsController, Dna2 dna2)
         {
             //Set up a callback and wait for it to return
-            Event eventFinished = new Event(NodeIds.DGF, ServiceTypes.FP, 2);
+            Event eventFinished = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGFluidicsController, 2);
 
             //Start a task to wait for callback pressure reg complete
             //Start a task to actuall run pressure reg and wait for command complete
@@ -90,7 +89,7 @@ namespace Dna2Components.DG
         public async static Task RegulateVacuum(CancellationToken cancellationToken, DGFluidicsController fluidicsController, Dna2 dna2)
         {
             //Set up a callback and wait for it to return
-            Event eventFinished = new Event(NodeIds.DGF, ServiceTypes.FP, 8);
+            Event eventFinished = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGFluidicsController, 8);
 
             //Start a task to wait for callback pressure reg complete
             //Start a task to actuall run pressure reg and wait for command complete
@@ -115,7 +114,7 @@ namespace Dna2Components.DG
             if (currentPosition == position) return true;   //Already in position
 
             // DGBACK is sent as state 0; every other position is sent as 1.
-            byte state = (byte)(position == HeadPosition_e.DGBACK ? 0x0 : 0x1);
+            byte state = (byte)(position == HeadPosition_e.POS_UP ? 0x0 : 0x1);
             fluidicsController.SetDGHead(state);
             System.Threading.Thread.Sleep(delayTimeSec);
 
@@ -144,7 +143,7 @@ namespace Dna2Components.DG
 
             if (currentPosition == position) return true;   //Already in position
 
-            if (position == HeadPosition_e.TIP_HS_ON)
+            if (position == HeadPosition_e.POS_DOWN)
                 //Turn HS on
                 fluidicsController.HeatStakerDown(60000);
             else
@@ -204,22 +203,22 @@ namespace Dna2Components.DG
         /// </summary>
         public static void MoveAbsolute(Axis axis, double position, CancellationToken cancellationToken, DGLocalController localController, DGFluidicsController fluidicsController, DGMaster master, Dna2 dna2, bool simulation = false)
         {
-            bool dgHeadReady = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.DGBACK, 20000, localController, fluidicsController, simulation);
-            bool heatseakerReady = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.DGBACK, 20000, localController, fluidicsController, simulation);
+            bool dgHeadReady = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP, 20000, localController, fluidicsController, simulation);
+            bool heatseakerReady = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 20000, localController, fluidicsController, simulation);
             if (!dgHeadReady || !heatseakerReady)
             {
                 throw new SystemException("DG Axis MoveAbsolute() Failed: Head position check failed");
             }
 
             //Create the event to listen for:
-            Event moveSuccessEvent = new Event(NodeIds.HID_DG, ServiceTypes.AXIS, (byte)0);
+            Event moveSuccessEvent = new Event(NodeIds.DGLocalController, ServiceTypes.Axis, (byte)0);
 
             //Wait for callback:
             EventSet eventSet = new EventSet();
             eventSet.Add(moveSuccessEvent);
             // The event set is activated before the move command so a quick completion event is
             // caught.
-            eventSet.Activate();
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             //Actually move it
             DG_Utils.PositionAbsolute(axis, position, master, simulation);
@@ -253,9 +252,9 @@ namespace Dna2Components.DG
         /// </summary>
         public static void HomeStage(NodeContainer localController, bool simulation)
         {
-            using (Event eventFinished = new Event(NodeIds.HID_DG, ServiceTypes.DGM, 2))
-            using (Event eventError = new Event(NodeIds.HID_DG, ServiceTypes.DGM, 6))
-            using (Event eventStatus = new Event(NodeIds.HID_DG, ServiceTypes.DGM, 3))
+            using (Event eventFinished = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, 2))
+            using (Event eventError = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, 6))
+            using (Event eventStatus = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, 3))
             {
             using (EventSet eventSet = new EventSet())
                 {
@@ -264,7 +263,7 @@ namespace Dna2Components.DG
                     //Wait for callback:
                     // event set is using NoFlushFromBefore, so anything that occurred before
                     //  will not affect the result
-                    eventSet.Activate();
+                    eventSet.Activate(EventSet.WaitTypes.Any);
 
                     Dna2DLib.Utils.CheckForApiError(localController.DGMaster.Initialize(), "DG Home Stage", "Homing and idling DG");
 

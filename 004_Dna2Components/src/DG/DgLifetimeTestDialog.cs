@@ -6,7 +6,6 @@ using System.Threading;
 using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using System.Windows.Threading;
 using StepInterfaces.Exceptions;
 using Dna2DLib;
 
@@ -28,7 +27,6 @@ namespace Dna2Components.DG
         private double _hsPos;
         private double _chipWidth;
         private int _iterationCount = -1;
-        private readonly Dispatcher _uiDispatcher;
         private readonly string _iterationKey = "iteration";
 
         private System.ComponentModel.IContainer components = null;
@@ -39,13 +37,10 @@ namespace Dna2Components.DG
 
         public DgLifetimeTestDialog(string stepDescription, string serialNumber)
         {
-            // Captures the dispatcher of the constructing UI thread so RunTest, which runs on a
-            // worker thread, can update the text box through it.
-            _uiDispatcher = Dispatcher.CurrentDispatcher;
             _stepDescription = stepDescription;
-            // One count file per serial number under the common documents folder, so the count
-            // carries over between runs of the test.
-            _iterationFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments), Utils.PRIVINOR_DIR, Utils.QX_ONE_DIR, Utils.MTS_DIR, serialNumber, "DG_Lifetime_Count.json");
+            // One count file per serial number under the MTS base folder, so the count carries
+            // over between runs of the test.
+            _iterationFile = Path.Combine(Utils.DEFAULT_MTS_BASE_DIR, serialNumber, "DG_Lifetime_Count.json");
             InitializeComponent();
         }
 
@@ -196,8 +191,8 @@ namespace Dna2Components.DG
                 string[] lines = { DotNet.Utils.Formatting.DictionaryToJson(new Dictionary<string, object>() { { _iterationKey, _iterationCount } }) };
                 // The file is overwritten each time, so it always holds only the latest count.
                 File.WriteAllLines(_iterationFile, lines);
-                // Invoke blocks the worker thread until the UI thread has updated the text box.
-                _uiDispatcher.Invoke(() => iterationTextBox.Text = _iterationCount.ToString());
+                // Invoke blocks the worker thread until the dialog's UI thread has updated the text box.
+                Invoke(new Action(() => iterationTextBox.Text = _iterationCount.ToString()));
             }
         }
 

@@ -9,16 +9,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Threading.Tasks;
 
-using AmpStructs;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
-using DotNetUtils.Undo;
-using DotNetUtils.IO;
-using DotNetUtils.Attributes;
-using Dna2Services;
-using GenericComponents;
-using Dna2DLib.Dna2Services;
 using Dna2Components.DG;
 
 namespace Dna2Components.DG
@@ -123,8 +116,8 @@ namespace Dna2Components.DG
         /// </summary>
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.HID_DG);
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGF);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
 
             if (DGLocalController.DGLocalController == null) throw new StepFailedException(StepDescription, "DGLocalController service not available");
             if (DGLocalController.DGMaster == null) throw new StepFailedException(StepDescription, "DGMaster service not available");
@@ -147,15 +140,15 @@ namespace Dna2Components.DG
             Dna2DLib.Utils.CheckForApiError(DGLocalController.DGMaster.RunDgChip(_chipId), StepDescription, "Generating droplet in chip " + _chipId.ToString());
 
             //Set up a callback and wait for it to return
-            Event eventFinished = new Event(NodeIds.HID_DG, ServiceTypes.DGM, 12);
+            Event eventFinished = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, 12);
             // Event 12 on the DG master signals that generation finished and event 1 signals an
             // error. Whichever fires first is at EventsTriggered[0].
-            Event eventError = new Event(NodeIds.HID_DG, ServiceTypes.DGM, 1);
+            Event eventError = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, 1);
             EventSet eventSet = new EventSet(eventFinished);
             eventSet.Add(eventError);
 
             //Wait for callback:
-            eventSet.Activate();
+            eventSet.Activate(EventSet.WaitTypes.Any);
             // _timeout is in milliseconds (default 600000 = 10 min). Wait returns false when
             // neither event fires within it.
             bool success = eventSet.Wait(_timeout);
@@ -197,10 +190,10 @@ namespace Dna2Components.DG
         private void StartLogging()
         {
             //Log data:
-            string filePath = _logFileLocation + @"\" +
+            string filePath = Path.Combine(_logFileLocation,
                          StepDescription + "_" +
                         _chipId.ToString() + "_" +
-                        System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".csv";
+                        System.DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss") + ".csv");
 
             // AppendText creates the Logs file if needed, but it throws if the Logs directory does
             // not exist.

@@ -1,13 +1,10 @@
 using System;
 using System.Xml.Serialization;
-using DotNetUtils.Attributes;
 using StepInterfaces;
 using System.IO;
 using System.ComponentModel;
 using StepInterfaces.Attributes;
 
-using AmpStructs;
-using DotNetUtils.IO;
 using System.Threading;
 
 namespace Dna2Components.DG

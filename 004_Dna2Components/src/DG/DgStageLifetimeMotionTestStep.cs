@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using System.IO;
-using System.Windows.Threading;
 using System.Windows.Forms;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using DotNet.Utils.Threading;
 using Dna2DLib;
 using StepInterfaces.Attributes;
 
@@ -52,8 +50,8 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DG_LOCAL_CONTOLLER);
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DG_FLUIDICS_CONTOLLER);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
 
             if (DGLocalController.DGLocalController == null)
                 throw new StepFailedException(StepDescription, "DGLocalController service not available");

@@ -94,7 +94,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DigitalOutputModule);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
 

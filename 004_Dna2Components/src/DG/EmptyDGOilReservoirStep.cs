@@ -33,11 +33,11 @@ namespace Dna2Components.DG
                 InitializeNodes();
 
                 // init events that indicates when the requested action is done
-                EventSet events = new EventSet(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.TankOperationComplete));
-                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.TankOperationUpdate));
+                EventSet events = new EventSet(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.TANK_EMPTY_DONE_EVENT));
+                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.DG_IN_ERROR_STATE_EVENT));
                 // Listening starts before the command is sent, so a completion event raised
                 // quickly is not missed.
-                events.Activate(); // start listening to the desired events
+                events.Activate(EventSet.WaitTypes.Any); // start listening to the desired events
 
                 // do the action
                 Utils.CheckForApiError(DgLocalController.DGMaster.EmptyOilTank(), StepDescription, "Emptying the DG oil reservoir");
@@ -47,8 +47,8 @@ namespace Dna2Components.DG
                 if (eventSuccess)
                 {
                     // Only the first triggered event decides the result; any event other than
-                    // TankOperationComplete, including an update, fails the step.
-                    if (events.EventsTriggered[0].EventId != (byte)DGMasterEvents.TankOperationComplete)
+                    // TANK_EMPTY_DONE_EVENT fails the step.
+                    if (events.EventsTriggered[0].EventId != (byte)DGMasterEvents.TANK_EMPTY_DONE_EVENT)
                     {
                         string eventString = ((DGMasterEvents)(events.EventsTriggered[0].EventId)).ToString();
                         throw new StepFailedException(StepDescription, "DG oil reservoir empty failed with event " + eventString);

@@ -33,13 +33,13 @@ namespace Dna2Components.DG
                 InitializeNodes();
 
                 // init events that indicates when the requested action is done
-                EventSet events = new EventSet(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.WasteDumpStepComplete));
-                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.WasteDumpStepFailed));
-                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.WasteDumpStepTimeout));
-                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.TankOperationUpdate));
+                EventSet events = new EventSet(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.EXTERN_EMPTY_WASTE_COMPLETE));
+                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.EXTERN_EMPTY_WASTE_FAILED));
+                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.EXTERN_EMPTY_WASTE_DENIED));
+                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.DG_IN_ERROR_STATE_EVENT));
                 // Listening starts before EmptyWasteTank is called, so a fast completion is still
                 // caught.
-                events.Activate(); // start listening to the desired events
+                events.Activate(EventSet.WaitTypes.Any); // start listening to the desired events
 
                 // do the action
                 Utils.CheckForApiError(DgLocalController.DGMaster.EmptyWasteTank(), StepDescription, "Emptying the DG waste reservoir");
@@ -49,9 +49,9 @@ namespace Dna2Components.DG
                 bool eventSuccess = events.Wait(Convert.ToUInt32(TimeSpan.FromMinutes(11).TotalMilliseconds));
                 if (eventSuccess)
                 {
-                    // Only the first triggered event decides the result. Failed, Timeout and
-                    // TankOperationUpdate all end the step with the event's name in the message.
-                    if (events.EventsTriggered[0].EventId != (byte)DGMasterEvents.WasteDumpStepComplete)
+                    // Only the first triggered event decides the result. Failed, denied and
+                    // error-state events all end the step with the event's name in the message.
+                    if (events.EventsTriggered[0].EventId != (byte)DGMasterEvents.EXTERN_EMPTY_WASTE_COMPLETE)
                     {
                         string eventString = ((DGMasterEvents)(events.EventsTriggered[0].EventId)).ToString();
                         throw new StepFailedException(StepDescription, "DG waste reservoir empty failed with event " + eventString);

@@ -41,9 +41,9 @@ namespace Dna2Components.DG
 
                 // The events are armed before the fill command is sent, so a fast reply cannot be
                 // missed. Any one of the three events ends the wait.
-                EventSet events = new EventSet(new Event(NodeIds.DigitalOutputModule, ServiceTypes.DGMaster, (byte) DGMasterEvents.FillOilTankOK));
-                events.Add(new Event(NodeIds.DigitalOutputModule, ServiceTypes.DGMaster, (byte) DGMasterEvents.FillOilTankFailed));
-                events.Add(new Event(NodeIds.DigitalOutputModule, ServiceTypes.DGMaster, (byte) DGMasterEvents.ErrorEvent));
+                EventSet events = new EventSet(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte) DGMasterEvents.TANK_FILL_DONE_EVENT));
+                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte) DGMasterEvents.TANK_FILL_FAILED_EVENT));
+                events.Add(new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte) DGMasterEvents.DG_IN_ERROR_STATE_EVENT));
                 events.Activate(EventSet.WaitTypes.Any);
 
                 Utils.CheckForApiError(DgLocalController.DGMaster.FillOilTank((byte)_oilType), StepDescription,"Filling the DG oil tank");
@@ -53,9 +53,9 @@ namespace Dna2Components.DG
                 if (events.Wait(TIMEOUT_MILLISECONDS))
                 {
                     // Only the first triggered event is checked. Any event other than
-                    // FillOilTankOK, including the error event, fails the step and reports that
+                    // TANK_FILL_DONE_EVENT, including the error event, fails the step and reports that
                     // event's name.
-                    if (events.EventsTriggered[0].EventId != (byte)DGMasterEvents.FillOilTankOK)
+                    if (events.EventsTriggered[0].EventId != (byte)DGMasterEvents.TANK_FILL_DONE_EVENT)
                     {
                         String eventId = ((DGMasterEvents) events.EventsTriggered[0].EventId).ToString();
                         throw new StepFailedException(StepDescription, "DG oil tank fill failed with event " + eventId);
@@ -74,7 +74,7 @@ namespace Dna2Components.DG
         /// </summary>
         private void InitializeNodes()
         {
-            DgLocalController = new NodeContainer(_dna2, NodeIds.DigitalOutputModule);
+            DgLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
 
             if (DgLocalController.DGMaster == null)
             {
@@ -137,13 +137,13 @@ namespace Dna2Components.DG
             }
 
             /// <summary>
-            /// New and loaded prototypes both default to Night oil. XmlSerializer calls this
+            /// New and loaded prototypes both default to EvaGreen oil. XmlSerializer calls this
             /// constructor before applying stored values, so a file without an oil type keeps
-            /// Night.
+            /// EvaGreen.
             /// </summary>
             public FillDGOilReservoirStepPrototype()
             {
-                OilType = OilType_e.Night;
+                OilType = OilType_e.OIL_TYPE_EVA_GREEN;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

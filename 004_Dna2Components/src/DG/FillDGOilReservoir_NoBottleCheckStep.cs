@@ -2,9 +2,7 @@ using Dna2DLib;
 using NLog;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.ComponentModel;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Serialization;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -177,15 +175,15 @@ namespace Dna2Components.DG
                     Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.TargetVacuumValue(_targetVacuum), StepDescription, "Setting the target oil trimming pressure");
                     Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StartPid(), StepDescription, "Starting oil trimming PID");
                     
-                    Event FineVacuumGoodEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGOilTrimmingStateUpdateCodes.FINE_VACUUM_GOOD);
-                    Event CoarseVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGOilTrimmingStateUpdateCodes.COARSE_VACUUM_TIMEOUT);
-                    Event FineVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGOilTrimmingStateUpdateCodes.FINE_VACUUM_TIMEOUT);
+                    Event FineVacuumGoodEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_GOOD);
+                    Event CoarseVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.COARSE_VACUUM_ERROR);
+                    Event FineVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_ERROR);
                     EventSet evtSet = new EventSet(FineVacuumGoodEvt);
                     evtSet.Add(CoarseVacTimeOutEvt);
                     evtSet.Add(FineVacTimeOutEvt);
                     // Or-wait: whichever of the three events arrives first ends the wait, and only
                     // the first triggered event is inspected.
-                    evtSet.Activate(EventSet.WaitTypes.Or);
+                    evtSet.Activate(EventSet.WaitTypes.Any);
                     bool eventReceived = evtSet.Wait(60 * 1000);
                     if (eventReceived)
                     {
@@ -213,7 +211,7 @@ namespace Dna2Components.DG
                     // Reset so the loop below starts by waiting rather than trusting the earlier
                     // reading.
                     _isReservoirFull = false;
-                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)DGOilBottlePressureValveStateMasks.ON), StepDescription, "Setting DG oil bottle pressure valve to ON");
+                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.ON), StepDescription, "Setting DG oil bottle pressure valve to ON");
 
                     double timeElapsedSec = 0.0;
                     // Polls every 0.5 s; with the default 300 s timeout that is at most 600 reads.
@@ -229,7 +227,7 @@ namespace Dna2Components.DG
 
                     // The valve is closed before the timeout check so it is never left open when
                     // the step throws.
-                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)DGOilBottlePressureValveStateMasks.OFF), StepDescription, "Setting DG oil bottle pressure valve to OFF");
+                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.OFF), StepDescription, "Setting DG oil bottle pressure valve to OFF");
 
                     // Exact comparison works because 0.5 steps are exact in double; for a
                     // whole-second timeout the loop ends at exactly that value. A non-positive
@@ -279,7 +277,7 @@ namespace Dna2Components.DG
         {
             // The file name embeds the step description and a timestamp to the second, so each run
             // gets its own file.
-            string logFile = String.Format("{0}\\{1}_{2}.csv", _logFileLocation, StepDescription, DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss"));
+            string logFile = System.IO.Path.Combine(_logFileLocation, String.Format("{0}_{1}.csv", StepDescription, DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")));
             using (StreamWriter fs = File.AppendText(logFile))
             {
                 Logger.Info("Logging Fill Reservoir step data to {0}", logFile);

@@ -94,7 +94,7 @@ namespace Dna2Components.DG
                     }
                     else
                     {
-                        _testStatus = TestStatus.Pass;
+                        _testStatus = TestStatus.Passed;
                     }
                 }
 
@@ -102,7 +102,7 @@ namespace Dna2Components.DG
                 Task.Run(() => UpdateChart());
 
                 chart.ShowDialog();
-                if (_testStatus != TestStatus.Pass)
+                if (_testStatus != TestStatus.Passed)
                 {
                     throw new StepFailedException(StepDescription, _failureDescription);
                 }

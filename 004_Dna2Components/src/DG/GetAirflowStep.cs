@@ -4,7 +4,6 @@ using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Operations;
 
 namespace Dna2Components.DG
 {
@@ -48,7 +47,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGAnalogInputModule);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         /// <summary>

@@ -39,8 +39,8 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            // The node container is always built for NodeIds.DgLocalController.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DgLocalController);
+            // The node container is always built for NodeIds.DGLocalController.
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         private void GetDgLocalConfig()

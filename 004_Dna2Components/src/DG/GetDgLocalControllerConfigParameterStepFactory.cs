@@ -72,13 +72,13 @@ namespace Dna2Components.DG
             }
 
             /// <summary>
-            /// Defaults both selections to None. A new or loaded prototype that sets neither keeps
-            /// None until the user chooses a node and an item.
+            /// Defaults to no node (Undefined) and the heater setpoint item. A new or loaded
+            /// prototype that sets neither keeps these until the user chooses a node and an item.
             /// </summary>
             public GetDgLocalControllerConfigParameterStepPrototype()
             {
-                NodeId = NodeIds.None;
-                ConfigItem = DGLocalControllerConfigurationIds.None;
+                NodeId = NodeIds.Undefined;
+                ConfigItem = DGLocalControllerConfigurationIds.HeaterSetpoint;
             }
 
             /// <summary>

@@ -39,8 +39,8 @@ namespace Dna2Components.DG
         private void InitializeNodes()
         {
             // The master service is reached through the container built for
-            // NodeIds.DgLocalController.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DgLocalController);
+            // NodeIds.DGLocalController.
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         private void GetDgMasterConfig()

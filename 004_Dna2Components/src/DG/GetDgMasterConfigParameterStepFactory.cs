@@ -1,4 +1,4 @@
-using DotNetUtils;
+using DotNet.Utils;
 using System;
 using System.IO;
 using StepInterfaces;

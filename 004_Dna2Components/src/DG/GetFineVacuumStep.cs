@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using DotNetUtils;
+using DotNet.Utils;
 using NLog;
 using StepInterfaces;
 using Dna2CSharp;
@@ -65,11 +65,10 @@ namespace Dna2Components.DG
         {
             // An API error throws out of the background task, and Execute rethrows it at the
             // await; _fineVacuum keeps its previous value.
-            var result = DGFluidicsController.DGFluidicsController.GetFineVacuum()
-                .CheckForApiError(StepDescription, "getting the fine vacuum");
+            var result = Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.GetFineVacuum(), StepDescription, "getting the fine vacuum");
             // The raw "value" parameter is converted by DG_Utils.RawToVacuum; the output is
             // labelled in psi.
-            _fineVacuum = DG_Utils.RawToVacuum(result.ParameterByNameAsDecimal(Parameters.value.ToString()));
+            _fineVacuum = DG_Utils.RawToVacuum(result.ParameterByNameAsDecimal("value"));
         }
     }
 }

@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using DotNetUtils;
+using DotNet.Utils;
 using NLog;
 using StepInterfaces;
 using Dna2CSharp;
@@ -63,8 +63,7 @@ namespace Dna2Components.DG
         {
             // An API error throws inside Task.Run and is rethrown at the await, leaving the
             // previous state unchanged.
-            var result = DGLocalController.DGLocalController.GetLiquidLevelSensor()
-                .CheckForApiError(StepDescription, "getting the liquid level sensor state");
+            var result = Utils.CheckForApiError(DGLocalController.DGLocalController.GetLiquidLevelSensor(), StepDescription, "getting the liquid level sensor state");
             // Any nonzero enum8 counts as full, so only 0 reads as not full.
             _liquidLevelSensorState = result.GetFirstAsValue().enum8 != 0;
         }

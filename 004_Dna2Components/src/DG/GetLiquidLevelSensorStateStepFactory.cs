@@ -1,4 +1,4 @@
-using DotNetUtils;
+using DotNet.Utils;
 using NLog;
 using StepInterfaces;
 using Dna2CSharp;

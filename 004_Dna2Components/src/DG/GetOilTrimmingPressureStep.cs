@@ -1,5 +1,5 @@
 using System.Threading.Tasks;
-using DotNetUtils;
+using DotNet.Utils;
 using NLog;
 using StepInterfaces;
 using Dna2CSharp;
@@ -63,11 +63,10 @@ namespace Dna2Components.DG
         {
             // This calls GetFineVacuum on DGOilTrimming, not on DGFluidicsController, so it reads
             // a different value from the fine vacuum step.
-            var result = DGFluidicsController.DGOilTrimming.GetFineVacuum()
-                .CheckForApiError(StepDescription, "getting the oil trimming pressure");
+            var result = Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.GetFineVacuum(), StepDescription, "getting the oil trimming pressure");
             // Uses the same RawToVacuum conversion as the fine vacuum step; the output is labelled
             // in psi.
-            _pressure = DG_Utils.RawToVacuum(result.ParameterByNameAsDecimal(Parameters.value.ToString()));
+            _pressure = DG_Utils.RawToVacuum(result.ParameterByNameAsDecimal("value"));
         }
     }
 }

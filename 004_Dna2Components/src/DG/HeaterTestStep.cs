@@ -9,8 +9,6 @@ using Dna2CSharp;
 using StepInterfaces.Attributes;
 using System.ComponentModel;
 using StepInterfaces.Exceptions;
-using DNA2_Manual_Test;
-using WindowsFormsApp1;
 using OxyPlot;
 using NLog;
 
@@ -178,17 +176,17 @@ namespace Dna2Components.DG
         {
             // runs in a background thread pool thread since it blockes while waiting for an event
             Event eventHeaterAtSetpoint = new Event
-                (NodeIds.DGLocalController, ServiceTypes.Power, (byte)DGLocalControllerEvents.Heater_At_Setpoint);
+                (NodeIds.DGLocalController, ServiceTypes.DGLocalController, (byte)DGLocalControllerEvents.HEATER_AT_TEMPERATURE_EVENT);
             Event eventFailedHeaterAtRate = new Event
-                (NodeIds.DGLocalController, ServiceTypes.Power, (byte)DGLocalControllerEvents.Failed_Heater_Setpoint_Reached_At_Rate);
+                (NodeIds.DGLocalController, ServiceTypes.DGLocalController, (byte)DGLocalControllerEvents.EXTERN_HEATER_RAN_FOR_TOO_LONG_ERROR);
             Event eventFailedHeaterAtCycle = new Event
-                (NodeIds.DGLocalController, ServiceTypes.Power, (byte)DGLocalControllerEvents.Failed_Heater_Not_At_Setpoint);
+                (NodeIds.DGLocalController, ServiceTypes.DGLocalController, (byte)DGLocalControllerEvents.HEATER_NOT_AT_TEMPERATURE_EVENT);
             Event eventFailedHeaterTimeout = new Event
-                (NodeIds.DGLocalController, ServiceTypes.Power, (byte)DGLocalControllerEvents.Failed_Heater_Timeout);
+                (NodeIds.DGLocalController, ServiceTypes.DGLocalController, (byte)DGLocalControllerEvents.HEATER_TIMEOUT_EVENT);
             Event eventHeaterRecoverable = new Event
-                (NodeIds.DGLocalController, ServiceTypes.Power, (byte)DGLocalControllerEvents.Heater_Recoverable); 
+                (NodeIds.DGLocalController, ServiceTypes.DGLocalController, (byte)DGLocalControllerEvents.EXTERN_HEATER_OUT_OF_BOUNDS_ERROR); 
             Event eventHeaterFailed = new Event
-                (NodeIds.DGLocalController, ServiceTypes.Power, (byte)DGLocalControllerEvents.Heater_Fail);
+                (NodeIds.DGLocalController, ServiceTypes.DGLocalController, (byte)DGLocalControllerEvents.HEATER_ERROR_EVENT);
 
             // The at-setpoint event is the only success outcome. Every other event in the set is
             // treated as a failure.
@@ -206,7 +204,7 @@ namespace Dna2Components.DG
 
             // The set is activated after HeaterOn is sent, so an event the device raises before
             // this point may not be caught.
-            eventSet.Activate(EventSet.WaitTypes.WaitAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Returns false on timeout. The timeout is in milliseconds.
             bool result = eventSet.Wait(_heaterTimeout);

@@ -61,12 +61,12 @@ namespace Dna2Components.DG
             this.DGLocalController.DGMaster.SetRunModeMaster();
 
             // Wait up to 60 (initializationTimeout) sec for the DG to complete the power-up sequence
-            Event eventSuccessfulMoveClear = new Event(NodeIds.DGLocalController, ServiceTypes.Initialization,
-                (byte)DGLocalControllerEvents.SUCCESSFUL_MOVE_CLEAR);
-            Event eventAbortMoveClear = new Event(NodeIds.DGLocalController, ServiceTypes.Initialization,
-                (byte)DGLocalControllerEvents.ABORT_MOVE_CLEAR);
-            Event eventFailedHomingZ = new Event(NodeIds.DGLocalController, ServiceTypes.Initialization,
-                (byte)DGLocalControllerEvents.FAILED_HOMING_Z);
+            Event eventSuccessfulMoveClear = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster,
+                (byte)DGMasterEvents.INITIALIZE_DONE_EVENT);
+            Event eventAbortMoveClear = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster,
+                (byte)DGMasterEvents.DG_IN_ERROR_STATE_EVENT);
+            Event eventFailedHomingZ = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster,
+                (byte)DGMasterEvents.DG_STAGE_MOTION_ERROR);
 
             try
             {
@@ -79,7 +79,7 @@ namespace Dna2Components.DG
                     eventSet.Add(eventFailedHomingZ);
                     // The set is activated before Initialize is sent, so a fast completion event
                     // is not missed.
-                    eventSet.Activate(EventSet.WaitTypes.WaitAny);
+                    eventSet.Activate(EventSet.WaitTypes.Any);
 
                     Log.Debug("About to initialize DGMaster");
                     Utils.CheckForApiError(

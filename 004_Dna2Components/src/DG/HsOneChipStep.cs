@@ -98,10 +98,10 @@ namespace Dna2Components.DG
         private void InitializeNodes()
         {
             // Local Controller container
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DgLocalController);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
 
             // Fluidics Controller container
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DgFluidicsController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
 
             // assert that services are not null
             if (DGLocalController.DGLocalController == null)
@@ -130,10 +130,9 @@ namespace Dna2Components.DG
             Dna2DLib.Utils.CheckForApiError(DGLocalController.DGMaster.RunHsChip(_chipId), StepDescription, string.Format("heat staking chip {0}", _chipId.ToString()));
 
             //Register for the HS Finish event
-            Event eventRunHsFinish = new Event(NodeIds.DgLocalController, ServiceTypes.DGMASTER_SER, (byte)DGFluidicsControllerEvents.Runhscompleted);
-            // Both events come from DGMASTER_SER on the local controller, but their ids are taken
-            // from the DGFluidicsControllerEvents enum.
-            Event eventRunHsError = new Event(NodeIds.DgLocalController, ServiceTypes.DGMASTER_SER, (byte)DGFluidicsControllerEvents.Errorinterrupt);
+            Event eventRunHsFinish = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.HEAT_STAKING_DONE_EVENT);
+            // Both events come from the DGMaster service on the local controller.
+            Event eventRunHsError = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.HEAT_STAKE_FAILED_EVENT);
             var events = new EventSet(eventRunHsFinish);
             events.Add(eventRunHsError);
             // With WaitTypes.Any, whichever event arrives first ends the wait. The error event is
@@ -166,9 +165,9 @@ namespace Dna2Components.DG
         private void StartLogging()
         {
             // The file name holds the step description, the chip id and a per-second timestamp,
-            // for example "...\Logs\DG - Heat Stake One Chip_3_2024-01-05_14-03-22.csv".
+            // for example "Logs/DG - Heat Stake One Chip_3_2024-01-05_14-03-22.csv".
             // AppendText adds to the file if two runs start in the same second.
-            var path = string.Format("{0}\\{1}_{2}_{3}.csv", _logFileLocation, StepDescription, _chipId.ToString(), DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss"));
+            var path = System.IO.Path.Combine(_logFileLocation, string.Format("{0}_{1}_{2}.csv", StepDescription, _chipId.ToString(), DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")));
             using (StreamWriter file = System.IO.File.AppendText(path))
             {
                 // The message says "Fill Reservoir", but the data comes from this heat-stake step.

@@ -48,7 +48,7 @@ namespace Dna2Components.DG
         {
             // Unlike the heat-stake step, this does not check for a null service. A missing
             // DGFluidicsController fails on first use in LowerHeatStaker.
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DgFluidicsController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         private void LowerHeatStaker(uint duration)

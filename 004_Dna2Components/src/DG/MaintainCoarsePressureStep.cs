@@ -69,7 +69,7 @@ namespace Dna2Components.DG
         private void InitializeNodes()
         {
             // Fluidics controller container
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DgFluidicsController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         private void MaintainCoarsePressure()
@@ -89,17 +89,17 @@ namespace Dna2Components.DG
             else
             {
                 //Close valve
-                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)PressureValveState.CLOSED_VALVE), StepDescription, "closing the pressure valve");
+                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)OnOff_e.OFF), StepDescription, "closing the pressure valve");
                 // Close valve, pump on, open valve, with 500 ms pauses between them. The valve is
                 // closed while the pump starts.
                 Thread.Sleep(500);
 
                 //Turn on air pump
-                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)AirPumpState.ON_PUMP), StepDescription, "turning on the air pump");
+                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)OnOff_e.ON), StepDescription, "turning on the air pump");
                 Thread.Sleep(500);
 
                 //Open valve
-                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)PressureValveState.OPENED_VALVE), StepDescription, "opening the pressure valve");
+                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)OnOff_e.ON), StepDescription, "opening the pressure valve");
 
                 //Maintain pressure
                 int j = 0;
@@ -117,7 +117,7 @@ namespace Dna2Components.DG
             }
 
             //Turn off air pump
-            Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)AirPumpState.OFF_PUMP), StepDescription, "turning off the air pump");
+            Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)OnOff_e.OFF), StepDescription, "turning off the air pump");
 
             // The pump is switched off before this check, so it is off on success or timeout. An
             // API error inside the loop throws before the pump is turned off.

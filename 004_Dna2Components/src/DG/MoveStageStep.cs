@@ -47,14 +47,14 @@ namespace Dna2Components.DG
                 // head is lowered could strike the chip, so a head not reported Up fails the step.
                 Response r = Utils.CheckForApiError(DGLocalController.DGLocalController.GetDGHeadPosition(), StepDescription, "getting the DG head position");
                 HeadPosition_e state = (HeadPosition_e)r.ParameterByNameAsValue("state").uint16;
-                if (state != HeadPosition_e.Up)
+                if (state != HeadPosition_e.POS_UP)
                 {
                     throw new StepFailedException(StepDescription, "The stage cannot be safely moved if the DG head is not in the up position");
                 }
 
                 r = Utils.CheckForApiError(DGLocalController.DGLocalController.GetDGHeatStakerPosition(), StepDescription, "getting the DG heat staker position");
                 state = (HeadPosition_e)r.ParameterByNameAsValue("state").uint16;
-                if (state != HeadPosition_e.Up)
+                if (state != HeadPosition_e.POS_UP)
                 {
                     throw new StepFailedException(StepDescription, "the stage cannot be safely moved if the heat staker is not in the up position");
                 }
@@ -62,13 +62,13 @@ namespace Dna2Components.DG
                 // Head and staker offsets and the chip width are read from the controller on every
                 // run rather than stored with the step.
                 r = Utils.CheckForApiError(DGLocalController.DGMaster.DGHeadPositionMilliMeters(), StepDescription, "getting DG Head position");
-                decimal dgHeadPos = r.ParameterByNameAsDecimal("DGHeadPositionMilliMeters");
+                decimal dgHeadPos = (decimal)r.ParameterByNameAsDecimal("DGHeadPositionMilliMeters");
 
                 r = Utils.CheckForApiError(DGLocalController.DGMaster.HeatStakerPositionMilliMeters(), StepDescription, "getting heat staker position");
-                decimal stakerHeatPos = r.ParameterByNameAsDecimal("HeatStakerPositionMilliMeters");
+                decimal stakerHeatPos = (decimal)r.ParameterByNameAsDecimal("HeatStakerPositionMilliMeters");
 
                 r = Utils.CheckForApiError(DGLocalController.DGMaster.ChipWidth(), StepDescription, "getting chip width");
-                decimal chipWidth = r.ParameterByNameAsDecimal("ChipWidth");
+                decimal chipWidth = (decimal)r.ParameterByNameAsDecimal("ChipWidth");
 
                 // Target = head offset + chip index × chip width, where the chip index is the
                 // ChipPosition value cast to an integer. For example, a head at 100.0 mm, chip

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 using NLog;
 using StepInterfaces;
 
@@ -34,7 +33,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.FLUIDICS);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
 
         private void HeatStakerUp()

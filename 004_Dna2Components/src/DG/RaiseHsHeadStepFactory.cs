@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 using StepInterfaces;
 
 namespace Dna2Components.DG
@@ -56,7 +55,7 @@ namespace Dna2Components.DG
                 }
             }
 
-            [Attributes.SimulationFlag]
+            [StepInterfaces.Attributes.SimulationFlag]
             [System.ComponentModel.DisplayName("Simulation")]
             public bool Simulation { get; set; }
 

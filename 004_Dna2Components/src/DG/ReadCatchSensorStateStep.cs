@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 using NLog;
 using StepInterfaces;
 
@@ -46,7 +45,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DG1GENELOCKCATCH);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         private void ReadCatchSensorState()
@@ -54,7 +53,7 @@ namespace Dna2Components.DG
             Response isEngagedResponse = Dna2DLib.Utils.CheckForApiError(DGLocalController.DGLocalController.IsCatchEngaged(),
                 StepDescription, "reding the DG catch sensor");
             // Any nonzero "value" counts as engaged; only exactly zero means not engaged.
-            if (isEngagedResponse.ParameterByNameAsDecimal("value") == 0.0M)
+            if (isEngagedResponse.ParameterByNameAsDecimal("value") == 0.0f)
             {
                 _actualState = false;
             }

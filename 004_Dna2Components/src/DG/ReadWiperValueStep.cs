@@ -3,6 +3,7 @@ using System.Threading.Tasks;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using Dna2DLib;
+using Dna2CSharp;
 using System.Xml.Serialization;
 using StepInterfaces.Attributes;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 using NLog;
 using StepInterfaces;
 
@@ -34,7 +33,7 @@ namespace Dna2Components.DG
         {
             // Both the local controller and the DG master service are reached through this one
             // node container.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DG1GENELOCKCATCH);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         private void SaveDgLocalConfig()

@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 using NLog;
 using StepInterfaces;
 
@@ -42,7 +41,7 @@ namespace Dna2Components.DG
         private void InitializeNodes()
         {
             // The node is fixed here regardless of the NodeId chosen on the prototype.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DG1GENELOCKCATCH);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         private void SetDgLocalConfig()

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using Dna2DLib;
-using Dna2DLib.Nodes;
 using StepInterfaces;
 
 namespace Dna2Components.DG
@@ -54,7 +53,7 @@ namespace Dna2Components.DG
             }
 
             [System.ComponentModel.DisplayName("Simulation")]
-            [Attributes.SimulationFlag]
+            [StepInterfaces.Attributes.SimulationFlag]
             public bool Simulation { get; set; }
 
             /// <summary>
@@ -82,9 +81,9 @@ namespace Dna2Components.DG
             /// </summary>
             public SetDgLocalControllerConfigParameterStepPrototype()
             {
-                // INVALID_NODE_ID marks that no node has been chosen yet.
-                NodeId = NodeIds.INVALID_NODE_ID;
-                ConfigItem = DGLocalControllerConfigurationIds.CONFIG_DGLOCALC_TEMP_SETPOINT;
+                // Undefined marks that no node has been chosen yet.
+                NodeId = NodeIds.Undefined;
+                ConfigItem = DGLocalControllerConfigurationIds.HeaterSetpoint;
                 ConfigItemValue = 0;
             }
 

@@ -72,7 +72,7 @@ namespace Dna2Components.DG
         {
             // Built on each real run, so the node is resolved at execution time rather than when
             // the step is created.
-            DGLocalController = new NodeContainer(_dna2, NodeIds.NODE_LOCAL_DG);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         /// <summary>
@@ -209,7 +209,7 @@ namespace Dna2Components.DG
             public SetDgMasterConfigParameterStepPrototype()
             {
                 //Set default nodeid to unknown
-                NodeId = NodeIds.NODE_UNKNOWN;
+                NodeId = NodeIds.Undefined;
 
                 //Set default config item to 0
                 ConfigItem = 0;

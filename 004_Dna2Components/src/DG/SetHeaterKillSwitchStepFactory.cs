@@ -56,7 +56,7 @@ namespace Dna2Components.DG
         
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.NODE_LOCAL_DG);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
 
             //Make sure DG Local Controller service is available
             if (DGLocalController.DGLocalController == null) throw new StepFailedException(StepDescription, "DGLocalController Service Not Available!");

@@ -75,7 +75,7 @@ namespace Dna2Components.DG
         
         private void InitializeNodes()
         {
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.NODE_LOCAL_DG_FLUIDICS);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
         
         private void StartFineVacuumRegulation()
@@ -85,7 +85,7 @@ namespace Dna2Components.DG
             _targetAchieved = false;
 
             //Set Fine vacuum target
-            Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.ConfigSet(DGFluidicsControllerConfigurationIds.ID_TARGET_VACUUM, _targetFineVacuum),
+            Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.ConfigSet(DGFluidicsControllerConfigurationIds.TargetVacuumValue, _targetFineVacuum),
                 StepDescription, "setting the target vacuum value");
 
             //Start coarse vacuum regulation

@@ -51,7 +51,7 @@ namespace Dna2Components.DG
 
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.NODE_LOCAL_DG);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
         }
 
         private void StartHeaderAndPressureReg()

@@ -91,7 +91,7 @@ namespace Dna2Components.DG
                                                 "starting oil trimming PID");
 
                 // build event to wait for
-                var timeout = new Event(NodeIds.DGLocalCtlrDataId, ServiceTypes.TCSSR, (byte)RegulationServiceRelatedEvents.RegulationHasReachedItsTarget);
+                var timeout = new Event(NodeIds.DGLocalController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_GOOD);
 
                 // start watching for event
                 var eventWatcherTask = _dna2.Callback.WaitForEvent(timeout, cts.Token);
@@ -109,8 +109,8 @@ namespace Dna2Components.DG
         /// </summary>
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalCtlrDataId);
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsCtlrData);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
         #endregion
     }

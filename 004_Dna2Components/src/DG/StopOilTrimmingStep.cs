@@ -69,8 +69,8 @@ namespace Dna2Components.DG
         /// </summary>
         private void InitializeNodes()
         {
-            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalCtlrDataId);
-            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsCtlrData);
+            DGLocalController = new NodeContainer(_dna2, NodeIds.DGLocalController);
+            DGFluidicsController = new NodeContainer(_dna2, NodeIds.DGFluidicsController);
         }
         #endregion
     }

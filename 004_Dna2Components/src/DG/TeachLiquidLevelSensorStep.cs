@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Utils;
 
 namespace Dna2Components.DG
 {

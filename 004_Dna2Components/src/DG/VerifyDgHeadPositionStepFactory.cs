@@ -70,7 +70,7 @@ namespace Dna2Components.DG
             /// </summary>
             public VerifyDgHeadPositionStepPrototype()
             {
-                ExpectedPosition = HeadPosition_e.Actuated;
+                ExpectedPosition = HeadPosition_e.POS_DOWN;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

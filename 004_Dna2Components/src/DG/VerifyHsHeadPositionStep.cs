@@ -1,9 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Dna2DLib;
-using Dna2DLib.Commands;
-using Dna2DLib.Commands.Configuration;
-using Dna2DLib.Registers;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 
@@ -40,7 +37,7 @@ namespace Dna2Components.DG
             {
                 // Simulation always reports Actuated and never fails, whatever position is
                 // expected.
-                _actualPosition = HeadPosition_e.Actuated;
+                _actualPosition = HeadPosition_e.POS_DOWN;
                 return;
             }
 

@@ -70,7 +70,7 @@ namespace Dna2Components.DG
             /// </summary>
             public VerifyHsHeadPositionStepPrototype()
             {
-                ExpectedPosition = HeadPosition_e.Actuated;
+                ExpectedPosition = HeadPosition_e.POS_DOWN;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using Dna2DLib;
-using Dna2DLib.Commands;
-using Dna2DLib.Commands.Configuration;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 

@@ -1,0 +1,243 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Dna2Components;
+using Dna2Components.DG;
+using Dna2Stub;
+using GenericComponents;
+using Newtonsoft.Json.Linq;
+using Tests.StepFramework;
+using Xunit;
+using static StepSequencing.Sequence;
+
+namespace Tests.Components.DG
+{
+    /// <summary>
+    /// DG steps in a "Dna2 System" context run through ExecutionEngine: over TCP to the Dna2 stand-in
+    /// on 127.0.0.1 (a device file per test gives the DG nodes, readings, events and failures) and in
+    /// simulation.
+    /// </summary>
+    public class DgStepTests : IDisposable
+    {
+        private readonly TcpListener _instrument = new TcpListener(IPAddress.Loopback, 0);
+        private readonly StepSetRun _run = new StepSetRun();
+
+        public DgStepTests()
+        {
+            _instrument.Start();
+        }
+
+        public void Dispose()
+        {
+            _instrument.Stop();
+            Dna2Sim.DeviceFile = null;
+            _run.Dispose();
+        }
+
+        /// <summary>
+        /// The DG local and fluidics controllers: coarse pressure and vacuum read 8192 counts (15 psi,
+        /// 0 psi vacuum), head and heat staker up, stage geometry, and the DG master and axis
+        /// answering Initialize and Position with an event.
+        /// </summary>
+        private void Device(int initializeEvent = 2, JObject failures = null)
+        {
+            var local = new JObject
+            {
+                ["id"] = "DGLocalController",
+                ["values"] = JObject.FromObject(new
+                {
+                    DGLocalController_GetDGHeadPosition = new { state = 1 },
+                    DGLocalController_GetDGHeatStakerPosition = new { state = 1 },
+                    DGMaster_DGHeadPositionMilliMeters = new { DGHeadPositionMilliMeters = 50 },
+                    DGMaster_HeatStakerPositionMilliMeters = new { HeatStakerPositionMilliMeters = 80 },
+                    DGMaster_ChipWidth = new { ChipWidth = 10 },
+                    DGMaster_MotionMillimeterPerStep = new { MotionMillimeterPerStep = 0.01 },
+                    DGMaster_MotionMicroStepsPerStep = new { MotionMicroStepsPerStep = 16 },
+                    DGMaster_MotionDirectionOutOfFlag = new { MotionDirectionOutOfFlag = 1 },
+                }),
+            };
+            var fluidics = new JObject
+            {
+                ["id"] = "DGFluidicsController",
+                ["values"] = JObject.FromObject(new
+                {
+                    DGFluidicsController_GetCoarsePressure = new { value = 8192 },
+                    DGFluidicsController_GetCoarseVacuum = new { value = 8191.5 },
+                }),
+                ["failures"] = failures,
+            };
+            var device = new JObject
+            {
+                ["nodes"] = new JArray(local, fluidics),
+                ["events"] = new JArray(
+                    new JObject { ["after"] = "DGMaster_Initialize", ["node"] = "DGLocalController", ["service"] = "DGMaster", ["event"] = initializeEvent },
+                    new JObject { ["after"] = "Axis_Position", ["node"] = "DGLocalController", ["service"] = "Axis", ["event"] = 0 }),
+            };
+            File.WriteAllText(_run.PathOf("dg.json"), device.ToString());
+            Dna2Sim.DeviceFile = _run.PathOf("dg.json");
+        }
+
+        /// <summary>A "Dna2 System" context at the listener on 127.0.0.1 holding the steps.</summary>
+        private ContextNode Context(bool simulation, params StepNode[] steps)
+        {
+            var context = CreateNewContextPrototype(DeviceContextFactories.Single(f => f.Description == "Dna2 System"));
+            context.Name = "instrument";
+            var prototype = (Dna2ContextPrototype)context.DeviceContextPrototype;
+            prototype.NetParams.IpAddress = "127.0.0.1";
+            prototype.NetParams.Port = ((IPEndPoint)_instrument.LocalEndpoint).Port;
+            prototype.Simulation = simulation;
+            foreach (var step in steps)
+                context.AddNodeAtEnd(step);
+            return context;
+        }
+
+        private static StepNode Step<TPrototype>(ContextNode context, string description, string name, Action<TPrototype> configure = null)
+        {
+            var factory = ((Dna2ContextPrototype)context.DeviceContextPrototype).StepFactories.Single(f => f.Description == description);
+            var node = CreateNewPrototype(factory);
+            node.Name = name;
+            configure?.Invoke((TPrototype)node.StepPrototype);
+            return node;
+        }
+
+        /// <summary>
+        /// home DG, pressure valve on, coarse pressure read and compared with a previous 10 psi
+        /// (rise of at most the threshold), all inside the context; the set is saved, loaded and run.
+        /// </summary>
+        private string[] Run(bool simulation, double threshold)
+        {
+            var root = CreateNewSet();
+            root.Name = "DG";
+            root.AddNodeAtEnd(StepSetRun.Step<object>(CurrentDirectoryToLogPathStep.StepDescription, "log path"));
+            var previous = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "previous", p => p.ConstantValue = 10);
+            root.AddNodeAtEnd(previous);
+            var context = Context(simulation);
+            context.AddNodeAtEnd(Step<HomePlateAndIdleDgStepFactory.HomePlateAndIdleDgStepPrototype>(context, HomePlateAndIdleDgStep.StepDescription, "home", p => p.Simulation = simulation));
+            context.AddNodeAtEnd(Step<ControlPressureValveStepFactory.ControlPressureValveStepPrototype>(context, ControlPressureValveStep.StepDescription, "valve", p =>
+            {
+                p.PressureValveState = OnOff_e.ON;
+                p.Simulation = simulation;
+            }));
+            var compare = Step<CompareCoarsePressureStepStepFactory.CompareCoarsePressureStepStepPrototype>(context, CompareCoarsePressureStep.StepDescription, "compare", p =>
+            {
+                p.Threshold = threshold;
+                p.DeltaType = CompareCoarsePressureStep.DeltaPressureType.Increasing;
+                p.Comparison = CompareCoarsePressureStep.ComparisonType.NoMoreThan;
+                p.Simulation = simulation;
+            });
+            StepSetRun.Map(compare, "Previous coarse pressure (psi)", previous, "Floating point number");
+            context.AddNodeAtEnd(compare);
+            root.AddNodeAtEnd(context);
+
+            _run.SaveAndLoad(root, "dg");
+            _run.Execute();
+            return _run.StepStates();
+        }
+
+        [Fact]
+        public void DgStepSetRunsOverTcpAgainstTheDeviceStandIn()
+        {
+            Device();
+            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Succeeded", "valve:Succeeded", "compare:Succeeded" }, Run(false, 6));
+            Assert.Empty(_run.Prompts);
+            var csv = File.ReadAllLines(Directory.GetFiles(_run.Dir, "dg Results_*.csv").Single());
+            Assert.Contains("Succeeded,compare,The current coarse pressure (psi),15", csv);
+        }
+
+        [Fact]
+        public void DgStepSetRunsInSimulationWithoutAnInstrument()
+        {
+            _instrument.Stop();
+            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Succeeded", "valve:Succeeded", "compare:Succeeded" }, Run(true, 6));
+            Assert.Empty(_run.Prompts);
+        }
+
+        /// <summary>
+        /// The DG reports a stage motion error on Initialize, the valve command is answered with a
+        /// timeout, and 15 psi after 10 psi is a rise above the 2 psi allowed: each step fails.
+        /// </summary>
+        [Fact]
+        public void DeviceErrorFailedResponseAndOutOfRangeReadingFailTheirSteps()
+        {
+            Device(initializeEvent: 6, failures: new JObject { ["DGFluidicsController_SetPressureValve"] = "Timeout" });
+            _run.ContinueAfterError = true;
+            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Faulted", "valve:Faulted", "compare:Faulted" }, Run(false, 2));
+            var prompts = _run.Prompts.ToArray();
+            Assert.Equal(3, prompts.Length);
+            Assert.Contains("DG initialization failed", prompts[0]);
+            Assert.Contains("setting DG pressure valve to ON with a response of:  Timeout", prompts[1]);
+            Assert.Contains("Current pressure = 15.000 psi and the previous pressure was 10.000 psi", prompts[2]);
+        }
+
+        /// <summary>
+        /// The lifetime test homes the stage and steps both heads over the chip positions until the
+        /// operator stops it; the count of iterations is kept per instrument serial number.
+        /// </summary>
+        [Fact]
+        public void LifetimeTestDialogRunsIterationsUntilStoppedAndKeepsTheCount()
+        {
+            Device();
+            var root = CreateNewSet();
+            root.Name = "DG";
+            var serial = StepSetRun.Step<FixedInputStringStepFactory.FixedInputStringStepPrototype>(FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN-DG-1");
+            root.AddNodeAtEnd(serial);
+            var context = Context(false);
+            var lifetime = Step<DgStageLifetimeMotionTestStepFactory.DgStageLifetimeMotionTestStepPrototype>(context, DgStageLifetimeMotionTestStep.StepDescription, "lifetime");
+            StepSetRun.Map(lifetime, "Instrument Serial Number", serial, "Output Value");
+            context.AddNodeAtEnd(lifetime);
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "lifetime");
+
+            var operatorDone = Task.Run(() =>
+            {
+                StepSetRun.Answer(f => f is DgLifetimeTestDialog, f => StepSetRun.Click(f, "startButton"));
+                // Stop shows a message box on the dialog's thread, so the click is posted, not waited for.
+                StepSetRun.Answer(f => f is DgLifetimeTestDialog && int.Parse(StepSetRun.AllControls(f).Single(c => c.Name == "iterationTextBox").Text) >= 1,
+                                  f => f.BeginInvoke(new Action(() => StepSetRun.Click(f, "stopButton"))));
+                StepSetRun.Answer(f => f.Text == "Stop Test", f => StepSetRun.Click(f, "OK"));
+                Thread.Sleep(500);
+                StepSetRun.Answer(f => f is DgLifetimeTestDialog, f => f.Close());
+            });
+            _run.Execute(false);
+            operatorDone.Wait();
+
+            Assert.Equal(new[] { "serial:Succeeded", "lifetime:Succeeded" }, _run.StepStates());
+            var count = JObject.Parse(File.ReadAllText(Path.Combine(_run.Dir, "SN-DG-1", "DG_Lifetime_Count.json")));
+            Assert.True((int)count["iteration"] >= 1);
+        }
+
+        /// <summary>The live chart samples the coarse vacuum for its timeout, closes itself on a pass and hands the last reading on.</summary>
+        [Fact]
+        public void ChartStepPlotsTheCoarseVacuumAndPassesTheLastReadingOn()
+        {
+            Device();
+            var root = CreateNewSet();
+            root.Name = "DG";
+            root.AddNodeAtEnd(StepSetRun.Step<object>(CurrentDirectoryToLogPathStep.StepDescription, "log path"));
+            var start = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "start", p => p.ConstantValue = -1);
+            root.AddNodeAtEnd(start);
+            var context = Context(false);
+            var chart = Step<ChartCoarseVacuumStepFactory.ChartCoarseVacuumStepPrototype>(context, ChartCoarseVacuumStep.StepDescription, "chart", p =>
+            {
+                p.Timeout = 1;
+                p.PressureChange = 1;
+                p.ChartTitle = "Coarse vacuum";
+                p.TraceName = "vacuum";
+            });
+            StepSetRun.Map(chart, "Starting Pressure (psi)", start, "Floating point number");
+            context.AddNodeAtEnd(chart);
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "chart");
+
+            _run.Execute();
+
+            Assert.Equal(new[] { "log path:Succeeded", "start:Succeeded", "chart:Succeeded" }, _run.StepStates());
+            Assert.Contains("Succeeded,chart,Ending Pressure (psi),0", File.ReadAllLines(Directory.GetFiles(_run.Dir, "chart Results_*.csv").Single()));
+        }
+    }
+}

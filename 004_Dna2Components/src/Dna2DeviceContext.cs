@@ -152,8 +152,9 @@ namespace Dna2Components
                 }
 
                 // Discovery runs on a worker thread so awaiting it does not block the caller
-                // during the scan.
-                bool discoveryDone = await Task.Run(() => _dna2.Client.DiscoverDevices(_discoveryDurationMs));
+                // during the scan. The dialogs above leave a WinForms context on a thread that
+                // pumps no messages, so the rest of Open must not be posted back to it.
+                bool discoveryDone = await Task.Run(() => _dna2.Client.DiscoverDevices(_discoveryDurationMs)).ConfigureAwait(false);
 
                 if(!discoveryDone)
                 {

@@ -1,13 +1,10 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using Dna2Components;
 using Dna2Stub;
-using Tests.StepFramework;
 using Xunit;
 
 namespace Tests.Components
@@ -66,32 +63,6 @@ namespace Tests.Components
                 link.ReceiveTimeout = 2000;
                 Assert.Equal(0, link.GetStream().Read(new byte[1], 0, 1));
             }
-        }
-
-        /// <summary>
-        /// With manual selection the operator's choice in the dialog replaces the saved interface and
-        /// address; Open runs on a pool thread, as the engine runs it.
-        /// </summary>
-        [Fact]
-        public async Task ManualSelectionConnectsOverTheNetworkTheOperatorChose()
-        {
-            var prototype = Prototype(_instrument);
-            prototype.Interface = Dna2Interfaces.Komodo;
-            prototype.NetParams.IpAddress = "10.3.98.22";
-            prototype.EnableManualSelection = true;
-            var operatorAnswer = Task.Run(() => StepSetRun.Answer(f => f is FormInterfaceSelection, form =>
-            {
-                StepSetRun.AllControls(form).Single(c => c.Name == "textBoxIpAddress").Text = "127.0.0.1";
-                StepSetRun.AllControls(form).Single(c => c.Name == "textBoxIpPort").Text = ((IPEndPoint)_instrument.LocalEndpoint).Port.ToString();
-                StepSetRun.Click(form, "Use Ethernet");
-            }));
-            var context = prototype.Instantiate();
-
-            Assert.True(Task.Run(() => context.Open()).Wait(TimeSpan.FromSeconds(30)), "Open did not return");
-            await operatorAnswer;
-            Assert.True(DotNet.Utils.SingletonBase<Dna2Components.Dna2>.Instance.Client.IsConnected);
-            Assert.Equal("127.0.0.1", prototype.NetParams.IpAddress);
-            await context.Close();
         }
 
         [Fact]

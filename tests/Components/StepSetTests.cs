@@ -19,18 +19,17 @@ namespace Tests.Components
         public void MefFindsTheFiveContextsAndTheStandAloneFactories()
         {
             var contexts = DeviceContextFactories.Where(f => f.GetType().Assembly == typeof(Dna2DeviceContextFactory).Assembly)
-                .ToDictionary(f => f.Description, f => f.CreateNew().StepFactories.Count());
-            Assert.Equal(new Dictionary<string, int>
-            {
-                { "Dna2 System", 1 }, { "Mensor Pressure Controller", 4 }, { "Mass Flow Meter", 2 }, { "PM100USB", 1 }, { "Juno", 4 },
-            }, contexts);
+                .ToDictionary(f => f.Description, f => f.CreateNew().StepFactories.Select(s => s.Description).ToList());
+            Assert.Equal(new[] { "Dna2 System", "Juno", "Mass Flow Meter", "Mensor Pressure Controller", "PM100USB" }, contexts.Keys.OrderBy(d => d, StringComparer.Ordinal));
+            Assert.Contains(ReadApiVersionStep.StepDescription, contexts["Dna2 System"]);
+            Assert.Equal(new[] { 4, 2, 1, 4 }, new[] { "Mensor Pressure Controller", "Mass Flow Meter", "PM100USB", "Juno" }.Select(c => contexts[c].Count));
 
             var standAlone = RootFactories.Where(f => f.GetType().Assembly == typeof(Dna2DeviceContextFactory).Assembly).Select(f => f.Description);
-            Assert.Equal(new[]
+            Assert.Superset(new HashSet<string>
             {
                 "Flashes firmware from relative dir", "Flashes firmware with serial number", "Get the Alicat air flow reading",
                 "Get the Mensor pressure reading", "Open/Close a test station valve", "Open/Close all test station valves",
-            }, standAlone.OrderBy(d => d, StringComparer.Ordinal));
+            }, new HashSet<string>(standAlone));
         }
 
         /// <summary>

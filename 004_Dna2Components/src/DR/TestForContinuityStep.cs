@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Xml.Serialization;
 using System.Threading.Tasks;
 
@@ -43,7 +44,7 @@ namespace Dna2Components.DR
             VisualInstructionsDialog visuals;
 
             instruction = "Connect one end of wire to the needle";
-            string image1 = "..\\StepSets\\Manufacturing\\DR\\DR Main\\Standalone DR Files\\Stage Cal Connect Needle.jpg";
+            string image1 = Path.Combine("..", "StepSets", "Manufacturing", "DR", "DR Main", "Standalone DR Files", "Stage Cal Connect Needle.jpg");
             images = new string[] { image1 };
             visuals = new VisualInstructionsDialog("Connect to needle", instruction, images);
 
@@ -59,7 +60,7 @@ namespace Dna2Components.DR
             Task.Run(new Func<Task>(this.CalibrateDRCheckContinuityHelper));
 
             instruction = "Connect the other end of the wire to the stage";
-            string image2 = "..\\StepSets\\Manufacturing\\DR\\DR Main\\Standalone DR Files\\Stage Cal Connect Other End To Stage.jpg";
+            string image2 = Path.Combine("..", "StepSets", "Manufacturing", "DR", "DR Main", "Standalone DR Files", "Stage Cal Connect Other End To Stage.jpg");
             images = new string[] { image2 };
             visuals = new VisualInstructionsDialog("Connect to stage", instruction, images);
 
@@ -85,7 +86,7 @@ namespace Dna2Components.DR
 
         private async Task CalibrateDRCheckContinuityHelper()
         {
-            var evset = new EventSet(new Event(NodeIds.DRFluidicsController, ServiceTypes.Event_CalibrateDR, Events.CalibrateDR.BiopodInContinuity));
+            var evset = new EventSet(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsController, (byte)DRFluidicsControllerEvents.ContinuityFound));
             evset.Activate(EventSet.WaitTypes.Any);
 
             // The result is treated as true when the event arrived, and that maps to pass. False

@@ -140,5 +140,32 @@ namespace Tests.Components.DR
                     Assert.Contains("Step aborted by user.", set.Run.Prompts.Single());
             }
         }
+
+        /// <summary>
+        /// The continuity test shows its two wiring instructions (answered by the test) and then waits for
+        /// the fluidics controller's continuity event, which the stand-in never raises: the step fails
+        /// when the wait ends. Closing an instruction without "Done" aborts the step.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "DR continuity event did not occur")]
+        [InlineData(false, "Instruction aborted by user.")]
+        public void ContinuityTestShowsItsInstructionsThenWaitsForTheEvent(bool done, string failure)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                set.Add<TestForContinuityStepFactory.TestForContinuityStepPrototype>(TestForContinuityStep.StepDescription, "continuity", p => p.Timeout = 300);
+                set.Run.ContinueAfterError = true;
+                var operator_ = Task.Run(() =>
+                {
+                    StepSetRun.Answer(f => f.Text == "Connect to needle", f => { if (done) StepSetRun.Click(f, "Done"); else f.Close(); });
+                    if (done)
+                        StepSetRun.Answer(f => f.Text == "Connect to stage", f => StepSetRun.Click(f, "Done"));
+                });
+
+                Assert.Equal(new[] { "continuity:Faulted" }, set.Execute());
+                operator_.Wait();
+                Assert.Contains(failure, set.Run.Prompts.Single());
+            }
+        }
     }
 }

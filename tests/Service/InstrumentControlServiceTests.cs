@@ -8,11 +8,12 @@ namespace Tests.Service
 {
     public class SimulatedHost : ServiceHostProcess
     {
-        public SimulatedHost() : base("-s") { }
+        // -u as well: the acquisition log window and the console log, with no Win32 console calls off Windows.
+        public SimulatedHost() : base("-s -u") { }
     }
 
     /// <summary>
-    /// The host exe started with -s (simulated instrument) and driven by a duplex net.tcp client,
+    /// The host exe started with -s -u (simulated instrument, acquisition window) and driven by a duplex net.tcp client,
     /// as a client application does.
     /// </summary>
     public class InstrumentControlServiceTests : IClassFixture<SimulatedHost>
@@ -153,11 +154,11 @@ namespace Tests.Service
                 ServiceHostProcess.Address).CreateChannel();
             try
             {
-                other.GetCalInfo();
-                System.Threading.Thread.Sleep(1000);
+                // The simulator answers a reservation at once, inside the call.
+                other.ReserveVolumes(0, 0, 0, 0, Slots.Slot1);
                 Assert.True(other.IsAlive());
                 Assert.False(m_Host.HasExited, m_Host.Output);
-                Assert.Empty(unsubscribed.Calls("CurrentCalInfo"));
+                Assert.Empty(unsubscribed.Calls("ReserveVolumesConsumableStatus"));
             }
             finally
             {

@@ -55,9 +55,13 @@ namespace Tests.StepFramework
             Directory.Delete(dir, true);
         }
 
+        private readonly string[] _paths = { global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR, global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR, global::Dna2DLib.Utils.MTS_LOG_BASE_DIR };
+        private readonly NLog.Layouts.Layout[] _logFiles = { LogTarget("file").FileName, LogTarget("exception").FileName };
+
+        private static NLog.Targets.FileTarget LogTarget(string name) => DotNet.Utils.SystemExt.NLog.GetNLogTarget(name);
+
         public StepSetRun()
         {
-            Directory.CreateDirectory(Dir);
             global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR = Dir;
             global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR = Dir;
             global::Dna2DLib.Utils.MTS_LOG_BASE_DIR = Path.Combine(Dir, "Logs");
@@ -65,6 +69,7 @@ namespace Tests.StepFramework
             _events.Subscribe<IExecutionEvents>(e => e.ExecutionStateChanged += n => StateEvents.Enqueue(n.SourceSequenceNode.Name + ":" + n.State));
             _events.Subscribe<IExecutionEngineEvents>(e => e.ExecutionStopped += () => _stopped.Release());
             Engine = new ExecutionEngine(this, _mediator);
+            Directory.CreateDirectory(Dir);
         }
 
         public string PathOf(string file) => Path.Combine(Dir, file);
@@ -111,6 +116,14 @@ namespace Tests.StepFramework
             _events.Dispose();
             _mediator.Dispose();
             Directory.Delete(Dir, true);
+            global::Dna2DLib.Utils.DEFAULT_MTS_BASE_DIR = _paths[0];
+            global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR = _paths[1];
+            global::Dna2DLib.Utils.MTS_LOG_BASE_DIR = _paths[2];
+            // The engine pointed the log files into the deleted folder: later logging goes back to the
+            // configured files.
+            LogTarget("file").FileName = _logFiles[0];
+            LogTarget("exception").FileName = _logFiles[1];
+            NLog.LogManager.ReconfigExistingLoggers();
         }
 
         /// <summary>

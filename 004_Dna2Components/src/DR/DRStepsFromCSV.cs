@@ -168,13 +168,13 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                DRMaster = new NodeContainer(_dna2, NodeIds.kNodeIdMczDrStageController);
-                DRZAxis = new NodeContainer(_dna2, NodeIds.kNodeIdMczDrZAxis);
-                DRFluidicsController = new NodeContainer(_dna2, NodeIds.kNodeIdMczDrFluidicsController);
-                Detector = new NodeContainer(_dna2, NodeIds.kNodeIdDrDetector);
-                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.kNodeIdMczDrFluidicsApplicationSyringe));
-                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.kNodeIdMczDrFluidicsHarvestSyringe));
-                BottleAndFanController = new NodeContainer(_dna2, NodeIds.kNodeIdBottleFanController);
+                DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+                DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
+                DRFluidicsController = new NodeContainer(_dna2, NodeIds.DRFluidicsController);
+                Detector = new NodeContainer(_dna2, NodeIds.Detector);
+                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.PistonPump1));
+                PistonPumps.Add(new NodeContainer(_dna2, NodeIds.PistonPump2));
+                BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
 
                 // The check fails only if every service is missing. If some services are present
                 // and others are not, the code carries on, and later calls on the missing ones
@@ -187,19 +187,19 @@ namespace Dna2Components.DR
                 // The set is armed before InitializeDr is called, so an event sent back quickly is
                 // not lost. Some event ids appear twice in the set, which changes nothing about
                 // which events end the wait.
-                var initDrEvents = new EventSet(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationFailed));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorInfo));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady));
-                initDrEvents.Add(new Event(NodeIds.kNodeIdMczDrStageController, Dna2CSharp.ServiceTypes.kSvcIdDrMasterSvc,
-                    (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning));
-                initDrEvents.Activate();
+                var initDrEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
+                    (byte)DRMasterSvcEvents.DRInitialized));
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
+                    (byte)DRMasterSvcEvents.DRInitialized));
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
+                    (byte)DRMasterSvcEvents.DRInitialized));
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
+                    (byte)DRMasterSvcEvents.DRInitialized));
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
+                    (byte)DRMasterSvcEvents.DRInitialized));
+                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
+                    (byte)DRMasterSvcEvents.DRInitialized));
+                initDrEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializing DR");
 
@@ -210,8 +210,8 @@ namespace Dna2Components.DR
                 {
                     // Only the first event that fires counts. A warning is accepted as success; a
                     // failure event or an info-only error event stops the run.
-                    if (initDrEvents.EventsTriggered[0].EventId != (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcInitializationReady &&
-                        initDrEvents.EventsTriggered[0].EventId != (byte)Dna2CSharp.EventIds.kEventIdDrMasterSvcErrorWarning)
+                    if (initDrEvents.EventsTriggered[0].EventId != (byte)DRMasterSvcEvents.DRInitialized &&
+                        initDrEvents.EventsTriggered[0].EventId != (byte)DRMasterSvcEvents.DRInitialized)
                     {
                         throw new StepFailedException(StepDescription, "the DR failed to initialize");
                     }                    
@@ -317,14 +317,14 @@ namespace Dna2Components.DR
                             if (fields.Length > 1)
                             {
                                 if (fields[1].ToUpper() == "SKINNED")
-                                    _sampleSkinType = SampleSkinType.kSkinned;
+                                    _sampleSkinType = SampleSkinType.SAMPLE_TYPE_SKINNED;
                                 else if (fields[1].ToUpper() == "SKINLESS")
-                                    _sampleSkinType = SampleSkinType.kSkinLess;
+                                    _sampleSkinType = SampleSkinType.SAMPLE_TYPE_SKINLESS;
                                 else
-                                    _sampleSkinType = SampleSkinType.kUnknown;                              
+                                    _sampleSkinType = SampleSkinType.SAMPLE_TYPE_UNKNOWN;                              
                             }
                             else
-                                _sampleSkinType = SampleSkinType.kUnknown;
+                                _sampleSkinType = SampleSkinType.SAMPLE_TYPE_UNKNOWN;
 
                             Logger.Info("Sample skin type: {0}", _sampleSkinType);
                             break;
@@ -616,7 +616,10 @@ namespace Dna2Components.DR
                     file.Write(NewRedBoxConfig.ToString());
                 }
 
-                Process.Start(Path.Combine(_localRedBoxPath, "dna2viewer.exe"));
+                // The viewer is started only where it is installed.
+                var viewer = Path.Combine(_localRedBoxPath, "dna2viewer.exe");
+                if (File.Exists(viewer))
+                    Process.Start(viewer);
             }
         }
 
@@ -955,10 +958,10 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishHomingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageReadyToGo));
-                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishHomingEvents.Activate();
+                var finishHomingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageHomed));
+                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishHomingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishHomingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 
@@ -966,7 +969,7 @@ namespace Dna2Components.DR
 
                 if (triggered)
                 {
-                    if (finishHomingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageReadyToGo)
+                    if (finishHomingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageHomed)
                     {
                         throw new StepFailedException(StepDescription, "stage did not home");
                     }                    
@@ -988,7 +991,7 @@ namespace Dna2Components.DR
         private void VerifyPlateNotOnDrPlateHolder()
         {
             Logger.Info("Step: VERIFY_PLATE_NOT_ON_DR");
-            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.NotTriggered ? false : true;
+            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Open ? false : true;
             if (plateDetected)
             {
                 System.Windows.Forms.MessageBox.Show("Plate is STILL on DR Plate Holder. Remove plate and click OK to continue", "Step", MessageBoxButtons.OK);
@@ -1001,7 +1004,7 @@ namespace Dna2Components.DR
         private void VerifyPlateOnDrPlateHolder()
         {
             Logger.Info("Step: VERIFY_PLATE_ON_DR");
-            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Triggered ? true : false;
+            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Blocked ? true : false;
             if (!plateDetected)
             {
                 System.Windows.Forms.MessageBox.Show("Plate is NOT on DR plate holder. Place Plate on DR plate holder and click OK to continue", "Step", MessageBoxButtons.OK);
@@ -1033,8 +1036,8 @@ namespace Dna2Components.DR
         /// </summary>
         private void HomeStageZ()
         {
-            EventSet events = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrZAxis);
-            events.Activate();
+            EventSet events = MotorUtils.AxisEventsSet(NodeIds.AxisZ);
+            events.Activate(EventSet.WaitTypes.Any);
             // Convert the mm/s speed to microsteps/cycle, which the DR expects
             double speed = Math.Round(_ZHomingSpeed / (_ZmmPerMicroStep * 16));
                         
@@ -1043,7 +1046,7 @@ namespace Dna2Components.DR
 
             if (triggered)
             {
-                if (events.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxHome)
+                if (events.EventsTriggered[0].EventId != (byte)AxisEvents.AxisHomed)
                 {
                     throw new StepFailedException(StepDescription, "Homing Z Axis failed");
                 }                
@@ -1065,10 +1068,10 @@ namespace Dna2Components.DR
             {
                 EventSet events;
                 if (pumpNumber == 1)
-                    events = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsApplicationSyringe);
+                    events = MotorUtils.AxisEventsSet(NodeIds.PistonPump1);
                 else
-                    events = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsHarvestSyringe);
-                events.Activate();
+                    events = MotorUtils.AxisEventsSet(NodeIds.PistonPump2);
+                events.Activate(EventSet.WaitTypes.Any);
                 // The result of Home is not checked. Failure shows up only as a non-home event or
                 // a timeout.
                 PistonPumps[pumpNumber - 1].Axis.Home(_pistonPumpDirOutOfFlag, _pistonPumpHomeSpeed_uLPerMin);
@@ -1076,7 +1079,7 @@ namespace Dna2Components.DR
                 bool triggered = events.Wait(60 * 1000);
                 if (triggered)
                 {
-                    if (events.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxHome)
+                    if (events.EventsTriggered[0].EventId != (byte)AxisEvents.AxisHomed)
                     {
                         throw new StepFailedException(StepDescription, "stage did not home");
                     }                   
@@ -1128,12 +1131,10 @@ namespace Dna2Components.DR
                 {
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanControllerEvents = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestApproved))
-                        {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController ,ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
-                        };
-                        respAndFanControllerEvents.Activate();
+                        var respAndFanControllerEvents = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_APPROVED));
+                        respAndFanControllerEvents.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
+                        respAndFanControllerEvents.Add(new Event(NodeIds.BottleAndFanController ,ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
+                        respAndFanControllerEvents.Activate(EventSet.WaitTypes.Any);
 
                         // The value 2500 is passed to the controller as the request timeout, while
                         // the wait for approval here is only 1 s. A denial, a cancel or no answer
@@ -1144,7 +1145,7 @@ namespace Dna2Components.DR
 
                         if (requestDrOilTriggered)
                         {
-                            if (respAndFanControllerEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestApproved)
+                            if (respAndFanControllerEvents.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_APPROVED)
                             {
                                 throw new StepFailedException(StepDescription, "DR oil not approved");
                             }
@@ -1173,12 +1174,10 @@ namespace Dna2Components.DR
                     if (oilApproved)
                     {
 
-                        EventSet respAndFanEventsRelease = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilUsageComplete))
-                        {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
-                        };
-                        respAndFanEventsRelease.Activate();                       
+                        EventSet respAndFanEventsRelease = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED));
+                        respAndFanEventsRelease.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_DENIED));
+                        respAndFanEventsRelease.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
+                        respAndFanEventsRelease.Activate(EventSet.WaitTypes.Any);                       
 
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseDrOil(), StepDescription, "Releasing DR oil");
 
@@ -1186,7 +1185,7 @@ namespace Dna2Components.DR
 
                         if (dropOilTriggered)
                         {
-                            if (respAndFanEventsRelease.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrOilUsageComplete)
+                            if (respAndFanEventsRelease.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_DR_OIL_RELEASED)
                             {                                
                                 throw new StepFailedException(StepDescription, "DR oil release failed");
                             }  
@@ -1223,12 +1222,12 @@ namespace Dna2Components.DR
                 
                 EventSet satEvents = null;
                 if (pumpNumber == 1)
-                    satEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsApplicationSyringe);
+                    satEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump1);
                 else if (pumpNumber == 2)
-                    satEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrFluidicsHarvestSyringe);
+                    satEvents = MotorUtils.AxisEventsSet(NodeIds.PistonPump2);
                 else
                     throw new StepFailedException(StepDescription, "Invalid piston pump number");
-                satEvents.Activate();
+                satEvents.Activate(EventSet.WaitTypes.Any);
 
                 if (speedType == SpeedOption.CONSTANT)
                     Dna2DLib.Utils.CheckForApiError(PistonPumps[pumpNumber - 1].Axis.PositionAtConstantSpeed(pumpDirection, speed, no_of_steps), 
@@ -1241,7 +1240,7 @@ namespace Dna2Components.DR
 
                 if (satTriggered)
                 {
-                    if (satEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxPosition)
+                    if (satEvents.EventsTriggered[0].EventId != (byte)AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription, "Piston Pump aspirate/dispense failed");
                     }
@@ -1272,17 +1271,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageMovementFinished));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWell((byte)(_currentWell - 1)), StepDescription, string.Format("going to well {0}", _currentWell));
 
                 bool triggered = finishMovingEvents.Wait(1 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageMovementFinished)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, string.Format("stage did not settle at well {0}", _currentWell));
                     }
@@ -1300,17 +1299,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageMovementFinished));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWasteWell(), StepDescription, string.Format("going to waste well"));
 
                 bool triggered = finishMovingEvents.Wait(1 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageMovementFinished)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, string.Format("stage did not settle at waste well"));
                     }
@@ -1348,8 +1347,8 @@ namespace Dna2Components.DR
 
                 int microSteps = (int) Math.Round(microSTepsToGo/_ZmmPerMicroStep);
                 
-                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrZAxis);
-                finishMovingEvents.Activate();
+                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.AxisZ);
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 // A negative count moves down and a positive one moves up. Axis.Position takes the
                 // size of the move without a sign.
@@ -1358,7 +1357,7 @@ namespace Dna2Components.DR
                 bool triggered = finishMovingEvents.Wait(5 * 60 * 1000); // 5 minute timeout
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription, "Stage Z Axis move failed");
                     }
@@ -1403,15 +1402,15 @@ namespace Dna2Components.DR
 
                 int microSteps = (int)Math.Round(relativeMove / _ZmmPerMicroStep);
                 
-                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.kNodeIdMczDrZAxis);
-                finishMovingEvents.Activate();
+                EventSet finishMovingEvents = MotorUtils.AxisEventsSet(NodeIds.AxisZ);
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 byte moveDir = microSteps < 0 ? _ZDirDown : _ZDirUp;
                 Dna2DLib.Utils.CheckForApiError(DRZAxis.Axis.Position(moveDir, (uint)Math.Abs(microSteps)), "Moving Z Stage to specified height", "");
                 bool triggered = finishMovingEvents.Wait(5 * 60 * 1000); // 5 minute timeout
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdAxPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)AxisEvents.AxisSettled)
                     {
                         throw new StepFailedException(StepDescription, "Stage Z Axis move failed");
                     }
@@ -1438,17 +1437,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToRetractPosition(), StepDescription, "Going to retract position");
 
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to retract position");
                     }
@@ -1470,17 +1469,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.RinseInTheWell(), StepDescription, "Going to rinse position");
 
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to rinse position");
                     }
@@ -1502,17 +1501,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToSalvationPosition(), StepDescription, "Going to salvation position");
 
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to salvation position");
                     }
@@ -1534,17 +1533,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToSalvationPosition(), StepDescription, "Going to waste position");
 
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to get to waste position");
                     }
@@ -1566,17 +1565,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                var finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.VentTheWell(), StepDescription, "Venting well");
 
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "Failed to vent well");
                     }
@@ -1603,17 +1602,17 @@ namespace Dna2Components.DR
 
             if (!_simulation)
             {
-                EventSet finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageInPosition));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                EventSet finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageSettled));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.PositionToStartFindingBottom(), StepDescription, "bottom finding");
 
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageInPosition)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.StageSettled)
                     {
                         throw new StepFailedException(StepDescription, "stage did not reach the safe height");
                     }
@@ -1623,17 +1622,17 @@ namespace Dna2Components.DR
                     throw new StepFailedException(StepDescription, "MTS timed out while positioning Z for bottom finding");
                 }
 
-                finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageBottomForce));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageError));
-                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.kSvcIdDrStage, (byte)EventIds.kEventIdStageFatal));
-                finishMovingEvents.Activate();
+                finishMovingEvents = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.AtWellBottom));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+                finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
+                finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.BottomFindAndRetract(), StepDescription, "bottom finding");
 
                 triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)
                 {
-                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdStageBottomForce)
+                    if (finishMovingEvents.EventsTriggered[0].EventId != (byte)DRStageEvents.AtWellBottom)
                     {
                         throw new StepFailedException(StepDescription, "stage did not settle at waste well");
                     }
@@ -1662,19 +1661,19 @@ namespace Dna2Components.DR
             if (!_simulation)
             {
                 string csvReportOutputLocIndiPeak = Path.Combine(_newPeakDataLoc, wellIndex + ".ddpeakjson");
-                Node detector = _dna2.Client.GetNode(NodeIds.kNodeIdDrDetector);
+                Node detector = _dna2.Client.GetNode(NodeIds.Detector);
                 // The path is sent as UTF-8 bytes for the copy transfer, and as a string for the
                 // set-file transfer.
                 VectorByte filename = new VectorByte(System.Text.Encoding.UTF8.GetBytes(csvReportOutputLocIndiPeak));
-                detector.Transfer(DetectorBulkTransferTypes.kTypeCopyPeakFile, filename);
-                detector.Transfer(DetectorBulkTransferTypes.kTypeSetFilePeak, csvReportOutputLocIndiPeak);
+                detector.Transfer(DetectorBulkTransferTypes.BulkTypeDataTransfer, filename);
+                detector.Transfer(DetectorBulkTransferTypes.BulkTypeDataTransfer, csvReportOutputLocIndiPeak);
 
-                DetectorStartAquisition(DetectorDataProcessingMode.kModePeakData);
+                DetectorStartAquisition(DetectorDataProcessingMode.FilteringAndDecimatedPeak);
 
-                EventSet fluidTriggersEvents = new EventSet(new Event(NodeIds.kNodeIdMczDrFluidicsController, ServiceTypes.kSvcIdDrFluidicsRoutinesSvc, (byte)EventIds.kEventIdPickUpAndReadComplete));
-                fluidTriggersEvents.Add(new Event(NodeIds.kNodeIdMczDrFluidicsController, ServiceTypes.kSvcIdDrFluidicsRoutinesSvc, (byte)EventIds.kEventIdPickUpAndReadFailed));
+                EventSet fluidTriggersEvents = new EventSet(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)DRFluidicsRoutinesEvents.PICKUP_AND_READ_FLUIDICS_COMPLETE));
+                fluidTriggersEvents.Add(new Event(NodeIds.DRFluidicsController, ServiceTypes.DRFluidicsRoutines, (byte)DRFluidicsRoutinesEvents.ROUTINES_ERROR_WITH_PAYLOAD));
 
-                fluidTriggersEvents.Activate();
+                fluidTriggersEvents.Activate(EventSet.WaitTypes.Any);
                 // The sample skin type from the CSV header is passed as a byte. If the header line
                 // is missing, the enum's default value is sent.
                 Dna2DLib.Utils.CheckForApiError(DRFluidicsController.DRFluidicsRoutines.PickupAndRead((byte)_sampleSkinType), StepDescription, "Pick up and read samples");
@@ -1682,7 +1681,7 @@ namespace Dna2Components.DR
                 bool pickupTriggered = fluidTriggersEvents.Wait(5 * 60 *1000);
                 if (pickupTriggered)
                 {
-                    if (fluidTriggersEvents.EventsTriggered[0].EventId != (byte)EventIds.kEventIdPickUpAndReadComplete)
+                    if (fluidTriggersEvents.EventsTriggered[0].EventId != (byte)DRFluidicsRoutinesEvents.PICKUP_AND_READ_FLUIDICS_COMPLETE)
                     {
                         DetectorStopAquisition();
                         throw new StepFailedException(StepDescription, "Pick up and read fail");
@@ -1724,8 +1723,8 @@ namespace Dna2Components.DR
         {
             Detector.Detector.StopAquisition();
 
-            EventSet stopAqEvents = new EventSet(new Event(NodeIds.kNodeIdDrDetector, ServiceTypes.kSvcIdDetectorSvc, (byte)EventIds.kEventIdDetectorSvcAcquisitionStopped));
-            stopAqEvents.Activate(EventSet.WaitTypes.kWaitTypeSingleEvent);
+            EventSet stopAqEvents = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)DetectorEvents.AquistionDone));
+            stopAqEvents.Activate(EventSet.WaitTypes.Any);
             bool stopAqTriggered = stopAqEvents.Wait(2 * 60 * 1000);
         }
 
@@ -1851,19 +1850,17 @@ namespace Dna2Components.DR
                 {
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanEventsApproved = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestApproved))
-                        {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppTimeOut)
-                        };
-                        respAndFanEventsApproved.Activate();
+                        var respAndFanEventsApproved = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_APPROVED));
+                        respAndFanEventsApproved.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_DENIED));
+                        respAndFanEventsApproved.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_BOTTLE_ERROR_WITH_PAYLOAD));
+                        respAndFanEventsApproved.Activate(EventSet.WaitTypes.Any);
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.RequestWasteForDr(REQUEST_DR_WASTE_TIMEOUT), StepDescription, "Requesting DR waste");
 
                         bool requestDrWasteTriggered = respAndFanEventsApproved.Wait(DEFAULT_RESPONSE_WAIT_TIMEOUT_MS);
 
                         if (requestDrWasteTriggered)
                         {
-                            if (respAndFanEventsApproved.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestApproved)
+                            if (respAndFanEventsApproved.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_APPROVED)
                             {
                                 throw new StepFailedException(StepDescription, "DR waste not approved");
                             }
@@ -1881,19 +1878,17 @@ namespace Dna2Components.DR
                     
                     if (BottleAndFanController.BottleAndFanController != null)
                     {
-                        var respAndFanEventsDrop = new EventSet(new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteUsageComplete))
-                        {
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteRequestDenied),
-                            new Event(NodeIds.kNodeIdBottleFanController, ServiceTypes.kSvcIdBottleAndFanControllerApp, (byte)EventIds.kEventIdBottleAndFanControllerAppCancel)
-                        };
-                        respAndFanEventsDrop.Activate();
+                        var respAndFanEventsDrop = new EventSet(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_RELEASED));
+                        respAndFanEventsDrop.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_DENIED));
+                        respAndFanEventsDrop.Add(new Event(NodeIds.BottleAndFanController, ServiceTypes.BottleAndFanController, (byte)BottleAndFanControllerEvents.EXTERN_DR_BOTTLE_ERROR_WITH_PAYLOAD));
+                        respAndFanEventsDrop.Activate(EventSet.WaitTypes.Any);
                         Dna2DLib.Utils.CheckForApiError(BottleAndFanController.BottleAndFanController.ReleaseWasteForDr(), StepDescription, "Releasing DR waste");
 
                         bool dropOilTriggered = respAndFanEventsDrop.Wait(DEFAULT_RESPONSE_WAIT_TIMEOUT_MS);
 
                         if (dropOilTriggered)
                         {
-                            if (respAndFanEventsDrop.EventsTriggered[0].EventId != (byte)EventIds.kEventIdBottleAndFanControllerAppDrWasteUsageComplete)
+                            if (respAndFanEventsDrop.EventsTriggered[0].EventId != (byte)BottleAndFanControllerEvents.EXTERN_WASTE_DR_RELEASED)
                             {
                                 throw new StepFailedException(StepDescription, "DR waste release failed");
                             }

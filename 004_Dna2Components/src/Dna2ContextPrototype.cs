@@ -118,6 +118,8 @@ namespace Dna2Components
                 new ControlSelectorValveStepFactory(_dna2),
                 new ControlWasteValveStepFactory(_dna2),
                 new ResetValvesStepFactory(_dna2),
+                new CalibrateStageStepFactory(_dna2),
+                new VerifyStageCalibrationStepFactory(_dna2),
                 new TestForContinuityStepFactory(_dna2),
                 new GetReadyForPlateExchangeStepFactory(_dna2),
                 new PlateExchangeDoneStepFactory(_dna2),

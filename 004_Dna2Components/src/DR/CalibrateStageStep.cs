@@ -34,11 +34,11 @@ namespace Dna2Components.DR
             // All outcome events are registered and activated before DoStageCalibration is sent,
             // so a fast reply is still caught.
             EventSet es = new EventSet(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.STAGE_CALIBRATION_COMPLETE));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DRMasterSvcEvents.StageCalibrationSuccess));
 
-            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.STAGE_CALIBRATION_FAILED));
-            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.STATE_ERROR_STATE));
-            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DrMasterEvents.DR_MASTER_PLATE_FOUND));  
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DRMasterSvcEvents.StageCalibrationFailed));
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
+            es.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DRMasterSvcEvents.DRRemovePlate));  
 
             es.Activate(EventSet.WaitTypes.Any);
 
@@ -48,16 +48,16 @@ namespace Dna2Components.DR
             {
                 // STAGE_CALIBRATION_COMPLETE matches none of these branches and falls through to
                 // the final home.
-                if (es.EventsTriggered[0].EventId == (byte)DrMasterEvents.STAGE_CALIBRATION_FAILED)
+                if (es.EventsTriggered[0].EventId == (byte)DRMasterSvcEvents.StageCalibrationFailed)
                 {
                     Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage after a failed stage calibration");
                     throw new StepFailedException(StepDescription, "DR stage calibration failed.");
                 }
-                else if (es.EventsTriggered[0].EventId == (byte)DrMasterEvents.STATE_ERROR_STATE)
+                else if (es.EventsTriggered[0].EventId == (byte)DRStageEvents.StageError)
                 {
                     throw new StepFailedException(StepDescription, "DR stage is in the error state");
                 }
-                else if (es.EventsTriggered[0].EventId == (byte)DrMasterEvents.DR_MASTER_PLATE_FOUND)
+                else if (es.EventsTriggered[0].EventId == (byte)DRMasterSvcEvents.DRRemovePlate)
                 {
                     throw new StepFailedException(StepDescription, "Plate found in DR. Please remove plate before continuing.");
                 }

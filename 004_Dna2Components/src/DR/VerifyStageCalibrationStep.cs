@@ -38,9 +38,9 @@ namespace Dna2Components.DR
             // The event set is built before the command is sent so that a fast reply is not
             // missed.
             EventSet initializeEvent = new EventSet(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.Error));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
             initializeEvent.Add(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.Initialized));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DRMasterSvcEvents.DRInitialized));
 
             Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(),
                 StepDescription, "initializiing DR");
@@ -55,7 +55,7 @@ namespace Dna2Components.DR
                 // Only the first triggered event counts; anything other than Initialized, that is
                 // Error, fails the step.
                 if (initializeEvent.EventsTriggered[0].EventId !=
-                    DrStateMachineMasterEvents.Initialized)
+                    (byte)DRMasterSvcEvents.DRInitialized)
                 {
                     throw new StepFailedException(StepDescription, "DR initialize failed.");
                 }
@@ -67,11 +67,11 @@ namespace Dna2Components.DR
 
             // Verified, Failed and Error are all armed before the command is sent.
             EventSet verifyEvent = new EventSet(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.StageCalibrationVerified));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DRMasterSvcEvents.StageCalibrationSuccess));
             verifyEvent.Add(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.StageCalibrationFailed));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, (byte)DRMasterSvcEvents.StageCalibrationFailed));
             verifyEvent.Add(
-                new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, DrStateMachineMasterEvents.Error));
+                new Event(NodeIds.DRMaster, ServiceTypes.DRStage, (byte)DRStageEvents.StageError));
 
             Utils.CheckForApiError(DRMaster.DRMasterSvc.VerifyStageCalibration(), 
                 StepDescription, "verifying stage calibration");
@@ -83,11 +83,11 @@ namespace Dna2Components.DR
             if (eventFired)
             {
                 // A Verified event falls through both checks, so the step ends without error.
-                if (verifyEvent.EventsTriggered[0].EventId == DrStateMachineMasterEvents.StageCalibrationFailed)
+                if (verifyEvent.EventsTriggered[0].EventId == (byte)DRMasterSvcEvents.StageCalibrationFailed)
                 {
                     throw new StepFailedException(StepDescription, "DR stage calibration validation failed.");
                 }
-                else if (verifyEvent.EventsTriggered[0].EventId == DrStateMachineMasterEvents.Error)
+                else if (verifyEvent.EventsTriggered[0].EventId == (byte)DRStageEvents.StageError)
                 {
                     throw new StepFailedException(StepDescription, "DR stage is in the error state");
                 }

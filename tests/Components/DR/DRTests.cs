@@ -167,5 +167,23 @@ namespace Tests.Components.DR
                 Assert.Contains(failure, set.Run.Prompts.Single());
             }
         }
+
+        /// <summary>
+        /// Stage calibration ends on the DR master's success event; the verification initialises the DR,
+        /// then fails on the calibration-failed event (both raised by the stand-in after the commands).
+        /// </summary>
+        [Fact]
+        public void StageCalibrationSucceedsAndVerificationFailsOnTheirEvents()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                set.Add<CalibrateStageStepFactory.CalibrateStageStepPrototype>(CalibrateStageStep.StepDescription, "calibrate", p => p.Timeout = 2000);
+                set.Add<VerifyStageCalibrationStepFactory.VerifyStageCalibrationStepPrototype>(VerifyStageCalibrationStep.StepDescription, "verify", p => p.Timeout = 2000);
+                set.Run.ContinueAfterError = true;
+
+                Assert.Equal(new[] { "calibrate:Succeeded", "verify:Faulted" }, set.Execute());
+                Assert.Contains("validation failed", set.Run.Prompts.Single());
+            }
+        }
     }
 }

@@ -42,6 +42,8 @@ namespace Dna2Components
         public RFIDWriteService RFIDWriteService { get; set; }
         public TCLocalController TCLocalController { get; set; }
         public TcService TcService { get; set; }
+        /// <summary>The node itself, for what it does outside its services (bulk transfers, TC status).</summary>
+        public Node Node { get; set; }
 
         public NodeContainer(Dna2 dna2, NodeIds nodeId)
         {
@@ -59,6 +61,7 @@ namespace Dna2Components
             // using any service property.
             this.IsNodeAvailable = true;
             this.NodeId = nodeId;
+            this.Node = node;
 
             // Each block below follows one pattern: ask the mapper, then fetch the proxy from the
             // node. A new service needs a property plus one such block.

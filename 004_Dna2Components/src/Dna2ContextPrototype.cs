@@ -15,6 +15,7 @@ using Dna2Components.PowerCanDist;
 using Dna2Components.BottleFanController;
 using Dna2Components.DR;
 using Dna2Components.Motor;
+using Dna2Components.TC;
 
 namespace Dna2Components
 {
@@ -105,7 +106,30 @@ namespace Dna2Components
                 //DRcan
                 
                 //Topcap and loadcell
+                new LoadCellTestStepFactory(_dna2),
+                new LoadCellWithZMotionTestStepFactory(_dna2),
+                new LoadCellWithZFootLiftTestStepFactory(_dna2),
+                new GetFootAndStageWeightStepFactory(_dna2),
                 //DEtect
+                new HandTestLoadCellStepFactory (_dna2),
+                new LidForceCalibrationAtWeightStepFactory (_dna2),
+                new ComputeAndSaveVoltsPerPoundStepFactory(_dna2),
+                new OpenTCLidStepFactory (_dna2),
+                new CloseLidStepFactory (_dna2),
+                new SetVoltsPerPoundStepFactory(_dna2),
+                new SetKillSwitchVoltsStepFactory(_dna2),
+                new SetTemporaryApproachDistanceStepFactory (_dna2),
+                new GetKillSwitchVoltsStepFactory(_dna2),
+                new GetCurrentKillSwitchVoltsStepFactory(_dna2),
+                new GetWiperValueStepFactory(_dna2),
+                new GetVoltsPerPoundStepFactory(_dna2),
+                new FindPlatePositionStepFactory (_dna2),
+                new TCLidLifetimeTestStepFactory(_dna2),
+                new GetCurrentLoadCellVoltsStepFactory(_dna2),
+                new RunTcProtocolStepFactory(_dna2),
+                new RunTcProtocolMultipleTimesStepFactory(_dna2),
+                new CalibrateLoadCellStepFactory(_dna2),
+                new CloseLidAndMaintainForceStepFactory(_dna2),
                 //BFC 
                 new RequestDgVentEvagreenStepFactory(_dna2),
                 new ReleaseDgVentEvagreenStepFactory(_dna2),

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Linq;
 using Dna2CSharp;
 using Dna2DLib;
+using Lib;
 using OxyPlot;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
@@ -160,8 +161,8 @@ namespace Dna2Components.TC
             try
             {
                 // Set volts/lb to a nominal value to be able to read calibrated Volts
-                Utils.CheckForApiError(TCLocalController.TCLCService.VoltsPerLb(NOMINAL_VOLTS_PER_LB), StepDescription,
-                    "setting volts/lb to a nominal value.", "");
+                Utils.CheckForApiError(TCLocalController.TcService.VoltsPerLb(NOMINAL_VOLTS_PER_LB), StepDescription,
+                    "setting volts/lb to a nominal value.");
 
                 // Raises the cut-off to the hardware maximum so the kill switch does not trip
                 // while the lid is driven to the target force.
@@ -184,8 +185,8 @@ namespace Dna2Components.TC
                     {
                         int time = i + 1;
                         _chart.UpdateStatus("Closing lid for iteration #" + time, 0);
-                        Utils.CheckForApiError(TCLocalController.TCLCService.CloseLid((float)_targetForce), StepDescription,
-                            string.Format("closing the TC lid to {0} lbf", _targetForce), "");
+                        Utils.CheckForApiError(TCLocalController.TcService.CloseLid((float)_targetForce), StepDescription,
+                            string.Format("closing the TC lid to {0} lbf", _targetForce));
                         System.Threading.Tasks.Task.Run(async () =>
                         {
                             // Started without being awaited, so the close is charted while it
@@ -236,7 +237,7 @@ namespace Dna2Components.TC
 
                         // Open the lid
                         _chart.UpdateStatus("Opening lid for iteration #" + time, 0);
-                        Utils.CheckForApiError(TCLocalController.TCLCService.OpenLid(), StepDescription, string.Format("opening the TC lid"), "");
+                        Utils.CheckForApiError(TCLocalController.TcService.OpenLid(), StepDescription, string.Format("opening the TC lid"));
                         System.Threading.Tasks.Task.Run(async () => { WaitForLid(LID_OPENING_TIMEOUT, true); });
                         System.Threading.Thread.Sleep(100);
 
@@ -297,13 +298,13 @@ namespace Dna2Components.TC
                     _computedVoltsPerPound = avgVolts / avgForce;
 
                     // Set the volts/lb and update the experimental "no load" volts
-                    Utils.CheckForApiError(TCLocalController.TCLCService.VoltsPerLb((float)_computedVoltsPerPound), StepDescription,
-                        String.Format("setting the volts/lb to {0}", _computedVoltsPerPound), "");
-                    Utils.CheckForApiError(TCLocalController.TCLCService.StrainVoltsNoLoad((float)_newStrainVoltsNoLoad), StepDescription,
-                        String.Format("setting the StrainVoltsNoLoad to {0}", _newStrainVoltsNoLoad), "");
+                    Utils.CheckForApiError(TCLocalController.TcService.VoltsPerLb((float)_computedVoltsPerPound), StepDescription,
+                        String.Format("setting the volts/lb to {0}", _computedVoltsPerPound));
+                    Utils.CheckForApiError(TCLocalController.TcService.StrainVoltsNoLoad((float)_newStrainVoltsNoLoad), StepDescription,
+                        String.Format("setting the StrainVoltsNoLoad to {0}", _newStrainVoltsNoLoad));
                     // Called after both values are written so that the saved configuration holds
                     // them.
-                    await Utils.SaveConfigurationToNode(TCLocalController.node, StepDescription);
+                    Utils.CheckForApiError(TCLocalController.TcService.SaveConfig(), StepDescription, "saving the TC configuration");
 
                     // Calibrate the kill switch
                     _computedKillSwitchVolts = _killSwitchTriggerForce * _computedVoltsPerPound + _newStrainVoltsNoLoad;
@@ -359,14 +360,14 @@ namespace Dna2Components.TC
         /// </summary>
         private void InitializeNodes()
         {
-            TCLocalController = new NodeContainer(_dna2, NodeIds.NODE_ID_TC_LOCAL_CONTROLLER);
+            TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
 
-            if (TCLocalController.TCLCService == null)
+            if (TCLocalController.TcService == null)
             {
-                throw new StepFailedException(StepDescription, "TCLCService service is not available.");
+                throw new StepFailedException(StepDescription, "TcService service is not available.");
             }
 
-            if (TCLocalController.AdcBasedMotionService == null)
+            if (TCLocalController.AdcBasedMotion == null)
             {
                 throw new StepFailedException(StepDescription, "AdcBasedMotionService is not available");
             }
@@ -374,18 +375,18 @@ namespace Dna2Components.TC
 
         private void SaveInitialValues()
         {
-            Response reply = Utils.CheckForApiError(TCLocalController.TCLCService.VoltsPerLb(), StepDescription, "reading the TC volts per pound", "");
+            Response reply = Utils.CheckForApiError(TCLocalController.TcService.VoltsPerLb(), StepDescription, "reading the TC volts per pound");
             _originalVoltsPerLb = reply.ParameterByNameAsDecimal("VoltsPerLb");
-            reply = Utils.CheckForApiError(TCLocalController.TCLCService.StrainVoltsNoLoad(), StepDescription, "reading the TC strain volts no load", "");
+            reply = Utils.CheckForApiError(TCLocalController.TcService.StrainVoltsNoLoad(), StepDescription, "reading the TC strain volts no load");
             _originalStrainVoltsNoLoad = reply.ParameterByNameAsDecimal("StrainVoltsNoLoad");
             _originalKillSwitchVolts = ReadKillSwitch();
         }
 
         private double ReadKillSwitch()
         {
-            Response unlockResp = Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.UnlockKillSwitch(KILL_SWITCH_KEY), StepDescription, "unlocking the kill switch", "");
+            Response unlockResp = Utils.CheckForApiError(TCLocalController.TCLocalController.UnlockKillSwitchDac(KILL_SWITCH_KEY), StepDescription, "unlocking the kill switch");
             CommandStatus_e cmdStatus = (CommandStatus_e)unlockResp.ParameterByNameAsValue("CommandStatus").uint8;
-            if (cmdStatus != CommandStatus_e.CMD_STATUS_OK)
+            if (cmdStatus != CommandStatus_e.SUCCESS)
             {
                 throw new StepFailedException(StepDescription, "Failed to UnlockKillSwitch so could not set digital pot value");
             }
@@ -394,20 +395,20 @@ namespace Dna2Components.TC
             double vRef = TC_Utils.GetKillSwitchVRef();
             double hysteresis = TC_Utils.GetKillSwitchHysteresis();
 
-            Response ksResponse = Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.ReadKillSwitchValue(), StepDescription, "reading the killSwitch value to TC", "");
+            Response ksResponse = Utils.CheckForApiError(TCLocalController.TCLocalController.ReadKillSwitchDac(), StepDescription, "reading the killSwitch value to TC");
             ushort originalKsValue = ksResponse.ParameterByNameAsValue("Value").uint16;
             // Inverse of the conversion in SetKillSwitch: DAC volts minus vRef plus hysteresis
             // give trigger volts.
             double val = TC_Utils.DacCountsToVolts(originalKsValue) - vRef + hysteresis;
-            Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.LockKillSwitch(), StepDescription, "locking the kill switch", "");
+            Utils.CheckForApiError(TCLocalController.TCLocalController.LockKillSwitchDac(), StepDescription, "locking the kill switch");
             return val;
         }
 
         private void SetKillSwitch(double volts)
         {
-            Response unlockResp = Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.UnlockKillSwitch(KILL_SWITCH_KEY), StepDescription, "unlocking the kill switch", "");
+            Response unlockResp = Utils.CheckForApiError(TCLocalController.TCLocalController.UnlockKillSwitchDac(KILL_SWITCH_KEY), StepDescription, "unlocking the kill switch");
             CommandStatus_e cmdStatus = (CommandStatus_e)unlockResp.ParameterByNameAsValue("CommandStatus").uint8;
-            if (cmdStatus != CommandStatus_e.CMD_STATUS_OK)
+            if (cmdStatus != CommandStatus_e.SUCCESS)
             {
                 throw new StepFailedException(StepDescription, "Failed to UnlockKillSwitch so could not set digital pot value");
             }
@@ -418,13 +419,13 @@ namespace Dna2Components.TC
 
             // Writes the trigger voltage as DAC counts after adding vRef and subtracting the
             // hysteresis.
-            Response ksResponse = Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.WriteKillSwitchValue(TC_Utils.DacVoltsToCounts(volts + vRef - hysteresis)), StepDescription, "writing the killSwitch value to TC", "");
+            Response ksResponse = Utils.CheckForApiError(TCLocalController.TCLocalController.WriteKillSwitchDacValue(TC_Utils.DacVoltsToCounts(volts + vRef - hysteresis)), StepDescription, "writing the killSwitch value to TC");
             cmdStatus = (CommandStatus_e)ksResponse.ParameterByNameAsValue("CommandStatus").uint8;
-            if (cmdStatus != CommandStatus_e.CMD_STATUS_OK)
+            if (cmdStatus != CommandStatus_e.SUCCESS)
             {
                 throw new StepFailedException(StepDescription, "Failed to WriteKillSwitchValue");
             }
-            Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.LockKillSwitch(), StepDescription, "locking the kill switch", "");
+            Utils.CheckForApiError(TCLocalController.TCLocalController.LockKillSwitchDac(), StepDescription, "locking the kill switch");
         }
 
         private void UpdateChart(double seconds, double fixtureForce, double loadCellForce)
@@ -446,20 +447,18 @@ namespace Dna2Components.TC
             Event lidEvent;
             if (opening)
             {
-                lidEvent = new Event(NodeIds.NODE_ID_TC_LOCAL_CONTROLLER, (ushort)ServiceTypes.SERVICE_TYPE_TC_LC, (byte)TCLCServiceEvents.TC_LC_LID_STOPPED_AT_OPEN_POSITION_EVENT);
+                lidEvent = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidOpened);
             }
             else
             {
-                lidEvent = new Event(NodeIds.NODE_ID_TC_LOCAL_CONTROLLER, (ushort)ServiceTypes.SERVICE_TYPE_TC_LC, (byte)TCLCServiceEvents.TC_LC_LID_STOPPED_AT_CLOSED_POSITION_EVENT);
+                lidEvent = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidClosed);
             }
             EventSet eventSet = new EventSet(lidEvent);
 
             // Register to all TC lid errors
             TC_Utils.RegisterToTcLidErrors(eventSet);
-            // Also Register to heartbeat to make sure we didn't reset for some reason
-            eventSet.Add(new Event(NodeIds.NODE_ID_TC_LOCAL_CONTROLLER, (ushort)ServiceTypes.SERVICE_TYPE_DNA2, (byte)DnaEventIds.DNA_HEARTBEAT_EVENT));
             // Wait for either of those events
-            eventSet.Activate(EventSet.WaitTypes.WAIT_FOR_ANY);
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Now actually wait
             bool eventOccurred = eventSet.Wait(timeout);
@@ -467,8 +466,8 @@ namespace Dna2Components.TC
             // Determine what happened
             if (eventOccurred)
             {
-                // Only the first triggered event decides the outcome; a lid error or a heartbeat
-                // arriving first counts as ERROR.
+                // Only the first triggered event decides the outcome; a lid error arriving first
+                // counts as ERROR.
                 if (eventSet.EventsTriggered[0].EventId == lidEvent.EventId) // This is the event we were looking for
                 {
                     _lidMotionStatus = LidMotionStatus.MOTION_DONE;
@@ -476,7 +475,7 @@ namespace Dna2Components.TC
                 else // A different event happened first
                 {
                     _lidMotionStatus = LidMotionStatus.ERROR;
-                    _errorMessage = "Event " + ((TCLCServiceEvents)eventSet.EventsTriggered[0].EventId).ToString() + " occurred while waiting for the TC lid to close";
+                    _errorMessage = "Event " + ((TcServiceEvents)eventSet.EventsTriggered[0].EventId).ToString() + " occurred while waiting for the TC lid to close";
                     _chart.UpdateStatus(_errorMessage, 0);
                 }
             }
@@ -495,13 +494,13 @@ namespace Dna2Components.TC
         private async void RestoreOriginalData()
         {
             // Restore the original volts per pound
-            Utils.CheckForApiError(TCLocalController.TCLCService.VoltsPerLb((float)_originalVoltsPerLb), StepDescription,
-                String.Format("setting the volts/lb to {0}", _originalVoltsPerLb), "");
-            Utils.CheckForApiError(TCLocalController.TCLCService.StrainVoltsNoLoad((float)_originalStrainVoltsNoLoad), StepDescription,
-                String.Format("setting the StrainVoltsNoLoad to {0}", _originalStrainVoltsNoLoad), "");
+            Utils.CheckForApiError(TCLocalController.TcService.VoltsPerLb((float)_originalVoltsPerLb), StepDescription,
+                String.Format("setting the volts/lb to {0}", _originalVoltsPerLb));
+            Utils.CheckForApiError(TCLocalController.TcService.StrainVoltsNoLoad((float)_originalStrainVoltsNoLoad), StepDescription,
+                String.Format("setting the StrainVoltsNoLoad to {0}", _originalStrainVoltsNoLoad));
 
             // Restore saved kill switch value
-            await Utils.SaveConfigurationToNode(TCLocalController.node, StepDescription);
+            Utils.CheckForApiError(TCLocalController.TcService.SaveConfig(), StepDescription, "saving the TC configuration");
             SetKillSwitch(_originalKillSwitchVolts);
         }
 
@@ -516,7 +515,7 @@ namespace Dna2Components.TC
 
         private double ReadLoadCell()
         {
-            Response reply = Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.ReadLoadCellValue(), StepDescription, "reading the TC load cell value", "");
+            Response reply = Utils.CheckForApiError(TCLocalController.TCLocalController.LoadCellValue(), StepDescription, "reading the TC load cell value");
             return reply.ParameterByNameAsValue("Volts").float4;
         }
 

@@ -1,8 +1,8 @@
 using Dna2DLib;
+using Lib;
 using OxyPlot;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Logging;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
@@ -54,15 +54,13 @@ namespace Dna2Components.TC
                 SetUp();
 
                 Response response = Utils.CheckForApiError(
-                    TCLocalController.TCLCService.VoltsPerLb(),
-                    StepDescription, "reading the volts per pound",
-                    "");
+                    TCLocalController.TcService.VoltsPerLb(),
+                    StepDescription, "reading the volts per pound");
                 _voltsPerLb = response.ParameterByNameAsDecimal("VoltsPerLb");
 
                 response = Utils.CheckForApiError(
-                    TCLocalController.AdcBasedMotionService.ReadLoadCellValue(),
-                    StepDescription, "reading ADC kill switch value",
-                    "");
+                    TCLocalController.TCLocalController.LoadCellValue(),
+                    StepDescription, "reading ADC kill switch value");
                 double baselineVolts = response.ParameterByNameAsDecimal("Volts");
 
                 // The chart has a fixed 0 to 250 lbf range regardless of the target or abort
@@ -94,9 +92,8 @@ namespace Dna2Components.TC
                                 chart.UpdateStatus("Maintaining Force", 0);
                             }
                             response = Utils.CheckForApiError(
-                                    TCLocalController.AdcBasedMotionService.ReadLoadCellValue(),
-                                    StepDescription, "reading ADC kill switch value",
-                                    "");
+                                    TCLocalController.TCLocalController.LoadCellValue(),
+                                    StepDescription, "reading ADC kill switch value");
                             double loadCellVolts = response.ParameterByNameAsDecimal("Volts") - baselineVolts;
                             loadCellForce = VoltsToLbs(loadCellVolts);
                             chart.UpdateSeries(loadCellSeries, new DataPoint(timer.Elapsed.TotalSeconds, loadCellForce));
@@ -148,28 +145,25 @@ namespace Dna2Components.TC
             {
                 EventSet events = new EventSet();
                 TC_Utils.RegisterToTcLidErrors(events);
-                events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                    (byte)TCLCServiceEvents.LID_CLOSED)); // Lid closed
-                events.Add(new Event(NodeIds.TimingController, ServiceTypes.LidLockControl,
-                    (byte)LidLockServiceEvents.EventContactClosed)); // TC lid closed switch
-                events.Add(new Event(NodeIds.TimingController, ServiceTypes.LidLockControl,
-                    (byte)LidLockServiceEvents.EventContactOpen)); // Lid opened
+                events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService,
+                    (byte)TcServiceEvents.LidClosed)); // Lid closed
+                events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService,
+                    (byte)TcServiceEvents.LidOpened)); // Lid opened
 
                 // Events are activated before CloseLid is sent so a fast lid closed event is not
                 // missed.
-                events.Activate(EventSet.WaitTypes.WAIT_ANY);
+                events.Activate(EventSet.WaitTypes.Any);
                 Utils.CheckForApiError(
-                    TCLocalController.TCLCService.CloseLid(_targetForce),
-                    StepDescription, $"closing the TC lid to {_targetForce} lbf",
-                    "");
+                    TCLocalController.TcService.CloseLid(_targetForce),
+                    StepDescription, $"closing the TC lid to {_targetForce} lbf");
 
                 // closing lids takes at most 23 second (in testing)- could be up to 30s?
                 bool fired = events.Wait(60000);
                 if (fired)
                 {
-                    // Only the first triggered event is examined; any event but LID_CLOSED counts
+                    // Only the first triggered event is examined; any event but LidClosed counts
                     // as a failure.
-                    if (events.EventsTriggered[0].EventId == (byte)TCLCServiceEvents.LID_CLOSED)
+                    if (events.EventsTriggered[0].EventId == (byte)TcServiceEvents.LidClosed)
                     {
                         _isLidClosed = true;
                         _success = true;
@@ -178,7 +172,7 @@ namespace Dna2Components.TC
                     {
                         _success = false;
                         _failureDescription = "Event " +
-                            ((TCLCServiceEvents)events.EventsTriggered[0].EventId).ToString() +
+                            ((TcServiceEvents)events.EventsTriggered[0].EventId).ToString() +
                             " occurred while waiting for the TC lid to close";
                     }
                 }
@@ -202,10 +196,10 @@ namespace Dna2Components.TC
 
         private void InitializeNodes()
         {
-            TCLocalController = new NodeContainer(_dna2, NodeIds.TimingController);
-            if (TCLocalController.TCLCService == null)
-                throw new StepFailedException(StepDescription, "TCLCService service is not available.");
-            if (TCLocalController.AdcBasedMotionService == null)
+            TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
+            if (TCLocalController.TcService == null)
+                throw new StepFailedException(StepDescription, "TcService service is not available.");
+            if (TCLocalController.AdcBasedMotion == null)
                 throw new StepFailedException(StepDescription, "AdcBasedMotionService is not available");
         }
 

@@ -2,7 +2,6 @@ using Dna2DLib;
 using OxyPlot;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Logging;
 using System;
 using System.ComponentModel;
 using System.IO;

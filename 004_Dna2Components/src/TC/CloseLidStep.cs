@@ -6,6 +6,8 @@ namespace Dna2Components.TC
     using System.Threading.Tasks;
 
     using Dna2DLib;
+    using Lib;
+    using ServiceTypes = global::ServiceTypes;
 
     using StepInterfaces;
     using StepInterfaces.Exceptions;
@@ -82,7 +84,7 @@ namespace Dna2Components.TC
                 Response response;
 
                 InitializeNodes();
-                _testStatus = TestStatus.NotSet;
+                _testStatus = TestStatus.NotRun;
 
                 response = Utils.CheckForApiError(
                     TCLocalController.TcService.VoltsPerLb(), StepDescription, "reading the volts per poun");
@@ -192,25 +194,20 @@ namespace Dna2Components.TC
             // Select the event to wait for
             if (opening)
             {
-                wantedEvents = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidOpening);
+                wantedEvents = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidOpened);
             }
             else
             {
-                wantedEvents = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidClosing);
+                wantedEvents = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidClosed);
             }
 
             EventSet events = new EventSet(wantedEvents);
-            // LidClosed, tubing-error and interlock events are also watched so the wait ends on
-            // them as well.
-            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidClosed));
-            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.PotentialTubingError));
-
-            // This is on the DNA - it is the result of some of DNA interlock safety checks
-            events.Add(new Event(NodeIds.DnaFpga, ServiceTypes.InterlockService, (byte)InterlockEvents.InterlocksSafe));
-            events.Add(new Event(NodeIds.DnaFpga, ServiceTypes.InterlockService, (byte)InterlockEvents.InterlocksUnsafe));
+            // The lid's error and abort events are also watched so the wait ends on them as well.
+            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidError));
+            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidAborted));
 
             // Activated before Wait so events raised from now on are captured.
-            events.Activate(EventSet.WaitTypes.AllInSetSignalReset);
+            events.Activate(EventSet.WaitTypes.Any);
             // Wait for Event
             bool eventReceived = events.Wait(timeout);
 
@@ -229,8 +226,6 @@ namespace Dna2Components.TC
                 else
                 {
                     _success = false;
-                    // The event id is cast to TcServiceEvents even when it came from the interlock
-                    // service, so the name shown may not match that event.
                     _failureDescription = "Event " + ((TcServiceEvents)events.EventsTriggered[0].EventId).ToString() +
                         " occurred while waiting for the TC lid to close";
                 }

@@ -8,7 +8,6 @@ using StepInterfaces;
 using Dna2DLib;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
-using static Utils.NLogLogger;
 
 namespace Dna2Components.TC
 {
@@ -84,7 +83,7 @@ namespace Dna2Components.TC
             double approachSpeed = approachSpeedResponse.ParameterByNameAsDecimal("ApproachSpeed");
             ushort approachSpeedNormalized = (ushort)((approachSpeed / mmPerStep) * microStepsPerStep);
 
-            await MoveAsync(NodeIds.TC_AXIS, TCLocalController.Axis, (byte)directionToMove, initialSteps, initialSpeed, cts.Token);
+            await MoveAsync(NodeIds.TCLocalController, TCLocalController.Axis, (byte)directionToMove, initialSteps, initialSpeed, cts.Token);
 
             var voltsPerLbResponse = Dna2DLib.Utils.CheckForApiError(TCLocalController.TcService.VoltsPerLb(),
                     StepDescription, "getting volts/lb");
@@ -106,7 +105,7 @@ namespace Dna2Components.TC
             while (forceInPounds < _plateFoundForce)
             {
                 //one full step per iteration
-                await MoveAsync(NodeIds.TC_AXIS, TCLocalController.Axis, (byte)directionToMove, microStepsPerStep, approachSpeedNormalized, approachCts.Token);
+                await MoveAsync(NodeIds.TCLocalController, TCLocalController.Axis, (byte)directionToMove, microStepsPerStep, approachSpeedNormalized, approachCts.Token);
 
                 readForceResponse = Dna2DLib.Utils.CheckForApiError(TCLocalController.TCLocalController.LoadCellValue(),
                 StepDescription, "getting TC loadcell value");
@@ -149,7 +148,7 @@ namespace Dna2Components.TC
             CancellationToken cancellationToken)
         {
             axis.PositionAtConstantSpeed(direction, speed, steps);
-            var moveEvent = new Event(nodeId, ServiceTypes.Axis, (byte)AxisIds.PositionChange);
+            var moveEvent = new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled);
             await _dna2.Callback.WaitForEvent(moveEvent, cancellationToken);
         }
     }

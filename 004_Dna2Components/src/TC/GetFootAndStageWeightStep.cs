@@ -9,7 +9,6 @@ using Dna2DLib;
 using StepInterfaces.Attributes;
 using StepInterfaces;
 using NLog;
-using StepInterfaces.Mechatronics;
 using System.Xml.Serialization;
 using OxyPlot;
 using OxyPlot.Series;
@@ -37,7 +36,7 @@ namespace Dna2Components.TC
       private bool _showGraph;
       private bool _simulation;
 
-      private Dna2DLib.TestStatus _testStatus;
+      private TestStatus _testStatus;
       private NodeContainer DRXAxis;
       private NodeContainer DRZAxis;
       private NodeContainer DRMaster;
@@ -59,7 +58,7 @@ namespace Dna2Components.TC
             InitializeNodes();
             // Both monitor loops run only while the status is Normal. It must be set before either
             // task starts, or they would exit at once.
-            _testStatus = TestStatus.testStatusEnded_Normal;
+            _testStatus = TestStatus.InProgress;
 
 
             Response response = Utils.CheckForApiError(DRMaster.DRStage.LoadcellVoltsPerPound(), StepDescription, "getting the DR loadcell volts/lb");
@@ -95,9 +94,9 @@ namespace Dna2Components.TC
 
             // The event is armed before the move is commanded, so a position report that arrives
             // quickly is not missed.
-            EventSet Event = new EventSet(new Event(DRXAxis.NodeId, ServiceTypes.SERVICE_PARAMETER, (byte)ParameterIds.X_AXIS_POS_PARAMID));
+            EventSet Event = new EventSet(new Event(DRXAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
 
-            Event.Activate(EventSet.WaitTypes.WaitForAll);
+            Event.Activate(EventSet.WaitTypes.All);
             DRXAxis.Axis.Position((byte)XDirOutOfFlag, 500);
             bool bMoveCompleted = Event.Wait(10000);        // 10 seconds
             if (!bMoveCompleted) throw new SystemException("Timeout while waiting for " + Event.ToString());
@@ -109,9 +108,9 @@ namespace Dna2Components.TC
             int invertedDirection = (ZDirOutOfFlag == 1) ? 0 : 1;
 
             // Move the stage to full DOWN position
-            Event = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.SERVICE_PARAMETER, (byte)ParameterIds.Z_AXIS_POS_PARAMID));
+            Event = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
 
-            Event.Activate(EventSet.WaitTypes.WaitForAll);
+            Event.Activate(EventSet.WaitTypes.All);
             DRZAxis.Axis.Position((byte)ZDirOutOfFlag, (uint)_stageHeight);
             bMoveCompleted = Event.Wait(10000);        // 10 seconds
             if (!bMoveCompleted) throw new SystemException("Timeout while waiting for " + Event.ToString());
@@ -132,7 +131,7 @@ namespace Dna2Components.TC
 
                      // Plotting stops when the chart closes or when a kill or abort changes the
                      // status. Points are added about every 100 ms.
-                     while (!chart.IsClosed && _testStatus == Dna2DLib.TestStatus.testStatusEnded_Normal)
+                     while (!chart.IsClosed && _testStatus == TestStatus.InProgress)
                      {
                         var elapsed = stopwatch.Elapsed;
                         var xTime = elapsed.TotalSeconds;
@@ -152,11 +151,11 @@ namespace Dna2Components.TC
                // ShowDialog blocks until the operator closes the chart. Setting UserAbort
                // afterwards is what ends MonitorLoadCell and the plot loop.
                chart.ShowDialog();
-               _testStatus = Dna2DLib.TestStatus.testStatusEnded_UserAbort;
+               _testStatus = TestStatus.Cancelled;
                while (!chart.IsClosed)
                {
                   await Task.Delay(100);
-                  _testStatus = Dna2DLib.TestStatus.testStatusEnded_UserAbort;
+                  _testStatus = TestStatus.Cancelled;
                }
 
                // Move the stage back to the current height
@@ -194,7 +193,7 @@ namespace Dna2Components.TC
 
       private void MonitorLoadCell()
       {
-         while (_testStatus == Dna2DLib.TestStatus.testStatusEnded_Normal)
+         while (_testStatus == TestStatus.InProgress)
          {
             Response response = Utils.CheckForApiError(DRZAxis.DRZAxis.AdcKillSwitchValue(), StepDescription, "getting load cell voltage");
             _loadCellVolts = response.ParameterByNameAsDecimal("Volts");
@@ -209,15 +208,15 @@ namespace Dna2Components.TC
       {
          // This listens for the ADC kill-switch notification from the Z-limit node rather than
          // polling.
-         EventSet Event = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.SERVICE_NOTIFICATION, (byte)MechCNotifyId.MSP432_NOTIFY_ADC_KILL_SWITCH));
+         EventSet Event = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.AdcBasedMotion, (byte)Dna2CSharp.AdcBasedMotionServiceEvents.KillSwitchStoppedMotor));
 
-         Event.Activate(EventSet.WaitTypes.WaitForAny);
+         Event.Activate(EventSet.WaitTypes.Any);
          // Waits for KillSwitch event
          // Runs on its own thread, flags the kill when equipment reaches the kill weight
          if (Event.Wait(600000))        // Wait 10 min
          {
-            // A Killed status stops both monitor loops, just as closing the chart does.
-            _testStatus = TestStatus.testStatusEnded_Killed;
+            // A Failed status stops both monitor loops, just as closing the chart does.
+            _testStatus = TestStatus.Failed;
             System.Windows.Forms.MessageBox.Show("Kill switch triggered!!!", "Kill Switch", System.Windows.Forms.MessageBoxButtons.OK);
          }
       }
@@ -225,9 +224,9 @@ namespace Dna2Components.TC
       private void InitializeNodes()
       {
          // All three nodes are created on each Execute. They are not created in the constructor.
-         DRMaster = new NodeContainer(_dna2, NodeIds.NodeIdDRMAIN);
-         DRZAxis = new NodeContainer(_dna2, NodeIds.NodeIdDRZLim);
-         DRXAxis = new NodeContainer(_dna2, NodeIds.NodeIdDRXAxis);
+         DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+         DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
+         DRXAxis = new NodeContainer(_dna2, NodeIds.AxisX);
       }
    }
 

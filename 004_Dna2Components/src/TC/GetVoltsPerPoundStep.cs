@@ -6,7 +6,6 @@ using System.ComponentModel;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
-using static Utils.NLogLogger;
 using Dna2DLib;
 
 namespace Dna2Components.TC

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using DotNet.Utils;
-using Components;
 using Dna2DLib;
 using System.IO;
 using System.Xml.Serialization;

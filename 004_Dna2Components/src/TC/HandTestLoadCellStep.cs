@@ -6,9 +6,7 @@ using System.Diagnostics;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using DotNet.Utils;
-using Components;
 using Dna2DLib;
-using GenericComponents.C1Controls;
 using OxyPlot;
 using OxyPlot.Series;
 using System.IO;
@@ -109,7 +107,7 @@ namespace Dna2Components.TC
         bool _simulation;
 		string _failureDescription = "";
 		TestStatus _testStatus;
-        private Components.NodeContainer TCLocalController;   // Manages TCLocalController Connect/Disconnect.
+        private NodeContainer TCLocalController;   // Manages TCLocalController Connect/Disconnect.
 
         public HandTestLoadCellStep(Dna2 dna2, double thresholdVoltage, double maxBaselineVoltage, bool simulation)
         {
@@ -126,7 +124,7 @@ namespace Dna2Components.TC
                 Func<Task> lambda = null;
 
 				InitializeNodes();
-				_testStatus = TestStatus.NoNews;
+				_testStatus = TestStatus.InProgress;
 
 				Response response = Utils.CheckForApiError(TCLocalController.TCLocalController.LoadCellValue(), StepDescription, "getting load cell voltage");
 				_loadCellVolts = response.ParameterByNameAsDecimal("Value");
@@ -143,7 +141,7 @@ namespace Dna2Components.TC
 
 				if (lambda == null) lambda = async () => MonitorLoadCell();
                 // Polling runs on a pool thread, unawaited, so ShowDialog below can block this
-                // thread; it ends on success or once _testStatus leaves NoNews.
+                // thread; it ends on success or once _testStatus leaves InProgress.
                 Task.Run(lambda);
 
 				// The Y range tops out 0.1 V above the shifted threshold so the red threshold line
@@ -161,7 +159,7 @@ namespace Dna2Components.TC
 				         {
 				var stopWatch = new Stopwatch();
 					stopWatch.Start();
-					while(_testStatus==TestStatus.NoNews)
+					while(_testStatus==TestStatus.InProgress)
 					{
 						if (chart.IsClosed)
 						{
@@ -180,7 +178,7 @@ namespace Dna2Components.TC
 
 				// Anything but Success, such as a cancelled chart, fails with the stored
 				// description.
-				if (_testStatus != TestStatus.Success) {
+				if (_testStatus != TestStatus.Passed) {
 					throw new StepFailedException (StepDescription, _failureDescription);
 				}
 				// After success the dialog stays open until the operator closes it.
@@ -194,16 +192,16 @@ namespace Dna2Components.TC
         {
             Response response = Utils.CheckForApiError(TCLocalController.TCLocalController.LoadCellValue(), StepDescription, "getting load cell voltage");
             _loadCellVolts = response.ParameterByNameAsDecimal("Value");
-            // Exits on reaching the threshold or once the status is no longer NoNews; Success is
+            // Exits on reaching the threshold or once the status is no longer InProgress; Passed is
             // set only when the last reading reached the threshold.
-            while (_loadCellVolts < _thresholdVoltage && _testStatus == TestStatus.NoNews)
+            while (_loadCellVolts < _thresholdVoltage && _testStatus == TestStatus.InProgress)
             {
                 response = Utils.CheckForApiError(TCLocalController.TCLocalController.LoadCellValue(), StepDescription, "getting load cell voltage");
                 _loadCellVolts = response.ParameterByNameAsDecimal("Value");
                 Thread.Sleep(100);
             }
             if(_loadCellVolts >= _thresholdVoltage)
-                _testStatus = TestStatus.Success;
+                _testStatus = TestStatus.Passed;
         }
 		
 		

@@ -1,10 +1,9 @@
 namespace Dna2Components.TC
 {
-    using DotNetUtils;
-    using DotNetUtils.Exceptions;
     using Dna2CSharp;
     using Dna2DLib;
-    using GenericComponents;
+    using Lib;
+    using ServiceTypes = global::ServiceTypes;
     using OxyPlot;
     using StepInterfaces;
     using StepInterfaces.Exceptions;
@@ -13,7 +12,6 @@ namespace Dna2Components.TC
     using System.IO;
     using System.Threading.Tasks;
     using System.Xml.Serialization;
-    using static Dna2DLib.Event;
 
     public class LidForceCalibrationAtWeightStep : IStep
     {
@@ -78,7 +76,7 @@ namespace Dna2Components.TC
             if (!this._simulation)
             {
                 this.InitializeNodes();
-                this._testStatus = TestStatus.NoTest;
+                this._testStatus = TestStatus.NotRun;
 
                 // get actual volts per pound
                 Response response = Utils.CheckForApiError(this.TCLocalController.TcService.VoltsPerLb(), StepDescription, "reading the volts per poun");
@@ -280,16 +278,15 @@ namespace Dna2Components.TC
             Event expectedEvent;
             if (opening == true)
             {
-                expectedEvent = new Event(NodeIds.Tc, ServiceTypes.TopChamberService, (byte)TopChamberService.LidOpened);
+                expectedEvent = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidOpened);
             }
             else
             {
-                expectedEvent = new Event(NodeIds.Tc, ServiceTypes.TopChamberService, (byte)TopChamberService.LidClosed);
+                expectedEvent = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidClosed);
             }
-            Dna2DLib.EventSet eventSet = new EventSet(expectedEvent);
-            eventSet.Add(new Event(NodeIds.Tc, ServiceTypes.TopChamberService, (byte)TopChamberService.LidCloseTimeout));
-            eventSet.Add(new Event(NodeIds.Tc, ServiceTypes.TopChamberService, (byte)TopChamberService.LidOpenTimeout));
-            eventSet.Add(new Event(NodeIds.Host, ServiceTypes.HeartBeatService, (byte)HeartBeatType.ControllerMissedHeartbeats));
+            EventSet eventSet = new EventSet(expectedEvent);
+            eventSet.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidError));
+            eventSet.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidAborted));
             if (eventSet.IsValid() == false)
             {
             }
@@ -338,7 +335,7 @@ namespace Dna2Components.TC
 
         private void InitializeNodes()
         {
-            this.TCLocalController = new NodeContainer(this._dna2, NodeIds.Tc);
+            this.TCLocalController = new NodeContainer(this._dna2, NodeIds.TCLocalController);
             if (this.TCLocalController.TCLocalController == null)
             {
                 throw new StepFailedException(StepDescription, "TCLocalController service not available");

@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dna2DLib;
 using StepInterfaces;
-using GenericComponentDialogs;
 using OxyPlot;
 using OxyPlot.Series;
 using OxyPlot.Axes;
@@ -70,9 +69,9 @@ namespace Dna2Components.TC
             #region Initialize Test
 
             InitializeNodes();
-            // MonitorLoadCell loops only while the status is Safe, so this must be set before that
+            // MonitorLoadCell loops only while the status is InProgress, so this must be set before that
             // task starts.
-            _testStatus = TestStatus.Safe;
+            _testStatus = TestStatus.InProgress;
 
             response = Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.LoadcellVoltsPerPound(), StepDescription, "getting the DR loadcell volts/lb");
             // Every threshold below is divided by this factor to get pounds, so it has to be read
@@ -146,7 +145,7 @@ namespace Dna2Components.TC
 
             chart.ShowDialog();
             // Once the dialog returns, this stops the monitor loop.
-            _testStatus = TestStatus.Unsafe;
+            _testStatus = TestStatus.Failed;
 
             // Execute returns only after the chart reports closed.
             while (!chart.IsClosed)
@@ -159,8 +158,8 @@ namespace Dna2Components.TC
         {
             Response response;
 
-            // Stops on the first of dialog close (Unsafe) or kill switch.
-            while (_testStatus == TestStatus.Safe && !_killSwitchTriggered)
+            // Stops on the first of dialog close (Failed) or kill switch.
+            while (_testStatus == TestStatus.InProgress && !_killSwitchTriggered)
             {
                 response = Dna2DLib.Utils.CheckForApiError(DRZAxis.DRZAxis.AdcKillSwitchValue(), StepDescription, "getting load cell voltage");
                 _loadCellVolts = response.ParameterByNameAsDecimal("Volts");
@@ -172,8 +171,8 @@ namespace Dna2Components.TC
 
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.Dr);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.TcZAxis);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
 
         private async Task WaitForLoadCellKillSwitch()
@@ -182,9 +181,9 @@ namespace Dna2Components.TC
             EventSet eventSet;
             Event loadCellKillSwitchEvent;
 
-            // Listens for ADC event 2 on the Z axis node.
-            eventSet = new EventSet(loadCellKillSwitchEvent = new Event(DRZAxis.NodeId, ServiceTypes.Adc, 2));
-            eventSet.Activate(EventSet.WaitTypes.WaitForAny);
+            // Listens for the ADC kill-switch event on the Z axis node.
+            eventSet = new EventSet(loadCellKillSwitchEvent = new Event(DRZAxis.NodeId, ServiceTypes.AdcBasedMotion, (byte)Dna2CSharp.AdcBasedMotionServiceEvents.KillSwitchStoppedMotor));
+            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Waits up to 600000 ms, which is 10 minutes. If that passes with no event, no flag is
             // set and no message is shown.

@@ -7,10 +7,7 @@ using System.Xml.Serialization;
 using Dna2DLib;
 using StepInterfaces;
 using Dna2Components;
-using Dna2Components.GenericComponentDialogs.Settings;
-using Dna2Components.GenericComponents;
 using Dna2CSharp;
-using GenericComponentDialogs;
 using StepInterfaces.Attributes;
 
 namespace Dna2Components.TC

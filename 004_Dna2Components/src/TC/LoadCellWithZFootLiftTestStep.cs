@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using C1.Win.C1Chart;
-using DotNetUtils.NodePackages;
 using Dna2CSharp;
 using Dna2DLib;
 using OxyPlot;
@@ -12,7 +11,6 @@ using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using LineChartDialog = Dna2DLib.LineChartDialog;
 
 namespace Dna2Components.TC {
     /// <summary>
@@ -57,9 +55,9 @@ namespace Dna2Components.TC {
             // In simulation nothing is read or moved, and Execute completes at once.
             if (!_simulation) {
                 InitializeNodes();
-                // Must be Continue before the background loops start, because the monitor and plot
-                // loops run only while the status stays Continue.
-                _testStatus = TestStatus.Continue;
+                // Must be InProgress before the background loops start, because the monitor and plot
+                // loops run only while the status stays InProgress.
+                _testStatus = TestStatus.InProgress;
 
                 //Read loadcell volts per pound
                 res = Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.LoadcellVoltsPerPound(), StepDescription, "getting the DR loadcell volts/lb");
@@ -77,7 +75,7 @@ namespace Dna2Components.TC {
                 // threshold.
                 _zAxisThreshold = (Utils.CountsToVolts((ushort)Value)) / _voltsPerLb; 
 
-                // Polls the load cell about every 10 ms until the status leaves Continue, which
+                // Polls the load cell about every 10 ms until the status leaves InProgress, which
                 // happens on Pass after the dialog closes or on Abort from the kill switch.
                 Task.Run(async () => { MonitorLoadCell(); });
 
@@ -98,8 +96,8 @@ namespace Dna2Components.TC {
                 XDirOutOfFlag = (int)res.ParameterByNameAsDecimal("XDirOutOfFlag");
                 // The event set is activated before the move command so a quick PositionMoveDone
                 // is not missed.
-                eventSet = new EventSet(new Event(DRXAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.PositionMoveDone));
-                eventSet.Activate(EventSet.WaitTypes.WaitForAll);
+                eventSet = new EventSet(new Event(DRXAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
+                eventSet.Activate(EventSet.WaitTypes.All);
                 DRXAxis.Axis.Position((byte)XDirOutOfFlag, 500);
                 // Waits up to 10 s for the move to finish; on timeout the step throws and the
                 // later steps do not run.
@@ -114,8 +112,8 @@ namespace Dna2Components.TC {
                 // ZAltDir is the opposite of ZDirOutOfFlag (1 becomes 0, anything else becomes 1),
                 // so the return move goes back the way the stage came.
                 int ZAltDir = ZDirOutOfFlag == 1 ? 0 : 1;
-                eventSet = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte) AxisEvents.PositionMoveDone));
-                eventSet.Activate(EventSet.WaitTypes.WaitForAll);
+                eventSet = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte) AxisEvents.AxisSettled));
+                eventSet.Activate(EventSet.WaitTypes.All);
                 // Moves Z by StageHeight micro-steps in the out-of-flag direction.
                 DRZAxis.Axis.Position((byte)ZDirOutOfFlag, (uint)_stageHeight);
                 res1 = eventSet.Wait(10000);
@@ -129,7 +127,7 @@ namespace Dna2Components.TC {
                     stopwatch.Start();
                     // Refreshes the chart about every 100 ms until the dialog is closed or the
                     // status changes.
-                    while (!chart.IsClosed && _testStatus == TestStatus.Continue) {
+                    while (!chart.IsClosed && _testStatus == TestStatus.InProgress) {
                         var elapsed = stopwatch.Elapsed;
                         var elapsedSeconds = elapsed.TotalSeconds;
                         chart.UpdateStatus("Current weight = " + _loadCellWeight + " volts = " + _loadCellVolts, 0);
@@ -145,7 +143,7 @@ namespace Dna2Components.TC {
                 chart.ShowDialog();
                 // ShowDialog blocks until the user closes the chart. Setting Pass here ends the
                 // monitor and plot loops.
-                _testStatus = TestStatus.Pass;
+                _testStatus = TestStatus.Passed;
                 while (!chart.IsClosed) {
                     await Task.Delay(100);
                 }
@@ -161,7 +159,7 @@ namespace Dna2Components.TC {
         }
 
         private void MonitorLoadCell() {
-            while (_testStatus == TestStatus.Continue) {
+            while (_testStatus == TestStatus.InProgress) {
                 var res = Utils.CheckForApiError(DRZAxis.DRZAxis.AdcKillSwitchValue(), StepDescription, "getting load cell voltage");
                 _loadCellVolts = res.ParameterByNameAsDecimal("Volts");
                 // Weight in pounds from live volts. For example, 1.5 V at 0.1 V/lb gives 15 lb.
@@ -172,14 +170,14 @@ namespace Dna2Components.TC {
         }
 
         private void MonitorKillSwitchEvents() {
-            var eventSet = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.DRZAxis, (byte)AxisEvents.KillSwitch));
+            var eventSet = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.AdcBasedMotion, (byte)AdcBasedMotionServiceEvents.KillSwitchStoppedMotor));
 
-            eventSet.Activate(EventSet.WaitTypes.WaitForAny);
+            eventSet.Activate(EventSet.WaitTypes.Any);
             // Waits up to 600000 ms (10 minutes). If no kill-switch event arrives, the method
             // returns without changing the status.
             if (eventSet.Wait(600000)) {
                 // Abort ends the load-cell monitor and the chart refresh loop.
-                _testStatus = TestStatus.Abort;
+                _testStatus = TestStatus.Cancelled;
                 MessageBox.Show("Kill switch triggered!!!", "Kill Switch", MessageBoxButtons.OK);
             }
         }
@@ -188,9 +186,9 @@ namespace Dna2Components.TC {
         /// Must run before any node access in Execute. The fields stay null until then.
         /// </summary>
         private void InitializeNodes() {
-            DRMaster = new NodeContainer(_dna2, NodeIds.NODE_ID_DRSTAGE);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.NODE_ID_ZAXIS1);
-            DRXAxis = new NodeContainer(_dna2, NodeIds.NODE_ID_XAXIS1);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
+            DRXAxis = new NodeContainer(_dna2, NodeIds.AxisX);
         }
 
     } 

@@ -9,10 +9,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using StepInterfaces;
-using StepInterfaces.Execution;
 using StepInterfaces.Attributes;
 
-using GenericComponents.Common;
 
 using Dna2DLib;
 using Dna2CSharp;
@@ -57,7 +55,7 @@ namespace Dna2Components.TC
             if (!_simulation)
             {
                 InitializeNodes();
-                _testStatus = TestStatus.Running;
+                _testStatus = TestStatus.InProgress;
 
                 // Volts per pound is read first, because both the threshold and the live weight
                 // are divided by it.
@@ -79,10 +77,10 @@ namespace Dna2Components.TC
                 // gives 0, and any other value gives 1.
                 _homeDir = (uint)(_dirOutOfFlag == 1 ? 0 : 1);
 
-                EventSet events = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.AXIS, (byte)(Events.AXISMOVEEND)));
+                EventSet events = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
                 // The move-end event set is activated before Position is sent, so an end event
                 // that arrives quickly is still seen by Wait.
-                events.Activate(EventSet.WaitTypes.WAIT_IF_NOT_COMPLETE);
+                events.Activate(EventSet.WaitTypes.Any);
 
                 DRZAxis.Axis.Position((byte)_dirOutOfFlag, 5000);
 
@@ -114,7 +112,7 @@ namespace Dna2Components.TC
 
                         // The chart is refreshed every 100 ms until it is closed or the status
                         // leaves Running, for example after a kill-switch trip.
-                        while (!chart.IsClosed && _testStatus == TestStatus.Running)
+                        while (!chart.IsClosed && _testStatus == TestStatus.InProgress)
                         {
                             timeInSeconds = stopwatch.Elapsed.TotalSeconds;
                             chart.UpdateStatus("Current weight = " + _loadCellWeight.ToString());
@@ -129,16 +127,16 @@ namespace Dna2Components.TC
                 Task.Run(LoopZAxisDownAndUp);
 
                 chart.ShowDialog();
-                // Setting Stopping ends the chart, load cell and motion loops, which all run only
-                // while the status is Running.
-                _testStatus = TestStatus.Stopping;
+                // Setting Cancelled ends the chart, load cell and motion loops, which all run only
+                // while the status is InProgress.
+                _testStatus = TestStatus.Cancelled;
 
                 while(!chart.IsClosed || !_stageDown) await Task.Delay(100);
                 // The token cancels the homing wait after 10 s.
                 CancellationTokenSource cts = new CancellationTokenSource(10000);
 
                 DRZAxis.Axis.Home((byte)_dirOutOfFlag, 1000);
-                Event RefTravelReq = new Event(DRZAxis.NodeId, ServiceTypes.AXIS, (byte)2);
+                Event RefTravelReq = new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisHomed);
                 bool temp = await _dna2.Callback.WaitForEvent(RefTravelReq, cts.Token);
                 if (!temp)
                     throw new SystemException("Timeout while waiting for " + RefTravelReq.ToStringS());
@@ -147,16 +145,16 @@ namespace Dna2Components.TC
 
         private async void MoveZAxis()
         {
-            while (_testStatus == TestStatus.Running)
+            while (_testStatus == TestStatus.InProgress)
             {
                 // While this is false, Execute holds off homing, so homing never starts in the
                 // middle of a down and up cycle.
                 _stageDown = false;
 
-                EventSet events = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.AXIS, (byte)(Events.AXISMOVEEND)));
+                EventSet events = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
                 // The event set is armed before the move is commanded, so a short move cannot
                 // finish before the wait begins.
-                events.Activate(EventSet.WaitTypes.WAIT_IF_NOT_COMPLETE);
+                events.Activate(EventSet.WaitTypes.Any);
 
                 DRZAxis.Axis.Position((byte)_dirOutOfFlag, 30000);
 
@@ -169,8 +167,8 @@ namespace Dna2Components.TC
                     continue;
                 }
 
-                events = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.AXIS, (byte)(Events.AXISMOVEEND)));
-                events.Activate(EventSet.WaitTypes.WAIT_IF_NOT_COMPLETE);
+                events = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
+                events.Activate(EventSet.WaitTypes.Any);
 
                 DRZAxis.Axis.Position((byte)_homeDir, 30000);
 
@@ -192,7 +190,7 @@ namespace Dna2Components.TC
 
         private void MonitorLoadCell()
         {
-            while (_testStatus == TestStatus.Running)
+            while (_testStatus == TestStatus.InProgress)
             {
                 Response response = Utils.CheckForApiError(DRZAxis.DRZAxis.AdcKillSwitchValue(), StepDescription, "getting load cell voltage");
                 _loadCellVolts = response.ParameterByNameAsDecimal("Volts");
@@ -209,16 +207,16 @@ namespace Dna2Components.TC
         /// </summary>
         private void InitializeNodes()
         {
-            DRMaster = new NodeContainer(_dna2, NodeIds.DR_MASTER_ID);
-            DRZAxis = new NodeContainer(_dna2, NodeIds.DR_AXIS_Z_ID);
+            DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
+            DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }
 
         private async Task MonitorForKillSwitch()
         {
-            EventSet killSwitchEvents = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.DAC, (byte)Events.KILLSWITCH));
+            EventSet killSwitchEvents = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.AdcBasedMotion, (byte)AdcBasedMotionServiceEvents.KillSwitchStoppedMotor));
             // WAIT_FOR_NEXT counts only a kill-switch event raised after activation, not one
             // already pending.
-            killSwitchEvents.Activate(EventSet.WaitTypes.WAIT_FOR_NEXT);
+            killSwitchEvents.Activate(EventSet.WaitTypes.Any);
             // The wait lasts at most 10 minutes (10 × 60 × 1000 ms). If no trip happens in that
             // time, the status is left unchanged.
             bool success = killSwitchEvents.Wait(10 * 60 * 1000);
@@ -226,7 +224,7 @@ namespace Dna2Components.TC
             {
                 // Error stops the motion, sampling and chart loops, the same way closing the chart
                 // does.
-                _testStatus = TestStatus.Error;
+                _testStatus = TestStatus.Failed;
                 MessageBox.Show("Kill switch triggered!!!", "Kill Switch", MessageBoxButtons.OK);
             }
         }

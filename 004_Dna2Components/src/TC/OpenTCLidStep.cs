@@ -11,11 +11,12 @@ using System.IO;
 using System.ComponentModel.Composition;
 //Externals
 using Dna2DLib;
+using Lib;
 
 namespace Dna2Components.TC
 {
 	/// <summary>
-	/// Opens the TC lid and waits for either a LidOpened or an Error event from the local
+	/// Opens the TC lid and waits for either a LidOpened or a TcLidError event from the local
 	/// controller, up to the timeout. Does nothing in simulation.
 	/// </summary>
 	public class OpenTCLidStep : IStep
@@ -79,15 +80,15 @@ namespace Dna2Components.TC
 		/// </summary>
 		private void WaitForLidOpen()
 		{
-			Event eventLidOpened = new Event(NodeIds.Tc_LocalController,
+			Event eventLidOpened = new Event(NodeIds.TCLocalController,
 											 ServiceTypes.TcService,
 											 (byte)TcServiceEvents.LidOpened);
 
-			Event eventError = new Event(NodeIds.Tc_LocalController,
+			Event eventError = new Event(NodeIds.TCLocalController,
 										 ServiceTypes.TcService,
-										 (byte)TcServiceEvents.Error);
+										 (byte)TcServiceEvents.TcLidError);
 
-			FirmwareUpgrade.EventSet events = new FirmwareUpgrade.EventSet(eventLidOpened);
+			EventSet events = new EventSet(eventLidOpened);
 
 			events.Add(eventError);
 
@@ -98,7 +99,7 @@ namespace Dna2Components.TC
 				_failureDescription = "TC lid opened event list malformed";
 			}
 
-			events.Activate(FirmwareUpgrade.EventSet.WaitTypes.Or);
+			events.Activate(EventSet.WaitTypes.Any);
 
 			// Timeout is in milliseconds, per the prototype's display name; zero is passed through
 			// as is.
@@ -129,7 +130,7 @@ namespace Dna2Components.TC
 
 		private void InitializeNodes()
 		{
-			TCLocalController = new NodeContainer(_dna2, NodeIds.Tc_LocalController);
+			TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
 			if (TCLocalController.TcService == null)
 			{
 				throw new StepFailedException(StepDescription, "TcService service not available");

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using Dna2DLib;
 using Dna2CSharp;
+using Lib;
 using OxyPlot;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
@@ -29,39 +30,24 @@ namespace Dna2Components.TC
         private readonly bool _simulation;
 
         private TcRunState _runState;
-        private TCLCServiceEvents _tcLcEvent;
+        private TcServiceEvents _tcLcEvent;
         private TCMainEvtCode_e _cyclerStatus;
         private float _voltsPerLb;
         private double _baselineVoltage;
         private int _currentIteration;
-        private TCLCServiceEvents _errorEvent;
+        private TcServiceEvents _errorEvent;
 
-        private readonly List<TCLCServiceEvents> _tcErrors = new List<TCLCServiceEvents>()
+        private readonly List<TcServiceEvents> _tcErrors = new List<TcServiceEvents>()
         {
-            TCLCServiceEvents.ErrorHeatingHotLid,
-            TCLCServiceEvents.ErrorHotLidOverheat,
-            TCLCServiceEvents.ErrorKilledOnRamp,
-            TCLCServiceEvents.ErrorInitializeHotLid,
-            TCLCServiceEvents.ErrorInternalTemperature,
-            TCLCServiceEvents.ErrorLid,
-            TCLCServiceEvents.ErrorOpticalBoard,
-            TCLCServiceEvents.ErrorOpticalCommunications,
-            TCLCServiceEvents.ErrorOpticalTiming,
-            TCLCServiceEvents.ErrorPlateNotPrepared,
-            TCLCServiceEvents.ErrorPopulateHotLid,
-            TCLCServiceEvents.ErrorProtocol,
-            TCLCServiceEvents.ErrorRampLidLoss,
-            TCLCServiceEvents.ErrorRampLidMax,
-            TCLCServiceEvents.ErrorSampleOverheat,
-            TCLCServiceEvents.ErrorSampleTempChange,
-            TCLCServiceEvents.ErrorSampleTempInitial,
-            TCLCServiceEvents.ErrorSampleTempMaxInitial,
-            TCLCServiceEvents.ErrorSampleTempMissing,
-            TCLCServiceEvents.Reject
+            TcServiceEvents.TcRunFailed,
+            TcServiceEvents.TcError,
+            TcServiceEvents.TcLidError,
+            TcServiceEvents.TcCommunicationBroken,
+            TcServiceEvents.OpNotAllowedError
         };
 
         private NodeContainer TCLocalController;
-        private BulkTransferWrapper BTWrapperForNode;
+        private Node BTWrapperForNode;
 
         private enum TcRunState { RUNNING, ITERATION_COMPLETE, ALL_ITERATIONS_COMPLETE, FAILED, ABORTED, TIMED_OUT }
         public RunTcProtocolMultipleTimesStep(Dna2 dna2, IInputSource<string> protocol, IInputSource<double> lbsPerPlate, IInputSource<int> numIterations, uint timeout, bool simulation)
@@ -85,13 +71,13 @@ namespace Dna2Components.TC
                 InitializeNodes();
                 _runState = TcRunState.RUNNING;
 
-                Response response = Utils.CheckForApiError(TCLocalController.TCLCService.VoltsPerLb(),
+                Response response = Utils.CheckForApiError(TCLocalController.TcService.VoltsPerLb(),
                     StepDescription, "reading the volts per pound");
                 // Volts per pound and the baseline load-cell voltage are read before the run, so
                 // the plotted force is relative to the unloaded reading.
                 _voltsPerLb = (float)response.ParameterByNameAsDecimal("VoltsPerLb");
 
-                response = Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.ReadLoadCellValue(),
+                response = Utils.CheckForApiError(TCLocalController.TCLocalController.LoadCellValue(),
                     StepDescription, "reading load cell voltage");
                 _baselineVoltage = response.ParameterByNameAsDecimal("Volts");
 
@@ -121,16 +107,16 @@ namespace Dna2Components.TC
                     time.Start();
                     while (_runState == TcRunState.RUNNING || _runState == TcRunState.ITERATION_COMPLETE)
                     {
-                        response = Utils.CheckForApiError(TCLocalController.AdcBasedMotionService.ReadLoadCellValue(),
+                        response = Utils.CheckForApiError(TCLocalController.TCLocalController.LoadCellValue(),
                             StepDescription, "reading load cell voltage");
                         var currentVoltage = response.ParameterByNameAsDecimal("Volts");
                         var force = VoltsToLbs(currentVoltage - _baselineVoltage);
 
-                        var bs = TCLocalController.TCLCService.ReadTcStatus();
+                        var bs = TCLocalController.Node.BulkCmdReadTcStatus();
                         var cyclerEvent = (TCMainEvtCode_e)bs.TCMainEventCode;
-                        // An Unknown event code keeps the last known board status instead of
+                        // No event code keeps the last known board status instead of
                         // overwriting it.
-                        if (cyclerEvent != TCMainEvtCode_e.Unknown) _cyclerStatus = cyclerEvent;
+                        if (cyclerEvent != TCMainEvtCode_e.NoEvent) _cyclerStatus = cyclerEvent;
                         var elapsedSeconds = time.Elapsed.TotalSeconds;
 
                         chart.UpdateSeries(loadCellSeries, new DataPoint(time.Elapsed.TotalSeconds, force));
@@ -138,7 +124,7 @@ namespace Dna2Components.TC
                         chart.UpdateSeries(sampleTemp, new DataPoint(time.Elapsed.TotalSeconds, bs.SampleTemp));
                         chart.UpdateSeries(lidTemp, new DataPoint(time.Elapsed.TotalSeconds, bs.LidTemp));
                         var status = $"                                                           Iteration {_currentIteration} of {_numIterations.Get()}\n" +
-                            $"Test State: {_runState},   TCLCService Event:  {_tcLcEvent},   TC Board Event:  {_cyclerStatus}";
+                            $"Test State: {_runState},   TcService Event:  {_tcLcEvent},   TC Board Event:  {_cyclerStatus}";
                         chart.UpdateStatus(status);
                         await Task.Delay(100);
                     }
@@ -162,7 +148,7 @@ namespace Dna2Components.TC
                     if (_runState == TcRunState.RUNNING)
                     {
                         Logger.Info("Stop current TC run");
-                        Utils.CheckForApiError(TCLocalController.TCLCService.StopRun(),
+                        Utils.CheckForApiError(TCLocalController.TcService.StopRun(),
                             StepDescription, "Stopping TC");
                     }
                     _runState = TcRunState.ABORTED;
@@ -176,8 +162,8 @@ namespace Dna2Components.TC
 
                 if (_runState == TcRunState.FAILED)
                 {
-                    // For a sample overheat, the last board status is added to the message.
-                    if (_errorEvent == TCLCServiceEvents.ErrorSampleOverheat)
+                    // For a TC error, the last board status is added to the message.
+                    if (_errorEvent == TcServiceEvents.TcError)
                         throw new StepFailedException(StepDescription, $"TC run terminated by {_errorEvent}: {_cyclerStatus}");
                     throw new StepFailedException(StepDescription, $"TC run terminated by error event:  {_errorEvent}");
                 }
@@ -207,20 +193,20 @@ namespace Dna2Components.TC
             if (_lbsPerPlate.Get() > 170)
             {
                 Logger.Info("StartTCRun:  Close lid manually");
-                var waitStatus = TC_Utils.WaitForTCLid(TCLocalController, StepDescription, closeLid: false, timeout: 60000, (float)_lbsPerPlate.Get());
-                if (waitStatus != TcLidMotionStatus.NotMoving)
+                var waitStatus = TC_Utils.WaitForTCLid(TCLocalController, StepDescription, opening: false, timeout: 60000, (float)_lbsPerPlate.Get());
+                if (waitStatus != TcLidMotionStatus.Success)
                 {
                     throw new StepFailedException(StepDescription, "TC Lid failed to close with status of " + waitStatus);
                 }
-                Utils.CheckForApiError(TCLocalController.TCLCService.ActiveLid((byte)0), StepDescription, "Setting ActiveLid to false");
+                Utils.CheckForApiError(TCLocalController.TcService.ActiveLid((byte)0), StepDescription, "Setting ActiveLid to false");
             }
             else
             {
-                Utils.CheckForApiError(TCLocalController.TCLCService.ActiveLid((byte)1), StepDescription, "Setting ActiveLid to false");
-                Utils.CheckForApiError(TCLocalController.TCLCService.LbsPerPlate((float)_lbsPerPlate.Get()), StepDescription, "Setting lbs per plate");
+                Utils.CheckForApiError(TCLocalController.TcService.ActiveLid((byte)1), StepDescription, "Setting ActiveLid to false");
+                Utils.CheckForApiError(TCLocalController.TcService.LbsPerPlate((float)_lbsPerPlate.Get()), StepDescription, "Setting lbs per plate");
             }
             Logger.Info("StartTCRun:  StartRun");
-            Utils.CheckForApiError(TCLocalController.TCLCService.StartRun(), StepDescription, "Running TC");
+            Utils.CheckForApiError(TCLocalController.TcService.StartRun(), StepDescription, "Running TC");
         }
 
         /// <summary>
@@ -231,8 +217,8 @@ namespace Dna2Components.TC
             if (_lbsPerPlate.Get() > 170)
             {
                 Logger.Info("OpenLidIfNeeded:  Open lid");
-                var waitStatus = TC_Utils.WaitForTCLid(TCLocalController, StepDescription, closeLid: true, timeout: 60000, 150);
-                if (waitStatus != TcLidMotionStatus.NotMoving)
+                var waitStatus = TC_Utils.WaitForTCLid(TCLocalController, StepDescription, opening: true, timeout: 60000, 150);
+                if (waitStatus != TcLidMotionStatus.Success)
                 {
                     throw new StepFailedException(StepDescription, "TC Lid failed to open with status of " + waitStatus);
                 }
@@ -253,31 +239,14 @@ namespace Dna2Components.TC
         private void MonitorTCEvents(uint timeout)
         {
             EventSet tcEvents = new EventSet();
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorInitializeHotLid));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorPopulateHotLid));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorSampleTempMissing));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorSampleTempMaxInitial));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorSampleTempInitial));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorPlateNotPrepared));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorRampLidMax));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorSampleTempChange));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.Aborted));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorSampleOverheat));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorLid));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorInternalTemperature));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorHeatingHotLid));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorHotLidOverheat));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorOpticalBoard));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErroTCBoardRestarted));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorKilledOnRamp));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorRampLidLoss));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorOpticalCommunications));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorOpticalTiming));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.ErrorProtocol));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.Reject));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.TCRunCompleted));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.TCRunStarted));
-            tcEvents.Add(new Event(NodeIds.TCControllerLocal, ServiceTypes.TCProcessController, (byte)TCLCServiceEvents.TCRunStopped));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcRunFailed));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcError));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidError));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcCommunicationBroken));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.OpNotAllowedError));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.RunAborted));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcRunCompleted));
+            tcEvents.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcRunStarted));
 
             // The first run is started only after every event is registered, so early events are
             // not lost.
@@ -287,17 +256,17 @@ namespace Dna2Components.TC
             while (_runState == TcRunState.RUNNING || _runState == TcRunState.ITERATION_COMPLETE)
             {
                 // The set is re-activated before each wait so that it catches the next event.
-                tcEvents.Activate();
+                tcEvents.Activate(EventSet.WaitTypes.Any);
                 bool eventOccurred = tcEvents.Wait(timeout);
                 if (eventOccurred)
                 {
                     foreach (Event ev in tcEvents.EventsTriggered)
                     {
-                        if (ev.ServiceType == ServiceTypes.TCProcessController)
+                        if (ev.ServiceType == ServiceTypes.TcService)
                         {
-                            _tcLcEvent = (TCLCServiceEvents)ev.EventId;
-                            Logger.Info("MonitorTCEvents:  TCLCServiceEvent received:  " + _tcLcEvent + " with _runState = " + _runState);
-                            if (_tcLcEvent == TCLCServiceEvents.TCRunCompleted)
+                            _tcLcEvent = (TcServiceEvents)ev.EventId;
+                            Logger.Info("MonitorTCEvents:  TcServiceEvent received:  " + _tcLcEvent + " with _runState = " + _runState);
+                            if (_tcLcEvent == TcServiceEvents.TcRunCompleted)
                             {
                                 Task.Run(() => OpenLidIfNeeded());
                                 // When the last iteration completes, the state becomes final.
@@ -313,7 +282,7 @@ namespace Dna2Components.TC
                                     _runState = TcRunState.ITERATION_COMPLETE;
                                 }
                             }
-                            else if (_tcLcEvent == TCLCServiceEvents.Aborted)
+                            else if (_tcLcEvent == TcServiceEvents.RunAborted)
                             {
                                 _runState = TcRunState.ABORTED;
                             }
@@ -340,22 +309,22 @@ namespace Dna2Components.TC
         /// </summary>
         private void InitializeNodes()
         {
-            TCLocalController = new NodeContainer(_dna2, NodeIds.TCControllerLocal);
+            TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
 
-            if (TCLocalController.TCLCService == null)
+            if (TCLocalController.TcService == null)
             {
-                throw new StepFailedException(StepDescription, "TCLCService service is not available.");
+                throw new StepFailedException(StepDescription, "TcService service is not available.");
             }
 
-            if (TCLocalController.AdcBasedMotionService == null)
+            if (TCLocalController.AdcBasedMotion == null)
             {
                 throw new StepFailedException(StepDescription, "AdcBasedMotionService is not available");
             }
 
-            BTWrapperForNode = TCLocalController.node.GetBulkTransferWrapper();
+            BTWrapperForNode = TCLocalController.Node;
             if (BTWrapperForNode == null)
             {
-                throw new StepFailedException(StepDescription, "BulkTransferWrapper not available");
+                throw new StepFailedException(StepDescription, "TC node not available");
             }
         }
     }

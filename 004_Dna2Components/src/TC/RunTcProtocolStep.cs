@@ -1,8 +1,9 @@
+using Dna2CSharp;
 using Dna2DLib;
+using Lib;
 using OxyPlot;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Logging;
 using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
@@ -34,10 +35,10 @@ namespace Dna2Components.TC
             ABORTED,
             TIMED_OUT
         }
-        private TCLCServiceEvents _errorEvent;
+        private TcServiceEvents _errorEvent;
         private TCMainEvtCode_e _mainEvent;
         private NodeContainer TCLocalController;
-        private BulkTransferWrapper BTWrapperForNode;
+        private Node BTWrapperForNode;
         private string _status = " ";
 
         public RunTcProtocolStep(Dna2 dna2,
@@ -66,17 +67,15 @@ namespace Dna2Components.TC
                 // we can use it to zero out the load
 
                 Response response = Utils.CheckForApiError(
-                    TCLocalController.TCLCService.VoltsPerLb(),
-                    StepDescription, "reading the volts per pound",
-                    "");
+                    TCLocalController.TcService.VoltsPerLb(),
+                    StepDescription, "reading the volts per pound");
                 // Calibration used by VoltsToLbs; a zero value makes every plotted force infinite
                 // or NaN.
                 _voltsPerLb = response.ParameterByNameAsDecimal("VoltsPerLb");
 
                 response = Utils.CheckForApiError(
-                    TCLocalController.AdcBasedMotionService.ReadLoadCellValue(),
-                    StepDescription, "reading load cell voltage",
-                    "");
+                    TCLocalController.TCLocalController.LoadCellValue(),
+                    StepDescription, "reading load cell voltage");
                 _baselineVoltage = response.ParameterByNameAsDecimal("Volts");
 
                 // Set the ADC to use.  We set it in this function during run. if it fails we have to bail out.
@@ -110,12 +109,11 @@ namespace Dna2Components.TC
                     {
                         chart.UpdateStatus(_status, 0);
                         response = Utils.CheckForApiError(
-                    TCLocalController.AdcBasedMotionService.ReadLoadCellValue(),
-                    StepDescription, "reading load cell voltage",
-                    "");
+                    TCLocalController.TCLocalController.LoadCellValue(),
+                    StepDescription, "reading load cell voltage");
                         double loadCellVolts = response.ParameterByNameAsDecimal("Volts") - _baselineVoltage;
                         loadCellForce = VoltsToLbs(loadCellVolts);
-                        BulkDataTcStatus stat = TCLocalController.TCLCService.ReadTcStatus();
+                        BulkDataTcStatus stat = TCLocalController.Node.BulkCmdReadTcStatus();
                         var time = timer.Elapsed.TotalSeconds;
                         chart.UpdateSeries(loadCellSeries, new DataPoint(timer.Elapsed.TotalSeconds, loadCellForce));
                         chart.UpdateSeries(targetSeries, new DataPoint(timer.Elapsed.TotalSeconds, _lbsPerPlate.Get()));
@@ -137,9 +135,8 @@ namespace Dna2Components.TC
                 if (_runState == TcRunState.RUNNING || _runState == TcRunState.TIMED_OUT)
                 {
                     Utils.CheckForApiError(
-                        TCLocalController.TCLCService.StopRun(),
-                        StepDescription, "Stopping TC",
-                        "");
+                        TCLocalController.TcService.StopRun(),
+                        StepDescription, "Stopping TC");
                 }
                 else if (_lbsPerPlate.Get() > 170)
                 {
@@ -148,7 +145,7 @@ namespace Dna2Components.TC
                     // Watch for TC lid to open
                     _status = "Run complete, opening the lid";
                     TcLidMotionStatus stat = TC_Utils.WaitForTCLid(TCLocalController, StepDescription, true, 60000, 150f);
-                    if (stat != TcLidMotionStatus.LidInPlace)
+                    if (stat != TcLidMotionStatus.Success)
                         throw new StepFailedException(StepDescription,
                             "TC lid failed to open with status of " + stat.ToString());
                 }
@@ -161,9 +158,9 @@ namespace Dna2Components.TC
                 // Check the final status of the run
                 if (_runState == TcRunState.FAILED)
                 {
-                    // TLS warnings carry the main temperature control event code read in
+                    // TC errors carry the main temperature control event code read in
                     // MonitorTCEvents, so the message includes it.
-                    if (_errorEvent == TCLCServiceEvents.TLS_WARNING)
+                    if (_errorEvent == TcServiceEvents.TcError)
                         throw new StepFailedException(StepDescription,
                         "TC run terminated by " + _errorEvent.ToString() + ": " + _mainEvent.ToString());
                     else
@@ -176,43 +173,33 @@ namespace Dna2Components.TC
         }
 
         /// <summary>
-        /// Waits on thermal cycler and lid error events, mapping CYCLING_FINISHED to SUCCEEDED,
-        /// USER_ABORTED to ABORTED and anything else to FAILED.
+        /// Waits on thermal cycler and lid error events, mapping TcRunCompleted to SUCCEEDED,
+        /// RunAborted to ABORTED and anything else to FAILED.
         /// </summary>
         private void MonitorTCEvents(uint timeout)
         {
             _status = "TC Running...";
             // Set up for event waiting
             EventSet events = new EventSet();
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.FINAL_HOLD_REACHED));
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.MODULE_INSTRUMENTATION_RECEIVED));
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.INSTRUMENTATION_FAKE));
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.USER_ABORTED)); // User aborted
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.INSTRUMENTATION_NOT_RECOGNIZED));
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.SAMPLE_TEMPERATURE_FAILED));
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.LID_TEMPERATURE_FAILED));
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.CYCLING_FINISHED)); // Cycling finished normally
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.TEMPERATURE_CONTROL_FAILED));
-            events.Add(new Event(NodeIds.TimingController, ServiceTypes.ThermalCycler,
-                (byte)TCLCServiceEvents.TLS_WARNING));
+            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService,
+                (byte)TcServiceEvents.RunAborted)); // User aborted
+            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService,
+                (byte)TcServiceEvents.TcRunFailed));
+            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService,
+                (byte)TcServiceEvents.TcCommunicationBroken));
+            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService,
+                (byte)TcServiceEvents.TcRunCompleted)); // Cycling finished normally
+            events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService,
+                (byte)TcServiceEvents.TcError));
 
             TC_Utils.RegisterToTcLidErrors(events);
 
             // Wait for one of the following:
-            // Cycling Finished, User Aborted, TLS instrument Warning, TC Lid Error
+            // Run completed, run aborted, TC error, TC lid error
 
             while (_runState == TcRunState.RUNNING)
             {
-                events.Activate(EventSet.WaitTypes.WAIT_ANY);
+                events.Activate(EventSet.WaitTypes.Any);
                 // The wait uses the _timeout field rather than the parameter; both hold the same
                 // milliseconds value here.
                 bool fired = events.Wait(_timeout);
@@ -222,18 +209,18 @@ namespace Dna2Components.TC
                     // overwrites the state set by an earlier one.
                     foreach (Event evt in events.EventsTriggered)
                     {
-                        if (evt.ServiceType == ServiceTypes.ThermalCycler)
+                        if (evt.ServiceType == ServiceTypes.TcService)
                         {
-                            _status = ((TCLCServiceEvents)evt.EventId).ToString();
-                            TCLCServiceEvents tcEvt = (TCLCServiceEvents)evt.EventId;
-                            if (tcEvt == TCLCServiceEvents.CYCLING_FINISHED)
+                            _status = ((TcServiceEvents)evt.EventId).ToString();
+                            TcServiceEvents tcEvt = (TcServiceEvents)evt.EventId;
+                            if (tcEvt == TcServiceEvents.TcRunCompleted)
                                 _runState = TcRunState.SUCCEEDED;
-                            else if (tcEvt == TCLCServiceEvents.USER_ABORTED)
+                            else if (tcEvt == TcServiceEvents.RunAborted)
                                 _runState = TcRunState.ABORTED;
-                            else if (tcEvt == TCLCServiceEvents.TLS_WARNING)
+                            else if (tcEvt == TcServiceEvents.TcError)
                             {
                                 // Get the main temperature control event code to put in log and exception
-                                BulkDataTcStatus status = TCLocalController.TCLCService.ReadTcStatus();
+                                BulkDataTcStatus status = TCLocalController.Node.BulkCmdReadTcStatus();
                                 _mainEvent = (TCMainEvtCode_e)status.TCMainEventCode;
                                 _errorEvent = tcEvt;
                                 _status += ": " + _mainEvent.ToString();
@@ -248,7 +235,7 @@ namespace Dna2Components.TC
                         else
                         {
                             // Lid error events registered by RegisterToTcLidErrors arrive here,
-                            // since their service type is not ThermalCycler; they update the
+                            // since their service type is not TcService; they update the
                             // status but leave the run state unchanged.
                             _status = "unknown event";
                         }
@@ -276,7 +263,7 @@ namespace Dna2Components.TC
                 TcLidMotionStatus status = TC_Utils.WaitForTCLid(TCLocalController,
                        StepDescription, false, 60000, (float)_lbsPerPlate.Get());
 
-                if (status != TcLidMotionStatus.LidInPlace)
+                if (status != TcLidMotionStatus.Success)
                     throw new StepFailedException(StepDescription,
                         "TC Lid failed to close with status of " + status.ToString());
 
@@ -284,29 +271,25 @@ namespace Dna2Components.TC
                 // doesn't cause a lid motor crash
 
                 Utils.CheckForApiError(
-                    TCLocalController.TCLCService.ActiveLid((byte)(false ? 1 : 0)),
-                    StepDescription, "Setting ActiveLid to false",
-                    "");
+                    TCLocalController.TcService.ActiveLid((byte)(false ? 1 : 0)),
+                    StepDescription, "Setting ActiveLid to false");
             }
             else
             {
                 // Set lid to not-active so TC run won't try to move it, its already closed
                 Utils.CheckForApiError(
-                    TCLocalController.TCLCService.ActiveLid((byte)(true ? 1 : 0)),
-                    StepDescription, "Setting ActiveLid to false",
-                    "");
+                    TCLocalController.TcService.ActiveLid((byte)(true ? 1 : 0)),
+                    StepDescription, "Setting ActiveLid to false");
 
                 // Set the lbs per plate- the StartRun checks that this was done, not the value
                 Utils.CheckForApiError(
-                    TCLocalController.TCLCService.LbsPerPlate((float)_lbsPerPlate.Get()),
-                    StepDescription, "Setting lbs per plate",
-                    "");
+                    TCLocalController.TcService.LbsPerPlate((float)_lbsPerPlate.Get()),
+                    StepDescription, "Setting lbs per plate");
             }
             _status = "Running Protocol";
             Utils.CheckForApiError(
-                TCLocalController.TCLCService.StartRun(),
-                StepDescription, "Running TC",
-                "");
+                TCLocalController.TcService.StartRun(),
+                StepDescription, "Running TC");
         }
 
         /// <summary>
@@ -323,14 +306,14 @@ namespace Dna2Components.TC
         /// </summary>
         private void InitializeNodes()
         {
-            TCLocalController = new NodeContainer(_dna2, NodeIds.TimingController);
-            if (TCLocalController.TCLCService == null)
-                throw new StepFailedException(StepDescription, "TCLCService service is not available.");
-            if (TCLocalController.AdcBasedMotionService == null)
+            TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
+            if (TCLocalController.TcService == null)
+                throw new StepFailedException(StepDescription, "TcService service is not available.");
+            if (TCLocalController.AdcBasedMotion == null)
                 throw new StepFailedException(StepDescription, "AdcBasedMotionService is not available");
-            BTWrapperForNode = TCLocalController.node.GetBulkTransferWrapper();
+            BTWrapperForNode = TCLocalController.Node;
             if (BTWrapperForNode == null)
-                throw new StepFailedException(StepDescription, "BulkTransferWrapper not available");
+                throw new StepFailedException(StepDescription, "TC node not available");
         }
     }
 }

@@ -77,7 +77,7 @@ namespace Dna2Components.TC
 
 		private void InitializeNodes()
 		{
-			TCLocalController = new NodeContainer(_dna2, NodeIds.Tc_LocalController);
+			TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
 			if (TCLocalController.TCLocalController == null)
 			{
 				throw new StepFailedException(StepDescription, "TCLocalController service not available");

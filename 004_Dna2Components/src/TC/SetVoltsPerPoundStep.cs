@@ -48,7 +48,7 @@ namespace Dna2Components.TC
 
 		private void InitializeNodes()
 		{
-			TCLocalController = new NodeContainer(_dna2, NodeIds.Tc_LocalController);
+			TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
 			if (TCLocalController.TcService == null)
 			{
 				throw new StepFailedException(StepDescription, "TcService service not available");

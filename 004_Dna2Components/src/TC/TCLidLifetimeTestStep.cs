@@ -9,6 +9,7 @@ using System.ComponentModel.Composition;
 using System.IO;
 using System.Xml.Serialization;
 using Dna2DLib;
+using Lib;
 using StepInterfaces.Exceptions;
 
 namespace Dna2Components.TC
@@ -65,7 +66,7 @@ namespace Dna2Components.TC
                 InitializeNodes();
                 // Set to pass before the loop starts. The lid waits record _success and
                 // _failureDescription but never change this status.
-                _testStatus = TestStatus.StepPass;                
+                _testStatus = TestStatus.Passed;                
                 // With zero or negative iterations the loop body never runs and the lid is never
                 // moved.
                 for (int ctr = 0; ctr < _iterations; ctr++)
@@ -87,8 +88,8 @@ namespace Dna2Components.TC
         }
 
         /// <summary>
-        /// Waits up to timeout ms for the motion's completion event, or for an abort, fault or
-        /// master assert/error event, whichever comes first. Every call overwrites _success and
+        /// Waits up to timeout ms for the motion's completion event, or for an abort or fault
+        /// event, whichever comes first. Every call overwrites _success and
         /// _failureDescription, so only the last wait's result is kept.
         /// </summary>
         private void WaitForLid(int timeout, bool opening)
@@ -100,20 +101,18 @@ namespace Dna2Components.TC
             // Listen for the event.
             Event evnt;
             if (opening)
-                evnt = new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_OPEN);
+                evnt = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidOpened);
             else
-                evnt = new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_CLOSE);
+                evnt = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidClosed);
 
             // The completion event must be the one passed to the constructor. The success test
             // below compares the first triggered event with it.
             EventSet eventSet = new EventSet(evnt);
-            eventSet.Add(new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_MOTION_ABORTED));
-            eventSet.Add(new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_FAULT));
-            eventSet.Add(new Event(NodeIds.NODE_ID_MASTER, ServiceTypes.SERVICE_ID_DEBUG_MSG, (byte)DebugMsgServices.DBG_MSG_EVENT_ASSERT));
-            eventSet.Add(new Event(NodeIds.NODE_ID_MASTER, ServiceTypes.SERVICE_ID_DEBUG_MSG, (byte)DebugMsgServices.DBG_MSG_EVENT_ERROR));
+            eventSet.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidAborted));
+            eventSet.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidError));
 
             // Wait for the event to return.
-            eventSet.Activate(EventSet.WaitTypes.OR);
+            eventSet.Activate(EventSet.WaitTypes.Any);
             // The int timeout is cast to uint. A negative value would wrap to a very large wait.
             bool status = eventSet.Wait((uint)timeout);
 
@@ -127,8 +126,6 @@ namespace Dna2Components.TC
                 else
                 {
                     _success = false;
-                    // The event ID is cast to TcServiceEvents even when it came from the
-                    // debug-message service, so the name shown may not match that event.
                     _failureDescription = "Event " + ((TcServiceEvents)eventSet.EventsTriggered[0].EventId).ToString() +
                                           " occurred while waiting for the TC lid to close";
                 }
@@ -153,7 +150,7 @@ namespace Dna2Components.TC
         /// </summary>
         private void InitializeNodes()
         {
-            TCLocalController = new NodeContainer(_dna2, NodeIds.NODE_ID_TC_CONTROLLER);
+            TCLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
             if (this.TCLocalController.TcService == null)
                 throw new StepFailedException(StepDescription, "TcService service not available");
         }

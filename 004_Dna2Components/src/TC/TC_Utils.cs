@@ -1,4 +1,10 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Dna2CSharp;
 using Dna2DLib;
+using Lib;
 using StepInterfaces.Exceptions;
 using System.Windows.Forms;
 
@@ -67,25 +73,23 @@ namespace Dna2Components.TC
             {
                 Utils.CheckForApiError(tcLocalController.TcService.OpenLid(),
                     stepDesc, "opening the TC lid");
-                evnt = new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_OPEN);
+                evnt = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidOpened);
                 motion = "opening";
             }
             else
             {
                 Utils.CheckForApiError(tcLocalController.TcService.CloseLid(targetForce),
                     stepDesc, string.Format("closing the TC lid to {0} lbf", targetForce));
-                evnt = new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_CLOSE);
+                evnt = new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.LidClosed);
                 motion = "closing";
             }
 
             EventSet eventSet = new EventSet(evnt);
-            eventSet.Add(new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_MOTION_ABORTED));
-            eventSet.Add(new Event(NodeIds.NODE_ID_TC_CONTROLLER, ServiceTypes.SERVICE_ID_LID, (byte)TcServiceEvents.EVENT_ID_FAULT));
-            eventSet.Add(new Event(NodeIds.NODE_ID_MASTER, ServiceTypes.SERVICE_ID_DEBUG_MSG, (byte)DebugMsgServices.DBG_MSG_EVENT_ASSERT));
-            eventSet.Add(new Event(NodeIds.NODE_ID_MASTER, ServiceTypes.SERVICE_ID_DEBUG_MSG, (byte)DebugMsgServices.DBG_MSG_EVENT_ERROR));
+            eventSet.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidAborted));
+            eventSet.Add(new Event(NodeIds.TCLocalController, ServiceTypes.TcService, (byte)TcServiceEvents.TcLidError));
 
             // Wait for the event to return.
-            eventSet.Activate(EventSet.WaitTypes.OR);
+            eventSet.Activate(EventSet.WaitTypes.Any);
             bool status = eventSet.Wait(timeout);
 
             if (status)
@@ -93,9 +97,9 @@ namespace Dna2Components.TC
                 // Check which event was received.
                 if (eventSet.EventsTriggered[0].EventId == evnt.EventId)
                     return TcLidMotionStatus.Success;
-                if (eventSet.EventsTriggered[0].EventId == (byte)TcServiceEvents.EVENT_ID_MOTION_ABORTED)
+                if (eventSet.EventsTriggered[0].EventId == (byte)TcServiceEvents.TcLidAborted)
                     return TcLidMotionStatus.AbortedEvent;
-                if (eventSet.EventsTriggered[0].EventId == (byte)TcServiceEvents.EVENT_ID_FAULT)
+                if (eventSet.EventsTriggered[0].EventId == (byte)TcServiceEvents.TcLidError)
                     return TcLidMotionStatus.LidErrorEvent;
                 // IDs 2 and 1 are compared as raw numbers after the named lid events. An event
                 // from another service with a matching ID maps to these results as well.
@@ -109,6 +113,52 @@ namespace Dna2Components.TC
             {
                 return TcLidMotionStatus.TimedOut;
             }
+        }
+
+        /// <summary>
+        /// Initializes the thermal cycler of the node (it picks the ADC the lid force is read from);
+        /// a run cannot go on when this fails.
+        /// </summary>
+        public static void InitTc(NodeContainer tcLocalController, string stepDesc)
+        {
+            Utils.CheckForApiError(tcLocalController.TcService.InitTc(), stepDesc, "initializing the TC");
+        }
+
+        /// <summary>
+        /// A protocol file as the TC takes it: the file's name NUL-padded to 256 characters, then its
+        /// lines each ended by a carriage return, the last by NUL characters (the form
+        /// SpecifyTcCheckProtocolStep builds).
+        /// </summary>
+        public static string FormatProtocol(string protocolFile)
+        {
+            string name = Path.GetFileNameWithoutExtension(protocolFile);
+            var lines = File.ReadAllLines(protocolFile).Select(l => l.TrimEnd()).Where(l => l.Length > 0);
+            return name.PadRight(256, '\0') + string.Join("\r", lines) + new string('\0', 8);
+        }
+
+        /// <summary>
+        /// Sends a formatted protocol to the node's TC as a bulk transfer; a transfer that does not
+        /// end with status 0 fails the step.
+        /// </summary>
+        public static void DownloadProtocol(Node node, string protocol, string stepDesc)
+        {
+            if (string.IsNullOrEmpty(protocol))
+                throw new StepFailedException(stepDesc, "no TC protocol to download");
+            byte status = node.Transfer(TCLocalControllerBulkTransferTypes.BulkTypeTcProtocolTransfer, new VectorByte(Encoding.ASCII.GetBytes(protocol)));
+            if (status != 0)
+                throw new StepFailedException(stepDesc, "downloading the TC protocol failed with status " + status);
+        }
+
+        /// <summary>
+        /// Adds the lid's motion faults (the TC node's ADC based motion service) to a set of events
+        /// waited for.
+        /// </summary>
+        public static void RegisterToTcLidErrors(EventSet events)
+        {
+            foreach (var fault in new[] { AdcBasedMotionServiceEvents.KillSwitchStoppedMotor, AdcBasedMotionServiceEvents.NotEnoughAdcRangeToMakeMove,
+                AdcBasedMotionServiceEvents.PositioningAbortedAdcChanged, AdcBasedMotionServiceEvents.AdcEncoderCountDoNotMatchCspin,
+                AdcBasedMotionServiceEvents.StepLossWhileFindingThreshold })
+                events.Add(new Event(NodeIds.TCLocalController, ServiceTypes.AdcBasedMotion, (byte)fault));
         }
     }
 }

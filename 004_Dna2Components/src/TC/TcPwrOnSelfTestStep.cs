@@ -47,7 +47,7 @@ namespace Dna2Components.TC
                 // Any error text from the Dna2TM constructor goes into errMsg, which is not
                 // checked afterwards.
                 _tcBoard = new Dna2TM(ref errMsg);
-                _testStatus = TestStatus.StepPass;
+                _testStatus = TestStatus.Passed;
 
                 // set TM->TC to error-trap compilation
                 _tcBoard.SetSlaveParameter(129, 0, 0);

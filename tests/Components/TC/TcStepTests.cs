@@ -1,0 +1,222 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Dna2Components;
+using Dna2Components.TC;
+using Dna2Stub;
+using GenericComponents;
+using Lib;
+using OxyPlot.WindowsForms;
+using StepSequencing;
+using Tests.StepFramework;
+using Xunit;
+using static StepSequencing.Sequence;
+
+namespace Tests.Components.TC
+{
+    /// <summary>
+    /// Thermal cycler steps in a "Dna2 System" context, run by the engine over TCP to the Dna2 stand-in
+    /// on 127.0.0.1 (its TC node from tests/data/components/TC/tc.json) or in simulation. The events
+    /// the TC sends (run completed or failed, lid opened, closed or in error) are raised by the test
+    /// as the instrument would, until the step shows it has taken them.
+    /// </summary>
+    public class TcStepTests : IDisposable
+    {
+        private readonly StepSetRun _run = new StepSetRun();
+        private readonly TcpListener _instrument = new TcpListener(IPAddress.Loopback, 0);
+        private readonly SetNode _root = CreateNewSet();
+        private readonly ContextNode _context;
+
+        public TcStepTests()
+        {
+            Dna2Sim.DeviceFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "components", "TC", "tc.json");
+            _instrument.Start();
+            _root.Name = "Set";
+            _context = CreateNewContextPrototype(DeviceContextFactories.Single(f => f.Description == "Dna2 System"));
+            _context.Name = "Dna2";
+            var prototype = (Dna2ContextPrototype)_context.DeviceContextPrototype;
+            prototype.NetParams.IpAddress = "127.0.0.1";
+            prototype.NetParams.Port = ((IPEndPoint)_instrument.LocalEndpoint).Port;
+        }
+
+        public void Dispose()
+        {
+            _run.Dispose();
+            _instrument.Stop();
+            Dna2Sim.DeviceFile = null;
+        }
+
+        private StepNode InContext<TPrototype>(string description, string name, Action<TPrototype> configure = null)
+        {
+            var node = CreateNewPrototype(_context.DeviceContextPrototype.StepFactories.Single(f => f.Description == description));
+            node.Name = name;
+            configure?.Invoke((TPrototype)node.StepPrototype);
+            _context.AddNodeAtEnd(node);
+            return node;
+        }
+
+        private StepNode Constant(string name, double value)
+        {
+            var node = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, name, p => p.ConstantValue = value);
+            _root.AddNodeAtEnd(node);
+            return node;
+        }
+
+        /// <summary>The set (root steps first, then the context), saved, loaded and run; the steps' states.</summary>
+        private string[] Execute(Action instrument = null)
+        {
+            _root.AddNodeAtEnd(_context);
+            _run.SaveAndLoad(_root);
+            var thread = new Thread(() => instrument?.Invoke()) { IsBackground = true };
+            thread.Start();
+            _run.Execute();
+            thread.Join(TimeSpan.FromSeconds(20));
+            return _run.StepStates();
+        }
+
+        private static void Raise(TcServiceEvents tcEvent) => Dna2Sim.RaiseEvent((int)NodeIds.TCLocalController, (int)ServiceTypes.TcService, (byte)tcEvent);
+
+        /// <summary>Raises the event until the step named has ended (it may not be waiting yet).</summary>
+        private Action RaiseUntilDone(TcServiceEvents tcEvent, string step) => () =>
+        {
+            while (!_run.StateEvents.Any(e => e.StartsWith(step + ":") && (e.EndsWith("Succeeded") || e.EndsWith("Faulted"))))
+            {
+                Raise(tcEvent);
+                Thread.Sleep(50);
+            }
+        };
+
+        /// <summary>
+        /// Raises the event until the step's chart shows the status, then closes the chart with its
+        /// Close button as the operator does.
+        /// </summary>
+        private static void RaiseUntilChartShows(TcServiceEvents tcEvent, string status)
+        {
+            StepSetRun.Answer(f => f is LineChartDialog, chart =>
+            {
+                var plot = StepSetRun.AllControls(chart).OfType<PlotView>().First();
+                new Thread(() =>
+                {
+                    while (plot.Model.Subtitle == null || !plot.Model.Subtitle.StartsWith(status))
+                    {
+                        Raise(tcEvent);
+                        Thread.Sleep(50);
+                    }
+                    chart.BeginInvoke(new Action(() => StepSetRun.Click(chart, "Close")));
+                }) { IsBackground = true }.Start();
+            });
+        }
+
+        private StepNode RunFromFile(string protocolFile)
+        {
+            var format = StepSetRun.Step<FormatProtocolFromFileStepFactory.FormatProtocolFromFileStepPrototype>(FormatProtocolFromFileStep.StepDescription, "format", p => p.ProtocolFilePath = protocolFile);
+            _root.AddNodeAtEnd(format);
+            var lbs = Constant("lbs", 150);
+            var run = InContext<RunTcProtocolStepFactory.RunTcProtocolStepPrototype>(RunTcProtocolStep.StepDescription, "run", p => p.Timeout = 10);
+            StepSetRun.Map(run, "Protocol Text", format, "TC Protocol");
+            StepSetRun.Map(run, "Lbs Per Plate", lbs, "Floating point number");
+            return run;
+        }
+
+        [Fact]
+        public void ProtocolFromAFileIsDownloadedAndRunUntilTheTcReportsItCompleted()
+        {
+            string file = _run.PathOf("check.txt");
+            File.WriteAllText(file, "[ProtocolRunDefinition version 06.00]\r\n;HOTLID 105,30\r\n;TEMP 95.0,300\r\n");
+            RunFromFile(file);
+
+            Assert.Equal(new[] { "format:Succeeded", "lbs:Succeeded", "run:Succeeded" }, Execute(() => RaiseUntilChartShows(TcServiceEvents.TcRunCompleted, "TcRunCompleted")));
+            string downloaded = Encoding.ASCII.GetString(Dna2Sim.BulkData((int)NodeIds.TCLocalController, (int)TCLocalControllerBulkTransferTypes.BulkTypeTcProtocolTransfer));
+            Assert.Equal("check".PadRight(256, '\0') + "[ProtocolRunDefinition version 06.00]\r;HOTLID 105,30\r;TEMP 95.0,300" + new string('\0', 8), downloaded);
+        }
+
+        [Fact]
+        public void RunAndLidFailOnTheTcErrorEvents()
+        {
+            string file = _run.PathOf("check.txt");
+            File.WriteAllText(file, ";TEMP 95.0,300\n");
+            RunFromFile(file);
+            InContext<OpenTCLidStepFactory.OpenTCLidStepPrototype>(OpenTCLidStep.StepDescription, "open", p => p.Timeout = 5000);
+            _run.ContinueAfterError = true;
+
+            Assert.Equal(new[] { "format:Succeeded", "lbs:Succeeded", "run:Faulted", "open:Faulted" }, Execute(() =>
+            {
+                RaiseUntilChartShows(TcServiceEvents.TcRunFailed, "TcRunFailed");
+                RaiseUntilDone(TcServiceEvents.TcLidError, "open")();
+            }));
+            var prompts = _run.Prompts.ToArray();
+            Assert.Contains("TC run terminated by error event:  TcRunFailed", prompts[0]);
+            Assert.Contains("Event TcLidError occurred while waiting for the TC lid to open", prompts[1]);
+        }
+
+        [Fact]
+        public void LidOpensOnItsEventAndClosesToTheTargetForce()
+        {
+            InContext<OpenTCLidStepFactory.OpenTCLidStepPrototype>(OpenTCLidStep.StepDescription, "open", p => p.Timeout = 5000);
+            InContext<CloseLidStepFactory.CloseLidStepPrototype>(CloseLidStep.StepDescription, "close", p =>
+            {
+                p.TargetForce = 150;
+                p.AbortForce = 200;
+                p.Timeout = 5000;
+            });
+
+            Assert.Equal(new[] { "open:Succeeded", "close:Succeeded" }, Execute(() =>
+            {
+                RaiseUntilDone(TcServiceEvents.LidOpened, "open")();
+                RaiseUntilChartShows(TcServiceEvents.LidClosed, "Done");
+            }));
+        }
+
+        [Fact]
+        public void VoltsPerPoundIsTheMeanOfThreeAndAKillSwitchAbove3Point3VoltsFails()
+        {
+            var first = Constant("first", 0.25);
+            var second = Constant("second", 0.5);
+            var third = Constant("third", 0.75);
+            var noLoad = Constant("no load", 0.5);
+            StepNode Compute(string name, double maxForce)
+            {
+                var step = InContext<ComputeAndSaveVoltsPerPoundStepFactory.ComputeAndSaveVoltsPerPoundStepPrototype>(ComputeAndSaveVoltsPerPoundStep.StepDescription, name, p => p.KillSwitchMaxForce = maxForce);
+                StepSetRun.Map(step, "Volts per pound at the first weight (volts)", first, "Floating point number");
+                StepSetRun.Map(step, "Volts per pound at the second weight (volts)", second, "Floating point number");
+                StepSetRun.Map(step, "Volts per pound at the third weight (volts)", third, "Floating point number");
+                StepSetRun.Map(step, "Voltage at 0 lbs (volts)", noLoad, "Floating point number");
+                return step;
+            }
+            var saved = Compute("compute", 4);
+            var check = StepSetRun.Step<CompareNumberStepFactory.CompareNumberStepPrototype>(CompareNumberStep.StepDescription, "check", p =>
+            {
+                p.Comparison = CompareNumberStep.Comparison.Equal;
+                p.Value = 0.5;
+            });
+            StepSetRun.Map(check, "Input number", saved, "Volts per pound saved to the TC");
+            Compute("too high", 10);
+            _run.ContinueAfterError = true;
+            _root.AddNodeAtEnd(_context);
+            _root.AddNodeAtEnd(check);
+            _run.SaveAndLoad(_root);
+            _run.Execute();
+
+            Assert.Equal(new[] { "first:Succeeded", "second:Succeeded", "third:Succeeded", "no load:Succeeded", "compute:Succeeded", "too high:Faulted", "check:Succeeded" }, _run.StepStates());
+            Assert.Contains("Killswitch Setting is out of range", _run.Prompts.Single());
+        }
+
+        [Fact]
+        public void SimulatedRunAndLidStepsNeedNoInstrument()
+        {
+            ((Dna2ContextPrototype)_context.DeviceContextPrototype).Simulation = true;
+            string file = _run.PathOf("check.txt");
+            File.WriteAllText(file, ";TEMP 95.0,300\n");
+            ((RunTcProtocolStepFactory.RunTcProtocolStepPrototype)RunFromFile(file).StepPrototype).Simulation = true;
+            InContext<OpenTCLidStepFactory.OpenTCLidStepPrototype>(OpenTCLidStep.StepDescription, "open", p => p.Simulation = true);
+            InContext<CloseLidStepFactory.CloseLidStepPrototype>(CloseLidStep.StepDescription, "close", p => p.Simulation = true);
+
+            Assert.Equal(new[] { "format:Succeeded", "lbs:Succeeded", "run:Succeeded", "open:Succeeded", "close:Succeeded" }, Execute());
+        }
+    }
+}

@@ -11,11 +11,10 @@ using System.IO;
 using ZENLERA.InstrumentControl.Service.Views;
 using System.Threading;
 using System.Threading.Tasks;
-using ZENLERA.InstrumentControl.Simulator.Constants;
+using Instrument;
 
 using BRSProcessing = PriviNor.ddPCR.ZENLERA.SignalProcessing;
 using PriviNor.ddPCR.Application.Model;
-using static InstrumentControlService.DataTransferObject.DrDetector.Model.Enums;
 
 using AppWellStatus = PriviNor.ddPCR.ZENLERA.SignalProcessing.WellStatus;
 
@@ -414,7 +413,7 @@ namespace ZENLERA.InstrumentControl.Service
         }
         public void AbortPlate(Slots slot)
         {
-            m_Instrument.AbortPlate(slot);
+            m_Instrument.AbortPlate((Instrument.Slots)slot);
         }
         public void AddPlate(PlateInfo plateInfo)
         {
@@ -615,11 +614,11 @@ namespace ZENLERA.InstrumentControl.Service
         public void CancelNewPlate(Slots slot)
         {
             s_CompositeLogger.LogMessage(String.Format("Got Cancel New Plate({0})", (int)slot));
-            m_Instrument.CancelNewPlate(slot);
+            m_Instrument.CancelNewPlate((Instrument.Slots)slot);
         }
         public void ReserveVolumes(int EGChips, int ProbesChips, int EGWells, int ProbeWells, Slots slot)
         {
-            m_Instrument.ReserveVolumes(EGChips, ProbesChips, EGWells, ProbeWells, slot);
+            m_Instrument.ReserveVolumes(EGChips, ProbesChips, EGWells, ProbeWells, (Instrument.Slots)slot);
         }
         public void UnreserveVolumes()
         {
@@ -880,7 +879,7 @@ namespace ZENLERA.InstrumentControl.Service
         {
             // The error is cached before it is forwarded, so GetInstrumentErrorType and
             // GetInstrumentErrorCode return it even without a subscriber.
-            m_LastInstrumentErrorType = type;
+            m_LastInstrumentErrorType = (InstrumentErrorType)type;
             m_LastInstrumentErrorCode = code;
             s_CompositeLogger.LogMessage("ZENLERA instrument had an error.  Type = " + type + ", Code = " + code);
 
@@ -933,7 +932,7 @@ namespace ZENLERA.InstrumentControl.Service
         /// </summary> 
         public override void InstrumentStatusUpdate(Instrument.InstrumentStatus status)
         {
-            m_LastInstrumentStatus = status;
+            m_LastInstrumentStatus = (InstrumentStatus)status;
 
             try
             {
@@ -1049,7 +1048,7 @@ namespace ZENLERA.InstrumentControl.Service
         /// </summary>  
         public override void RFIDStatusUpdate(Instrument.RFIDStatus status)
         {
-            m_LastRFIDStatus = status;
+            m_LastRFIDStatus = (RFIDStatus)status;
 
             try
             {
@@ -1073,7 +1072,7 @@ namespace ZENLERA.InstrumentControl.Service
             {
                 if (IsCallbackOpen)
                 {
-                    m_Callback.SlotStatusUpdate((Slots)slot, status);
+                    m_Callback.SlotStatusUpdate((Slots)slot, (SlotLifecycleStatus)status);
                 }
             }
             catch (Exception ex)
@@ -1105,7 +1104,7 @@ namespace ZENLERA.InstrumentControl.Service
         /// </summary>  
         public override void TCStatusUpdate(Instrument.TCStatus status)
         {
-            m_LastTCStatus = status;
+            m_LastTCStatus = (TCStatus)status;
 
             try
             {
@@ -1148,7 +1147,7 @@ namespace ZENLERA.InstrumentControl.Service
             {
                 if (IsCallbackOpen)
                 {
-                    m_Callback.WellStatusUpdate(slot, wellnum, wellStatus);
+                    m_Callback.WellStatusUpdate((Slots)slot, wellnum, (WellStatus)wellStatus);
                 }
             }
             catch (Exception ex)
@@ -1164,7 +1163,7 @@ namespace ZENLERA.InstrumentControl.Service
             {
                 if (IsCallbackOpen)
                 {
-                    m_Callback.PlateTimingStatusUpdate(slot, remainingSeconds);
+                    m_Callback.PlateTimingStatusUpdate((Slots)slot, remainingSeconds);
                 }
             }
             catch (Exception ex)
@@ -1177,7 +1176,10 @@ namespace ZENLERA.InstrumentControl.Service
 
         public override void NewPlateSlotAvailability(Instrument.SlotAvailability availability)
         {
-            m_Callback.NewPlateSlotAvailability((SlotAvailability)availability);
+            if (IsCallbackOpen)
+            {
+                m_Callback.NewPlateSlotAvailability((SlotAvailability)availability);
+            }
         }
 
         public override void SlotStatusSummary(Instrument.VectorSlotStatus slotStatusVector)
@@ -1196,7 +1198,10 @@ namespace ZENLERA.InstrumentControl.Service
                     }
                 }
             }
-            m_Callback.SlotStatusSummary(slotStatusArray);
+            if (IsCallbackOpen)
+            {
+                m_Callback.SlotStatusSummary(slotStatusArray);
+            }
         }
 
         public override void CurrentCalInfo(Instrument.VectorByte buffer, ushort buffersize)
@@ -1212,13 +1217,19 @@ namespace ZENLERA.InstrumentControl.Service
                     retBuffer[i] = buffer[i];
             }
 
-            m_Callback.CurrentCalInfo(retBuffer);
+            if (IsCallbackOpen)
+            {
+                m_Callback.CurrentCalInfo(retBuffer);
+            }
         }
 
         public override void ReserveVolumesConsumableStatus(Instrument.ConsumableStatus status)
         {
-            ConsumableStatus consumableStatus = new ConsumableStatus(status);
-            m_Callback.ReserveVolumesConsumableStatus(consumableStatus);
+            if (IsCallbackOpen)
+            {
+                ConsumableStatus consumableStatus = new ConsumableStatus(status);
+                m_Callback.ReserveVolumesConsumableStatus(consumableStatus);
+            }
         }
         #endregion
 

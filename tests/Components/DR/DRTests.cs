@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Dna2Components.DR;
+using Tests.Components.BottleFanController;
+using Tests.StepFramework;
+using Xunit;
+using static StepSequencing.Sequence;
+
+namespace Tests.Components.DR
+{
+    /// <summary>
+    /// Droplet reader steps in the "Dna2 System" context, run by the engine over TCP to the Dna2 stand-in
+    /// (device file data/components/DR/instrument.json) or in simulation.
+    /// </summary>
+    public class DRTests
+    {
+        private const string DeviceFile = "../DR/instrument.json";
+
+        [Fact]
+        public void FluidicsStepsRunAgainstTheInstrument()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                set.Add<object>(StartOilPumpStep.StepDescription, "oil on");
+                set.Add<object>(ControlWasteValveStep.StepDescription, "waste valve");
+                set.Add<object>(StopOilPumpStep.StepDescription, "oil off");
+                set.Add<object>(ResetValvesStep.StepDescription, "reset");
+
+                Assert.Equal(new[] { "oil on:Succeeded", "waste valve:Succeeded", "oil off:Succeeded", "reset:Succeeded" }, set.Execute());
+                Assert.Empty(set.Run.Prompts);
+            }
+        }
+
+        [Fact]
+        public void SimulatedLoadCellReadsRunWithoutAnInstrument()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile, simulation: true))
+            {
+                set.Add<ReadLoadCellVoltageStepFactory.ReadLoadCellVoltageStepPrototype>(ReadLoadCellVoltageStep.StepDescription, "volts", p => p.Simulation = true);
+                set.Add<ReadLoadCellLbsStepFactory.ReadLoadCellLbsStepPrototype>(ReadLoadCellLbsStep.StepDescription, "lbs", p => p.Simulation = true);
+
+                Assert.Equal(new[] { "volts:Succeeded", "lbs:Succeeded" }, set.Execute());
+            }
+        }
+
+        /// <summary>
+        /// Zero 0 mV and span 2.5 mV over 25 kg give 12 V * 2.5 mV / 1000 / 25 * 2.20462 = 0.002646 V/lb: within
+        /// 0.002..0.003 the cal values are written and the old/new values shown (the test closes the box);
+        /// a lower limit of 0.003 fails the step before anything is written.
+        /// </summary>
+        [Theory]
+        [InlineData(0.002, "slope:Succeeded")]
+        [InlineData(0.003, "slope:Faulted")]
+        public void VoltsPerLbSlopeIsCheckedAgainstItsLimits(double lowerLimit, string state)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                var zero = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "zero", p => p.ConstantValue = 0);
+                var span = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "span", p => p.ConstantValue = 2.5);
+                var slope = set.Add<ComputeVoltsPerLbSlopeStepFactory.ComputeVoltsPerLbSlopeStepPrototype>(ComputeVoltsPerLbSlopeStep.StepDescription, "slope", p =>
+                {
+                    p.VoltsPerLbLowerLimit = lowerLimit;
+                    p.VoltsPerLbUpperLimit = 0.003;
+                });
+                StepSetRun.Map(slope, "Zero @5V calibration value (mV)", zero, "Floating point number");
+                StepSetRun.Map(slope, "Span @5V calibration value (mV)", span, "Floating point number");
+                set.Run.ContinueAfterError = true;
+                var dialog = lowerLimit < 0.0026 ? Task.Run(() => StepSetRun.Answer(f => true, f => StepSetRun.Click(f, "OK"))) : null;
+
+                Assert.Equal(new[] { "zero:Succeeded", "span:Succeeded", state }, set.Execute(zero, span));
+                if (dialog != null)
+                    dialog.Wait();
+                else
+                    Assert.Contains("below the minimum threshold", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The CSV protocol in simulation: each instrument action is a message box, the loop runs its body
+        /// twice, the peak templates of the chosen wells are copied into the run's report folder and stamped,
+        /// and the viewer's configuration is pointed at it (the viewer itself is not installed here). Cancel
+        /// on the protocol's pop-up, confirmed, stops the run.
+        /// </summary>
+        [Theory]
+        [InlineData(false, "Step,Step,Info,Step,Step,Step", "protocol:Succeeded")]
+        [InlineData(true, "Step,Step,Info,Warning", "protocol:Faulted")]
+        public void CsvProtocolRunsInSimulation(bool cancel, string dialogs, string state)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile, simulation: true))
+            {
+                string peaks = Path.Combine(set.Run.Dir, "peaks"), redBox = Path.Combine(set.Run.Dir, "redbox");
+                Directory.CreateDirectory(peaks);
+                Directory.CreateDirectory(redBox);
+                File.WriteAllText(Path.Combine(peaks, "A01.ddpeakjson"), "{\"GeneralInfo\":{\"Software\":{}},\"PlateInfo\":{\"WellInfo\":{}},\"FileInfo\":{}}");
+                File.WriteAllText(Path.Combine(peaks, "B01.ddpeakjson"), "{}");
+                File.WriteAllText(Path.Combine(redBox, "dna2signal.cfg"), "METRICDIR = 'old'\nEXECUTE = 'replay'\n");
+                var serial = StepSetRun.Step<GenericComponents.FixedInputStringStepFactory.FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN7");
+                var protocol = set.Add<DRStepsFromCSVFactory.DRStepsFromCSVPrototype>(DRStepsFromCSV.StepDescription, "protocol", p =>
+                {
+                    p.Simulation = true;
+                    p.csvFileLoc = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "components", "DR", "protocol.csv");
+                    p.peakFolderLoc = peaks;
+                    p.redBoxFolderLoc = redBox;
+                });
+                StepSetRun.Map(protocol, "Instrument serial number", serial, "Output Value");
+                set.Run.ContinueAfterError = true;
+                var shown = new List<string>();
+                var done = new CancellationTokenSource();
+                var operator_ = Task.Run(() =>
+                {
+                    var answered = new HashSet<Form>();
+                    while (!done.IsCancellationRequested)
+                    {
+                        var form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && !answered.Contains(f));
+                        if (form == null) { Thread.Sleep(50); continue; }
+                        answered.Add(form);
+                        Thread.Sleep(100);
+                        shown.Add(form.Text);
+                        string button = form.Text == "Warning" ? "Yes" : cancel && form.Text == "Info" ? "Cancel" : "OK";
+                        form.Invoke(new Action(() => StepSetRun.Click(form, button)));
+                    }
+                });
+
+                var states = set.Execute(serial);
+                var report = Directory.GetDirectories(global::Dna2DLib.Utils.MTS_REPORT_BASE_DIR, "SN7_Demo_*").Single();
+                done.Cancel();
+                operator_.Wait();
+
+                Assert.Equal(new[] { "serial:Succeeded", state }, states);
+                Assert.Equal(dialogs, string.Join(",", shown));
+                Assert.Equal(new[] { "A01.ddpeakjson" }, Directory.GetFiles(Path.Combine(report, "PeakData")).Select(Path.GetFileName));
+                Assert.Contains("\"Notes\":\"SN7_Demo\"", File.ReadAllText(Path.Combine(report, "PeakData", "A01.ddpeakjson")));
+                Assert.Contains("EXECUTE = 'listen_detector'", File.ReadAllText(Path.Combine(redBox, "dna2signal.cfg")));
+                if (cancel)
+                    Assert.Contains("Step aborted by user.", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The continuity test shows its two wiring instructions (answered by the test) and then waits for
+        /// the fluidics controller's continuity event, which the stand-in never raises: the step fails
+        /// when the wait ends. Closing an instruction without "Done" aborts the step.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "DR continuity event did not occur")]
+        [InlineData(false, "Instruction aborted by user.")]
+        public void ContinuityTestShowsItsInstructionsThenWaitsForTheEvent(bool done, string failure)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                set.Add<TestForContinuityStepFactory.TestForContinuityStepPrototype>(TestForContinuityStep.StepDescription, "continuity", p => p.Timeout = 300);
+                set.Run.ContinueAfterError = true;
+                var operator_ = Task.Run(() =>
+                {
+                    StepSetRun.Answer(f => f.Text == "Connect to needle", f => { if (done) StepSetRun.Click(f, "Done"); else f.Close(); });
+                    if (done)
+                        StepSetRun.Answer(f => f.Text == "Connect to stage", f => StepSetRun.Click(f, "Done"));
+                });
+
+                Assert.Equal(new[] { "continuity:Faulted" }, set.Execute());
+                operator_.Wait();
+                Assert.Contains(failure, set.Run.Prompts.Single());
+            }
+        }
+    }
+}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -183,6 +184,49 @@ namespace Tests.Components.DR
 
                 Assert.Equal(new[] { "calibrate:Succeeded", "verify:Faulted" }, set.Execute());
                 Assert.Contains("validation failed", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The detector's raw-data stream as the instrument sends it to the DR receiver (the
+        /// DetectorRawDataAddress setting points it at 127.0.0.1, port 2000): a 32-byte header, three
+        /// empty chunks, then data chunks of five offset-binary channel values; the last flags the block
+        /// complete. The receiver averages each channel. A second block after Stop ends it and frees the port.
+        /// </summary>
+        [Fact]
+        public void DetectorRawDataReceiverAveragesTheChannelsOfABlock()
+        {
+            DetectorRawDataReceiver.Start();
+            SendBlock(new ushort[] { 100, 200, 300, 400, 500 }, new ushort[] { 300, 400, 500, 600, 700 });
+            Assert.True(SpinWait.SpinUntil(DetectorRawDataReceiver.IsDataValid, 5000));
+            Assert.Equal(new uint[] { 200, 300, 400, 500, 600 }, DetectorRawDataReceiver.GetChannelData());
+
+            DetectorRawDataReceiver.Stop();
+            SendBlock(new ushort[] { 1, 2, 3, 4, 5 });
+            Assert.True(SpinWait.SpinUntil(() => !DetectorRawDataReceiver.IsDataValid(), 5000));
+        }
+
+        private static void SendBlock(params ushort[][] chunks)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(5);
+            using (var client = new TcpClient())
+            {
+                while (true)
+                {
+                    try { client.Connect("127.0.0.1", 2000); break; }
+                    catch (SocketException) when (DateTime.UtcNow < deadline) { Thread.Sleep(50); }
+                }
+                var data = new List<byte>(new byte[32 + 3 * 3]);
+                for (int c = 0; c < chunks.Length; c++)
+                {
+                    data.AddRange(BitConverter.GetBytes((ushort)(c == chunks.Length - 1 ? 1 : 0)));
+                    data.AddRange(BitConverter.GetBytes((ushort)(chunks[c].Length * 2)));
+                    data.AddRange(new byte[4]);
+                    foreach (var value in chunks[c])
+                        data.AddRange(BitConverter.GetBytes((ushort)(value + 32768)));
+                }
+                client.GetStream().Write(data.ToArray(), 0, data.Count);
+                Thread.Sleep(200);
             }
         }
     }

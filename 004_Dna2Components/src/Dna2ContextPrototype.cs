@@ -135,6 +135,7 @@ namespace Dna2Components
                 new ComputeAndSetVoltsPerPoundStepFactory(_dna2),
                 //Topcap and loadcell
                 new SetKillSwitchByVoltageStepFactory(_dna2),
+                new SetKillSwitchByWeightStepFactory(_dna2),
                 new SetKillSwitchStepFactory(_dna2),
                 //DEtect
                 new SetLedDacStepFactory(_dna2),

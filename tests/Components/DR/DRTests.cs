@@ -82,6 +82,34 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
+        /// The kill switch by weight: (threshold 5 lb + foot 2 lb) * 0.1 V/lb + 0.5 V = 1.2 V is written to the
+        /// unlocked pot and the old and new values shown (the test closes the box); a 30 lb threshold gives
+        /// 3.7 V, above the pot's 3.3 V, and fails the step before the pot is unlocked.
+        /// </summary>
+        [Theory]
+        [InlineData(5, "kill switch:Succeeded")]
+        [InlineData(30, "kill switch:Faulted")]
+        public void KillSwitchByWeightIsWrittenWhenInRange(double threshold, string state)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                var foot = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "foot", p => p.ConstantValue = 2);
+                var zero = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "zero", p => p.ConstantValue = 0.5);
+                var killSwitch = set.Add<SetKillSwitchByWeightStepFactory.SetKillSwitchByWeightStepPrototype>(SetKillSwitchByWeightStep.StepDescription, "kill switch", p => p.KillSwitchThreshold = threshold);
+                StepSetRun.Map(killSwitch, "Foot and stage weight voltage (lbs)", foot, "Floating point number");
+                StepSetRun.Map(killSwitch, "Voltage at 0 lbs", zero, "Floating point number");
+                set.Run.ContinueAfterError = true;
+                var dialog = threshold < 10 ? Task.Run(() => StepSetRun.Answer(f => true, f => StepSetRun.Click(f, "OK"))) : null;
+
+                Assert.Equal(new[] { "foot:Succeeded", "zero:Succeeded", state }, set.Execute(foot, zero));
+                if (dialog != null)
+                    dialog.Wait();
+                else
+                    Assert.Contains("Calculated Killswitch voltage out of range: 3.7", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
         /// The CSV protocol in simulation: each instrument action is a message box, the loop runs its body
         /// twice, the peak templates of the chosen wells are copied into the run's report folder and stamped,
         /// and the viewer's configuration is pointed at it (the viewer itself is not installed here). Cancel

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -77,6 +78,34 @@ namespace Tests.Components.DR
                     dialog.Wait();
                 else
                     Assert.Contains("below the minimum threshold", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The kill switch by weight: (threshold 5 lb + foot 2 lb) * 0.1 V/lb + 0.5 V = 1.2 V is written to the
+        /// unlocked pot and the old and new values shown (the test closes the box); a 30 lb threshold gives
+        /// 3.7 V, above the pot's 3.3 V, and fails the step before the pot is unlocked.
+        /// </summary>
+        [Theory]
+        [InlineData(5, "kill switch:Succeeded")]
+        [InlineData(30, "kill switch:Faulted")]
+        public void KillSwitchByWeightIsWrittenWhenInRange(double threshold, string state)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                var foot = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "foot", p => p.ConstantValue = 2);
+                var zero = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "zero", p => p.ConstantValue = 0.5);
+                var killSwitch = set.Add<SetKillSwitchByWeightStepFactory.SetKillSwitchByWeightStepPrototype>(SetKillSwitchByWeightStep.StepDescription, "kill switch", p => p.KillSwitchThreshold = threshold);
+                StepSetRun.Map(killSwitch, "Foot and stage weight voltage (lbs)", foot, "Floating point number");
+                StepSetRun.Map(killSwitch, "Voltage at 0 lbs", zero, "Floating point number");
+                set.Run.ContinueAfterError = true;
+                var dialog = threshold < 10 ? Task.Run(() => StepSetRun.Answer(f => true, f => StepSetRun.Click(f, "OK"))) : null;
+
+                Assert.Equal(new[] { "foot:Succeeded", "zero:Succeeded", state }, set.Execute(foot, zero));
+                if (dialog != null)
+                    dialog.Wait();
+                else
+                    Assert.Contains("Calculated Killswitch voltage out of range: 3.7", set.Run.Prompts.Single());
             }
         }
 
@@ -165,6 +194,67 @@ namespace Tests.Components.DR
                 Assert.Equal(new[] { "continuity:Faulted" }, set.Execute());
                 operator_.Wait();
                 Assert.Contains(failure, set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// Stage calibration ends on the DR master's success event; the verification initialises the DR,
+        /// then fails on the calibration-failed event (both raised by the stand-in after the commands).
+        /// </summary>
+        [Fact]
+        public void StageCalibrationSucceedsAndVerificationFailsOnTheirEvents()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                set.Add<CalibrateStageStepFactory.CalibrateStageStepPrototype>(CalibrateStageStep.StepDescription, "calibrate", p => p.Timeout = 2000);
+                set.Add<VerifyStageCalibrationStepFactory.VerifyStageCalibrationStepPrototype>(VerifyStageCalibrationStep.StepDescription, "verify", p => p.Timeout = 2000);
+                set.Run.ContinueAfterError = true;
+
+                Assert.Equal(new[] { "calibrate:Succeeded", "verify:Faulted" }, set.Execute());
+                Assert.Contains("validation failed", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The detector's raw-data stream as the instrument sends it to the DR receiver (the
+        /// DetectorRawDataAddress setting points it at 127.0.0.1, port 2000): a 32-byte header, three
+        /// empty chunks, then data chunks of five offset-binary channel values; the last flags the block
+        /// complete. The receiver averages each channel. A second block after Stop ends it and frees the port.
+        /// </summary>
+        [Fact]
+        public void DetectorRawDataReceiverAveragesTheChannelsOfABlock()
+        {
+            DetectorRawDataReceiver.Start();
+            SendBlock(new ushort[] { 100, 200, 300, 400, 500 }, new ushort[] { 300, 400, 500, 600, 700 });
+            Assert.True(SpinWait.SpinUntil(DetectorRawDataReceiver.IsDataValid, 5000));
+            Assert.Equal(new uint[] { 200, 300, 400, 500, 600 }, DetectorRawDataReceiver.GetChannelData());
+
+            DetectorRawDataReceiver.Stop();
+            SendBlock(new ushort[] { 1, 2, 3, 4, 5 });
+            Assert.True(SpinWait.SpinUntil(() => !DetectorRawDataReceiver.IsDataValid(), 5000));
+        }
+
+        private static void SendBlock(params ushort[][] chunks)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(5);
+            using (var client = new TcpClient())
+            {
+                while (true)
+                {
+                    try { client.Connect("127.0.0.1", 2000); break; }
+                    catch (SocketException) when (DateTime.UtcNow < deadline) { Thread.Sleep(50); }
+                }
+                var data = new List<byte>(new byte[32 + 3 * 3]);
+                for (int c = 0; c < chunks.Length; c++)
+                {
+                    data.AddRange(BitConverter.GetBytes((ushort)(c == chunks.Length - 1 ? 1 : 0)));
+                    data.AddRange(BitConverter.GetBytes((ushort)(chunks[c].Length * 2)));
+                    data.AddRange(new byte[4]);
+                    foreach (var value in chunks[c])
+                        data.AddRange(BitConverter.GetBytes((ushort)(value + 32768)));
+                }
+                client.GetStream().Write(data.ToArray(), 0, data.Count);
+                Thread.Sleep(200);
             }
         }
     }

@@ -29,7 +29,10 @@ namespace Tests.Components
             {
                 "Flashes firmware from relative dir", "Flashes firmware with serial number", "Get the Alicat air flow reading",
                 "Get the Mensor pressure reading", "Open/Close a test station valve", "Open/Close all test station valves",
+                "TC - Power on self-test", "Loadstar test", "Digital Output Module test", "TC - Specify TC Check Protocol Step",
+                "TC - Format TC Protocol Embedded in Step", "TC - Format TC Protocol From a File Step", "Mensor DPG 2400 test",
             }, new HashSet<string>(standAlone));
+            Assert.Single(standAlone, "Mensor DPG 2400 test");
         }
 
         /// <summary>

@@ -34,6 +34,9 @@ namespace Tests.Components.TC
 
         public TcStepTests()
         {
+            // The steps make their charts on the engine's pool threads: no WinForms context may stay
+            // installed on those threads for later work to be posted to (it has no message loop).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Dna2Sim.DeviceFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "components", "TC", "tc.json");
             _instrument.Start();
             _root.Name = "Set";
@@ -49,6 +52,7 @@ namespace Tests.Components.TC
             _run.Dispose();
             _instrument.Stop();
             Dna2Sim.DeviceFile = null;
+            WindowsFormsSynchronizationContext.AutoInstall = true;
         }
 
         private StepNode InContext<TPrototype>(string description, string name, Action<TPrototype> configure = null)

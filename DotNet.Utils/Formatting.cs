@@ -18,6 +18,12 @@ namespace DotNet.Utils
             return (Dictionary<string, object>)ToValue(JToken.ReadFrom(reader));
         }
 
+        /// <summary>Writes a dictionary as a JSON object; the inverse of JsonToDictionary.</summary>
+        public static string DictionaryToJson(this Dictionary<string, object> dictionary)
+        {
+            return JsonConvert.SerializeObject(dictionary);
+        }
+
         /// <summary>
         /// Local time as "yyyy-MM-dd_HH-mm-ss", safe to use inside file names.
         /// </summary>

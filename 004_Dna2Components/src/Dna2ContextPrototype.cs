@@ -12,6 +12,9 @@ using StepInterfaces.Attributes;
 using DotNet.Utils;
 
 using Dna2Components.PowerCanDist;
+using Dna2Components.Hotel;
+using Dna2Components.FrontDoor;
+using Dna2Components.Handler;
 using Dna2Components.BottleFanController;
 using Dna2Components.DR;
 using Dna2Components.Motor;
@@ -99,6 +102,17 @@ namespace Dna2Components
                 new StepperMotorFrictionTestStepFactory(_dna2),
                 new MfgStepperMotorFrictionTestStepFactory(_dna2),
                 //Handler
+                new CalibrateHandlerStepFactory(_dna2),
+                new ComputeHotelPositionsFactory(_dna2),
+                new GotoPositionStepFactory(_dna2),
+                new MovePlateStepFactory(_dna2),
+                new HomeHandlerStepFactory(_dna2),
+                new HandlerLifetimeTestStepFactory(_dna2),
+                new HomeHandlerTestStepFactory(_dna2),
+                new MoveHandlerStepFactory(_dna2),
+                new CheckForPlatePresenceStepFactory(_dna2),
+                new GripperActuationStepFactory(_dna2),
+                new GripperFingerActuationStepFactory(_dna2),
 
                 //DGcan
                 
@@ -136,9 +150,36 @@ namespace Dna2Components
                 new GetWasteReservoirLevelStepFactory(_dna2),
                 new TeachWasteLevelSensorStepFactory(_dna2),
                 //Hotel
+                new ReadWasteBottleVolumeStepFactory(_dna2),
+                new ReadOilBottleVolumeStepFactory(_dna2),
+                new IterativelyReadWasteBottleVolumeStepFactory(_dna2),
+                new SetEntryHotelSensorPowerStepFactory(_dna2),
+                new SetExitHotelSensorPowerStepFactory(_dna2),
+                new ReadEntryHotelSensorPowerStepFactory(_dna2),
+                new ReadExitHotelSensorPowerStepFactory(_dna2),
+                new RfidReadIterationTestStepFactory(_dna2),
+                new ReadWriteOilBottleVolumeStepFactory(_dna2),
+                new ReadWriteWasteBottleVolumeStepFactory(_dna2),
+                new WriteWasteBottleVolumeStepFactory(_dna2),
+                new WriteOilBottleVolumeStepFactory(_dna2),
 
+                new ControlEntryHotelBottleLedStepFactory(_dna2),
+                new ControlExitHotelBottleLedStepFactory(_dna2),
+                new TuneHotelPlateSensorsStepFactory(_dna2),
+                new WaitForOilBottleStateChangeStepFactory(_dna2),
                 
                 //front Door
+                new FrontDoorCalibrationStepFactory(_dna2),
+                new OpenDoorStepFactory(_dna2),
+                new CloseDoorStepFactory(_dna2),
+                new HomeDoorStepFactory(_dna2),
+                new MoveDoorStepFactory(_dna2),
+                new MoveDoorBasicStepFactory(_dna2),
+                new SetDoorLockStepFactory(_dna2),
+                new SetFrontDoorLedStepFactory(_dna2),
+                new GetDoorStateStepFactory(_dna2),
+                new FrontDoorMotionRfidInterferenceTestStepFactory(_dna2),
+                new FrontDoorLifetimeTestStepFactory(_dna2),
                 
                 //PowerCanDist
                 new PutPowerInStandbyStepFactory(_dna2),

@@ -7,7 +7,6 @@ using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
-using static Dna2CSharp.FrontDoorConstants;
 
 namespace Dna2Components.FrontDoor
 {
@@ -45,9 +44,9 @@ namespace Dna2Components.FrontDoor
                 var res = FrontDoorUtils.CloseDoor(FrontDoorBoard, _doorToClose, StepDescription, 30000);
                 // Any other event, including the other door's closed event, counts as a failure
                 // for the requested door.
-                if (_doorToClose == FrontDoorType.Entry && res != FrontDoorServiceEvents.EntryClosed)
+                if (_doorToClose == FrontDoorType.Entry && res != FrontDoorServiceEvents.ClosedEntryDoorPosition)
                     throw new StepFailedException(StepDescription, "Closing the entry door failed:  " + res);
-                if (_doorToClose == FrontDoorType.Exit && res != FrontDoorServiceEvents.ExitClosed)
+                if (_doorToClose == FrontDoorType.Exit && res != FrontDoorServiceEvents.ClosedExitDoorPosition)
                     throw new StepFailedException(StepDescription, "Closing the exit door failed:  " + res);
             }
 
@@ -57,7 +56,7 @@ namespace Dna2Components.FrontDoor
 
         private void InitializeNodes()
         {
-            FrontDoorBoard = new NodeContainer(_dna2, NodeIds.ServiceBoard);
+            FrontDoorBoard = new NodeContainer(_dna2, NodeIds.FrontDoorBoard);
         }
     }
 
@@ -106,7 +105,7 @@ namespace Dna2Components.FrontDoor
             public bool Simulation { get; set; }
 
             [DisplayName("Front door to close")]
-            public Dna2DLib.FrontDoorType DoorToClose { get; set; }
+            public FrontDoorType DoorToClose { get; set; }
 
             public override string ToString()
             {
@@ -124,7 +123,7 @@ namespace Dna2Components.FrontDoor
             /// </summary>
             public CloseDoorStepPrototype()
             {
-                DoorToClose = Dna2DLib.FrontDoorType.Entry;
+                DoorToClose = FrontDoorType.Entry;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

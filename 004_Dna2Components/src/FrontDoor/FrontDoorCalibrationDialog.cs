@@ -88,13 +88,13 @@ namespace Dna2Components.FrontDoor
 
             // Each config read throws through CheckForApiError on failure, so the dialog is never
             // shown with a partial conversion factor.
-            var resp = _frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorCountsPerRev).CheckForApiError(_stepDesc, "reading the FrontDoorMotorCountsPerRev config value");
+            var resp = Utils.CheckForApiError(_frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorCountsPerRev), _stepDesc, "reading the FrontDoorMotorCountsPerRev config value");
             var countsPerRev = resp.ParameterByNameAsDecimal("FrontDoorMotorCountsPerRev");
-            resp = _frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorGearRatio).CheckForApiError(_stepDesc, "reading the FrontDoorMotorGearRatio config value");
+            resp = Utils.CheckForApiError(_frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorGearRatio), _stepDesc, "reading the FrontDoorMotorGearRatio config value");
             var gearRatio = resp.ParameterByNameAsDecimal("FrontDoorMotorGearRatio");
-            resp = _frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorPulleyPitch).CheckForApiError(_stepDesc, "reading the FrontDoorMotorPulleyPitch config value");
+            resp = Utils.CheckForApiError(_frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorPulleyPitch), _stepDesc, "reading the FrontDoorMotorPulleyPitch config value");
             var pitch = resp.ParameterByNameAsDecimal("FrontDoorMotorPulleyPitch");
-            resp = _frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorPulleyTeeth).CheckForApiError(_stepDesc, "reading the FrontDoorMotorPulleyTeeth config value");
+            resp = Utils.CheckForApiError(_frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotorPulleyTeeth), _stepDesc, "reading the FrontDoorMotorPulleyTeeth config value");
             var teeth = resp.ParameterByNameAsDecimal("FrontDoorMotorPulleyTeeth");
 
             // Motor counts per millimetre of belt travel: one motor revolution times the gear
@@ -145,11 +145,11 @@ namespace Dna2Components.FrontDoor
                     {
                         case FrontDoorPosition.Open:
                             var resp = _frontDoor.FrontDoorService.EntryDoorOpenPosition(location);
-                            resp.CheckForApiError(_stepDesc, "updating the entry door open position");
+                            Utils.CheckForApiError(resp, _stepDesc, "updating the entry door open position");
                             break;
                         case FrontDoorPosition.Closed:
                             resp = _frontDoor.FrontDoorService.EntryDoorClosedPosition(location);
-                            resp.CheckForApiError(_stepDesc, "updating the entry door closed position");
+                            Utils.CheckForApiError(resp, _stepDesc, "updating the entry door closed position");
                             break;
                     }
                     break;
@@ -158,11 +158,11 @@ namespace Dna2Components.FrontDoor
                     {
                         case FrontDoorPosition.Open:
                             var resp = _frontDoor.FrontDoorService.ExitDoorOpenPosition(location);
-                            resp.CheckForApiError(_stepDesc, "updating the exit door open position");
+                            Utils.CheckForApiError(resp, _stepDesc, "updating the exit door open position");
                             break;
                         case FrontDoorPosition.Closed:
                             resp = _frontDoor.FrontDoorService.ExitDoorClosedPosition(location);
-                            resp.CheckForApiError(_stepDesc, "updating the exit door closed position");
+                            Utils.CheckForApiError(resp, _stepDesc, "updating the exit door closed position");
                             break;
                     }
                     break;
@@ -171,7 +171,7 @@ namespace Dna2Components.FrontDoor
             // The position write above only changes the board's working value; SaveConfig is what
             // makes it persist, and it runs only if that write did not throw.
             var r = _frontDoor.FrontDoorService.SaveConfig();
-            r.CheckForApiError(_stepDesc, "saving the front door board configuration");
+            Utils.CheckForApiError(r, _stepDesc, "saving the front door board configuration");
         }
 
         // this function will move the door back and forth
@@ -248,13 +248,13 @@ namespace Dna2Components.FrontDoor
             switch (_doorToTeach)
             {
                 case FrontDoorType.Entry:
-                    if (evt != FrontDoorServiceEvents.EntryDoorMoveCompleteEvent)
+                    if (evt != FrontDoorServiceEvents.EntryDoorAtDestination)
                     {
                         MessageBox.Show("Entry door move failed:  " + evt.ToString(), "Move Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     break;
                 case FrontDoorType.Exit:
-                    if (evt != FrontDoorServiceEvents.ExitDoorMoveCompleteEvent)
+                    if (evt != FrontDoorServiceEvents.ExitDoorAtDestination)
                     {
                         MessageBox.Show("Exit door move failed:  " + evt.ToString(), "Move Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
@@ -274,14 +274,14 @@ namespace Dna2Components.FrontDoor
             {
                 case FrontDoorType.Entry:
                     evt = FrontDoorUtils.HomeDoor(_frontDoor, FrontDoorType.Entry, _stepDesc, _timeout);
-                    if (evt != FrontDoorServiceEvents.EntryDoorHomeCompleteEvent)
+                    if (evt != FrontDoorServiceEvents.EntryDoorHomed)
                     {
                         MessageBox.Show("Homing the entry door failed:  " + evt.ToString(), "Homing Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     break;
                 case FrontDoorType.Exit:
                     evt = FrontDoorUtils.HomeDoor(_frontDoor, FrontDoorType.Exit, _stepDesc, _timeout);
-                    if (evt != FrontDoorServiceEvents.ExitDoorHomeCompleteEvent)
+                    if (evt != FrontDoorServiceEvents.ExitDoorHomed)
                     {
                         MessageBox.Show("Homing the exit door failed:  " + evt.ToString(), "Homing Failed", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }

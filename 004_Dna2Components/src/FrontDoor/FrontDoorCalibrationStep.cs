@@ -56,7 +56,7 @@ namespace Dna2Components.FrontDoor
 
         private void InitializeNodes()
         {
-            FrontDoorBoard = new NodeContainer(_dna2, NodeIds.FrontDoor);
+            FrontDoorBoard = new NodeContainer(_dna2, NodeIds.FrontDoorBoard);
         }
 
     }

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using StepInterfaces;
 using DotNet.Utils;
-using DotNet.Utils.IO;
 using Dna2DLib;
 using StepInterfaces.Attributes;
 

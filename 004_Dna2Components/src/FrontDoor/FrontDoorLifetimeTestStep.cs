@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using StepInterfaces;
 using Dna2DLib;
 using DotNet.Utils;
-using DotNet.Utils.IO;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 
@@ -49,7 +48,7 @@ namespace Dna2Components.FrontDoor
         {
             if (!_simulation)
             {
-                FrontDoor = new NodeContainer(_dna2, NodeIds.FrontDoor);
+                FrontDoor = new NodeContainer(_dna2, NodeIds.FrontDoorBoard);
                 // Fails the step before the dialog opens if the board service cannot be reached.
                 if (FrontDoor.FrontDoorService == null)
                 {

@@ -51,13 +51,13 @@ namespace Dna2Components.FrontDoor
                 while (true)
                 {
                     //home doors
-                    EventSet events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    EventSet events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
                     // This assignment replaces the set created on the line above, so the entry
                     // door motion error is not part of the watched events.
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorHomed));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorHomed));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorHomed));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorHomed));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
                     // Events are armed before the home commands go out so that a fast reply cannot
                     // arrive before the set is listening.
                     events.Activate(EventSet.WaitTypes.All);
@@ -129,11 +129,11 @@ namespace Dna2Components.FrontDoor
                     }
 
                     //open doors
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.OpenEntryDoorPosition));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.OpenExitDoorPosition));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.OpenEntryDoorPosition));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.OpenExitDoorPosition));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
                     events.Activate(EventSet.WaitTypes.All);
 
                     Utils.CheckForApiError(FrontDoorBoard.FrontDoorService.OpenEntryDoor(), StepDescription, "opening the entry door");
@@ -198,11 +198,11 @@ namespace Dna2Components.FrontDoor
                     }
 
                     //close everything
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedEntryDoorPosition));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedExitDoorPosition));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedEntryDoorPosition));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedExitDoorPosition));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
                     events.Activate(EventSet.WaitTypes.All);
 
                     Utils.CheckForApiError(FrontDoorBoard.FrontDoorService.CloseEntryDoor(), StepDescription, "closing the entry door");
@@ -264,11 +264,11 @@ namespace Dna2Components.FrontDoor
                     }
 
                     //Open all doors
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.OpenEntryDoorPosition));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.OpenExitDoorPosition));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.OpenEntryDoorPosition));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.OpenExitDoorPosition));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.RfidErrorLog));
                     events.Activate(EventSet.WaitTypes.All);
 
                     Utils.CheckForApiError(FrontDoorBoard.FrontDoorService.OpenEntryDoor(), StepDescription, "opening the entry door");
@@ -334,7 +334,7 @@ namespace Dna2Components.FrontDoor
 
         private void InitializeNodes()
         {
-            FrontDoorBoard = new NodeContainer(_dna2, NodeIds.FrontDoor);
+            FrontDoorBoard = new NodeContainer(_dna2, NodeIds.FrontDoorBoard);
         }
     }
 }

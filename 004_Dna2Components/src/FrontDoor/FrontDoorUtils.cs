@@ -20,8 +20,8 @@ namespace Dna2Components.FrontDoor
             switch (door)
             {
                 case FrontDoorType.Entry:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.OpenEntryDoorPosition));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.OpenEntryDoorPosition));
                     // With Any, the wait ends at the first of the motion error or target position
                     // event, so only one result is expected.
                     events.Activate(EventSet.WaitTypes.Any);
@@ -34,8 +34,8 @@ namespace Dna2Components.FrontDoor
                     break;
 
                 case FrontDoorType.Exit:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.OpenExitDoorPosition));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.OpenExitDoorPosition));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.OpenExitDoor(), stepDesc, "opening the exit door");
                     ok = events.Wait(timeout);
@@ -59,8 +59,8 @@ namespace Dna2Components.FrontDoor
             switch (door)
             {
                 case FrontDoorType.Entry:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedEntryDoorPosition));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedEntryDoorPosition));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.CloseEntryDoor(), stepDesc, "closing the entry door");
                     ok = events.Wait(timeout);
@@ -71,8 +71,8 @@ namespace Dna2Components.FrontDoor
                     break;
 
                 case FrontDoorType.Exit:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedExitDoorPosition));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ClosedExitDoorPosition));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.CloseExitDoor(), stepDesc, "closing the exit door");
                     ok = events.Wait(timeout);
@@ -97,8 +97,8 @@ namespace Dna2Components.FrontDoor
             switch (door)
             {
                 case FrontDoorType.Entry:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorHomed));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorHomed));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.HomeEntryDoor(), stepDesc, "homing the entry door");
                     ok = events.Wait(timeout);
@@ -109,8 +109,8 @@ namespace Dna2Components.FrontDoor
                     break;
 
                 case FrontDoorType.Exit:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorHomed));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorHomed));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.HomeExitDoor(), stepDesc, "homing the exit door");
                     ok = events.Wait(timeout);
@@ -144,8 +144,8 @@ namespace Dna2Components.FrontDoor
             switch (door)
             {
                 case FrontDoorType.Entry:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorAtDestination));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorAtDestination));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.MoveEntryDoor(destination, time), stepDesc, "moving the entry door");
                     ok = events.Wait(timeout);
@@ -156,8 +156,8 @@ namespace Dna2Components.FrontDoor
                     break;
 
                 case FrontDoorType.Exit:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
-                    events.Add(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorAtDestination));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events.Add(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorAtDestination));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.MoveExitDoor(destination, time), stepDesc, "moving the exit door");
                     ok = events.Wait(timeout);
@@ -195,7 +195,7 @@ namespace Dna2Components.FrontDoor
             switch (door)
             {
                 case FrontDoorType.Entry:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.EntryDoorMotionError));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.RunEntryPidBasic(destination, speed), stepDesc, "moving the entry door");
                     ok = events.Wait(ms); //typically don't require the Any and would wait for the specified time before moving on
@@ -211,7 +211,7 @@ namespace Dna2Components.FrontDoor
                     break;
 
                 case FrontDoorType.Exit:
-                    events = new EventSet(new Event((NodeIds)FrontDoorService.NodeId, (ServiceTypes)GenericServiceIds.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
+                    events = new EventSet(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, (byte)FrontDoorServiceEvents.ExitDoorMotionError));
                     events.Activate(EventSet.WaitTypes.Any);
                     Utils.CheckForApiError(frontDoor.FrontDoorService.RunExitPidBasic(destination, speed), stepDesc, "moving the exit door");
                     ok = events.Wait(ms); //typically don't require the Any and would wait for the specified time before moving on

@@ -99,7 +99,7 @@ namespace Dna2Components.FrontDoor
 		/// </summary>
 		private void InitializeNodes()
 		{
-			FrontDoorBoard = new NodeContainer(_dna2, NodeIds.Lightflex);
+			FrontDoorBoard = new NodeContainer(_dna2, NodeIds.FrontDoorBoard);
 			if (FrontDoorBoard.FrontDoorService == null)
 			{
 				throw new StepFailedException(StepDescription, "FrontDoorService not available");
@@ -143,7 +143,7 @@ namespace Dna2Components.FrontDoor
 			private Dna2 _dna2;
 
 			private bool _simulation;
-			private Dna2DLib.FrontDoorType _doorToQuery;
+			private FrontDoorType _doorToQuery;
 
 			#endregion
 
@@ -155,7 +155,7 @@ namespace Dna2Components.FrontDoor
 			public bool Simulation { get => _simulation; set => _simulation = value; }
 
 			[DisplayName("Front door to query")]
-			public Dna2DLib.FrontDoorType DoorToQuery { get => _doorToQuery; set => _doorToQuery = value; }
+			public FrontDoorType DoorToQuery { get => _doorToQuery; set => _doorToQuery = value; }
 			#endregion
 
 			#region Methods
@@ -173,7 +173,7 @@ namespace Dna2Components.FrontDoor
 
 			public GetDoorStateStepPrototype()
 			{
-				DoorToQuery = Dna2DLib.FrontDoorType.Entry;
+				DoorToQuery = FrontDoorType.Entry;
 			}
 
 			public IStep Instantiate(IInstantiationVisitor visitor)

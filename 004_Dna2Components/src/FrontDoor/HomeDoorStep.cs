@@ -63,14 +63,14 @@ namespace Dna2Components.FrontDoor
 
 				// _timeout is in milliseconds, as shown on the prototype's Timeout property.
 				FrontDoorServiceEvents res = FrontDoorUtils.HomeDoor(FrontDoorBoard, _doorToHome, StepDescription, _timeout);
-				// Only the closed event for the door being homed counts as success. Any other
+				// Only the homed event for the door being homed counts as success. Any other
 				// returned event fails the step, and that event is included in the message.
-				if ((_doorToHome == FrontDoorType.Entry) && (res != FrontDoorServiceEvents.EntryDoorClosed))
+				if ((_doorToHome == FrontDoorType.Entry) && (res != FrontDoorServiceEvents.EntryDoorHomed))
 				{
 					throw new StepFailedException(StepDescription, "Homing the entry door failed:  " + res);
 				}
 
-				if ((_doorToHome == FrontDoorType.Exit) && (res != FrontDoorServiceEvents.ExitDoorClosed))
+				if ((_doorToHome == FrontDoorType.Exit) && (res != FrontDoorServiceEvents.ExitDoorHomed))
 				{
 					throw new StepFailedException(StepDescription, "Homing the exit door failed:  " + res);
 				}
@@ -80,7 +80,7 @@ namespace Dna2Components.FrontDoor
 		}
 		private void InitializeNodes()
 		{
-			FrontDoorBoard = new NodeContainer(_dna2, NodeIds.Lightflex);
+			FrontDoorBoard = new NodeContainer(_dna2, NodeIds.FrontDoorBoard);
 		}
 		#endregion
 	}
@@ -120,7 +120,7 @@ namespace Dna2Components.FrontDoor
 			private Dna2 _dna2;
 
 			private bool _simulation;
-			private Dna2DLib.FrontDoorType _doorToHome;
+			private FrontDoorType _doorToHome;
 			private uint _timeout;
 
 			#endregion
@@ -133,7 +133,7 @@ namespace Dna2Components.FrontDoor
 			public bool Simulation { get => _simulation; set => _simulation = value; }
 
 			[DisplayName("Front door to home")]
-			public Dna2DLib.FrontDoorType DoorToHome { get => _doorToHome; set => _doorToHome = value; }
+			public FrontDoorType DoorToHome { get => _doorToHome; set => _doorToHome = value; }
 
 			[DisplayName("Timeout (ms)")]
 			public uint Timeout { get => _timeout; set => _timeout = value; }

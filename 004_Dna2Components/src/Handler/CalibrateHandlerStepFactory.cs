@@ -102,7 +102,7 @@ namespace Dna2Components.Handler
                 : this()
             {
                 _dna2 = dna2;
-                LocationToTrain = CalibratedPositions_e.Unknown;
+                LocationToTrain = CalibratedPositions_e.HandlerLocationUnknown;
                 NominalXLocation = 0;
                 NominalYLocation = 0;
                 NominalZLocation = 0;

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Recipe;
 using Dna2DLib;
 using System.Xml.Serialization;
 using StepInterfaces.Attributes;
@@ -91,7 +90,7 @@ namespace Dna2Components.Handler
         private void InitializeNodes()
         {
             // Grab the node
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HANDLER_X_AXIS_ID);
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             // If node is null 
             if (HandlerXAxis.HXAxisBoard == null)
             {
@@ -108,7 +107,7 @@ namespace Dna2Components.Handler
         {
             // Any state other than IS_PRESENT, including unknown values cast from the response,
             // counts as no plate.
-            if (_state == PlateState.IS_PRESENT)
+            if (_state == PlateState.Present)
                 return true;
             return false;
         }

@@ -24,4 +24,27 @@ namespace Dna2Components.Handler
         EJECTOR_UP,
         EJECTOR_DOWN
     }
+
+    /// <summary>
+    /// The two motions of the gripper and of its fingers.
+    /// </summary>
+    public enum GripperMotion
+    {
+        EXTEND,
+        RETRACT
+    }
+
+    /// <summary>
+    /// The gripper state the handler X axis board reports (GetGripperState, "State"), in the order
+    /// its callers name them; the native numbering is not known here.
+    /// </summary>
+    public enum GripperState
+    {
+        IS_RETRACTED,
+        IS_EXTENDED,
+        RETRACT_STOP,
+        EXTEND_STOP,
+        FINGERS_RETRACT,
+        FINGERS_EXTEND
+    }
 }

@@ -63,7 +63,7 @@ namespace Dna2Components.Handler
         private void InitializeNodes()
         {
 
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.NodeHandlerXAxis);
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             if (HandlerXAxis.HandlerMasterSvc == null)
             {
                 throw new StepFailedException(StepDescription, "HandlerMasterSvc service is unavailable");
@@ -181,7 +181,7 @@ namespace Dna2Components.Handler
             public GotoPositionStepPrototype()
             {
                 // A new step targets Zero until the user picks another position.
-                Position = CalibratedPositions_e.Zero;
+                Position = CalibratedPositions_e.HandlerLocationUnknown;
             }
 
             /// <summary>

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Recipe;
 using Dna2DLib;
 using System.Xml.Serialization;
 using StepInterfaces.Attributes;
@@ -132,7 +131,7 @@ namespace Dna2Components.Handler
         private void InitializeNodes()
         {
             // Grab the node
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HANDLER_X_AXIS_ID);
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             // If node is null 
             if (HandlerXAxis.HandlerMasterSvc == null)
             {

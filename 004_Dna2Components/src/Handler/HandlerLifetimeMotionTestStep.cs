@@ -4,8 +4,6 @@ using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 using Dna2DLib;
-using DotNetUtils;
-using static Dna2DLib.Branches;
 
 namespace Dna2Components.Handler
 {
@@ -61,11 +59,11 @@ namespace Dna2Components.Handler
         {
             if (!_simulation)
             {
-                HandlerXAxis = new NodeContainer(_dna2, NodeIds.eNodeId_HandlerMaster0);
+                HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
                 if (HandlerXAxis.HandlerMasterSvc == null)
                 { throw new StepFailedException(StepDescription, "unable to obtain reference to HandlerMasterSvc"); }
 
-                TcLocalController = new NodeContainer(_dna2, NodeIds.eNodeId_TC0);
+                TcLocalController = new NodeContainer(_dna2, NodeIds.TCLocalController);
                 if (TcLocalController.TcService == null)
                 { throw new StepFailedException(StepDescription, "unable to obtain reference to TcService"); }
             }

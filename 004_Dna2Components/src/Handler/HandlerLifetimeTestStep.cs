@@ -5,8 +5,6 @@ using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 using Dna2DLib;
-using DotNetUtils;
-using static Dna2DLib.Branches;
 
 namespace Dna2Components.Handler
 {
@@ -65,13 +63,13 @@ namespace Dna2Components.Handler
             // The events are activated before GoTo is sent so that a fast MoveDone or Error cannot
             // slip by before the wait starts.
             EventSet events = new EventSet(
-                new Event(HandlerXAxis.NodeId, ServiceTypes.ClassHandlerMaster, (byte)HandlerMaster_Events_e.HandlerMaster_Event_MoveDone)
+                new Event(HandlerXAxis.NodeId, ServiceTypes.HandlerMasterService, (byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE)
             );
-            events.Add(new Event(HandlerXAxis.NodeId, ServiceTypes.ClassHandlerMaster, (byte)HandlerMaster_Events_e.HandlerMaster_Event_Error));
+            events.Add(new Event(HandlerXAxis.NodeId, ServiceTypes.HandlerMasterService, (byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
 
             // Wait returns on the first of the two events, so EventsTriggered[0] holds whichever
             // one fired.
-            events.Activate(EventSet.WaitTypes.WAIT_TYPE_ANY_SINGLE_EVENT);
+            events.Activate(EventSet.WaitTypes.Any);
 
             Utils.CheckForApiError(HandlerXAxis.HandlerMasterSvc.GoTo(position), StepDescription, "going to a nominal position");
 
@@ -80,11 +78,11 @@ namespace Dna2Components.Handler
 
             if (eventHappened)
             {
-                if (events.EventsTriggered[0].EventId == (byte)HandlerMaster_Events_e.HandlerMaster_Event_MoveDone)
+                if (events.EventsTriggered[0].EventId == (byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE)
                 {
                     MessageBox.Show("Going to position complete", "Move Complete", MessageBoxButtons.OK);
                 }
-                else if (events.EventsTriggered[0].EventId == (byte)HandlerMaster_Events_e.HandlerMaster_Event_Error)
+                else if (events.EventsTriggered[0].EventId == (byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
                 {
                     DialogResult res = MessageBox.Show("Going to position failed with event HANDLER_MASTER_ERROR_WITH_PAYLOAD.  Do you want to continue?", "Handler - Calibrate Positions", MessageBoxButtons.YesNo);
                     if (res == DialogResult.No)
@@ -121,7 +119,7 @@ namespace Dna2Components.Handler
         {
             if (!_simulation)
             {
-                HandlerXAxis = new NodeContainer(_dna2, NodeIds.eNodeId_HandlerMaster0);
+                HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             }
         }
     }

@@ -13,31 +13,6 @@ namespace Dna2Components.Handler
 	/// </summary>
 	public static class Handler_Utils
 	{
-		private const int _locationOffset = 2;
-
-		/// <summary>
-		/// Maps a calibrated position to a zero-based table index. Values from TCLoadArmSlot upward
-		/// are shifted down by the offset to close a gap in the enum numbering.
-		/// </summary>
-		public static UInt32 IndexOf(CalibratedPositions_e location)
-		{
-			if (location >= CalibratedPositions_e.TCLoadArmSlot)
-				return (UInt32)location - _locationOffset;
-			return (UInt32)location;
-		}
-
-		/// <summary>
-		/// Inverse of IndexOf for indices above 10. An index that does not land on a defined enum
-		/// value falls back to DeckHome rather than throwing.
-		/// </summary>
-		public static CalibratedPositions_e LocationOf(Int32 index)
-		{
-			// The threshold 10 must stay in step with where TCLoadArmSlot sits in the enum, or the
-			// two mappings stop being inverses.
-			if (index > 10)index += _locationOffset;
-			return Enum.IsDefined(typeof(CalibratedPositions_e), index) ? (CalibratedPositions_e)index : CalibratedPositions_e.DeckHome;
-		}
-
 		/// <summary>
 		/// Starts handler initialization and waits up to 90 s for homing to finish. On an error
 		/// event, an unexpected event or a timeout, the operator chooses whether to go on.
@@ -45,11 +20,11 @@ namespace Dna2Components.Handler
 		/// </summary>
 		public static void HomeHandler(NodeContainer xAxis, String stepDescription)
 		{
-			EventSet es = new EventSet(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_CALIBRATION_HOMING_COMPLETE));
-			es.Add(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
+			EventSet es = new EventSet(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_HOME_ALL_COMPLETE));
+			es.Add(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
 
 			// Activate before Initialize so that a fast completion event is not missed.
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 			Utils.CheckForApiError(xAxis.HandlerMasterSvc.Initialize(), stepDescription, "homing the handler");
 
 			if (es.Wait(90000))
@@ -57,9 +32,9 @@ namespace Dna2Components.Handler
 				// Only the first triggered event is examined. Its id decides success, error or
 				// unexpected.
 				var res = es.EventsTriggered[0];
-				if (res.EventId != (Byte)HandlerMasterEvents.HANDLER_MASTER_CALIBRATION_HOMING_COMPLETE)
+				if (res.EventId != (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_HOME_ALL_COMPLETE)
 				{
-					if (res.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
+					if (res.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
 					{
 						var result = MessageBox.Show("Homing failed with event HANDLER_MASTER_ERROR_WITH_PAYLOAD.  Do you want to continue?", "Handler - Calibrate Positions", MessageBoxButtons.YesNo);
 						if (result == DialogResult.No)
@@ -102,7 +77,7 @@ namespace Dna2Components.Handler
 			Single speedToVelocity = (homingSpeed / mmPerStep) * mStepPerStep;
 
 			var es = MotorUtils.AxisEventsSet(ejector.NodeId);
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 
 			ejector.Axis.Home(dirOutOfHome, speedToVelocity);
 
@@ -112,7 +87,7 @@ namespace Dna2Components.Handler
 				throw new StepFailedException(stepDescription, "Timeout while homing " + ejector.NodeId.ToString());
 			}
 
-			if (es.EventsTriggered[0].EventId != (UInt16)MotorServiceEvents.MOTOR_SERVICE_HOMING_COMPLETE)
+			if (es.EventsTriggered[0].EventId != (UInt16)AxisEvents.AxisHomed)
 			{
 				throw new StepFailedException(stepDescription, "receive event " + es.EventsTriggered[0].EventId.ToString() + " while homing " + ejector.NodeId.ToString());
 			}
@@ -124,10 +99,10 @@ namespace Dna2Components.Handler
 		/// </summary>
 		public static void MoveHandler(NodeContainer xAxis, String stepDescription, HandlerMotionDirections direction, Single distance)
 		{
-			EventSet es = new EventSet(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_MOVE_COMPLETE));
-			es.Add(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
+			EventSet es = new EventSet(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE));
+			es.Add(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
 
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 
 			switch (direction)
 			{
@@ -174,9 +149,9 @@ namespace Dna2Components.Handler
 			if (es.Wait(90000))
 			{
 				var res = es.EventsTriggered[0];
-				if (res.EventId != (Byte)HandlerMasterEvents.HANDLER_MASTER_MOVE_COMPLETE)
+				if (res.EventId != (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE)
 				{
-					if (res.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
+					if (res.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
 					{
 						var result = MessageBox.Show("Move failed with event HANDLER_MASTER_ERROR_WITH_PAYLOAD.  Do you want to continue?", "Handler - Calibrate Positions", MessageBoxButtons.YesNo);
 						if (result == DialogResult.No)
@@ -210,22 +185,22 @@ namespace Dna2Components.Handler
 		/// </summary>
 		public static void SaveEjectorPosition(NodeContainer xAxis, String stepDescription)
 		{
-			EventSet es = new EventSet(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_EJECTOR_POSITION_SAVED));
-			es.Add(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
+			EventSet es = new EventSet(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_LOCATION_SAVED));
+			es.Add(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
 
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 			Utils.CheckForApiError(xAxis.HandlerMasterSvc.SaveEjectorPosition(), stepDescription, "saving the ejector position");
 
 			if (es.Wait(15000))
 			{
 				var response = es.EventsTriggered[0];
 				// Any other event is ignored silently, and no config save happens.
-				if (response.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_EJECTOR_POSITION_SAVED)
+				if (response.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_LOCATION_SAVED)
 				{
 					Utils.CheckForApiError(xAxis.HandlerMasterSvc.SaveConfig(), stepDescription, "saving the configuration change");
 					System.Windows.Forms.MessageBox.Show("Save successful", "Save Successful", System.Windows.Forms.MessageBoxButtons.OK);
 				}
-				else if (response.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
+				else if (response.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
 				{
 					var result = MessageBox.Show("Saving TC Ejector position failed.  Do you want to continue?", "Handler - Calibrate Positions", MessageBoxButtons.YesNo);
 					if (result == DialogResult.No)
@@ -250,32 +225,22 @@ namespace Dna2Components.Handler
 		/// </summary>
 		public static void SaveHandlerPosition(NodeContainer xAxis, String stepDescription, CalibratedPositions_e position, Single location)
 		{
-			EventSet es = new EventSet(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_LOCATIONS_SAVED));
-			es.Add(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
+			EventSet es = new EventSet(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_LOCATION_SAVED));
+			es.Add(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
 
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 
 			Utils.CheckForApiError(xAxis.HandlerMasterSvc.SavePositionAs((Byte)position), stepDescription, "saving the handler position");
 
 			if (es.Wait(15000))
 			{
 				var response = es.EventsTriggered[0];
-				if (response.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_LOCATIONS_SAVED)
+				if (response.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_LOCATION_SAVED)
 				{
-					// Saving the first tip also copies its TC Y coordinate into the leadscrew idle
-					// Y position, so idle stays aligned with the first tip. This is done before
-					// SaveConfig so both values persist together.
-					if (position == CalibratedPositions_e.TCFirstTip)
-					{	// set idle to make sure is matches first tip Y coordinate
-						Response readResult = Utils.CheckForApiError(xAxis.HandlerMasterSvc.ConfigGet(HandlerMasterServiceConfigurationIds.LOCATION_TC_Y), stepDescription, "reading TC Y coordinate");
-						Single TCYLocation = readResult.ParameterByNameAsDecimal("LOCATION_TC_Y");
-						Utils.CheckForApiError(xAxis.HandlerMasterSvc.ConfigSet(HandlerMasterServiceConfigurationIds.LEADSCREW_IDLE_Y_POSITION, TCYLocation), stepDescription, "setting the idle Y coordinate");
-					}
-
 					Utils.CheckForApiError(xAxis.HandlerMasterSvc.SaveConfig(), stepDescription, "saving the configuration change");
 					System.Windows.Forms.MessageBox.Show("Save successful", "Save Successful", System.Windows.Forms.MessageBoxButtons.OK);
 				}
-				else if (response.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
+				else if (response.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
 				{
 					var result = MessageBox.Show("Saving position failed.  Do you want to continue?", "Handler - Calibrate Positions", MessageBoxButtons.YesNo);
 					if (result == DialogResult.No)
@@ -304,19 +269,19 @@ namespace Dna2Components.Handler
 			MoveHandler(xAxis, stepDescription, HandlerMotionDirections.UNLOAD, 0.0f);
 			MoveHandler(xAxis, stepDescription, HandlerMotionDirections.RETRACT, 0.0f);
 
-			EventSet es = new EventSet(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_MOVE_COMPLETE));
-			es.Add(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
+			EventSet es = new EventSet(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE));
+			es.Add(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
 
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 			Utils.CheckForApiError(xAxis.HandlerMasterSvc.GoTo((Byte)position), stepDescription, "going to a nominal position");
 
 			// GoTo gets 60 s, shorter than the 90 s used for single moves.
 			if (es.Wait(60000))
 			{
 				var response = es.EventsTriggered[0];
-				if (response.EventId != (Byte)HandlerMasterEvents.HANDLER_MASTER_MOVE_COMPLETE)
+				if (response.EventId != (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE)
 				{
-					if (response.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
+					if (response.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
 					{
 						var result = MessageBox.Show("Going to position failed with event HANDLER_MASTER_ERROR_WITH_PAYLOAD.  Do you want to continue?", "Handler - Calibrate Positions", MessageBoxButtons.YesNo);
 						if (result == DialogResult.No)
@@ -356,7 +321,7 @@ namespace Dna2Components.Handler
 			UInt32 contactPosition = (UInt32)Utils.CheckForApiError(xAxis.HandlerMasterSvc.EJECTION_ContactPositionMicroSteps(),stepDescription, "getting ejector microsteps to contact position").ParameterByNameAsDecimal("EJECTION_ContactPositionMicroSteps");
 
 			var es = MotorUtils.AxisEventsSet(ejector.NodeId);
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 
 			ejector.Axis.Position(dirOutOfHome, contactPosition);
 
@@ -366,7 +331,7 @@ namespace Dna2Components.Handler
 				throw new StepFailedException(stepDescription, "Timeout while moving " + ejector.NodeId.ToString());
 			}
 
-			if (es.EventsTriggered[0].EventId != (UInt16)MotorServiceEvents.MOTOR_SERVICE_POSITION_MOVE_COMPLETE)
+			if (es.EventsTriggered[0].EventId != (UInt16)AxisEvents.AxisSettled)
 			{
 				throw new StepFailedException(stepDescription, "receive event " + es.EventsTriggered[0].EventId.ToString() + " while moving " + ejector.NodeId.ToString());
 			}
@@ -378,10 +343,10 @@ namespace Dna2Components.Handler
 		/// </summary>
 		public static void MovePlateStep(NodeContainer xAxis, String stepDescription, CalibratedPositions_e fromPosition, CalibratedPositions_e toPosition)
 		{
-			EventSet es = new EventSet(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_MOVE_COMPLETE));
-			es.Add(new Event(xAxis.NodeId, (UInt16)ServiceTypes.HANDLER_MASTER, (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
+			EventSet es = new EventSet(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE));
+			es.Add(new Event(xAxis.NodeId, ServiceTypes.HandlerMasterService, (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD));
 
-			es.Activate();
+			es.Activate(EventSet.WaitTypes.Any);
 			Byte from = (Byte)fromPosition;
 			Byte to = (Byte)toPosition;
 			// Enum names are used only for the error description passed to CheckForApiError.
@@ -389,9 +354,9 @@ namespace Dna2Components.Handler
 			if (es.Wait(180000))
 			{
 				var response = es.EventsTriggered[0];
-				if (response.EventId != (Byte)HandlerMasterEvents.HANDLER_MASTER_MOVE_COMPLETE)
+				if (response.EventId != (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_MOTION_DONE)
 				{
-					if (response.EventId == (Byte)HandlerMasterEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
+					if (response.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_ERROR_WITH_PAYLOAD)
 					{
 						var result = MessageBox.Show("Moving plate failed with event HANDLER_MASTER_ERROR_WITH_PAYLOAD.  Do you want to continue?", "Handler - Calibrate Positions", MessageBoxButtons.YesNo);
 						if (result == DialogResult.No)
@@ -417,59 +382,6 @@ namespace Dna2Components.Handler
 					throw new StepFailedException(stepDescription, "Handler move plate failed");
 				}
 			}
-		}
-
-		/// <summary>
-		/// Treats a position as calibrated when its stored config value is nonzero. A zero reading
-		/// means unset.
-		/// </summary>
-		public static Boolean CalibrationLocationValid(NodeContainer xAxis, CalibratedPositions_e position)
-		{
-			Char[] splitChar = { '_' };
-			AllConfigurationIds id;
-			switch (position)
-			{
-				case CalibratedPositions_e.TCFirstTip:
-					id = AllConfigurationIds.LOCATION_TIP_FIRST_TIP_POSITION;
-					break;
-				case CalibratedPositions_e.DeckFirstPC:
-					id = AllConfigurationIds.LOCATION_DECK_FIRST_PLATE_CAROUSEL_SLOT_POSITION;
-					break;
-				case CalibratedPositions_e.TCHome:
-					id = AllConfigurationIds.LOCATION_TC_HOME_Y_POSITION;
-					break;
-				case CalibratedPositions_e.DeckCover:
-					id = AllConfigurationIds.LOCATION_DECK_COVER_SLOT_Y_POSITION;
-					break;
-				case CalibratedPositions_e.DeckHome:
-					id = AllConfigurationIds.LOCATION_DECK_HOME_SLOT_Y_POSITION;
-					break;
-				case CalibratedPositions_e.TCTakeoffArmSlot:
-					id = AllConfigurationIds.LOCATION_DECK_TAKEOFF_ARM_SLOT_Y_POSITION;
-					break;
-				case CalibratedPositions_e.TCStagingAreaSlot:
-					id = AllConfigurationIds.LOCATION_DECK_STAGING_AREA_SLOT_Y_POSITION;
-					break;
-				case CalibratedPositions_e.TCBiopsySlot:
-					id = AllConfigurationIds.LOCATION_DECK_BIOPSY_SLOT_Y_POSITION;
-					break;
-				// Unmapped positions fall through to NUMBER_OF_CONFIGURATION_SERVICE_IDS, whose
-				// name and id are then queried like the others.
-				default:
-					id = AllConfigurationIds.NUMBER_OF_CONFIGURATION_SERVICE_IDS;
-					break;
-
-			}
-			// The parameter name is the id name with its first underscore-delimited prefix
-			// removed, for example LOCATION_TC_HOME_Y_POSITION becomes TC_HOME_Y_POSITION.
-			var keyString = id.ToString().Split(splitChar, 2);
-
-			// Only the low byte of the configuration id is sent to the handler master.
-			Response r = xAxis.HandlerMasterSvc.ConfigGet((Byte)((Int32)id & 0xFF));
-			UInt32 location = (UInt32)r.ParameterByNameAsDecimal(keyString[1]);
-			if (location == 0)
-				return false;
-			return true;
 		}
 	}
 }

@@ -47,7 +47,7 @@ namespace Dna2Components.Handler
 		{
 			if (!_simulation)
 			{
-				HandlerXAxis = new NodeContainer(_dna2, NodeIds.HANDLER_MASTER_NODE_ID);
+				HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
 
 				if (HandlerXAxis.HandlerMasterSvc == null)
 				{

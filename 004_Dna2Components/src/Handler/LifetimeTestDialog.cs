@@ -24,20 +24,20 @@ namespace Dna2Components.Handler
 
         private CalibratedPositions_e[] _testPositions =
         {
-            CalibratedPositions_e.ENTRY_HOTEL_SLOT_1,
-            CalibratedPositions_e.ENTRY_HOTEL_SLOT_2,
-            CalibratedPositions_e.ENTRY_HOTEL_SLOT_3,
-            CalibratedPositions_e.ENTRY_HOTEL_SLOT_4,
-            CalibratedPositions_e.ENTRY_HOTEL_SLOT_5,
-            CalibratedPositions_e.DG,
-            CalibratedPositions_e.RFID,
-            CalibratedPositions_e.TC,
-            CalibratedPositions_e.DR,
-            CalibratedPositions_e.EXIT_HOTEL_SLOT_1,
-            CalibratedPositions_e.EXIT_HOTEL_SLOT_2,
-            CalibratedPositions_e.EXIT_HOTEL_SLOT_3,
-            CalibratedPositions_e.EXIT_HOTEL_SLOT_4,
-            CalibratedPositions_e.EXIT_HOTEL_SLOT_5
+            CalibratedPositions_e.HandlerLocationEntryHotelSlot1,
+            CalibratedPositions_e.HandlerLocationEntryHotelSlot2,
+            CalibratedPositions_e.HandlerLocationEntryHotelSlot3,
+            CalibratedPositions_e.HandlerLocationEntryHotelSlot4,
+            CalibratedPositions_e.HandlerLocationEntryHotelSlot5,
+            CalibratedPositions_e.HandlerLocationDG,
+            CalibratedPositions_e.HandlerLocationRFID,
+            CalibratedPositions_e.HandlerLocationTC,
+            CalibratedPositions_e.HandlerLocationDR,
+            CalibratedPositions_e.HandlerLocationExitHotelSlot1,
+            CalibratedPositions_e.HandlerLocationExitHotelSlot2,
+            CalibratedPositions_e.HandlerLocationExitHotelSlot3,
+            CalibratedPositions_e.HandlerLocationExitHotelSlot4,
+            CalibratedPositions_e.HandlerLocationExitHotelSlot5
         };
 
         public LifetimeTestDialog(string stepDescription, string serialNumber)
@@ -61,20 +61,20 @@ namespace Dna2Components.Handler
             _stopTest = false;
             _selectedPositions = new Dictionary<CalibratedPositions_e, CheckBox>()
             {
-                {CalibratedPositions_e.ENTRY_HOTEL_SLOT_1, entry1CheckBox},
-                {CalibratedPositions_e.ENTRY_HOTEL_SLOT_2, entry2CheckBox},
-                {CalibratedPositions_e.ENTRY_HOTEL_SLOT_3, entry3CheckBox},
-                {CalibratedPositions_e.ENTRY_HOTEL_SLOT_4, entry4CheckBox},
-                {CalibratedPositions_e.ENTRY_HOTEL_SLOT_5, entry5CheckBox},
-                {CalibratedPositions_e.DG, dgCheckBox},
-                {CalibratedPositions_e.RFID, rfidCheckBox},
-                {CalibratedPositions_e.TC, tcCheckBox},
-                {CalibratedPositions_e.DR, drCheckBox},
-                {CalibratedPositions_e.EXIT_HOTEL_SLOT_1, exit1CheckBox},
-                {CalibratedPositions_e.EXIT_HOTEL_SLOT_2, exit2CheckBox},
-                {CalibratedPositions_e.EXIT_HOTEL_SLOT_3, exit3CheckBox},
-                {CalibratedPositions_e.EXIT_HOTEL_SLOT_4, exit4CheckBox},
-                {CalibratedPositions_e.EXIT_HOTEL_SLOT_5, exit5CheckBox},
+                {CalibratedPositions_e.HandlerLocationEntryHotelSlot1, entry1CheckBox},
+                {CalibratedPositions_e.HandlerLocationEntryHotelSlot2, entry2CheckBox},
+                {CalibratedPositions_e.HandlerLocationEntryHotelSlot3, entry3CheckBox},
+                {CalibratedPositions_e.HandlerLocationEntryHotelSlot4, entry4CheckBox},
+                {CalibratedPositions_e.HandlerLocationEntryHotelSlot5, entry5CheckBox},
+                {CalibratedPositions_e.HandlerLocationDG, dgCheckBox},
+                {CalibratedPositions_e.HandlerLocationRFID, rfidCheckBox},
+                {CalibratedPositions_e.HandlerLocationTC, tcCheckBox},
+                {CalibratedPositions_e.HandlerLocationDR, drCheckBox},
+                {CalibratedPositions_e.HandlerLocationExitHotelSlot1, exit1CheckBox},
+                {CalibratedPositions_e.HandlerLocationExitHotelSlot2, exit2CheckBox},
+                {CalibratedPositions_e.HandlerLocationExitHotelSlot3, exit3CheckBox},
+                {CalibratedPositions_e.HandlerLocationExitHotelSlot4, exit4CheckBox},
+                {CalibratedPositions_e.HandlerLocationExitHotelSlot5, exit5CheckBox},
             };
 
             if (File.Exists(_iterationFile))
@@ -130,7 +130,7 @@ namespace Dna2Components.Handler
                         break;
                     // The lid is cycled only after a move that arrives at TC, and only when TC is
                     // checked (which enables the box) and the box itself is ticked.
-                    if (_moveDict[currentPosition] == CalibratedPositions_e.TC && closeTCLidCheckBox.Enabled && closeTCLidCheckBox.Checked)
+                    if (_moveDict[currentPosition] == CalibratedPositions_e.HandlerLocationTC && closeTCLidCheckBox.Enabled && closeTCLidCheckBox.Checked)
                     {
                         // The lid is closed and then reopened, each wait allowing 60000 (as
                         // given). Any status other than Success stops the test with a
@@ -190,7 +190,7 @@ namespace Dna2Components.Handler
                     {
                         // RFID is refused only as the first checked position, so it can still
                         // appear later in the loop.
-                        if (position == CalibratedPositions_e.RFID)
+                        if (position == CalibratedPositions_e.HandlerLocationRFID)
                         {
                             MessageBox.Show("RFID cannot be the initial position", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;

@@ -132,8 +132,8 @@ namespace Dna2Components.Handler
                 // XmlSerializer needs this public parameterless constructor. It runs before the
                 // XML values are applied, so a saved step that lacks a position element keeps
                 // LOAD.
-                this.CurrentPosition = CalibratedPositions_e.LOAD;
-                this.DestinationPosition = CalibratedPositions_e.LOAD;
+                this.CurrentPosition = CalibratedPositions_e.HandlerLocationIdle;
+                this.DestinationPosition = CalibratedPositions_e.HandlerLocationIdle;
             }
 
             /// <summary>

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Components;
 using StepInterfaces.Exceptions;
 
 namespace Dna2Components.Hotel
@@ -19,12 +18,12 @@ namespace Dna2Components.Hotel
         public const String StepDescription = "Hotel - Control Entry Hotel Bottle LED";
 
         Dna2 _dna2;
-        private readonly EntryHotelBottleType _bottleType;
+        private readonly ENTRY_HOTEL_RFID_INDEX_MAP_e _bottleType;
         private readonly BottleLedColor _ledStatus;
 
         #region IStep interface functions
 
-        public ControlEntryHotelBottleLedStep(Dna2 dna2, EntryHotelBottleType bottleType, BottleLedColor ledStatus, bool simulation)
+        public ControlEntryHotelBottleLedStep(Dna2 dna2, ENTRY_HOTEL_RFID_INDEX_MAP_e bottleType, BottleLedColor ledStatus, bool simulation)
         {
             _dna2 = dna2;
             _bottleType = bottleType;
@@ -61,7 +60,7 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.PSD_CASSETTE_ENTRY_HOTEL_SEMICASEICB);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
             if (EntryHotel.EntryHotelMfgTest == null)
             {
                 throw new StepFailedException(StepDescription, "EntryHotelMfgTest service is not available");

@@ -5,13 +5,8 @@ using System.Xml.Serialization;
 using System.Resources;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using DotNetUtils.IO;
-using DotNetUtils.Extensions;
 using Dna2DLib;
-using StepInterfaces.Extensions;
-using StepInterfaces.DataFlow;
 using StepInterfaces.Exceptions;
-using StepInterfaces.IO;
 
 namespace Dna2Components.Hotel
 {
@@ -69,7 +64,7 @@ namespace Dna2Components.Hotel
             /// properties below reach the saved XML.
             /// </summary>
             private bool _simulation = false;
-            private EntryHotelBottleType _bottleType = EntryHotelBottleType.ReagentIn1;
+            private ENTRY_HOTEL_RFID_INDEX_MAP_e _bottleType = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1;
             private BottleLedColor _ledState= BottleLedColor.Blue;
             /*******************************************/ 
             internal Dna2 Dna2 { set { _dna2 = value; } }
@@ -83,7 +78,7 @@ namespace Dna2Components.Hotel
             }
 
             [DisplayName("Entry Hotel Bottle")]
-            public EntryHotelBottleType BottleType
+            public ENTRY_HOTEL_RFID_INDEX_MAP_e BottleType
             {
                 get { return _bottleType; }
                 set { _bottleType = value; }
@@ -115,8 +110,8 @@ namespace Dna2Components.Hotel
             /// </summary>
             public ControlEntryHotelBottleLedStepPrototype()
             {
-                BottleType = Dna2DLib.EntryHotelBottleType.ReagentIn1;
-                LedStatus = Dna2DLib.BottleLedColor.Blue;
+                BottleType = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1;
+                LedStatus = BottleLedColor.Blue;
             }
 
             /*******************************************/

@@ -2,7 +2,6 @@ using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Recipe;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -26,7 +25,7 @@ namespace Dna2Components.Hotel
         /// <summary>
         /// Private variable for the bottle type.
         /// </summary>
-        private readonly ExitHotelBottleType _bottleType;
+        private readonly EXIT_HOTEL_RFID_INDEX_MAP_e _bottleType;
         /// <summary>
         /// Private variable for the status.
         /// </summary>
@@ -48,7 +47,7 @@ namespace Dna2Components.Hotel
         /// <param name="bottleType">Bottle whose led is set.</param>
         /// <param name="ledStatus">Led color to set.</param>
         /// <param name="simulation">Run in simulation.</param>
-        public ControlExitHotelBottleLedStep(Dna2 dna2, ExitHotelBottleType bottleType, BottleLedColor ledStatus, bool simulation)
+        public ControlExitHotelBottleLedStep(Dna2 dna2, EXIT_HOTEL_RFID_INDEX_MAP_e bottleType, BottleLedColor ledStatus, bool simulation)
         {
             // Intialize the private member
             _dna2 = dna2;
@@ -74,20 +73,20 @@ namespace Dna2Components.Hotel
             switch(_ledStatus)
             {
                 // Red
-                case BottleLedColor.RED:
+                case BottleLedColor.Red:
                     // The bottle type is passed as its raw numeric value. Its name appears only in
                     // the error text.
                     Utils.CheckForApiError(ExitHotel.ExitHotelMfgTest.DisplayLedRed((byte)_bottleType),
                         StepDescription, "Setting the " + _bottleType + " bottle LED red");
                     break;
                 // Blue
-                case BottleLedColor.BLUE:
+                case BottleLedColor.Blue:
                     // Same bottle index cast as the red case.
                     Utils.CheckForApiError(ExitHotel.ExitHotelMfgTest.DisplayLedBlue((byte)_bottleType),
                         StepDescription, "Setting the " + _bottleType + " bottle to blue");
                     break;
                 // Green
-                case BottleLedColor.GREEN:
+                case BottleLedColor.Green:
                     // A board error here becomes a StepFailedException through CheckForApiError.
                     Utils.CheckForApiError(ExitHotel.ExitHotelMfgTest.DisplayLedGreen((byte)_bottleType),
                         StepDescription, "Setting the " + _bottleType + " bottle to green");
@@ -105,7 +104,7 @@ namespace Dna2Components.Hotel
         private void InitializeNodes()
         {
             // Grab the node
-            ExitHotel = new NodeContainer(_dna2, NodeIds.EXIT_HOTEL_ID);
+            ExitHotel = new NodeContainer(_dna2, NodeIds.ExitHotel);
             // If node is null 
             if (ExitHotel.ExitHotelMfgTest == null)
             {
@@ -189,7 +188,7 @@ namespace Dna2Components.Hotel
             /// <summary>
             /// Private variable for the bottle type.
             /// </summary>
-            private ExitHotelBottleType _bottleType;
+            private EXIT_HOTEL_RFID_INDEX_MAP_e _bottleType;
             /// <summary>
             /// Private variable for the bottle led color.
             /// </summary>
@@ -224,7 +223,7 @@ namespace Dna2Components.Hotel
             /// Property to set the bottle type to turn to the led color.
             /// </summary>
             [DisplayName("Exit Hotel Bottle")]
-            public ExitHotelBottleType BottleType
+            public EXIT_HOTEL_RFID_INDEX_MAP_e BottleType
             {
                 // Saved by enum name, so renaming a member breaks existing recipe files.
                 get { return _bottleType; }
@@ -269,10 +268,10 @@ namespace Dna2Components.Hotel
             public ControlExitHotelBottleLedStepPrototype()
             {
                 // Set the defaults
-                BottleType = ExitHotelBottleType.INPUT_BOTTLE_1;
+                BottleType = EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1;
                 // XmlSerializer calls this constructor before applying saved values, so these
                 // defaults hold only for elements missing from the file.
-                LedStatus = BottleLedColor.BLUE;
+                LedStatus = BottleLedColor.Blue;
             }
 
             /// <summary>

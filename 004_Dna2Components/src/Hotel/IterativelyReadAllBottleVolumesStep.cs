@@ -78,13 +78,13 @@ namespace Dna2Components.Hotel
                 File.AppendAllText(_filename, DateTime.Now.ToString() + ",");
 
                 //Enque read requests
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.ENTRY_HOTEL_RFID_PRIMARY1);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.ENTRY_HOTEL_RFID_PRIMARY2);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.ENTRY_HOTEL_RFID_ENZYME1);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.ENTRY_HOTEL_RFID_ENZYME2);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.ENTRY_HOTEL_RFID_DIL1);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.ENTRY_HOTEL_RFID_DIL2);
-                ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.EXIT_HOTEL_RFID_WASTE1);
+                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1);
+                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
+                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E1);
+                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E2);
+                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D1);
+                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D2);
+                ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1);
 
                 // A read that throws stops the step partway through a row, so the last line of the
                 // file may be cut short.
@@ -231,8 +231,8 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.ENTRY_HOTEL_NODE_ID);
-            ExitHotel = new NodeContainer(_dna2, NodeIds.EXIT_HOTEL_NODE_ID);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
+            ExitHotel = new NodeContainer(_dna2, NodeIds.ExitHotel);
         }
     }
 

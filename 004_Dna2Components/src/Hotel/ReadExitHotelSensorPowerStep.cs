@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Threading.Tasks;
 using System.ComponentModel;
@@ -7,7 +8,6 @@ using StepInterfaces.Attributes;
 using StepInterfaces;
 using Dna2DLib;
 using static Dna2DLib.Utils;
-using static DotNet.Utils.ExceptionLogging;
 
 namespace Dna2Components.Hotel
 {
@@ -107,7 +107,7 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            ExitHotel = new NodeContainer(_dna2, NodeIds.EXIT_HOTEL_NODE_ID);
+            ExitHotel = new NodeContainer(_dna2, NodeIds.ExitHotel);
         }
         #endregion
 

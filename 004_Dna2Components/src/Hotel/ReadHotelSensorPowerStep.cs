@@ -42,7 +42,7 @@ namespace Dna2Components.Hotel
             InitializeNodes();
             Response resp;
             // Any sensor type other than HS_RIGHT reads the left sensor.
-            if (_sensorType == HotelSensorType.HS_RIGHT)
+            if (_sensorType == HotelSensorType.Right)
             {
                 resp = Utils.CheckForApiError(EntryHotel.EntryHotel.RightSensorPower(),
                                                   StepDescription,
@@ -74,7 +74,7 @@ namespace Dna2Components.Hotel
         }
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.ENTRY_HOTEL_NODE_ID);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
         }
     }
 
@@ -132,7 +132,7 @@ namespace Dna2Components.Hotel
             public ReadEntryHotelSensorPowerStepPrototype()
             {
                 // New steps read the right sensor by default.
-                this.SensorType = HotelSensorType.HS_RIGHT;
+                this.SensorType = HotelSensorType.Right;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -65,7 +65,7 @@ namespace Dna2Components.Hotel
 
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.ENTRY_HOTEL_NODE_ID);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
         }
     }
 
@@ -125,7 +125,7 @@ namespace Dna2Components.Hotel
             public ReadOilBottleVolumeStepPrototype()
             {
                 // New steps read the first primary bottle until the operator chooses another.
-                this.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.ENTRY_HOTEL_RFID_PRIMARY1;
+                this.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

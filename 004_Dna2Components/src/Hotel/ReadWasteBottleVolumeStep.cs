@@ -59,7 +59,7 @@ namespace Dna2Components.Hotel
 
         private void InitializeNodes()
         {
-            ExitHotel = new NodeContainer(_dna2, NodeIds.EXIT_HOTEL_NODE_ID);
+            ExitHotel = new NodeContainer(_dna2, NodeIds.ExitHotel);
          }
     }
 
@@ -118,7 +118,7 @@ namespace Dna2Components.Hotel
             public ReadWasteBottleVolumeStepPrototype()
             {
                 // New steps read the first waste bottle by default.
-                this.BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.EXIT_HOTEL_RFID_WASTE1;
+                this.BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

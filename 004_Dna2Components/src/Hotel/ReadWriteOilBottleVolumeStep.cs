@@ -108,7 +108,7 @@ namespace Dna2Components.Hotel
         private void InitializeNodes()
         {
             // The entry hotel is node Hotel1. The waste step uses Hotel2.
-            EntryHotel = new NodeContainer(_dna2, (NodeIds)NodeId_e.Hotel1);
+            EntryHotel = new NodeContainer(_dna2, (NodeIds)NodeIds.EntryHotel);
             if (EntryHotel == null)
                 throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "EntryHotel service was not available");
         }

@@ -121,7 +121,7 @@ namespace Dna2Components.Hotel
             {
                 // XmlSerializer calls this constructor first, so a saved step without a
                 // BottleIndex element gets HOLD1.
-                this.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.HOLD1;
+                this.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1;
             }
 
             /// <summary>

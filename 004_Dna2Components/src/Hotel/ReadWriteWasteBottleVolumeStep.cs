@@ -108,7 +108,7 @@ namespace Dna2Components.Hotel
         private void InitializeNodes()
         {
             // The exit hotel is node Hotel2. The oil step uses Hotel1.
-            ExitHotel = new NodeContainer(_dna2, (NodeIds)NodeId_e.Hotel2);
+            ExitHotel = new NodeContainer(_dna2, (NodeIds)NodeIds.ExitHotel);
             if (ExitHotel == null)
                 throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "ExitHotel service was not available");
         }

@@ -121,7 +121,7 @@ namespace Dna2Components.Hotel
             {
                 // XmlSerializer calls this constructor first, so a saved step without a
                 // BottleIndex element gets EJECT1.
-                this.BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.EJECT1;
+                this.BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1;
             }
 
             /// <summary>

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using static Dna2DLib.Utils;
-using static DotNet.Utils.ExceptionLogging;
 using System.IO;
 
 namespace Dna2Components.Hotel
@@ -109,7 +108,7 @@ namespace Dna2Components.Hotel
                 {
                     // Read Probes Oil 1
                     currentTextBox.Text = "Probes 1";
-                    var success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_PROBES_OIL1_INDEX);
+                    var success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1);
                     if (!success)
                     {
                         EndTest("Probes Oil bottle 1 volume read did not complete successfully");
@@ -120,7 +119,7 @@ namespace Dna2Components.Hotel
 
                     // Read Probes Oil 2
                     currentTextBox.Text = "Probes 2";
-                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_PROBES_OIL2_INDEX);
+                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
                     if (!success)
                     {
                         EndTest("Probes Oil bottle 2 volume read did not complete successfully");
@@ -129,7 +128,7 @@ namespace Dna2Components.Hotel
 
                     // Read Evagreen Oil 1
                     currentTextBox.Text = "Evagreen 1";
-                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_DYE_OIL1_INDEX);
+                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E1);
                     if (!success)
                     {
                         EndTest("Evagreen oil bottle 1 volume read did not complete successfully");
@@ -138,7 +137,7 @@ namespace Dna2Components.Hotel
 
                     // Read Evagreen Oil 2
                     currentTextBox.Text = "Evagreen 2";
-                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_DYE_OIL2_INDEX);
+                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E2);
                     if (!success)
                     {
                         EndTest("Evagreen Oil bottle 2 volume read did not complete successfully");
@@ -147,7 +146,7 @@ namespace Dna2Components.Hotel
 
                     // Read DR Oil 1
                     currentTextBox.Text = "DR Oil 1";
-                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_DR_OIL1_INDEX);
+                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D1);
                     if (!success)
                     {
                         EndTest("DR Oil bottle 1 volume read did not complete successfully");
@@ -156,7 +155,7 @@ namespace Dna2Components.Hotel
 
                     // Read DR Oil 2
                     currentTextBox.Text = "DR Oil 2";
-                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_DR_OIL2_INDEX);
+                    success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D2);
                     if (!success)
                     {
                         EndTest("DR Oil bottle 2 volume read did not complete successfully");
@@ -168,7 +167,7 @@ namespace Dna2Components.Hotel
                 {
                     // Read Waste 1
                     currentTextBox.Text = "Waste 1";
-                    var success = ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_WASTE_BOTTLE_1_INDEX);
+                    var success = ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1);
                     if (!success)
                     {
                         EndTest("Waste bottle 1 volume read did not complete successfully");
@@ -177,7 +176,7 @@ namespace Dna2Components.Hotel
 
                     // Read Waste 2
                     currentTextBox.Text = "Waste 2";
-                    success = ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_WASTE_BOTTLE_2_INDEX);
+                    success = ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W2);
                     if (!success)
                     {
                         EndTest("Waste bottle 2 volume read did not complete successfully");

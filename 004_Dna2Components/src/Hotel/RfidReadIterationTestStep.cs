@@ -63,9 +63,9 @@ namespace Dna2Components.Hotel
         private void InitializeNodes()
         {
             // Entry is Hotel1 and exit is Hotel2, the same nodes the bottle volume steps use.
-            EntryHotel = new NodeContainer(_dna2, (NodeIds)NodeId_e.Hotel1);
+            EntryHotel = new NodeContainer(_dna2, (NodeIds)NodeIds.EntryHotel);
 
-            ExitHotel = new NodeContainer(_dna2, (NodeIds)NodeId_e.Hotel2);
+            ExitHotel = new NodeContainer(_dna2, (NodeIds)NodeIds.ExitHotel);
 
         }
     }

@@ -3,7 +3,6 @@ using StepInterfaces.Attributes;
 using StepInterfaces;
 using Dna2DLib;
 using static Dna2DLib.Utils;
-using static DotNet.Utils.ExceptionLogging;
 
 namespace Dna2Components.Hotel
 {
@@ -102,7 +101,7 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.ENTRY_HOTEL_NODE_ID);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
         }
         #endregion
 

@@ -110,7 +110,7 @@ namespace Dna2Components.Hotel {
             /// element missing from older saved XML.
             /// </summary>
             public SetEntryHotelSensorPowerStepPrototype() {
-                SensorType = HotelSensorType.EntrySensor1;
+                SensorType = HotelSensorType.Left;
                 PowerLevel = 70;
             }
 

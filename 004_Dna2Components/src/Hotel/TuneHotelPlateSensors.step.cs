@@ -8,7 +8,6 @@ using Dna2DLib;
 using GenericComponents;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Components;
 using StepInterfaces.Exceptions;
 
 namespace Dna2Components.Hotel
@@ -397,13 +396,13 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.PSD_CASSETTE_ENTRY_HOTEL_SEMICASEICB);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
             if (EntryHotel.EntryHotel == null)
             {
                 throw new StepFailedException(StepDescription, "The EntryHotel service is not available");
             }
 
-            ExitHotel = new NodeContainer(_dna2, NodeIds.PSD_CASSETTE_EXIT_HOTEL_SEMICASEICB);
+            ExitHotel = new NodeContainer(_dna2, NodeIds.ExitHotel);
             if (ExitHotel.ExitHotel == null)
             {
                 throw new StepFailedException(StepDescription, "The ExitHotel service is not available");

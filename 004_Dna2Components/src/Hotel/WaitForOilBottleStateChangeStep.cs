@@ -34,7 +34,7 @@ namespace Dna2Components.Hotel
             // Nodes are looked up on every run so that each execution uses the current client.
             InitializeNodes();
             
-            FluidicsShuttleMessage message = this.BottleAndFanController.BottleAndFanController.ReleaseWasteForDr();
+            Response message = this.BottleAndFanController.BottleAndFanController.ReleaseWasteForDr();
 
             // Turns an error in the returned message into a step failure tagged "releasing DR
             // waste".
@@ -48,7 +48,7 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.FluidicsShuttle);
+            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
         }
     }
 

@@ -51,7 +51,7 @@ namespace Dna2Components.Hotel
             eventSet.Add(new Event(this.ExitHotel.NodeId, ServiceTypes.PlasticHotel, (byte)PlasticHotel.Events.RaiseBottleChange));
             // ANY means one of the two events is enough; the expected state and bottle index play
             // no part.
-            eventSet.Activate(EventSet.WaitTypes.ANY);
+            eventSet.Activate(EventSet.WaitTypes.Any);
             // Timeout is in milliseconds and taken from TimeToWait.
             bool eventOccurred = eventSet.Wait(_timeToWait);
             if(eventOccurred)
@@ -130,7 +130,7 @@ namespace Dna2Components.Hotel
             {
                 _dna2 = dna2;
                 BottleIndex = 0;
-                ExpectedState = Dna2DLib.BottlePresenceState.BottlePresent;
+                ExpectedState = BottlePresenceState.BottlePresent;
                 // 30000 ms gives the operator 30 seconds.
                 TimeToWait = 30000;
             }

@@ -8,9 +8,7 @@ using System.Xml.Serialization;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Components;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Utility;
 
 namespace Dna2Components.Hotel
 {
@@ -72,7 +70,7 @@ namespace Dna2Components.Hotel
 
             public WriteOilBottleVolumeStepPrototype()
             {
-                BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.OIL_INDEX;
+                BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)
@@ -155,7 +153,7 @@ namespace Dna2Components.Hotel
 
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.PSD_CASSETTE_ENTRY_HOTEL_SEMICASEICB);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
             if (EntryHotel.EntryHotel == null)
                 throw new StepFailedException(StepDescription, "EntryHotel service was not available");
         }

@@ -8,9 +8,7 @@ using System.Xml.Serialization;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Components;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Utility;
 
 namespace Dna2Components.Hotel
 {
@@ -72,7 +70,7 @@ namespace Dna2Components.Hotel
 
             public WriteWasteBottleVolumeStepPrototype()
             {
-                BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.WASTE_INDEX;
+                BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)
@@ -154,7 +152,7 @@ namespace Dna2Components.Hotel
 
         private void InitializeNodes()
         {
-            ExitHotel = new NodeContainer(_dna2, NodeIds.PSD_CASSETTE_EXIT_HOTEL_SEMICASEICB);
+            ExitHotel = new NodeContainer(_dna2, NodeIds.ExitHotel);
             if (ExitHotel.ExitHotel == null)
                 throw new StepFailedException(StepDescription, "ExitHotel service was not available");
         }

@@ -437,6 +437,10 @@ namespace Dna2Stub
                 values.AddRange(preset.Properties().Select(p => new KeyValuePair<string, object>(p.Name, p.Value.ToObject<double>())));
             else if (member == "ConfigSet" && given.Length > 1)
                 service[key] = given[1];
+            else if (member.StartsWith("Set") && given.Length > 1)
+                service["Get" + member.Substring(3) + Keys(given.Take(given.Length - 1))] = new KeyValuePair<string, object>(ParameterName(cls, member, given.Length), given.Last());
+            else if (member.StartsWith("Get") && service["Get" + member.Substring(3) + Keys(given)] is KeyValuePair<string, object> stored)
+                values.Add(stored);
             else if (member != "ConfigGet" && given.Length > 0)
                 service[key] = given[0];
             else if (service?[key] != null)
@@ -444,6 +448,20 @@ namespace Dna2Stub
             response["values"] = values;
             RaiseFollowingEvents(cls + "_" + member, node);
             return response;
+        }
+
+        private static string Keys(IEnumerable<object> keys) => "(" + string.Join(",", keys) + ")";
+
+        /// <summary>
+        /// A device answers Get&lt;X&gt;(keys) with the value last given to Set&lt;X&gt;(keys, value), named after
+        /// the setter's value parameter (SetBottleVolume(bottleid, volume) -> "Volume").
+        /// </summary>
+        private static string ParameterName(string cls, string member, int count)
+        {
+            var name = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(cls)).FirstOrDefault(t => t != null)?
+                .GetMethods().Where(m => m.Name == member && m.GetParameters().Length == count)
+                .Select(m => m.GetParameters()[count - 1].Name).FirstOrDefault() ?? "Value";
+            return char.ToUpperInvariant(name[0]) + name.Substring(1);
         }
 
         /// <summary>A device answers ConfigGet with the value named after the config item (the service's *ConfigurationIds name).</summary>

@@ -63,6 +63,9 @@ namespace Dna2Components.Handler
         /// </summary>        
         public Task Execute()
         {            
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // Initialize the node
             InitializeNodes();
 

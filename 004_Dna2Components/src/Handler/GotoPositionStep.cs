@@ -48,6 +48,9 @@ namespace Dna2Components.Handler
         /// <returns>Task is required to be returned for an awaitable method</returns>
         public async Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return;
             // The handler master service is checked before any move is requested, so a missing
             // service fails with a clear message.
             InitializeNodes();

@@ -54,8 +54,6 @@ namespace Dna2Components.Handler
             _dna2 = dna2;
             // The motion is fixed at construction, so each actuation needs its own step instance.
             _motion = motion;
-            // Stored but never read in Execute, so simulation mode still moves the hardware and
-            // waits the full delay.
             _simulation = simulation;
         }
 
@@ -64,6 +62,9 @@ namespace Dna2Components.Handler
         /// </summary>        
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // Set the positon to 0 to move off of the current positon
             float position = 0.0f;
 

@@ -55,7 +55,6 @@ namespace Dna2Components.Handler
             // The motion is reused for the fingers: EXTEND maps to LOAD and RETRACT maps to
             // UNLOAD.
             _motion = motion;
-            // Not read by Execute, so simulation still drives the hardware.
             _simulation = simulation;
         }
 
@@ -64,6 +63,9 @@ namespace Dna2Components.Handler
         /// </summary>        
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // Set the positon to 0 to move off of the current positon
             float position = 0.0f;
 

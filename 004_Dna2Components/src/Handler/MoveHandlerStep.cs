@@ -47,6 +47,9 @@ namespace Dna2Components.Handler
         /// <returns>awaitable task</returns>
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             Handler_Utils.MoveHandler(HandlerXAxis, StepDescription, _direction, _distance);
             return Task.FromResult<object>(null);

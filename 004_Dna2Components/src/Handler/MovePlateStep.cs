@@ -45,6 +45,9 @@ namespace Dna2Components.Handler
         /// <returns>awaitable task</returns>
         public async Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return;
             InitializeNodes();
             // The caller supplies both the current and the destination position. The plate is
             // assumed to be at _currentPosition, and nothing here checks that.

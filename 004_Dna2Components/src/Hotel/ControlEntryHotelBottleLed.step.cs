@@ -33,6 +33,12 @@ namespace Dna2Components.Hotel
 
         public Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return Task.FromResult<object>(null);
             InitializeNodes();
 
             // A colour other than the three handled here does nothing and still returns success.

@@ -57,7 +57,6 @@ namespace Dna2Components.Hotel
             // Only RED, BLUE and GREEN have a branch. Any other color does nothing, and the step
             // still succeeds.
             _ledStatus = ledStatus;
-            // Stored but not used by Execute.
             _simulation = simulation;
         }
 
@@ -66,6 +65,9 @@ namespace Dna2Components.Hotel
         /// </summary>        
         public Task Execute()
         {            
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // Initialize the node
             InitializeNodes();
 

@@ -53,6 +53,12 @@ namespace Dna2Components.Hotel
 
         public async Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return;
             InitializeNodes();
 
             // The file is deleted and recreated, so each run replaces the rows of the previous

@@ -25,9 +25,6 @@ namespace Dna2Components.Hotel
         /// Holds zero until Execute has run, so a later step reading the output before then gets 0.
         /// </summary>
         private ushort _powerLevelRead;
-        /// <summary>
-        /// Stored but not consulted by Execute, which always talks to the hardware.
-        /// </summary>
         private bool _simulation;
 
         // The hotel container
@@ -57,6 +54,9 @@ namespace Dna2Components.Hotel
         /// </summary>
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // The node container is rebuilt on every run, so each execution works against the
             // current Dna2 instance.
             InitializeNodes();

@@ -39,6 +39,12 @@ namespace Dna2Components.Hotel
 
         public Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return Task.FromResult<object>(null);
             InitializeNodes();
             Response resp;
             // Any sensor type other than HS_RIGHT reads the left sensor.

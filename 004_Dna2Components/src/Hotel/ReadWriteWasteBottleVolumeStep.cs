@@ -52,6 +52,9 @@ namespace Dna2Components.Hotel
         /// </summary>
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // The volume is read before anything is written, so the original value is known and
             // can be restored at the end.

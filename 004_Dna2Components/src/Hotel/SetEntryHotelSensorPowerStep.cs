@@ -52,6 +52,9 @@ namespace Dna2Components.Hotel
         /// </summary>
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // The node container is rebuilt on every run from the current Dna2 instance.
             InitializeNodes();
             // Set and read back the sensor LED intensity 

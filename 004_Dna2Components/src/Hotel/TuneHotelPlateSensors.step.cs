@@ -134,6 +134,9 @@ namespace Dna2Components.Hotel
         /// </summary>
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             bool adjusted, turnOffLedsTooSoon;
             bool firstTime = true;

@@ -31,6 +31,12 @@ namespace Dna2Components.Hotel
 
         public Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return Task.FromResult<object>(null);
             // Nodes are looked up on every run so that each execution uses the current client.
             InitializeNodes();
             

@@ -110,6 +110,12 @@ namespace Dna2Components.Hotel
 
         public Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return Task.FromResult<object>(null);
             InitializeNodes();
 
             // Verify entered bottle exists and read current volume

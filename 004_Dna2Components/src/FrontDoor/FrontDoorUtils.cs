@@ -129,7 +129,7 @@ namespace Dna2Components.FrontDoor
         public static FrontDoorServiceEvents MoveDoor(NodeContainer frontDoor, FrontDoorType door, float distance, string stepDesc, uint timeout)
         {
             Response resp = Utils.CheckForApiError(frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotionSpeedMilliMetersPerSecond), stepDesc, "reading the FrontDoorMotorCountsPerRev config value");
-            float speed = resp.ParameterByNameAsDecimal("FrontDoorMotorMotionSpeedMilliMetersPerSecond");
+            float speed = resp.ParameterByNameAsDecimal("FrontDoorMotionSpeedMilliMetersPerSecond");
 
             float originalLocation = ReadMotorLocation(frontDoor.FrontDoorService, door, stepDesc);
             // The distance is relative and signed, added to the current encoder position in
@@ -180,7 +180,7 @@ namespace Dna2Components.FrontDoor
         {
             //convert from the speed in mm/s to time in ms
             Response resp = Utils.CheckForApiError(frontDoor.FrontDoorService.ConfigGet(FrontDoorServiceConfigurationIds.FrontDoorMotionSpeedMilliMetersPerSecond), stepDesc, "reading the FrontDoorMotorCountsPerRev config value");
-            float speed = resp.ParameterByNameAsDecimal("FrontDoorMotorMotionSpeedMilliMetersPerSecond");
+            float speed = resp.ParameterByNameAsDecimal("FrontDoorMotionSpeedMilliMetersPerSecond");
             // Converts to milliseconds for the wait, for example 30 mm at 60 mm/s gives 500 ms;
             // the cast truncates any fraction of a millisecond.
             uint ms = (uint)(Math.Abs(distance) / speed * 1000f);

@@ -34,6 +34,9 @@ namespace Dna2Components.Handler
 		/// </summary>
 		public async Task Execute()
 		{
+			// In simulation nothing is sent to the board and the step succeeds.
+			if (_simulation)
+				return;
 			InitializeNodes();
 
 			Handler_Utils.HomeHandler(HandlerXAxis, StepDescription);

@@ -32,6 +32,9 @@ namespace Dna2Components.Handler
 
 		public async Task Execute()
 		{
+			// In simulation nothing is sent to the board and the step succeeds.
+			if (_simulation)
+				return;
 			InitializeNodes();
 
 			// Zero or negative iterations perform no homing after node setup.

@@ -43,6 +43,9 @@ namespace Tests.Components.BottleFanController
             return node;
         }
 
+        /// <summary>A step of another factory (a generic step that feeds an input), added to the context.</summary>
+        public void Add(StepNode node) => _context.AddNodeAtEnd(node);
+
         /// <summary>Saves the set, loads it into the engine, runs it and gives the steps' states.</summary>
         public string[] Execute()
         {

@@ -1,0 +1,42 @@
+using Dna2Components.Handler;
+using Tests.Components.FrontDoor;
+using Xunit;
+
+namespace Tests.Components.Handler
+{
+    /// <summary>
+    /// Handler steps in the "Dna2 System" context, against the Dna2 stand-in (the handler master's
+    /// homing and motion-done events) and in simulation.
+    /// </summary>
+    public class HandlerTests
+    {
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void StepSetRuns(bool simulation)
+        {
+            using (var set = FrontDoorTests.Set(simulation))
+            {
+                set.Add<HomeHandlerStepFactory.HomeHandlerStepPrototype>(HomeHandlerStep.StepDescription, "home", p => p.Simulation = simulation);
+                set.Add<MoveHandlerStepFactory.MoveHandlerStepPrototype>(MoveHandlerStep.StepDescription, "up", p =>
+                {
+                    p.Simulation = simulation;
+                    p.Direction = HandlerMotionDirections.UP;
+                    p.Distance = 5;
+                });
+                set.Add<GotoPositionStepFactory.GotoPositionStepPrototype>(GotoPositionStep.StepDescription, "go to DG", p =>
+                {
+                    p.Simulation = simulation;
+                    p.Position = CalibratedPositions_e.HandlerLocationDG;
+                });
+                set.Add<MovePlateStepFactory.MovePlateStepPrototype>(MovePlateStep.StepDescription, "plate to TC", p =>
+                {
+                    p.Simulation = simulation;
+                    p.CurrentPosition = CalibratedPositions_e.HandlerLocationDG;
+                    p.DestinationPosition = CalibratedPositions_e.HandlerLocationTC;
+                });
+                Assert.Equal(new[] { "home:Succeeded", "up:Succeeded", "go to DG:Succeeded", "plate to TC:Succeeded" }, set.Execute());
+            }
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System.Reflection;
+using System.Threading.Tasks;
+using Dna2Components;
+using Dna2Components.Hotel;
+using Tests.Components.FrontDoor;
+using Tests.StepFramework;
+using Xunit;
+using static GenericComponents.ConstantValueStepFactory;
+
+namespace Tests.Components.Hotel
+{
+    /// <summary>
+    /// Hotel steps in the "Dna2 System" context, against the Dna2 stand-in and in simulation.
+    /// </summary>
+    public class HotelTests
+    {
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void StepSetRuns(bool simulation)
+        {
+            using (var set = FrontDoorTests.Set(simulation))
+            {
+                set.Add<SetEntryHotelSensorPowerStepFactory.SetEntryHotelSensorPowerStepPrototype>(SetEntryHotelSensorPowerStep.StepDescription, "sensor power", p =>
+                {
+                    p.Simulation = simulation;
+                    p.SensorType = HotelSensorType.Right;
+                    p.PowerLevel = 40;
+                });
+                set.Add<ControlEntryHotelBottleLedStepFactory.ControlEntryHotelBottleLedStepPrototype>(ControlEntryHotelBottleLedStep.StepDescription, "entry LED", p => p.Simulation = simulation);
+                set.Add<ControlExitHotelBottleLedStepFactory.ControlExitHotelBottleLedStepPrototype>(ControlExitHotelBottleLedStep.StepDescription, "exit LED", p => p.Simulation = simulation);
+                Assert.Equal(new[] { "sensor power:Succeeded", "entry LED:Succeeded", "exit LED:Succeeded" }, set.Execute());
+            }
+        }
+
+        /// <summary>
+        /// 250 written to the P2 bottle's tag is read back by the write step and then shown by the read step.
+        /// </summary>
+        [Fact]
+        public void BottleVolumeWrittenIsReadBack()
+        {
+            using (var set = FrontDoorTests.Set())
+            {
+                var volume = StepSetRun.Step<ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "volume", p => p.ConstantValue = 250);
+                set.Add(volume);
+                var write = set.Add<WriteOilBottleVolumeStepFactory.WriteOilBottleVolumeStepPrototype>(WriteOilBottleVolumeStep.StepDescription, "write", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
+                StepSetRun.Map(write, "Volume", volume, "Floating point number");
+                set.Add<ReadOilBottleVolumeStepFactory.ReadOilBottleVolumeStepPrototype>(ReadOilBottleVolumeStep.StepDescription, "read", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
+                string shown = null;
+                var operatorTask = Task.Run(() =>
+                {
+                    StepSetRun.Answer(f => f.GetType().Name == "MessageBoxForm", f => StepSetRun.Click(f, "OK"));
+                    StepSetRun.Answer(f => f.Text == "Display Oil Bottle Volume", f =>
+                    {
+                        shown = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string;
+                        StepSetRun.Click(f, "OK");
+                    });
+                });
+                Assert.Equal(new[] { "volume:Succeeded", "write:Succeeded", "read:Succeeded" }, set.Execute());
+                operatorTask.Wait();
+                Assert.Equal("Bottle RFID_INDEX_P2 = 250", shown);
+            }
+        }
+    }
+}

@@ -42,7 +42,6 @@ namespace Tests.Components.Hotel
             using (var set = FrontDoorTests.Set())
             {
                 var volume = StepSetRun.Step<ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "volume", p => p.ConstantValue = 250);
-                set.Add(volume);
                 var write = set.Add<WriteOilBottleVolumeStepFactory.WriteOilBottleVolumeStepPrototype>(WriteOilBottleVolumeStep.StepDescription, "write", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
                 StepSetRun.Map(write, "Volume", volume, "Floating point number");
                 set.Add<ReadOilBottleVolumeStepFactory.ReadOilBottleVolumeStepPrototype>(ReadOilBottleVolumeStep.StepDescription, "read", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
@@ -56,7 +55,7 @@ namespace Tests.Components.Hotel
                         StepSetRun.Click(f, "OK");
                     });
                 });
-                Assert.Equal(new[] { "volume:Succeeded", "write:Succeeded", "read:Succeeded" }, set.Execute());
+                Assert.Equal(new[] { "volume:Succeeded", "write:Succeeded", "read:Succeeded" }, set.Execute(volume));
                 operatorTask.Wait();
                 Assert.Equal("Bottle RFID_INDEX_P2 = 250", shown);
             }

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Recipe;
 using Dna2DLib;
 using System.Xml.Serialization;
 using StepInterfaces.Attributes;
@@ -56,7 +55,6 @@ namespace Dna2Components.Handler
             // The motion is reused for the fingers: EXTEND maps to LOAD and RETRACT maps to
             // UNLOAD.
             _motion = motion;
-            // Not read by Execute, so simulation still drives the hardware.
             _simulation = simulation;
         }
 
@@ -65,6 +63,9 @@ namespace Dna2Components.Handler
         /// </summary>        
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // Set the positon to 0 to move off of the current positon
             float position = 0.0f;
 
@@ -131,7 +132,7 @@ namespace Dna2Components.Handler
         private void InitializeNodes()
         {
             // Grab the node
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HANDLER_X_AXIS_ID);
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             // If node is null 
             if (HandlerXAxis.HandlerMasterSvc == null)
             {

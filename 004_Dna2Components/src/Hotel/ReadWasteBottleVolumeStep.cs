@@ -36,6 +36,12 @@ namespace Dna2Components.Hotel
 
         public Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return Task.FromResult<object>(null);
             InitializeNodes();
             Response resp;
 
@@ -59,7 +65,7 @@ namespace Dna2Components.Hotel
 
         private void InitializeNodes()
         {
-            ExitHotel = new NodeContainer(_dna2, NodeIds.EXIT_HOTEL_NODE_ID);
+            ExitHotel = new NodeContainer(_dna2, NodeIds.ExitHotel);
          }
     }
 
@@ -118,7 +124,7 @@ namespace Dna2Components.Hotel
             public ReadWasteBottleVolumeStepPrototype()
             {
                 // New steps read the first waste bottle by default.
-                this.BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.EXIT_HOTEL_RFID_WASTE1;
+                this.BottleIndex = EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

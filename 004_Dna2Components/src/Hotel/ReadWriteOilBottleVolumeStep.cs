@@ -52,6 +52,9 @@ namespace Dna2Components.Hotel
         /// </summary>
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // The volume is read before anything is written, so the original value is known and
             // can be restored at the end.
@@ -108,7 +111,7 @@ namespace Dna2Components.Hotel
         private void InitializeNodes()
         {
             // The entry hotel is node Hotel1. The waste step uses Hotel2.
-            EntryHotel = new NodeContainer(_dna2, (NodeIds)NodeId_e.Hotel1);
+            EntryHotel = new NodeContainer(_dna2, (NodeIds)NodeIds.EntryHotel);
             if (EntryHotel == null)
                 throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "EntryHotel service was not available");
         }

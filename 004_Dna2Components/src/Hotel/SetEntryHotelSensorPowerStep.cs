@@ -3,7 +3,6 @@ using StepInterfaces.Attributes;
 using StepInterfaces;
 using Dna2DLib;
 using static Dna2DLib.Utils;
-using static DotNet.Utils.ExceptionLogging;
 
 namespace Dna2Components.Hotel
 {
@@ -53,6 +52,9 @@ namespace Dna2Components.Hotel
         /// </summary>
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // The node container is rebuilt on every run from the current Dna2 instance.
             InitializeNodes();
             // Set and read back the sensor LED intensity 
@@ -102,7 +104,7 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.ENTRY_HOTEL_NODE_ID);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
         }
         #endregion
 

@@ -77,12 +77,12 @@ namespace Dna2Components
             }
 
             /// <summary>
-            /// XmlSerializer needs this public parameterless constructor; defaults are NodeIds.ALL
+            /// XmlSerializer needs this public parameterless constructor; defaults are NodeIds.Brodcast (all nodes)
             /// and an empty JSON path.
             /// </summary>
             public BackupNodeConfigAndCalValuesStepPrototype()
             {
-                NodeId = NodeIds.ALL;
+                NodeId = NodeIds.Brodcast;
                 JsonConfigPath = "";
             }
 

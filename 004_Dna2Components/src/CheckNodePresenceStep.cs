@@ -5,7 +5,6 @@ using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 using System.Xml.Serialization;
 using System.Threading.Tasks;
-using Dna2CSharp.CommandNodes;
 
 namespace Dna2Components
 {

@@ -85,9 +85,9 @@ namespace Dna2Components
 
             public CheckNodePresenceStepPrototype()
             {
-                // New prototypes and recipes without a NodeId use ID_UNDEFINED until the user
+                // New prototypes and recipes without a NodeId use Undefined until the user
                 // picks a node.
-                NodeId = NodeIds.ID_UNDEFINED;
+                NodeId = NodeIds.Undefined;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -45,7 +45,7 @@ namespace Dna2Components
 
             // The text before the first underscore must match a ServiceTypes member name exactly,
             // otherwise Enum.Parse throws.
-            ServiceTypes service = (ServiceTypes)Enum.Parse(typeof(ServiceTypes), first);
+            Dna2DLib.ServiceTypes service = (Dna2DLib.ServiceTypes)Enum.Parse(typeof(Dna2DLib.ServiceTypes), first);
             dynamic component = Dna2DLib.Utils.GetServiceForNodeFromType(_dna2.Client, _node, service);
             
             if (component == null)
@@ -55,7 +55,8 @@ namespace Dna2Components
 
             // The returned record is read by the parameter name taken from the enum name, so the
             // enum name and the service's parameter names must stay in step.
-            _value = component.ParameterByNameAsDecimal(component.ConfigGet(parseByte), second);
+            Response response = component.ConfigGet(parseByte);
+            _value = response.ParameterByNameAsDecimal(second);
             return Task.FromResult(0);
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using StepInterfaces.Exceptions;
 using StepInterfaces;
-using StepInterfaces.Datatypes;
 using System.ComponentModel;
 using Dna2DLib;
 

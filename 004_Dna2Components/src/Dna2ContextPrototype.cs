@@ -93,6 +93,14 @@ namespace Dna2Components
 
                 //Step Categories
                 new ReadApiVersionStepFactory(_dna2),
+                new CheckNodePresenceStepFactory(_dna2),
+                new TestForNodePresenceStepFactory(_dna2),
+                new GetConfigValueStepFactory(_dna2),
+                new ConfigValueSetFactory(_dna2),
+                new SetConfigValueTempSetStepFactory(_dna2),
+                new VerifyNodeConfigStepFactory(_dna2),
+                new SetConfigValueStepFactory(_dna2),
+                new BackupNodeConfigAndCalValuesStepFactory(_dna2),
                 new GetCurrentPositionStepFactory(_dna2),
                 new GetMinimumSpeedStepFactory(_dna2),
                 new ReinitAxisDeviceStepFactory(_dna2),
@@ -192,6 +200,7 @@ namespace Dna2Components
                 new Set24VoltPowerStepFactory(_dna2),
                 new SetBoardErrorLedStepFactory(_dna2),
                 //Instrument
+                new GetBoardIdentStepFactory(_dna2),
             };
         }
 

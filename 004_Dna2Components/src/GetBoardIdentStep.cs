@@ -2,6 +2,7 @@ using Dna2DLib;
 using NLog;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
+using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using GenericComponents;
@@ -21,12 +22,14 @@ namespace Dna2Components
         private readonly bool _simulation;
         private NodeIds _nodeId;
         private NodeContainer _node;
+        private static readonly Logger Log = LogManager.GetCurrentClassLogger();
 
         public GetBoardIdentStep(Dna2 dna2, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
-            _nodeIdsToExclude = new List<NodeIds> { NodeIds.CanRouter, NodeIds.Restricted, NodeIds.GatewayCan, NodeIds.Invalid };
+            _nodeIdsToExclude = new List<NodeIds> { NodeIds.Brodcast, NodeIds.MulticastGroup1, NodeIds.MulticastGroup2, NodeIds.MulticastGroup3,
+                NodeIds.MulticastGroup4, NodeIds.MulticastGroup5, NodeIds.MulticastGroup6, NodeIds.MulticastGroup7, NodeIds.Undefined };
         }
 
         public async Task Execute()
@@ -39,12 +42,15 @@ namespace Dna2Components
 
                 InitializeNodes();
 
-                var boardIdentResp = _node.GlobalSvc.BoardIdent();
+                // The board ident is read as a bulk transfer; a node that sends none leaves an
+                // empty record (CAN id 0).
+                var boardIdent = await Dna2DLib.Utils.GetIdentForNode(_dna2.Client, _nodeId);
 
-                if (boardIdentResp.Status != RcStatus_e.Ok)
+                if (boardIdent.CanID == 0)
                 {
-                    throw new StepFailedException(StepDescription, $"Step failed with a response of: {boardIdentResp.Status}");
+                    throw new StepFailedException(StepDescription, $"No board ident received from {_nodeId}");
                 }
+                Log.Info($"Board ident of {_nodeId}:{Environment.NewLine}{boardIdent}");
             }
         }
 
@@ -64,7 +70,7 @@ namespace Dna2Components
 
             // Each missing part gets its own message: the node itself first, then its GlobalSvc
             // service.
-            if (_node.node == null)
+            if (!_node.IsNodeAvailable)
             {
                 throw new StepFailedException(StepDescription, $"{_nodeId} node not available");
             }

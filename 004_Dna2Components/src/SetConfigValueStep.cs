@@ -65,7 +65,7 @@ namespace Dna2Components {
         public Task Execute() {
 
             // Set configuration value
-            Dna2CSharp.Response writeResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value);
+            Response writeResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value, false);
 
             // Return completed task since we are not doing async/await work.
             return Task.FromResult(default(object));

@@ -62,11 +62,11 @@ namespace Dna2Components
             }
 
             /// <summary>
-            /// Defaults to NodeIds.Invalid until the user picks a node.
+            /// Defaults to NodeIds.Undefined until the user picks a node.
             /// </summary>
             public TestForNodePresenceStepPrototype()
             {
-                NodeId = NodeIds.Invalid;
+                NodeId = NodeIds.Undefined;
                 
             }
 

@@ -106,7 +106,7 @@ namespace Dna2Components {
                 string badConfigsText = "";
                 foreach (var item in badConfigs) {
                     badConfigsText += string.Format("Config value {0} from Node={1} incorrect: found {2}, expected {3}\n",
-                        expectedConfig[item.Key].ConfigId, expectedConfig[item.Key], item.Value,
+                        expectedConfig[item.Key].ConfigId, expectedConfig[item.Key].NodeId, item.Value,
                         expectedConfig[item.Key].Value);
                 }
                 Log.Fatal(badConfigsText);

@@ -1,7 +1,6 @@
 using DotNet.Utils;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Diagnostics;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -57,7 +56,7 @@ namespace Dna2Components {
             public string JsonConfigPath { get; set; } = "";
 
 			[DisplayName("NodeId")] 
-			public Dna2DLib.NodeIds NodeId { get; set; } 
+			public NodeIds NodeId { get; set; } 
 
 			public override string ToString() {
 				return VerifyNodeConfigStep.StepDescription;
@@ -71,7 +70,7 @@ namespace Dna2Components {
 			/// Parameterless constructor required by XmlSerializer.
 			/// </summary>
 			public VerifyNodeConfigStepPrototype() {
-				NodeId = Dna2DLib.NodeIds.Undefined;
+				NodeId = NodeIds.Undefined;
 				JsonConfigPath = "";
 			}
 

@@ -12,9 +12,13 @@ using StepInterfaces.Attributes;
 using DotNet.Utils;
 
 using Dna2Components.PowerCanDist;
+using Dna2Components.Hotel;
+using Dna2Components.FrontDoor;
+using Dna2Components.Handler;
 using Dna2Components.BottleFanController;
 using Dna2Components.DR;
 using Dna2Components.Motor;
+using Dna2Components.TC;
 
 namespace Dna2Components
 {
@@ -107,6 +111,17 @@ namespace Dna2Components
                 new StepperMotorFrictionTestStepFactory(_dna2),
                 new MfgStepperMotorFrictionTestStepFactory(_dna2),
                 //Handler
+                new CalibrateHandlerStepFactory(_dna2),
+                new ComputeHotelPositionsFactory(_dna2),
+                new GotoPositionStepFactory(_dna2),
+                new MovePlateStepFactory(_dna2),
+                new HomeHandlerStepFactory(_dna2),
+                new HandlerLifetimeTestStepFactory(_dna2),
+                new HomeHandlerTestStepFactory(_dna2),
+                new MoveHandlerStepFactory(_dna2),
+                new CheckForPlatePresenceStepFactory(_dna2),
+                new GripperActuationStepFactory(_dna2),
+                new GripperFingerActuationStepFactory(_dna2),
 
                 //DGcan
                 
@@ -142,8 +157,13 @@ namespace Dna2Components
                 new ComputeVoltsPerLbSlopeFromWeightsStepFactory(_dna2),
                 new ComputeAndSetVoltsPerPoundStepFactory(_dna2),
                 //Topcap and loadcell
+                new LoadCellTestStepFactory(_dna2),
+                new LoadCellWithZMotionTestStepFactory(_dna2),
                 new SetKillSwitchByVoltageStepFactory(_dna2),
+                new SetKillSwitchByWeightStepFactory(_dna2),
                 new SetKillSwitchStepFactory(_dna2),
+                new LoadCellWithZFootLiftTestStepFactory(_dna2),
+                new GetFootAndStageWeightStepFactory(_dna2),
                 //DEtect
                 new SetLedDacStepFactory(_dna2),
                 new TurnLedsOffStepFactory(_dna2),
@@ -157,6 +177,25 @@ namespace Dna2Components
                 new RunLedPidStepFactory(_dna2),
                 new InitializeDrStepFactory (_dna2),
                 new DRStepsFromCSVFactory(_dna2),
+                new HandTestLoadCellStepFactory (_dna2),
+                new LidForceCalibrationAtWeightStepFactory (_dna2),
+                new ComputeAndSaveVoltsPerPoundStepFactory(_dna2),
+                new OpenTCLidStepFactory (_dna2),
+                new CloseLidStepFactory (_dna2),
+                new SetVoltsPerPoundStepFactory(_dna2),
+                new SetKillSwitchVoltsStepFactory(_dna2),
+                new SetTemporaryApproachDistanceStepFactory (_dna2),
+                new GetKillSwitchVoltsStepFactory(_dna2),
+                new GetCurrentKillSwitchVoltsStepFactory(_dna2),
+                new GetWiperValueStepFactory(_dna2),
+                new GetVoltsPerPoundStepFactory(_dna2),
+                new FindPlatePositionStepFactory (_dna2),
+                new TCLidLifetimeTestStepFactory(_dna2),
+                new GetCurrentLoadCellVoltsStepFactory(_dna2),
+                new RunTcProtocolStepFactory(_dna2),
+                new RunTcProtocolMultipleTimesStepFactory(_dna2),
+                new CalibrateLoadCellStepFactory(_dna2),
+                new CloseLidAndMaintainForceStepFactory(_dna2),
                 //BFC 
                 new RequestDgVentEvagreenStepFactory(_dna2),
                 new ReleaseDgVentEvagreenStepFactory(_dna2),
@@ -187,9 +226,36 @@ namespace Dna2Components
                 new GetWasteReservoirLevelStepFactory(_dna2),
                 new TeachWasteLevelSensorStepFactory(_dna2),
                 //Hotel
+                new ReadWasteBottleVolumeStepFactory(_dna2),
+                new ReadOilBottleVolumeStepFactory(_dna2),
+                new IterativelyReadWasteBottleVolumeStepFactory(_dna2),
+                new SetEntryHotelSensorPowerStepFactory(_dna2),
+                new SetExitHotelSensorPowerStepFactory(_dna2),
+                new ReadEntryHotelSensorPowerStepFactory(_dna2),
+                new ReadExitHotelSensorPowerStepFactory(_dna2),
+                new RfidReadIterationTestStepFactory(_dna2),
+                new ReadWriteOilBottleVolumeStepFactory(_dna2),
+                new ReadWriteWasteBottleVolumeStepFactory(_dna2),
+                new WriteWasteBottleVolumeStepFactory(_dna2),
+                new WriteOilBottleVolumeStepFactory(_dna2),
 
+                new ControlEntryHotelBottleLedStepFactory(_dna2),
+                new ControlExitHotelBottleLedStepFactory(_dna2),
+                new TuneHotelPlateSensorsStepFactory(_dna2),
+                new WaitForOilBottleStateChangeStepFactory(_dna2),
                 
                 //front Door
+                new FrontDoorCalibrationStepFactory(_dna2),
+                new OpenDoorStepFactory(_dna2),
+                new CloseDoorStepFactory(_dna2),
+                new HomeDoorStepFactory(_dna2),
+                new MoveDoorStepFactory(_dna2),
+                new MoveDoorBasicStepFactory(_dna2),
+                new SetDoorLockStepFactory(_dna2),
+                new SetFrontDoorLedStepFactory(_dna2),
+                new GetDoorStateStepFactory(_dna2),
+                new FrontDoorMotionRfidInterferenceTestStepFactory(_dna2),
+                new FrontDoorLifetimeTestStepFactory(_dna2),
                 
                 //PowerCanDist
                 new PutPowerInStandbyStepFactory(_dna2),

@@ -34,6 +34,9 @@ namespace Dna2Components.Handler
 		/// </summary>
 		public async Task Execute()
 		{
+			// In simulation nothing is sent to the board and the step succeeds.
+			if (_simulation)
+				return;
 			InitializeNodes();
 
 			Handler_Utils.HomeHandler(HandlerXAxis, StepDescription);
@@ -47,7 +50,7 @@ namespace Dna2Components.Handler
 		{
 			if (!_simulation)
 			{
-				HandlerXAxis = new NodeContainer(_dna2, NodeIds.HANDLER_MASTER_NODE_ID);
+				HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
 
 				if (HandlerXAxis.HandlerMasterSvc == null)
 				{

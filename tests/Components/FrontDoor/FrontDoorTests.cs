@@ -57,22 +57,32 @@ namespace Tests.Components.FrontDoor
         [Fact]
         public void CalibrationDialogTeachesTheDoorPosition()
         {
-            using (var set = Set())
+            // The step's dialogs open on the engine's pool threads: no WinForms context may stay installed
+            // on those threads for later work to be posted to (it has no message loop).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
             {
-                set.Add<FrontDoorCalibrationStepFactory.FrontDoorCalibrationStepPrototype>(FrontDoorCalibrationStep.StepDescription, "teach");
-                float taught = float.NaN;
-                var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is FrontDoorCalibrationDialog, form =>
+                using (var set = Set())
                 {
-                    StepSetRun.AllControls(form).OfType<NumericTextBox>().Single().Text = "5";
-                    StepSetRun.Click(form, "buttonRight");
-                    StepSetRun.Click(form, "buttonSave");
-                    var board = new NodeContainer(DotNet.Utils.SingletonBase<Dna2Components.Dna2>.Instance, NodeIds.FrontDoorBoard);
-                    taught = board.FrontDoorService.EntryDoorOpenPosition().ParameterByNameAsDecimal("EntryDoorOpenPosition");
-                    StepSetRun.Click(form, "buttonDone");
-                }));
-                Assert.Equal(new[] { "teach:Succeeded" }, set.Execute());
-                operatorTask.Wait();
-                Assert.Equal(2f, taught);
+                    set.Add<FrontDoorCalibrationStepFactory.FrontDoorCalibrationStepPrototype>(FrontDoorCalibrationStep.StepDescription, "teach");
+                    float taught = float.NaN;
+                    var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is FrontDoorCalibrationDialog, form =>
+                    {
+                        StepSetRun.AllControls(form).OfType<NumericTextBox>().Single().Text = "5";
+                        StepSetRun.Click(form, "buttonRight");
+                        StepSetRun.Click(form, "buttonSave");
+                        var board = new NodeContainer(DotNet.Utils.SingletonBase<Dna2Components.Dna2>.Instance, NodeIds.FrontDoorBoard);
+                        taught = board.FrontDoorService.EntryDoorOpenPosition().ParameterByNameAsDecimal("EntryDoorOpenPosition");
+                        StepSetRun.Click(form, "buttonDone");
+                    }));
+                    Assert.Equal(new[] { "teach:Succeeded" }, set.Execute());
+                    operatorTask.Wait();
+                    Assert.Equal(2f, taught);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             }
         }
     }

@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Dna2Components;
 using Dna2Components.Hotel;
 using Tests.Components.FrontDoor;
@@ -39,25 +40,35 @@ namespace Tests.Components.Hotel
         [Fact]
         public void BottleVolumeWrittenIsReadBack()
         {
-            using (var set = FrontDoorTests.Set())
+            // The step's dialogs open on the engine's pool threads: no WinForms context may stay installed
+            // on those threads for later work to be posted to (it has no message loop).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
             {
-                var volume = StepSetRun.Step<ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "volume", p => p.ConstantValue = 250);
-                var write = set.Add<WriteOilBottleVolumeStepFactory.WriteOilBottleVolumeStepPrototype>(WriteOilBottleVolumeStep.StepDescription, "write", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
-                StepSetRun.Map(write, "Volume", volume, "Floating point number");
-                set.Add<ReadOilBottleVolumeStepFactory.ReadOilBottleVolumeStepPrototype>(ReadOilBottleVolumeStep.StepDescription, "read", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
-                string shown = null;
-                var operatorTask = Task.Run(() =>
+                using (var set = FrontDoorTests.Set())
                 {
-                    StepSetRun.Answer(f => f.GetType().Name == "MessageBoxForm", f => StepSetRun.Click(f, "OK"));
-                    StepSetRun.Answer(f => f.Text == "Display Oil Bottle Volume", f =>
+                    var volume = StepSetRun.Step<ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "volume", p => p.ConstantValue = 250);
+                    var write = set.Add<WriteOilBottleVolumeStepFactory.WriteOilBottleVolumeStepPrototype>(WriteOilBottleVolumeStep.StepDescription, "write", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
+                    StepSetRun.Map(write, "Volume", volume, "Floating point number");
+                    set.Add<ReadOilBottleVolumeStepFactory.ReadOilBottleVolumeStepPrototype>(ReadOilBottleVolumeStep.StepDescription, "read", p => p.BottleIndex = ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
+                    string shown = null;
+                    var operatorTask = Task.Run(() =>
                     {
-                        shown = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string;
-                        StepSetRun.Click(f, "OK");
+                        StepSetRun.Answer(f => f.GetType().Name == "MessageBoxForm", f => StepSetRun.Click(f, "OK"));
+                        StepSetRun.Answer(f => f.Text == "Display Oil Bottle Volume", f =>
+                        {
+                            shown = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(f) as string;
+                            StepSetRun.Click(f, "OK");
+                        });
                     });
-                });
-                Assert.Equal(new[] { "volume:Succeeded", "write:Succeeded", "read:Succeeded" }, set.Execute(volume));
-                operatorTask.Wait();
-                Assert.Equal("Bottle RFID_INDEX_P2 = 250", shown);
+                    Assert.Equal(new[] { "volume:Succeeded", "write:Succeeded", "read:Succeeded" }, set.Execute(volume));
+                    operatorTask.Wait();
+                    Assert.Equal("Bottle RFID_INDEX_P2 = 250", shown);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             }
         }
     }

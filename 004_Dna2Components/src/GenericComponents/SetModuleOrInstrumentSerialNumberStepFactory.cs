@@ -48,7 +48,7 @@ namespace GenericComponents
                 // The path is relative to the process working directory, not the assembly
                 // location, so the tool is found only when the host starts from the expected
                 // folder.
-                p.FileName = "..\\..\\tools\\OTPAndBootloaderTool\\OTPWriter.exe";
+                p.FileName = Path.Combine("..", "..", "tools", "OTPAndBootloaderTool", "OTPWriter.exe");
                 // The node ID is not passed to the tool; only the serial number and the force flag
                 // reach it.
                 p.Arguments = "-m " + QuoteArgument(_serialNumber.Get()) + " --force";
@@ -129,7 +129,7 @@ namespace GenericComponents
             public SetModuleOrInstrumentSerialNumberStepPrototype()
             {
                 // Default used when the XML does not set NodeId.
-                NodeId = NodeIds.BroadcastIfNodeIdIsUnknown;
+                NodeId = NodeIds.Brodcast;
             }
 
             #region Implementation of IStepPrototype

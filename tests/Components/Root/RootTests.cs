@@ -113,5 +113,28 @@ namespace Tests.Components.Root
                     Assert.Contains(set.Run.Prompts, p => p.Contains(error));
             }
         }
+
+        /// <summary>
+        /// The module serial number is written by the OTP writer tool two folders up; where the tool is not
+        /// installed the step fails saying so.
+        /// </summary>
+        [Fact]
+        public void SerialNumberStepFailsWhenTheOtpWriterIsAbsent()
+        {
+            using (var run = new StepSetRun())
+            {
+                var root = StepSequencing.Sequence.CreateNewSet();
+                var serial = StepSetRun.Step<FixedInputStringStepFactory.FixedInputStringStepPrototype>(FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN-1");
+                var write = StepSetRun.Step<object>(SetModuleOrInstrumentSerialNumberStep.StepDescription, "write");
+                StepSetRun.Map(write, "Serial Number", serial, "Output Value");
+                root.AddNodeAtEnd(serial);
+                root.AddNodeAtEnd(write);
+                run.SaveAndLoad(root);
+                run.Execute();
+
+                Assert.Equal(new[] { "serial:Succeeded", "write:Faulted" }, run.StepStates());
+                Assert.Contains("Unable to run program", run.Prompts.Single());
+            }
+        }
     }
 }

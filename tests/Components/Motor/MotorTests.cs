@@ -26,6 +26,8 @@ namespace Tests.Components.Motor
             File.WriteAllText(Path.Combine(_station, "StdConfig", "HandlerXAxis.json"),
                 "{\"Services\": {\"HandlerMasterService\": {\"AXIS_Y_DirectionOutOfFlag\": 1, \"AXIS_Y_MilliMetersPerStep\": 0.0625," +
                 " \"AXIS_Y_MicroStepsPerStep\": 16, \"AXIS_Y_HomeSpeedMillimetersPerSecond\": 10}}}");
+            File.WriteAllText(Path.Combine(_station, "StdConfig", "DGLocalController.json"),
+                "{\"Services\": {\"DGMaster\": {\"MotionMillimeterPerStep\": 0.0625, \"MotionMicroStepsPerStep\": 16, \"MotionDirectionOutOfFlag\": 1}}}");
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(_station, "bin", "Release")).FullName;
         }
 
@@ -36,7 +38,7 @@ namespace Tests.Components.Motor
         }
 
         [Fact]
-        public void FrictionTestDialogHomesAndMovesTheAxisAndPositionIsReadBack()
+        public void FrictionTestDialogHomesAndMovesTheAxis()
         {
             using (var set = new Dna2SystemSet("instrument.json"))
             {
@@ -49,7 +51,6 @@ namespace Tests.Components.Motor
                     p.ShowGUI = true;
                 });
                 set.Add<ReinitAxisDeviceStepFactory.ReinitAxisDeviceStepPrototype>(ReinitAxisDeviceStep.StepDescription, "reinit", p => p.Axis = global::Dna2DLib.Axes.HandlerY);
-                set.Add<GetCurrentPositionStepFactory.GetCurrentPositionStepPrototype>(GetCurrentPositionStep.StepDescription, "position", p => p.Axis = global::Dna2DLib.Axes.DGStage);
 
                 string log = null;
                 var operatorTask = Task.Run(() => StepSetRun.Answer(f => f.Text.StartsWith(StepperMotorFrictionTestStep.StepDescription), form =>
@@ -59,13 +60,30 @@ namespace Tests.Components.Motor
                     StepSetRun.Click(form, "Close");
                 }));
 
-                Assert.Equal(new[] { "friction:Succeeded", "reinit:Succeeded", "position:Succeeded" }, set.Execute());
+                Assert.Equal(new[] { "friction:Succeeded", "reinit:Succeeded" }, set.Execute());
                 operatorTask.Wait();
                 // 2 mm off home, then 22 mm in 4 chunks, at 0.0625 mm per step and 16 microsteps per step.
                 Assert.Contains("Homing: AxisHomed", log);
                 Assert.Contains("Move of 512 microsteps in direction 0: AxisSettled", log);
                 Assert.Contains("Move of 1408 microsteps in direction 1: AxisSettled", log);
                 Assert.Contains("Friction test passed", log);
+            }
+        }
+
+        [Fact]
+        public void DgStageMoveRegulatesPressureChecksTheHeadsAndThePositionIsReadBack()
+        {
+            using (var set = new Dna2SystemSet("instrument.json"))
+            {
+                set.Add<MoveMotorStepFactory.MoveMotorStepPrototype>(MoveMotorStep.StepDescription, "move", p =>
+                {
+                    p.Axis = global::Dna2DLib.Axes.DGStage;
+                    p.Distance = 10;
+                    p.Timeout = 5000;
+                });
+                set.Add<GetCurrentPositionStepFactory.GetCurrentPositionStepPrototype>(GetCurrentPositionStep.StepDescription, "position", p => p.Axis = global::Dna2DLib.Axes.DGStage);
+
+                Assert.Equal(new[] { "move:Succeeded", "position:Succeeded" }, set.Execute());
                 Assert.Equal(4000, ((RenderedStepNode)set.Run.Node("position")).OutputStorage.IntegerOutputs["Current Position (steps)"].Get());
             }
         }

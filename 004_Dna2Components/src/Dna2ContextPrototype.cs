@@ -111,6 +111,7 @@ namespace Dna2Components
                 new HandlerLifetimeTestStepFactory(_dna2),
                 new HomeHandlerTestStepFactory(_dna2),
                 new MoveHandlerStepFactory(_dna2),
+                new HandlerLifetimeMotionTestStepFactory(_dna2),
                 new CheckForPlatePresenceStepFactory(_dna2),
                 new GripperActuationStepFactory(_dna2),
                 new GripperFingerActuationStepFactory(_dna2),

@@ -1,5 +1,9 @@
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Dna2Components.Handler;
+using GenericComponents;
 using Tests.Components.FrontDoor;
+using Tests.StepFramework;
 using Xunit;
 
 namespace Tests.Components.Handler
@@ -36,6 +40,32 @@ namespace Tests.Components.Handler
                     p.DestinationPosition = CalibratedPositions_e.HandlerLocationTC;
                 });
                 Assert.Equal(new[] { "home:Succeeded", "up:Succeeded", "go to DG:Succeeded", "plate to TC:Succeeded" }, set.Execute());
+            }
+        }
+
+        /// <summary>
+        /// The lifetime motion test, fed a serial number, opens its dialog (in simulation: no nodes); the
+        /// operator closes it and the step ends.
+        /// </summary>
+        [Fact]
+        public void LifetimeTestDialogOpensAndIsClosedByTheOperator()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                using (var set = FrontDoorTests.Set(simulation: true))
+                {
+                    var serial = StepSetRun.Step<FixedInputStringStepFactory.FixedInputStringStepPrototype>(FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN-42");
+                    var lifetime = set.Add<HandlerLifetimeMotionTestStepFactory.HandlerLifetimeMotionTestStepPrototype>(HandlerLifetimeMotionTestStep.StepDescription, "lifetime", p => p.Simulation = true);
+                    StepSetRun.Map(lifetime, "Instrument Serial Number", serial, "Output Value");
+                    var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is LifetimeTestDialog, f => f.Close()));
+                    Assert.Equal(new[] { "serial:Succeeded", "lifetime:Succeeded" }, set.Execute(serial));
+                    operatorTask.Wait();
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
             }
         }
     }

@@ -72,6 +72,21 @@ namespace Tests.Simulator
         }
 
         [Fact]
+        public void CancelledNewPlateFreesItsSlot()
+        {
+            var start = Callback.Events.Count;
+            _fixture.Simulator.NewPlate();
+            Assert.True(RecordingCallback.WaitUntil(10000, () => EventsSince(start).Any(e => (string)e[0] == "Scanned")), "plate not scanned");
+            var slot = (Slots)EventsSince(start).First(e => (string)e[0] == "Scanned")[1];
+
+            _fixture.Simulator.CancelNewPlate(slot);
+
+            Assert.True(Callback.WaitFor(5000, "Plate", slot, PlateStatus.NoPlate));
+            Assert.Contains(new object[] { "Slot", slot, SlotLifecycleStatus.Available }, EventsSince(start));
+            Assert.DoesNotContain(new object[] { "Slot", slot, SlotLifecycleStatus.LT_Loaded }, EventsSince(start));
+        }
+
+        [Fact]
         public void PlateRunGoesThroughDgTcDrToTheOutboxAndStreamsTheWellsData()
         {
             var rip = Path.Combine(_fixture.Root, "rip");

@@ -59,7 +59,7 @@ namespace Dna2Stub
         /// <summary>
         /// The JSON file that describes the instrument: {"nodes": [{"id": 92 or "FrontDoorBoard",
         /// "status": 0, "services": ["FrontDoorService", "GlobalSvc"] (all when absent), "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
-        /// {"Status": 8192}}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
+        /// {"Status": 8192}}, "failures": {"GlobalSvc_Reset": "Timeout"}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
         /// "service": "FrontDoorService", "event": 1}], "ip": "127.0.0.1", "port": 5000}. A client
         /// reads it when made: the configuration file given to the client when that describes
         /// nodes, else this path, set by the caller or taken from the DNA2_DEVICE_FILE environment
@@ -433,10 +433,21 @@ namespace Dna2Stub
                 return response;
             var node = service["node"] as SimObject;
             var fromFile = node?["values"] as JObject;
+            // A node's "failures" ({"DGFluidicsController_SetPressureValve": "Timeout"}) answer that
+            // command with a failed CommunicationStatus (a name or a number) and no values.
+            if ((node?["failures"] as JObject)?[cls + "_" + member] is JToken failure)
+            {
+                response["Status"] = EnumValue(failure, "CommunicationStatus");
+                return response;
+            }
             if (fromFile?[cls + "_" + member] is JObject preset)
                 values.AddRange(preset.Properties().Select(p => new KeyValuePair<string, object>(p.Name, p.Value.ToObject<double>())));
             else if (member == "ConfigSet" && given.Length > 1)
                 service[key] = given[1];
+            else if (member.StartsWith("Set") && given.Length > 1)
+                service["Get" + member.Substring(3) + Keys(given.Take(given.Length - 1))] = new KeyValuePair<string, object>(ParameterName(cls, member, given.Length), given.Last());
+            else if (member.StartsWith("Get") && service["Get" + member.Substring(3) + Keys(given)] is KeyValuePair<string, object> stored)
+                values.Add(stored);
             else if (member != "ConfigGet" && given.Length > 0)
                 service[key] = given[0];
             else if (service?[key] != null)
@@ -444,6 +455,20 @@ namespace Dna2Stub
             response["values"] = values;
             RaiseFollowingEvents(cls + "_" + member, node);
             return response;
+        }
+
+        private static string Keys(IEnumerable<object> keys) => "(" + string.Join(",", keys) + ")";
+
+        /// <summary>
+        /// A device answers Get&lt;X&gt;(keys) with the value last given to Set&lt;X&gt;(keys, value), named after
+        /// the setter's value parameter (SetBottleVolume(bottleid, volume) -> "Volume").
+        /// </summary>
+        private static string ParameterName(string cls, string member, int count)
+        {
+            var name = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(cls)).FirstOrDefault(t => t != null)?
+                .GetMethods().Where(m => m.Name == member && m.GetParameters().Length == count)
+                .Select(m => m.GetParameters()[count - 1].Name).FirstOrDefault() ?? "Value";
+            return char.ToUpperInvariant(name[0]) + name.Substring(1);
         }
 
         /// <summary>A device answers ConfigGet with the value named after the config item (the service's *ConfigurationIds name).</summary>
@@ -635,6 +660,7 @@ namespace Dna2Stub
                 node["NodeId"] = NodeId(n["id"]);
                 node["Status"] = (uint?)n["status"] ?? 0u;
                 node["values"] = n["values"];
+                node["failures"] = n["failures"];
                 node["services"] = (n["services"] as JArray)?.Select(v => EnumValue(v, "ServiceTypes")).ToList();
                 var bulk = new Dictionary<int, byte[]>();
                 foreach (var b in (n["bulk"] as JObject)?.Properties() ?? Enumerable.Empty<JProperty>())

@@ -48,6 +48,9 @@ namespace Dna2Components.Handler
         /// <returns>Task is required to be returned for an awaitable method</returns>
         public async Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return;
             // The handler master service is checked before any move is requested, so a missing
             // service fails with a clear message.
             InitializeNodes();
@@ -63,7 +66,7 @@ namespace Dna2Components.Handler
         private void InitializeNodes()
         {
 
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.NodeHandlerXAxis);
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             if (HandlerXAxis.HandlerMasterSvc == null)
             {
                 throw new StepFailedException(StepDescription, "HandlerMasterSvc service is unavailable");
@@ -181,7 +184,7 @@ namespace Dna2Components.Handler
             public GotoPositionStepPrototype()
             {
                 // A new step targets Zero until the user picks another position.
-                Position = CalibratedPositions_e.Zero;
+                Position = CalibratedPositions_e.HandlerLocationUnknown;
             }
 
             /// <summary>

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
-using StepInterfaces.Recipe;
 using Dna2DLib;
 using System.Xml.Serialization;
 using StepInterfaces.Attributes;
@@ -55,8 +54,6 @@ namespace Dna2Components.Handler
             _dna2 = dna2;
             // The motion is fixed at construction, so each actuation needs its own step instance.
             _motion = motion;
-            // Stored but never read in Execute, so simulation mode still moves the hardware and
-            // waits the full delay.
             _simulation = simulation;
         }
 
@@ -65,6 +62,9 @@ namespace Dna2Components.Handler
         /// </summary>        
         public Task Execute()
         {
+            // In simulation nothing is sent to the board and the step succeeds.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // Set the positon to 0 to move off of the current positon
             float position = 0.0f;
 
@@ -132,7 +132,7 @@ namespace Dna2Components.Handler
         private void InitializeNodes()
         {
             // Grab the node
-            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HANDLER_X_AXIS_ID);
+            HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
             // If node is null 
             if (HandlerXAxis.HandlerMasterSvc == null)
             {

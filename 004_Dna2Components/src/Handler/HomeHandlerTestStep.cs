@@ -32,6 +32,9 @@ namespace Dna2Components.Handler
 
 		public async Task Execute()
 		{
+			// In simulation nothing is sent to the board and the step succeeds.
+			if (_simulation)
+				return;
 			InitializeNodes();
 
 			// Zero or negative iterations perform no homing after node setup.
@@ -49,7 +52,7 @@ namespace Dna2Components.Handler
 		{
 			if (!_simulation)
 			{
-				HandlerXAxis = new NodeContainer(_dna2, NodeIds.HANDLER_MASTER_NODE_ID);
+				HandlerXAxis = new NodeContainer(_dna2, NodeIds.HandlerXAxis);
 
 				if (HandlerXAxis.HandlerMasterSvc == null)
 				{

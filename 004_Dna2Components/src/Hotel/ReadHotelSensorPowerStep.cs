@@ -39,10 +39,16 @@ namespace Dna2Components.Hotel
 
         public Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return Task.FromResult<object>(null);
             InitializeNodes();
             Response resp;
             // Any sensor type other than HS_RIGHT reads the left sensor.
-            if (_sensorType == HotelSensorType.HS_RIGHT)
+            if (_sensorType == HotelSensorType.Right)
             {
                 resp = Utils.CheckForApiError(EntryHotel.EntryHotel.RightSensorPower(),
                                                   StepDescription,
@@ -74,7 +80,7 @@ namespace Dna2Components.Hotel
         }
         private void InitializeNodes()
         {
-            EntryHotel = new NodeContainer(_dna2, NodeIds.ENTRY_HOTEL_NODE_ID);
+            EntryHotel = new NodeContainer(_dna2, NodeIds.EntryHotel);
         }
     }
 
@@ -132,7 +138,7 @@ namespace Dna2Components.Hotel
             public ReadEntryHotelSensorPowerStepPrototype()
             {
                 // New steps read the right sensor by default.
-                this.SensorType = HotelSensorType.HS_RIGHT;
+                this.SensorType = HotelSensorType.Right;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -31,10 +31,16 @@ namespace Dna2Components.Hotel
 
         public Task Execute()
         {
+
+            // In simulation nothing is sent to the board and the step succeeds.
+
+            if (_simulation)
+
+                return Task.FromResult<object>(null);
             // Nodes are looked up on every run so that each execution uses the current client.
             InitializeNodes();
             
-            FluidicsShuttleMessage message = this.BottleAndFanController.BottleAndFanController.ReleaseWasteForDr();
+            Response message = this.BottleAndFanController.BottleAndFanController.ReleaseWasteForDr();
 
             // Turns an error in the returned message into a step failure tagged "releasing DR
             // waste".
@@ -48,7 +54,7 @@ namespace Dna2Components.Hotel
         /// </summary>
         private void InitializeNodes()
         {
-            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.FluidicsShuttle);
+            this.BottleAndFanController = new NodeContainer(_dna2, NodeIds.BottleAndFanController);
         }
     }
 

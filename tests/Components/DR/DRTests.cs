@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -81,6 +82,34 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
+        /// The kill switch by weight: (threshold 5 lb + foot 2 lb) * 0.1 V/lb + 0.5 V = 1.2 V is written to the
+        /// unlocked pot and the old and new values shown (the test closes the box); a 30 lb threshold gives
+        /// 3.7 V, above the pot's 3.3 V, and fails the step before the pot is unlocked.
+        /// </summary>
+        [Theory]
+        [InlineData(5, "kill switch:Succeeded")]
+        [InlineData(30, "kill switch:Faulted")]
+        public void KillSwitchByWeightIsWrittenWhenInRange(double threshold, string state)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                var foot = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "foot", p => p.ConstantValue = 2);
+                var zero = StepSetRun.Step<GenericComponents.ConstantValueStepFactory.ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "zero", p => p.ConstantValue = 0.5);
+                var killSwitch = set.Add<SetKillSwitchByWeightStepFactory.SetKillSwitchByWeightStepPrototype>(SetKillSwitchByWeightStep.StepDescription, "kill switch", p => p.KillSwitchThreshold = threshold);
+                StepSetRun.Map(killSwitch, "Foot and stage weight voltage (lbs)", foot, "Floating point number");
+                StepSetRun.Map(killSwitch, "Voltage at 0 lbs", zero, "Floating point number");
+                set.Run.ContinueAfterError = true;
+                var dialog = threshold < 10 ? Task.Run(() => StepSetRun.Answer(f => true, f => StepSetRun.Click(f, "OK"))) : null;
+
+                Assert.Equal(new[] { "foot:Succeeded", "zero:Succeeded", state }, set.Execute(foot, zero));
+                if (dialog != null)
+                    dialog.Wait();
+                else
+                    Assert.Contains("Calculated Killswitch voltage out of range: 3.7", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
         /// The CSV protocol in simulation: each instrument action is a message box, the loop runs its body
         /// twice, the peak templates of the chosen wells are copied into the run's report folder and stamped,
         /// and the viewer's configuration is pointed at it (the viewer itself is not installed here). Cancel
@@ -138,6 +167,94 @@ namespace Tests.Components.DR
                 Assert.Contains("EXECUTE = 'listen_detector'", File.ReadAllText(Path.Combine(redBox, "dna2signal.cfg")));
                 if (cancel)
                     Assert.Contains("Step aborted by user.", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The continuity test shows its two wiring instructions (answered by the test) and then waits for
+        /// the fluidics controller's continuity event, which the stand-in never raises: the step fails
+        /// when the wait ends. Closing an instruction without "Done" aborts the step.
+        /// </summary>
+        [Theory]
+        [InlineData(true, "DR continuity event did not occur")]
+        [InlineData(false, "Instruction aborted by user.")]
+        public void ContinuityTestShowsItsInstructionsThenWaitsForTheEvent(bool done, string failure)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                set.Add<TestForContinuityStepFactory.TestForContinuityStepPrototype>(TestForContinuityStep.StepDescription, "continuity", p => p.Timeout = 300);
+                set.Run.ContinueAfterError = true;
+                var operator_ = Task.Run(() =>
+                {
+                    StepSetRun.Answer(f => f.Text == "Connect to needle", f => { if (done) StepSetRun.Click(f, "Done"); else f.Close(); });
+                    if (done)
+                        StepSetRun.Answer(f => f.Text == "Connect to stage", f => StepSetRun.Click(f, "Done"));
+                });
+
+                Assert.Equal(new[] { "continuity:Faulted" }, set.Execute());
+                operator_.Wait();
+                Assert.Contains(failure, set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// Stage calibration ends on the DR master's success event; the verification initialises the DR,
+        /// then fails on the calibration-failed event (both raised by the stand-in after the commands).
+        /// </summary>
+        [Fact]
+        public void StageCalibrationSucceedsAndVerificationFailsOnTheirEvents()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                set.Add<CalibrateStageStepFactory.CalibrateStageStepPrototype>(CalibrateStageStep.StepDescription, "calibrate", p => p.Timeout = 2000);
+                set.Add<VerifyStageCalibrationStepFactory.VerifyStageCalibrationStepPrototype>(VerifyStageCalibrationStep.StepDescription, "verify", p => p.Timeout = 2000);
+                set.Run.ContinueAfterError = true;
+
+                Assert.Equal(new[] { "calibrate:Succeeded", "verify:Faulted" }, set.Execute());
+                Assert.Contains("validation failed", set.Run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
+        /// The detector's raw-data stream as the instrument sends it to the DR receiver (the
+        /// DetectorRawDataAddress setting points it at 127.0.0.1, port 2000): a 32-byte header, three
+        /// empty chunks, then data chunks of five offset-binary channel values; the last flags the block
+        /// complete. The receiver averages each channel. A second block after Stop ends it and frees the port.
+        /// </summary>
+        [Fact]
+        public void DetectorRawDataReceiverAveragesTheChannelsOfABlock()
+        {
+            DetectorRawDataReceiver.Start();
+            SendBlock(new ushort[] { 100, 200, 300, 400, 500 }, new ushort[] { 300, 400, 500, 600, 700 });
+            Assert.True(SpinWait.SpinUntil(DetectorRawDataReceiver.IsDataValid, 5000));
+            Assert.Equal(new uint[] { 200, 300, 400, 500, 600 }, DetectorRawDataReceiver.GetChannelData());
+
+            DetectorRawDataReceiver.Stop();
+            SendBlock(new ushort[] { 1, 2, 3, 4, 5 });
+            Assert.True(SpinWait.SpinUntil(() => !DetectorRawDataReceiver.IsDataValid(), 5000));
+        }
+
+        private static void SendBlock(params ushort[][] chunks)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(5);
+            using (var client = new TcpClient())
+            {
+                while (true)
+                {
+                    try { client.Connect("127.0.0.1", 2000); break; }
+                    catch (SocketException) when (DateTime.UtcNow < deadline) { Thread.Sleep(50); }
+                }
+                var data = new List<byte>(new byte[32 + 3 * 3]);
+                for (int c = 0; c < chunks.Length; c++)
+                {
+                    data.AddRange(BitConverter.GetBytes((ushort)(c == chunks.Length - 1 ? 1 : 0)));
+                    data.AddRange(BitConverter.GetBytes((ushort)(chunks[c].Length * 2)));
+                    data.AddRange(new byte[4]);
+                    foreach (var value in chunks[c])
+                        data.AddRange(BitConverter.GetBytes((ushort)(value + 32768)));
+                }
+                client.GetStream().Write(data.ToArray(), 0, data.Count);
+                Thread.Sleep(200);
             }
         }
     }

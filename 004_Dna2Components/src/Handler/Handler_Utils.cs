@@ -13,6 +13,33 @@ namespace Dna2Components.Handler
 	/// </summary>
 	public static class Handler_Utils
 	{
+#if OTHER_VERSION // written for another product's calibrated positions and config ids: not built
+		private const int _locationOffset = 2;
+
+		/// <summary>
+		/// Maps a calibrated position to a zero-based table index. Values from TCLoadArmSlot upward
+		/// are shifted down by the offset to close a gap in the enum numbering.
+		/// </summary>
+		public static UInt32 IndexOf(CalibratedPositions_e location)
+		{
+			if (location >= CalibratedPositions_e.TCLoadArmSlot)
+				return (UInt32)location - _locationOffset;
+			return (UInt32)location;
+		}
+
+		/// <summary>
+		/// Inverse of IndexOf for indices above 10. An index that does not land on a defined enum
+		/// value falls back to DeckHome rather than throwing.
+		/// </summary>
+		public static CalibratedPositions_e LocationOf(Int32 index)
+		{
+			// The threshold 10 must stay in step with where TCLoadArmSlot sits in the enum, or the
+			// two mappings stop being inverses.
+			if (index > 10)index += _locationOffset;
+			return Enum.IsDefined(typeof(CalibratedPositions_e), index) ? (CalibratedPositions_e)index : CalibratedPositions_e.DeckHome;
+		}
+
+#endif
 		/// <summary>
 		/// Starts handler initialization and waits up to 90 s for homing to finish. On an error
 		/// event, an unexpected event or a timeout, the operator chooses whether to go on.
@@ -237,6 +264,18 @@ namespace Dna2Components.Handler
 				var response = es.EventsTriggered[0];
 				if (response.EventId == (Byte)HandlerMasterServiceEvents.HANDLER_MASTER_LOCATION_SAVED)
 				{
+#if OTHER_VERSION // written for another product's calibrated positions and config ids: not built
+					// Saving the first tip also copies its TC Y coordinate into the leadscrew idle
+					// Y position, so idle stays aligned with the first tip. This is done before
+					// SaveConfig so both values persist together.
+					if (position == CalibratedPositions_e.TCFirstTip)
+					{	// set idle to make sure is matches first tip Y coordinate
+						Response readResult = Utils.CheckForApiError(xAxis.HandlerMasterSvc.ConfigGet(HandlerMasterServiceConfigurationIds.LOCATION_TC_Y), stepDescription, "reading TC Y coordinate");
+						Single TCYLocation = readResult.ParameterByNameAsDecimal("LOCATION_TC_Y");
+						Utils.CheckForApiError(xAxis.HandlerMasterSvc.ConfigSet(HandlerMasterServiceConfigurationIds.LEADSCREW_IDLE_Y_POSITION, TCYLocation), stepDescription, "setting the idle Y coordinate");
+					}
+
+#endif
 					Utils.CheckForApiError(xAxis.HandlerMasterSvc.SaveConfig(), stepDescription, "saving the configuration change");
 					System.Windows.Forms.MessageBox.Show("Save successful", "Save Successful", System.Windows.Forms.MessageBoxButtons.OK);
 				}
@@ -383,5 +422,59 @@ namespace Dna2Components.Handler
 				}
 			}
 		}
+#if OTHER_VERSION // written for another product's calibrated positions and config ids: not built
+		/// <summary>
+		/// Treats a position as calibrated when its stored config value is nonzero. A zero reading
+		/// means unset.
+		/// </summary>
+		public static Boolean CalibrationLocationValid(NodeContainer xAxis, CalibratedPositions_e position)
+		{
+			Char[] splitChar = { '_' };
+			AllConfigurationIds id;
+			switch (position)
+			{
+				case CalibratedPositions_e.TCFirstTip:
+					id = AllConfigurationIds.LOCATION_TIP_FIRST_TIP_POSITION;
+					break;
+				case CalibratedPositions_e.DeckFirstPC:
+					id = AllConfigurationIds.LOCATION_DECK_FIRST_PLATE_CAROUSEL_SLOT_POSITION;
+					break;
+				case CalibratedPositions_e.TCHome:
+					id = AllConfigurationIds.LOCATION_TC_HOME_Y_POSITION;
+					break;
+				case CalibratedPositions_e.DeckCover:
+					id = AllConfigurationIds.LOCATION_DECK_COVER_SLOT_Y_POSITION;
+					break;
+				case CalibratedPositions_e.DeckHome:
+					id = AllConfigurationIds.LOCATION_DECK_HOME_SLOT_Y_POSITION;
+					break;
+				case CalibratedPositions_e.TCTakeoffArmSlot:
+					id = AllConfigurationIds.LOCATION_DECK_TAKEOFF_ARM_SLOT_Y_POSITION;
+					break;
+				case CalibratedPositions_e.TCStagingAreaSlot:
+					id = AllConfigurationIds.LOCATION_DECK_STAGING_AREA_SLOT_Y_POSITION;
+					break;
+				case CalibratedPositions_e.TCBiopsySlot:
+					id = AllConfigurationIds.LOCATION_DECK_BIOPSY_SLOT_Y_POSITION;
+					break;
+				// Unmapped positions fall through to NUMBER_OF_CONFIGURATION_SERVICE_IDS, whose
+				// name and id are then queried like the others.
+				default:
+					id = AllConfigurationIds.NUMBER_OF_CONFIGURATION_SERVICE_IDS;
+					break;
+
+			}
+			// The parameter name is the id name with its first underscore-delimited prefix
+			// removed, for example LOCATION_TC_HOME_Y_POSITION becomes TC_HOME_Y_POSITION.
+			var keyString = id.ToString().Split(splitChar, 2);
+
+			// Only the low byte of the configuration id is sent to the handler master.
+			Response r = xAxis.HandlerMasterSvc.ConfigGet((Byte)((Int32)id & 0xFF));
+			UInt32 location = (UInt32)r.ParameterByNameAsDecimal(keyString[1]);
+			if (location == 0)
+				return false;
+			return true;
+		}
+#endif
 	}
 }

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace FirmwareUpgrade
@@ -15,23 +16,42 @@ namespace FirmwareUpgrade
         /// </summary>
         private IContainer components = null;
 
+        private readonly Thread _owner = Thread.CurrentThread;
+        private readonly System.Windows.Forms.Timer _refresh = new System.Windows.Forms.Timer { Interval = 100 };
+        private int _percentage;
+        private string _status;
+
         public FirmwareUpdateProgressDialog(string target)
         {
             InitializeComponent();
             // Replaces the designer placeholder text "label1".
             labelNodeName.Text = "Updating firmware on the " + target;
+            // The upgrade tasks set the progress from other threads: they only leave the values,
+            // which this timer shows on the thread that created the form.
+            _refresh.Tick += (sender, e) => ShowProgress();
+            _refresh.Start();
         }
 
         public void SetPercentage(int percentage)
         {
             // The ProgressBar keeps its default 0–100 range, and a value outside that range throws
-            // ArgumentOutOfRangeException. Call this from the thread that created the form.
-            progressBar1.Value = percentage;
+            // ArgumentOutOfRangeException.
+            _percentage = percentage;
+            if (Thread.CurrentThread == _owner)
+                ShowProgress();
         }
 
         public void SetStatus(string status)
         {
-            textBoxStatus.Text = status;
+            _status = status;
+            if (Thread.CurrentThread == _owner)
+                ShowProgress();
+        }
+
+        private void ShowProgress()
+        {
+            progressBar1.Value = _percentage;
+            textBoxStatus.Text = _status;
         }
 
         /// <summary>
@@ -43,6 +63,10 @@ namespace FirmwareUpgrade
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                _refresh.Dispose();
             }
             base.Dispose(disposing);
         }

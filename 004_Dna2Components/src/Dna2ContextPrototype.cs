@@ -14,6 +14,7 @@ using DotNet.Utils;
 using Dna2Components.PowerCanDist;
 using Dna2Components.Hotel;
 using Dna2Components.FrontDoor;
+using Dna2Components.Instrument;
 using Dna2Components.Handler;
 using Dna2Components.BottleFanController;
 using Dna2Components.DG;
@@ -337,6 +338,7 @@ namespace Dna2Components
                 new Set24VoltPowerStepFactory(_dna2),
                 new SetBoardErrorLedStepFactory(_dna2),
                 //Instrument
+                new RoleCallStepFactory (_dna2),
                 new GetBoardIdentStepFactory(_dna2),
             };
         }

@@ -1,4 +1,3 @@
-using Dna2CSharp.Server;
 using FirmwareUpgrade;
 using FirmwareUpgrade.CpuDefinitions;
 using FirmwareUpgrade.FirmwareLoader;
@@ -57,7 +56,7 @@ namespace Dna2Components
             
             if (_useKomodo)
             {
-                conn.ConnectionType = InstrumentConnections.USB;
+                conn.ConnectionType = InstrumentConnections.CanBus;
             }
             else
             {
@@ -65,7 +64,7 @@ namespace Dna2Components
                 // The port is given to the connection as text and also passed to the Loader as a
                 // number.
                 conn.Port = _portNumber.ToString("");
-                conn.ConnectionType = InstrumentConnections.TCPIP;
+                conn.ConnectionType = InstrumentConnections.Ethernet;
             }
 
             _fwLoader = new Loader(new STM32F415(), conn, _portNumber, 0x48474645, Directory.GetCurrentDirectory(), false);
@@ -75,13 +74,13 @@ namespace Dna2Components
             VectorDeviceInfo nodes = _fwLoader.DeviceInfo;
 
             DeviceInfo deviceInfo = new DeviceInfo();
-            deviceInfo.NodeId = NodeIds.DeviceInfo;
+            deviceInfo.NodeId = NodeIds.Undefined;
 
             int i = 0;
             // The search stops at the first entry whose NodeId matches, because copying it into
-            // deviceInfo ends the loop. NodeIds.DeviceInfo stands for "not found", and an empty
+            // deviceInfo ends the loop. NodeIds.Undefined stands for "not found", and an empty
             // device list leaves it that way.
-            while (deviceInfo.NodeId == NodeIds.DeviceInfo && i < nodes.Count)
+            while (deviceInfo.NodeId == NodeIds.Undefined && i < nodes.Count)
             {
                 // perform the check on each item of the list
                 if (nodes[i].NodeId == _nodeId)
@@ -97,7 +96,7 @@ namespace Dna2Components
             
             // A missing node only fails the step when _failOnNodeNotPresent is set. Otherwise the
             // step returns normally without flashing anything.
-            if (deviceInfo.NodeId == NodeIds.DeviceInfo)
+            if (deviceInfo.NodeId == NodeIds.Undefined)
             {
                 _fwLoader.Disconnect();
                 _fwLoader.ClientDispose();
@@ -152,20 +151,29 @@ namespace Dna2Components
                 // The token source must exist before either background task starts, because both
                 // read _cancellationToken.Token.
                 _cancellationToken = new CancellationTokenSource();
-                // Begin monitoring the progress
-                Task.Run(MonitorUpdate);
-                // Runs on a pool thread. It calls the dialog directly, then closes it after a 5 s
-                // pause following the node reset, which ends ShowDialog below.
+                // Runs on a pool thread once the dialog is shown (so that its controls exist before
+                // they are set from there). It calls the dialog directly, then closes it on the
+                // dialog's thread after a 5 s pause following the node reset, which ends ShowDialog
+                // below. An exception of the upgrade (no image map, an image outside the working
+                // area) closes it too, and fails the step after it.
+                Exception failure = null;
                 async Task Update()
                 {
                     await _fwLoader.FirmwareUpgrade(deviceInfo, _firmwareFilePath, _cancellationToken.Token, newFwVersion);
                     countDownDialog.SetStatus(_fwLoader.StatusMessage);
                     _fwLoader.ResetOneNode(_nodeId);
                     System.Threading.Thread.Sleep(5000);
-                    countDownDialog.Close();
                 }
 
-                Task.Run(Update);
+                countDownDialog.Shown += (sender, e) => Task.Run(Update).ContinueWith(upgrade =>
+                {
+                    failure = upgrade.Exception?.GetBaseException();
+                    if (failure != null)
+                        _cancellationToken.Cancel();
+                    countDownDialog.BeginInvoke((Action)countDownDialog.Close);
+                });
+                // Begin monitoring the progress
+                countDownDialog.Shown += (sender, e) => Task.Run(MonitorUpdate);
 
                 // Blocks this thread until the dialog closes. It closes either from Update or from
                 // user action, and only then does the loader disconnect and the outcome checks
@@ -174,6 +182,10 @@ namespace Dna2Components
                 
                 _fwLoader.Disconnect();
                 _fwLoader.ClientDispose();
+                if (failure != null)
+                {
+                    throw new StepFailedException(StepDescription, "Upgrading of node " + _nodeId + " failed: " + failure.Message);
+                }
                 // A failure is reported ahead of a cancellation when both are set.
                 if (_fwLoader.HasFailed)
                 {
@@ -238,7 +250,7 @@ namespace Dna2Components
             {
                 NodeId = NodeIds.InstrumentMaster;
                 FailOnNodeNotPresent = true;
-                FirmwareFilePath = "..\\..\\Firmware";
+                FirmwareFilePath = Path.Combine("..", "..", "Firmware");
                 IpAddress = "10.3.98.22";
                 PortNumber = 8888;
                 UseKomodo = false;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
 using System.IO;
-using Dna2CSharp.Server;
 using FirmwareUpgrade;
 using FirmwareUpgrade.CpuDefinitions;
 using FirmwareUpgrade.FirmwareLoader;
@@ -64,7 +63,7 @@ namespace Dna2Components
 
 			conn.IP = _ipAddress;
 			conn.Port = _portNumber.ToString("");
-			conn.ConnectionType = InstrumentConnections.TCPIP;
+			conn.ConnectionType = InstrumentConnections.Ethernet;
 
 			_fwLoader = new Loader(new STM32F415(), conn, _portNumber, 0x48474645, Directory.GetCurrentDirectory(), false);
 
@@ -108,16 +107,22 @@ namespace Dna2Components
                     countDownDialog.SetStatus("Update completed successfully.");
                 }
                 // The final status stays on screen for 5 s. On failure the dialog is left open, so
-                // ShowDialog returns only once the user closes it.
+                // ShowDialog returns only once the user closes it. It is closed on its own thread;
+                // an exception of the upgrade closes it too, and fails the step after it.
                 System.Threading.Thread.Sleep(5000);
                 if (!_fwLoader.HasFailed)
                 {
-                    countDownDialog.Close();
+                    countDownDialog.BeginInvoke((Action)countDownDialog.Close);
                 }
             }
 
-
-			Task.Run(Update);
+            Exception failure = null;
+			countDownDialog.Shown += (sender, e) => Task.Run(Update).ContinueWith(update =>
+            {
+                failure = update.Exception?.GetBaseException();
+                if (failure != null)
+                    countDownDialog.BeginInvoke((Action)countDownDialog.Close);
+            });
 
 
 			// Blocks until the dialog closes. The disconnect and the outcome checks only run after
@@ -126,7 +131,11 @@ namespace Dna2Components
 
             _fwLoader.Disconnect();
             _fwLoader.ClientDispose();
-            
+
+            if (failure != null)
+            {
+                throw new StepFailedException(StepDescription, "Upgrading of the zynq board failed: " + failure.Message);
+            }
             if (_fwLoader.HasFailed)
             {
                 throw new StepFailedException(StepDescription, "Upgrading of the zynq board failed");
@@ -165,7 +174,7 @@ namespace Dna2Components
                     _fwPaths.Add(fname);
                     DMFound = true;
                 }
-                else if (fname.Contains(NodeIds.DrMaster.ToString()))
+                else if (fname.Contains(NodeIds.DRMaster.ToString()))
                 {
                     _fwPaths.Add(fname);
                     DRFound = true;
@@ -219,7 +228,7 @@ namespace Dna2Components
 
             public UpgradeZynqFirmwareStepPrototype()
             {
-                FirmwareFilePath = "..\\..\\zynq";
+                FirmwareFilePath = Path.Combine("..", "..", "zynq");
                 IpAddress = "10.3.98.22";
                 PortNumber = 8888;
             }

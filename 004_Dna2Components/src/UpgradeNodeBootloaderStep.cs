@@ -65,13 +65,13 @@ namespace Dna2Components
 
             if (_useKomodo)
             {
-                connection.ConnectionType = InstrumentConnections.Komodo;
+                connection.ConnectionType = InstrumentConnections.CanBus;
             }
             else
             {
                 connection.IP = _ipAddress;
                 connection.Port = _portNumber.ToString();
-                connection.ConnectionType = InstrumentConnections.TCP;
+                connection.ConnectionType = InstrumentConnections.Ethernet;
             }
 
             // Directory.GetCurrentDirectory() ties the loader's working folder to wherever the
@@ -83,11 +83,11 @@ namespace Dna2Components
 
             var vectorDeviceInfo = _fwLoader.DeviceInfo;
 
-            deviceInfo = new DeviceInfo { NodeId = NodeIds.NodeNotFound };
+            deviceInfo = new DeviceInfo { NodeId = NodeIds.Undefined };
             var index = 0;
             // Stops at the first entry whose NodeId matches; index only advances on a miss, so the
-            // match is never overwritten. An empty device list leaves deviceInfo as NodeNotFound.
-            while ((deviceInfo.NodeId == NodeIds.NodeNotFound) && (index < vectorDeviceInfo.Count))
+            // match is never overwritten. An empty device list leaves deviceInfo as Undefined.
+            while ((deviceInfo.NodeId == NodeIds.Undefined) && (index < vectorDeviceInfo.Count))
             {
                 if (vectorDeviceInfo[index].NodeId == _nodeId)
                 {
@@ -101,7 +101,7 @@ namespace Dna2Components
 
             // The connection is closed before throwing because nothing later in this method runs
             // on this path.
-            if (deviceInfo.NodeId == NodeIds.NodeNotFound) 
+            if (deviceInfo.NodeId == NodeIds.Undefined) 
             {
                 // This node is not connected to the system, don't go any further
                 _fwLoader.Disconnect();
@@ -163,9 +163,11 @@ namespace Dna2Components
                 }
             });
 
-            // The upgrade runs concurrently with the progress loop; the dialog closes only when
-            // this task ends, which releases ShowDialog.
-            var p2 = Task.Run(async () =>
+            // The upgrade runs concurrently with the progress loop once the dialog is shown; the
+            // dialog closes on its own thread only when this task ends, which releases ShowDialog.
+            // An exception of the upgrade closes it too, and fails the step after it.
+            Exception failure = null;
+            countDownDialog.Shown += (sender, e) => Task.Run(async () =>
             {
                 // firmware update status dialog
                 if (needUpdate) // Upgrade
@@ -184,7 +186,12 @@ namespace Dna2Components
                 }
                 // Both outcomes keep the final status visible for five seconds before closing.
                 Thread.Sleep(5000);  // show the firmware update status message dialog for another 5 seconds
-                countDownDialog.Close();
+            }).ContinueWith(upgrade =>
+            {
+                failure = upgrade.Exception?.GetBaseException();
+                if (failure != null)
+                    _cancellationToken.Cancel();
+                countDownDialog.BeginInvoke((Action)countDownDialog.Close);
             });
 
             // wait for the status dialog to close
@@ -194,6 +201,11 @@ namespace Dna2Components
             // reached their close step before the link is torn down.
             _fwLoader.Disconnect();
             _fwLoader.ClientDispose();
+
+            if (failure != null)
+            {
+                throw new StepFailedException(StepDescription, "Upgrading of node " + _nodeId + " failed: " + failure.Message);
+            }
 
             // Failure is checked before cancellation, so a run that both failed and was cancelled
             // reports failure.

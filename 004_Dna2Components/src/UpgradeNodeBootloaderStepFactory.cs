@@ -118,12 +118,12 @@ namespace Dna2Components
             public UpgradeNodeBootloaderStepPrototype()
             {
                 BootloaderVersion = 1.0;
-                // NodeId must hold some member of the enum; Booster is a placeholder default that
+                // NodeId must hold some member of the enum; MasterPlaceholder is a placeholder default that
                 // the user is expected to change.
-                NodeId = NodeIds.Booster;   // Need to put something here for the default case
+                NodeId = NodeIds.MasterPlaceholder;   // Need to put something here for the default case
                 // This default is a relative path, so it resolves against the current directory at
                 // run time; only its folder part is used to read the version.
-                FirmwareFilePath = "..\\..\\Firmware_BOOTLOADER_UPDATE";
+                FirmwareFilePath = Path.Combine("..", "..", "Firmware_BOOTLOADER_UPDATE");
                 IpAddress = "10.3.98.22";
                 // The port is used both as the TCP port text and as a separate numeric argument to
                 // the loader.

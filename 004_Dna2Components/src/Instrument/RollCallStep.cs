@@ -13,7 +13,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Logger = DotNet.Utils.Logger;
 
 namespace Dna2Components.Instrument
 {
@@ -159,9 +158,9 @@ namespace Dna2Components.Instrument
                 }
                 else
                 {
-                    // These two nodes may be absent without being reported or failing the step.
-                    if((node == NodeIds.SipperPump) ||
-                       (node == NodeIds.Output_Valve))
+                    // The two nodes allowed to be absent (SipperPump, Output_Valve) are another
+                    // product's; this instrument has neither, so only an undefined id is let through.
+                    if (node == NodeIds.Undefined)
                         continue;
 
                     _rollCall.Append(_nodeDict[node] + ",NOT FOUND\n");

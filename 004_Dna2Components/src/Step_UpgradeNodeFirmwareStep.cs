@@ -151,11 +151,12 @@ namespace Dna2Components
                 // The token source must exist before either background task starts, because both
                 // read _cancellationToken.Token.
                 _cancellationToken = new CancellationTokenSource();
-                // Runs on a pool thread once the dialog is shown (so that its controls exist before
-                // they are set from there). It calls the dialog directly, then closes it on the
-                // dialog's thread after a 5 s pause following the node reset, which ends ShowDialog
-                // below. An exception of the upgrade (no image map, an image outside the working
-                // area) closes it too, and fails the step after it.
+                // Begin monitoring the progress
+                Task.Run(MonitorUpdate);
+                // Runs on a pool thread once the dialog is shown. It calls the dialog directly, then
+                // closes it on the dialog's thread after a 5 s pause following the node reset, which
+                // ends ShowDialog below. An exception of the upgrade (no image map, an image outside
+                // the working area) closes it too, and fails the step after it.
                 Exception failure = null;
                 async Task Update()
                 {
@@ -172,8 +173,6 @@ namespace Dna2Components
                         _cancellationToken.Cancel();
                     countDownDialog.BeginInvoke((Action)countDownDialog.Close);
                 });
-                // Begin monitoring the progress
-                countDownDialog.Shown += (sender, e) => Task.Run(MonitorUpdate);
 
                 // Blocks this thread until the dialog closes. It closes either from Update or from
                 // user action, and only then does the loader disconnect and the outcome checks

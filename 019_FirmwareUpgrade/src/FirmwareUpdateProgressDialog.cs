@@ -27,9 +27,10 @@ namespace FirmwareUpgrade
             // Replaces the designer placeholder text "label1".
             labelNodeName.Text = "Updating firmware on the " + target;
             // The upgrade tasks set the progress from other threads: they only leave the values,
-            // which this timer shows on the thread that created the form.
+            // which this timer shows on the thread that created the form while it is open.
             _refresh.Tick += (sender, e) => ShowProgress();
-            _refresh.Start();
+            Load += (sender, e) => _refresh.Start();
+            FormClosed += (sender, e) => _refresh.Stop();
         }
 
         public void SetPercentage(int percentage)

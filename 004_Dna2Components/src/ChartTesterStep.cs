@@ -3,7 +3,6 @@ using StepInterfaces;
 using System;
 using System.Windows.Forms;
 using System.Threading.Tasks;
-using OxyPlotWindowsFormsHost;
 using OxyPlot;
 
 namespace Dna2Components

@@ -6,8 +6,7 @@ using StepInterfaces;
 namespace Dna2Components
 {
     /// <summary>
-    /// Closes the sensor through the shared holder, and needs the context to have been opened
-    /// without simulation first.
+    /// Closes the sensor through the shared holder; nothing in simulation.
     /// </summary>
     public class Juno_DisconnectSensorStep : IStep
     {
@@ -25,8 +24,8 @@ namespace Dna2Components
         public async Task Execute()
         {
             InitializeNodes();
-            // The simulation flag is not consulted, so in simulation the holder has no device and
-            // this throws.
+            // A simulated context opened no meter to disconnect.
+            if (_deviceHolder.Simulate) return;
             _deviceHolder.JunoPowerMeter.Disconnect();
         }
 

@@ -41,7 +41,9 @@ namespace Dna2Components
             {
 
                 InitializeNodes();
-               
+                // A simulated context opened no meter: the power stays 0.
+                if (_deviceHolder.Simulate) return;
+
                 // Settling wait before the first power read.
                 Thread.Sleep(5000);
 

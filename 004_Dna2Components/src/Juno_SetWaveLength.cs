@@ -7,8 +7,8 @@ using StepInterfaces;
 namespace Dna2Components
 {
     /// <summary>
-    /// Sends the configured wavelength to the device held by the shared holder, which must be
-    /// opened without simulation.
+    /// Sends the configured wavelength to the device held by the shared holder; nothing in
+    /// simulation.
     /// </summary>
     public class Juno_SetWaveLength : IStep
     {
@@ -28,7 +28,8 @@ namespace Dna2Components
         public async Task Execute()
         {
             InitializeNodes();
-            // The simulation flag is not consulted, so this throws when no device was created.
+            // A simulated context opened no meter to set.
+            if (_deviceHolder.Simulate) return;
             _deviceHolder.JunoPowerMeter.SetWaveLength(Convert.ToInt32(_wavelength));
         }
 

@@ -33,9 +33,9 @@ namespace Dna2Components
         {
             InitializeNodes();            
             LineChartDialog lineChart = new LineChartDialog("Juno Test", 1000, 500, 0.0, 0.0, 0.0, 0.0);  
-            // Fixed at 550, independent of any Set Wavelength step, and fails if the context ran
-            // in simulation.
-            _deviceHolder.JunoPowerMeter.SetWaveLength(Convert.ToInt32(550));
+            // Fixed at 550, independent of any Set Wavelength step; a simulated context opened no
+            // meter to set.
+            if (!_deviceHolder.Simulate) _deviceHolder.JunoPowerMeter.SetWaveLength(Convert.ToInt32(550));
             lineChart.Title = "Juno Test";
             var s1 = lineChart.AddSeries("Power Series", OxyColors.Red, 0);
             // Not awaited; the loop has no exit, so it keeps running after the dialog closes.

@@ -174,7 +174,8 @@ namespace Dna2Components.DiagnosticDevices
             _done = false;
             _testPassed = false;
 
-            _pm.PM100USB.setWavelength(_wavelength);
+            // A simulated context opened no meter: the power reads 0.
+            if (!_pm.Simulate) _pm.PM100USB.setWavelength(_wavelength);
 
           
             // Callbacks are wired before the polling task starts, since the task calls them
@@ -191,9 +192,9 @@ namespace Dna2Components.DiagnosticDevices
             {
                 while (!_done && !controls.IsDisposed)
                 {
-                    double power;
+                    double power = 0;
 
-                    _pm.PM100USB.readPower(out power);
+                    if (!_pm.Simulate) _pm.PM100USB.readPower(out power);
                     _currentPower = (power * 1000);
 
                     CurrentPowerCallback((_currentPower));

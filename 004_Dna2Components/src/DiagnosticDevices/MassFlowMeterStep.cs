@@ -58,6 +58,8 @@ namespace Dna2Components.DiagnosticDevices
         /// <returns>A task, since it's an asyncronous function</returns>
         public async Task Execute()
         {
+            // A simulated context opened no meter: the rate stays 0.
+            if (_flowMeter.Simulate) return;
             // The sum is a double so that many readings add up without the integer truncation a
             // uint accumulator would cause.
             double tri = 0;

@@ -33,7 +33,8 @@ namespace Dna2Components.DiagnosticDevices
 
         public async Task Execute()
         {
-            // The command is sent even when the step is flagged for simulation.
+            // A simulated context opened no meter to send to.
+            if (_flowMeter.Simulate) return;
             _flowMeter.FlowMeter.SendCommand(_command);
         }
     }

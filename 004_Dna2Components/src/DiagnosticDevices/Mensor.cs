@@ -75,6 +75,7 @@ namespace Dna2Components.DiagnosticDevices
 
         public async Task SetMode(Modes mode)
         {
+            if (IsSimulated) return;
             // The enum name is the command text, so Modes.Vent sends "Vent\r\n".
             _serial.Send(mode + "\r\n");
             await Task.Delay(_processingDelay);
@@ -184,6 +185,7 @@ namespace Dna2Components.DiagnosticDevices
 
         public async Task<double> Read()
         {
+            if (IsSimulated) return 0.0;
             string reply = _serial.SendReceive("?\n");
             await Task.Delay(_processingDelay);
             // Unlike GetSetPoint, an error reply here throws instead of returning a default.
@@ -194,6 +196,7 @@ namespace Dna2Components.DiagnosticDevices
 
         public async Task SendCommand(string command)
         {
+            if (IsSimulated) return;
             _serial.Send($"{command}\n");
             await Task.Delay(_processingDelay);
         }

@@ -42,8 +42,7 @@ namespace Dna2Components.DiagnosticDevices
         /// <returns>A task, since it's an asyncronous function</returns>
         public async Task Execute()
         {
-            // The simulation flag is stored but not consulted here, so the device call runs in
-            // every case.
+            // A Mensor of a simulated context sends nothing.
             await _mensor.SetMode(_mode);       
         }
     }

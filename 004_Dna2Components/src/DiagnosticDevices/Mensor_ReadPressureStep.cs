@@ -51,7 +51,7 @@ namespace Dna2Components.DiagnosticDevices
         /// <returns>A task, since it's an asyncronous function</returns>
         public async Task Execute()
         {
-            // The simulation flag is not checked here, so the read always goes to the device.
+            // A Mensor of a simulated context answers 0 without a device.
             _outputPressure = await _mensor.Read();            
         }
     }

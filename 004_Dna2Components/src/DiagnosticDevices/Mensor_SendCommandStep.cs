@@ -39,8 +39,8 @@ namespace Dna2Components.DiagnosticDevices
         /// <returns>A task, since it's an asyncronous function</returns>
         public async Task Execute()
         {
-            // The command is passed through as stored, with no check for null or empty text, and
-            // the simulation flag is ignored.
+            // The command is passed through as stored, with no check for null or empty text; a
+            // Mensor of a simulated context sends nothing.
             await _mensor.SendCommand(_command);       
         }
     }

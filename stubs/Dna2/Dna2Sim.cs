@@ -154,6 +154,7 @@ namespace Dna2Stub
                 return New(method.Substring(4), args);
             if (method.StartsWith("delete_"))
             {
+                ActiveEventSets.Remove(self);
                 Handles.Remove(Handle(args[0]));
                 return null;
             }
@@ -224,6 +225,10 @@ namespace Dna2Stub
                         o.Items.Add((SimObject)New("Event", args));
                     else if (args.Length == 1)
                         o.Items.Add(Obj(args[0]).Clone());
+                    // A set listens from the moment it is built, so that an event answering a command sent
+                    // before Activate is not missed.
+                    o["triggered"] = new List<SimObject>();
+                    ActiveEventSets.Add(o);
                     break;
                 case "DeviceInfo":
                     if (args.Length == 2)
@@ -516,9 +521,12 @@ namespace Dna2Stub
                     return set;
                 case "Activate":
                     set["waitType"] = args[1];
-                    set["triggered"] = new List<SimObject>();
-                    set.Items.ForEach(e => e["IsTriggered"] = false);
-                    if (!ActiveEventSets.Contains(set)) ActiveEventSets.Add(set);
+                    if (!ActiveEventSets.Contains(set))
+                    {
+                        set["triggered"] = new List<SimObject>();
+                        set.Items.ForEach(e => e["IsTriggered"] = false);
+                        ActiveEventSets.Add(set);
+                    }
                     return true;
                 case "Evaluate": return Evaluate(set, Obj(args[1]));
                 case "IsTriggered": return IsTriggered(set);

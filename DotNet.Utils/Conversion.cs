@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -25,6 +26,17 @@ namespace DotNet.Utils
         public static byte[] ConvertToByteArray(this string text)
         {
             return Encoding.UTF8.GetBytes(text);
+        }
+
+        /// <summary>
+        /// The number of digits after the decimal point in the shortest form of the value (1.25 has 2, 100 has 0),
+        /// at most 15, the most Math.Round takes.
+        /// </summary>
+        public static int CountDecimalPlaces(double value)
+        {
+            string text = ((decimal)value).ToString(CultureInfo.InvariantCulture);
+            int point = text.IndexOf('.');
+            return point < 0 ? 0 : Math.Min(15, text.TrimEnd('0').Length - point - 1);
         }
 
         /// <summary>A reader over the bytes (little-endian values, as BinaryReader reads them).</summary>

@@ -1,5 +1,6 @@
 using StepInterfaces;
 using System;
+using System.Collections.Concurrent;
 using System.Threading.Tasks;
 using System.Threading.Tasks.Dataflow;
 
@@ -15,6 +16,9 @@ namespace Dna2DLib
         public DataProvider<Event> EventProvider { get; set; }
         public DataProvider<Error> ErrorProvider { get; set; }
         public DataProvider<TransactionCommand> CommandProvider { get; set; }
+
+        /// <summary>While set, the command transactions (replies to commands sent with an async id) are queued here too.</summary>
+        public ConcurrentQueue<TransactionCommand> AsyncCommandResponses { get; set; }
 
         public ApiCallback()
         {
@@ -36,6 +40,7 @@ namespace Dna2DLib
         public override void OnCommand(TransactionCommand transactionCommand)
         {
             this.CommandProvider.Post(transactionCommand);
+            this.AsyncCommandResponses?.Enqueue(transactionCommand);
         }
 
 

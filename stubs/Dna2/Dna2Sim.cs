@@ -200,6 +200,9 @@ namespace Dna2Stub
                 return Command(self, cls, member, args);
             if (kind != null)
                 return self?[member] as SimObject ?? new SimObject(kind);
+            // A node's "values" may give the plain answer of a query ({"Axis_VerifyApiVersion": false}).
+            if (((self?["node"] as SimObject)?["values"] as JObject)?[cls + "_" + member] is JValue answer)
+                return answer.Value;
             return self?[member] ?? (member.StartsWith("Verify") || member.StartsWith("Is") ? (object)true : null);
         }
 
@@ -425,6 +428,7 @@ namespace Dna2Stub
             int n = args.Length;
             if (n > 2 && args[n - 1] is uint && args[n - 2] is ulong) n -= 2;
             else if (n > 1 && args[n - 1] is ulong) n -= 1;
+            object asyncId = n < args.Length ? args[n] : null;
             var given = args.Skip(1).Take(n - 1).ToArray();
             string key = member;
             if (member == "ConfigSet" || member == "ConfigGet")
@@ -438,7 +442,7 @@ namespace Dna2Stub
             if ((node?["failures"] as JObject)?[cls + "_" + member] is JToken failure)
             {
                 response["Status"] = EnumValue(failure, "CommunicationStatus");
-                return response;
+                return Reply(service, response, asyncId);
             }
             if (fromFile?[cls + "_" + member] is JObject preset)
                 values.AddRange(preset.Properties().Select(p => new KeyValuePair<string, object>(p.Name, p.Value.ToObject<double>())));
@@ -454,6 +458,22 @@ namespace Dna2Stub
                 values.Add(new KeyValuePair<string, object>(member == "ConfigGet" ? ConfigName(cls, given[0]) : member, service[key]));
             response["values"] = values;
             RaiseFollowingEvents(cls + "_" + member, node);
+            return Reply(service, response, asyncId);
+        }
+
+        /// <summary>
+        /// A command sent with an async id is also answered through the ApiCallback's OnCommand, with a
+        /// command transaction that carries the node, the async id and the response.
+        /// </summary>
+        private static SimObject Reply(SimObject service, SimObject response, object asyncId)
+        {
+            if (asyncId == null)
+                return response;
+            var transaction = new SimObject("TransactionCommand");
+            transaction["NodeIdT"] = service["NodeId"];
+            transaction["AsyncId"] = asyncId;
+            transaction["ResponseT"] = response;
+            ThreadPool.QueueUserWorkItem(_ => CallBack(3, transaction));
             return response;
         }
 

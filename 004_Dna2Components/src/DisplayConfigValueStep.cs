@@ -42,7 +42,7 @@ namespace Dna2Components
             string cfgName = _configurationId.ToString().Split(configDelimeter, 2)[1];
             // The numeric enum value is used as the wire config id and is cut to a byte.
             byte cfgId = (byte)_configurationId;
-            ServiceTypes serviceType = (ServiceTypes)Enum.Parse(typeof(ServiceTypes), serviceName);
+            Dna2DLib.ServiceTypes serviceType = (Dna2DLib.ServiceTypes)Enum.Parse(typeof(Dna2DLib.ServiceTypes), serviceName);
             // Dynamic, so the ConfigGet call below is resolved only at run time.
             dynamic serviceClass = Utils.GetServiceForNodeFromType(_dna2.Client, _node, serviceType);
 

@@ -98,14 +98,27 @@ namespace Dna2Components
 
                 //Step Categories
                 new ReadApiVersionStepFactory(_dna2),
+                new VerifyApiVersionStepFactory(_dna2),
+                new GetUserConfigurationStepFactory(_dna2),
                 new CheckNodePresenceStepFactory(_dna2),
                 new TestForNodePresenceStepFactory(_dna2),
                 new GetConfigValueStepFactory(_dna2),
                 new ConfigValueSetFactory(_dna2),
                 new SetConfigValueTempSetStepFactory(_dna2),
+                new LoadConfigToNodeStepFactory(_dna2),
+                new LoadBackupConfigToNodeStepFactory(_dna2),
                 new VerifyNodeConfigStepFactory(_dna2),
+                new UpdateNodeConfigFromFileStepFactory(_dna2),
+                new SaveNodeConfigToCsvPdfStepFactory(_dna2),
+                new DisplayConfigValueStepFactory(_dna2),
+                new SaveCalibrationValuesToFileStepFactory(_dna2),
+                new SetConfigValueByPercentageStepFactory(_dna2),
+                new SetConfigValueFromUserInputStepFactory(_dna2),
                 new SetConfigValueStepFactory(_dna2),
+                new MakeConfigChangesPermanentStepFactory(_dna2),
+                new UpdateNodeToStdConfigValuesStepFactory(_dna2),
                 new BackupNodeConfigAndCalValuesStepFactory(_dna2),
+                new InjectEventStepFactory(_dna2),
                 new HomeMotorStepFactory(_dna2),
                 new MoveMotorStepFactory(_dna2),
                 new HomeAxisStepFactory(_dna2),
@@ -338,6 +351,7 @@ namespace Dna2Components
                 new SetBoardErrorLedStepFactory(_dna2),
                 //Instrument
                 new GetBoardIdentStepFactory(_dna2),
+                new GenerateOverlappingTrafficStepFactory(_dna2),
             };
         }
 

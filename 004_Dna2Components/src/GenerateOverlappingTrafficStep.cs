@@ -31,7 +31,8 @@ namespace Dna2Components
         {
             _dna2 = dna2;
             _simulation = simulation;
-            _nodeIdsToExclude = new List<NodeIds> { NodeIds.CanRouter, NodeIds.Restricted, NodeIds.GatewayCan, NodeIds.Invalid };
+            _nodeIdsToExclude = new List<NodeIds> { NodeIds.Brodcast, NodeIds.MulticastGroup1, NodeIds.MulticastGroup2, NodeIds.MulticastGroup3,
+                NodeIds.MulticastGroup4, NodeIds.MulticastGroup5, NodeIds.MulticastGroup6, NodeIds.MulticastGroup7, NodeIds.Undefined };
         }
 
         public async Task Execute()
@@ -64,7 +65,8 @@ namespace Dna2Components
                 {
                     foreach (var node in nodes)
                     {
-                        Dna2DLib.Utils.CheckForApiError(node.GlobalSvc.Heartbeat(asyncId), StepDescription, "GlobalSvc Heatbeat request", "");
+                        // The heartbeat request is the node's status request.
+                        Dna2DLib.Utils.CheckForApiError(node.GlobalSvc.GetStatus(asyncId), StepDescription, "GlobalSvc Heatbeat request");
 
                         asyncId++;
                     }
@@ -147,7 +149,7 @@ namespace Dna2Components
                         {
                             numResponseReceived++;
 
-                            if (Tcmd.ResponseT.Status != RcStatus_e.Ok)
+                            if (Tcmd.ResponseT.Status != CommunicationStatus.OK)
                             {
                                 _numFailedMessages++;
 

@@ -76,7 +76,7 @@ namespace Dna2Components
             /// </summary>
             public GetUserConfigurationStepPrototype()
             {
-                this.NodeId = NodeIds.Invalid;
+                this.NodeId = NodeIds.Undefined;
             }
 
             public IStep Instantiate(StepInterfaces.IInstantiationVisitor visitor)

@@ -29,11 +29,6 @@ namespace Dna2Components
         private readonly bool _simulation;
 
         // ------------------------------------------------------
-        // Timeouts
-        //
-        private const uint _TimeoutMs = 1000;
-
-        // ------------------------------------------------------
         // internal
         private const ulong _asyncId = 306742305;
         const byte _qp_user_signals_start = 4; // QP signals 0 - 3 used internally.
@@ -52,17 +47,17 @@ namespace Dna2Components
         }
 
         /// <summary>
-        /// Checks run in order: reserved node IDs are rejected first, then IDs outside the Mercury
+        /// Checks run in order: reserved node IDs are rejected first, then IDs outside the board
         /// range, then reserved QP signals, and last the event/complement pair.
         /// </summary>
         public async Task Execute()
         {
-            //Valid range of given NodeAddress (Mercury or Firehydrant)
-            if (_nodeAddress == NodeIds.CanRouter || _nodeAddress == NodeIds.GatewayCan || _nodeAddress == NodeIds.Restricted || _nodeAddress == NodeIds.Invalid)
+            //Valid range of given NodeAddress: the board nodes, from 0x40 up to the bus sentinel
+            if (_nodeAddress == NodeIds.Brodcast || _nodeAddress == NodeIds.Undefined)
             {
                 throw new StepFailedException(StepDescription, "Node does not support Event Injection. Node: " + _nodeAddress.ToString() + ".");
             }
-            if(_nodeAddress < NodeIds.MercuryMinCanId || _nodeAddress > NodeIds.MercuryMaxCanId) {
+            if(_nodeAddress < NodeIds.MasterPlaceholder || _nodeAddress > NodeIds.BusSentinel) {
                 throw new StepFailedException(StepDescription, "Invalid CAN ID for Event Injection: " + _nodeAddress.ToString() + ".");
             }
             // Signals 0 to 3 belong to QP, so any event ID below 4 is rejected.
@@ -84,11 +79,11 @@ namespace Dna2Components
                 InitializeNodes();
 
                 //Call the Inject Event Command
-                var r = Dna2DLib.Utils.CheckForApiError(_Node.GlobalSvc.InjectEventForTesting(_EventID, _nEventID, _asyncId, _TimeoutMs), StepDescription, "Injecting QP event" + _EventID.ToString() + " to Node " + _nodeAddress.ToString() + ".", "");
+                var r = Dna2DLib.Utils.CheckForApiError(_Node.GlobalSvc.InjectEventForTesting(_EventID, _nEventID, _asyncId), StepDescription, "Injecting QP event" + _EventID.ToString() + " to Node " + _nodeAddress.ToString() + ".");
 
                 // A non-Ok status from the node fails the step even when CheckForApiError returned
                 // without throwing.
-                if (r.Status != RcStatus_e.Ok)
+                if (r.Status != CommunicationStatus.OK)
                 {
                     throw new StepFailedException(StepDescription, "Inject Event failed for event " + _EventID.ToString() + " to Node " + _nodeAddress.ToString() + ".");
                 }

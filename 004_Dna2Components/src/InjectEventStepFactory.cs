@@ -71,12 +71,12 @@ namespace Dna2Components
             }
 
             /// <summary>
-            /// Defaults to NodeIds.Invalid and event 0, and Execute rejects both, so a step that is
+            /// Defaults to NodeIds.Undefined and event 0, and Execute rejects both, so a step that is
             /// left unconfigured fails when it runs.
             /// </summary>
             public InjectEventStepPrototype()
             {
-                NodeAddress = NodeIds.Invalid;
+                NodeAddress = NodeIds.Undefined;
                 EventID = 0;
             }
 

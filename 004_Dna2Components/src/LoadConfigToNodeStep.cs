@@ -145,7 +145,7 @@ namespace Dna2Components
             {
                 // Default for new prototypes. XmlSerializer also calls this constructor, then
                 // overwrites NodeId when the XML holds a value.
-                this.NodeId = NodeIds.GLOBAL; 
+                this.NodeId = NodeIds.Undefined;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

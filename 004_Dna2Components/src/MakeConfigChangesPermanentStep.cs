@@ -32,7 +32,7 @@ namespace Dna2Components
 		/// </summary>
 		public Task Execute()
 		{
-			var service = Utils.GetServiceForNodeFromType(_dna2.Client,_nodeId , _service);
+			dynamic service = Utils.GetServiceForNodeFromType(_dna2.Client,_nodeId , (Dna2DLib.ServiceTypes)_service);
             // CheckForApiError turns an API error into a failure carrying the step description and
             // the action text.
             Response response = Utils.CheckForApiError(service.SaveConfig(), StepDescription, "Saving config changes");

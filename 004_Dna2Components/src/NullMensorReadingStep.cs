@@ -5,8 +5,6 @@ namespace Dna2Components
     using System.Threading.Tasks;
     using System.Xml.Serialization;
 
-    using GuiCore;
-
     using StepInterfaces;
     using Dna2DLib;
     using StepInterfaces.Attributes;

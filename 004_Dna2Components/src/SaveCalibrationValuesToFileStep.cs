@@ -56,7 +56,7 @@ namespace Dna2Components
 				// name only, so every name for a node must share that service prefix. Enum.Parse
 				// throws if the prefix is not a ServiceTypes member.
 				var serName = calValNames[0].Split(configDelimeter, 2)[0];
-                var service = (ServiceTypes)Enum.Parse(typeof(ServiceTypes),serName);
+                var service = (Dna2DLib.ServiceTypes)Enum.Parse(typeof(Dna2DLib.ServiceTypes),serName);
 				var _nodeService = Utils.GetServiceForNodeFromType(_dna2.Client, _nodeId, service);
                 if(_nodeService == null)
 				{

@@ -74,7 +74,7 @@ namespace Dna2Components
 			/// </summary>
 			public SaveCalibrationValuesToFileStepPrototype()
 			{
-                NodeId = NodeIds.Invalid;
+                NodeId = NodeIds.Undefined;
 			}
 
 

@@ -282,7 +282,7 @@ namespace Dna2Components {
                 // These defaults give an XML-loaded or new prototype a defined node id and an
                 // empty path, so an unconfigured step fails on the file check rather than on a
                 // null path.
-                nodeId = NodeIds.None;
+                nodeId = NodeIds.Undefined;
                 jsonConfigPath = "";
             }
 

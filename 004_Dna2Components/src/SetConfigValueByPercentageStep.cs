@@ -69,7 +69,7 @@ namespace Dna2Components {
         /// <returns>Task</returns>
         public Task Execute() {
             // Get parameter.
-            Dna2CSharp.Response readResponse = Utils.GetConfigGeneric(_dna2.Client, _nodeId, _configurationId);
+            Response readResponse = Utils.GetConfigGeneric(_dna2.Client, _nodeId, _configurationId);
 
             // Remove node id from configuration id.
             string name = _configurationId.ToString().Split(configDelimeter, 2)[1];
@@ -78,7 +78,7 @@ namespace Dna2Components {
             double value = readResponse.ParameterByNameAsDecimal(name) * _percentage / 100.0;
 
             // Set configuration value
-            Dna2CSharp.Response writeResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, value);
+            Response writeResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, value, false);
 
             // Return completed task since we are not doing async/await work.
             return Task.FromResult(default(object));

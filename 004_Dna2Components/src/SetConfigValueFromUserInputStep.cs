@@ -95,7 +95,7 @@ namespace Dna2Components {
                 throw new StepCanceledException("UserInputDoubleStep");
 
             // Set configuration value
-            Dna2CSharp.Response readResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value);
+            Response readResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value, false);
 
             // Return completed task since we are not doing async/await work.
             return Task.FromResult(default(object));

@@ -54,7 +54,7 @@ namespace Dna2Components
                 var serviceString = calibrationValues[0].Split(configDelimeter, 2)[0];
                 // Enum.Parse throws if the prefix is not a ServiceTypes name, which stops the step
                 // before the config is loaded.
-                var serviceType = (ServiceTypes)Enum.Parse(typeof(ServiceTypes), serviceString);
+                var serviceType = (Dna2DLib.ServiceTypes)Enum.Parse(typeof(Dna2DLib.ServiceTypes), serviceString);
                     var service = Utils.GetServiceForNodeFromType(_dna2.Client, _nodeId, serviceType);
                     if (service == null)
                     {
@@ -71,7 +71,7 @@ namespace Dna2Components
                         // Only the low byte of the id is passed to ConfigGet; e.g. an id of 0x1203
                         // sends 0x03.
                         byte response_all_value = (byte)((int)configId & 0xFF);
-                        Response response = Utils.CheckForApiError(service.ConfigGet(response_all_value), "reading " + parameterName + " calibration value from the " + serviceString + " service");
+                        Response response = Utils.CheckForApiError(Utils.ConfigGet(service, response_all_value), "reading " + parameterName + " calibration value from the " + serviceString + " service");
                         double rslt = response.ParameterByNameAsDecimal(parameterName);
                         // A repeated parameter name makes Add throw, ending the step before any
                         // backup is written.
@@ -100,7 +100,7 @@ namespace Dna2Components
             foreach (ConfigItem item in configItems)
             {
                 Response configValue = Utils.GetConfigGeneric(_dna2.Client, _nodeId, item.ConfigId);
-                if (configValue.Status == CommunicationStatus.Okay)
+                if (configValue.Status == CommunicationStatus.OK)
                 {
                     //remove the Enum from the name of the config parameter
                     var configIdName = item.ConfigId.ToString();

@@ -87,7 +87,7 @@ namespace Dna2Components
                     //A different just makes the values appear the same when they are technically different.
                     if (diff > 0.0005)
                     {
-                        Dna2DLib.Utils.SetConfigGeneric(_dna2.Client, _nodeId, exampleConfig[i].ConfigId, exampleConfig[i].Value);
+                        Dna2DLib.Utils.SetConfigGeneric(_dna2.Client, _nodeId, exampleConfig[i].ConfigId, exampleConfig[i].Value, false);
                         // The key is the index into exampleConfig and the value is the node's old
                         // value as text. The summary message relies on both.
                         UpdatedConfigValue.Add(i, node_config_values[i].Value.ToString());
@@ -128,8 +128,8 @@ namespace Dna2Components
                 // ConfigId. Enum.Parse throws if that text is not a ServiceTypes name. The one
                 // SaveConfig call assumes every entry belongs to that service.
                 var serviceTypeStr = exampleConfig[0].ConfigId.ToString().Split(configDelimeter)[0];
-                var serviceType = (ServiceTypes)Enum.Parse(typeof(ServiceTypes), serviceTypeStr);
-                var serv = Dna2DLib.Utils.GetServiceForNodeFromType(_dna2.Client, _nodeId, serviceType);
+                var serviceType = (Dna2DLib.ServiceTypes)Enum.Parse(typeof(Dna2DLib.ServiceTypes), serviceTypeStr);
+                dynamic serv = Dna2DLib.Utils.GetServiceForNodeFromType(_dna2.Client, _nodeId, serviceType);
                 // Changes written with SetConfigGeneric are persisted only here, and only when at
                 // least one value was updated.
                 var resp = (Response)serv.SaveConfig();
@@ -138,7 +138,7 @@ namespace Dna2Components
                 foreach (KeyValuePair<int, string> kvp in UpdatedConfigValue)
                 {
                     messageTxt += string.Format("Config value {0} from Node={1}  original value: {2}, updated value: {3}\n",
-                        exampleConfig[kvp.Key].ConfigId, exampleConfig[kvp.Key], kvp.Value, exampleConfig[kvp.Key].Value);
+                        exampleConfig[kvp.Key].ConfigId, exampleConfig[kvp.Key].NodeId, kvp.Value, exampleConfig[kvp.Key].Value);
                 }
                 // This modal box blocks the step until the operator dismisses it.
                 MessageBox.Show(_nodeId.ToString() + " configuration required the following updates:\n" + messageTxt, "Configuration Updated", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -233,7 +233,7 @@ namespace Dna2Components
             {
                 // The parameterless constructor is the one XmlSerializer uses. These defaults
                 // apply when the saved XML leaves the fields out.
-                NodeId = NodeIds.INVALID_NODE;
+                NodeId = NodeIds.Undefined;
                 JsonConfigPath = "";
             }
 

@@ -1,12 +1,10 @@
 using System;
 using System.Threading.Tasks;
-using DotNet.Components.Dna2;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 using System.Xml.Serialization;
-using StepInterfaces.Diagnostics;
 
 namespace Dna2Components {
     /// <summary>
@@ -18,7 +16,7 @@ namespace Dna2Components {
 
         private Dna2 _dna2;
 
-        private readonly Dna2DLib.NodeIds _nodeId;
+        private readonly NodeIds _nodeId;
         private readonly ServiceTypes _serviceType;
         private bool _value;
         private bool _simulation;
@@ -47,7 +45,7 @@ namespace Dna2Components {
         /// to Undefined and Unknown.
         /// </summary>
         public async Task Execute() {
-            if (_nodeId == Dna2DLib.NodeIds.Undefined) {
+            if (_nodeId == NodeIds.Undefined) {
                 throw new StepFailedException("Step failed", "Node ID undefined.");
             }
 
@@ -62,7 +60,7 @@ namespace Dna2Components {
                 {
                     // The service is resolved as dynamic, so a missing VerifyApiVersion member
                     // only fails at run time and ends up wrapped below.
-                    dynamic d = Dna2DLib.Utils.GetServiceForNodeFromType(_dna2.Client, _nodeId, _serviceType);
+                    dynamic d = Dna2DLib.Utils.GetServiceForNodeFromType(_dna2.Client, _nodeId, (Dna2DLib.ServiceTypes)_serviceType);
                     return d.VerifyApiVersion();
                 });
             } catch (Exception e) {

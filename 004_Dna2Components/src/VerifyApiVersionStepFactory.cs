@@ -2,7 +2,6 @@ using Dna2DLib;
 using DotNet.Utils;
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Diagnostics;
 using System;
 using System.ComponentModel;
 using System.IO;
@@ -53,7 +52,7 @@ namespace Dna2Components {
 			public bool Simulation { get; set; } = false;
 
 			[DisplayName("Node ID")] 
-			public Dna2DLib.NodeIds NodeId { get; set; }
+			public NodeIds NodeId { get; set; }
 
 			[DisplayName("Service Type")] 
 			public ServiceTypes ServiceType { get; set; }
@@ -71,7 +70,7 @@ namespace Dna2Components {
 			/// unconfigured step fail fast in Execute.
 			/// </summary>
 			public VerifyApiVersionStepPrototype() {
-				NodeId = Dna2DLib.NodeIds.Undefined;
+				NodeId = NodeIds.Undefined;
 				ServiceType = ServiceTypes.Unknown;
 			}
 

@@ -31,6 +31,7 @@ namespace Tests.Components
                 "Get the Mensor pressure reading", "Open/Close a test station valve", "Open/Close all test station valves",
                 "TC - Power on self-test", "Loadstar test", "Digital Output Module test", "TC - Specify TC Check Protocol Step",
                 "TC - Format TC Protocol Embedded in Step", "TC - Format TC Protocol From a File Step", "Mensor DPG 2400 test",
+                "Null the Mensor pressure value",
             }, new HashSet<string>(standAlone));
             Assert.Single(standAlone, "Mensor DPG 2400 test");
         }

@@ -21,11 +21,11 @@ namespace Tests.Components.DiagnosticDevices
     /// </summary>
     public class DiagnosticDeviceTests
     {
-        private static ContextNode SimulatedContext(string description)
+        private static ContextNode SimulatedContext(string description, bool simulation = true)
         {
             var context = CreateNewContextPrototype(DeviceContextFactories.Single(f => f.Description == description));
             context.Name = description;
-            context.DeviceContextPrototype.GetType().GetProperty("Simulation").SetValue(context.DeviceContextPrototype, true);
+            context.DeviceContextPrototype.GetType().GetProperty("Simulation").SetValue(context.DeviceContextPrototype, simulation);
             return context;
         }
 
@@ -78,6 +78,22 @@ namespace Tests.Components.DiagnosticDevices
                 Assert.Contains("Succeeded,read pressure,Pressure (PSI),0", results);
                 Assert.Contains("Succeeded,read flow,Flow Rate (SCCM),0", results);
                 Assert.Contains("Succeeded,read power,Power from Juno (nw),0", results);
+            }
+        }
+
+        /// <summary>
+        /// Without simulation the context looks for its serial device, which is absent: it fails to open and
+        /// its steps do not run.
+        /// </summary>
+        [Fact]
+        public void MensorContextWithoutItsDeviceFailsToOpen()
+        {
+            var mensor = SimulatedContext("Mensor Pressure Controller", false);
+            Add<Mensor_ReadPressureStepFactory.Mensor_ReadPressureStepPrototype>(mensor, Mensor_ReadPressureStep.StepDescription, "read pressure");
+            using (var run = new StepSetRun())
+            {
+                Assert.Equal(new[] { "read pressure:NotExecuted" }, Run(run, mensor));
+                Assert.Contains(run.Prompts, p => p.Contains("Connection to Mensor failed"));
             }
         }
 

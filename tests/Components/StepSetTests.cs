@@ -32,6 +32,8 @@ namespace Tests.Components
                 "TC - Power on self-test", "Loadstar test", "Digital Output Module test", "TC - Specify TC Check Protocol Step",
                 "TC - Format TC Protocol Embedded in Step", "TC - Format TC Protocol From a File Step", "Mensor DPG 2400 test",
                 "Upgrade the firmware on the specified node", "Upgrade the bootloader on the specified node", "Upgrade the firmware on the zynq board",
+                "Chart Tester", "Bar Chart Tester",
+                "Null the Mensor pressure value",
             }, new HashSet<string>(standAlone));
             Assert.Single(standAlone, "Mensor DPG 2400 test");
         }

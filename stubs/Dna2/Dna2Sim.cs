@@ -170,7 +170,7 @@ namespace Dna2Stub
             {
                 case "Dna2Client": return Client(self, member, args);
                 case "Node":
-                    if (self != null && (member.StartsWith("Get") || member == "CheckId" || member.StartsWith("Transfer")))
+                    if (self != null && (member.StartsWith("Get") || member == "CheckId" || member.StartsWith("Transfer") || member == "BulkCmdReadAssertion"))
                         return NodeOp(self, member, args);
                     break;
                 case "EventSet": return EventSetOp(self, member, args);
@@ -388,6 +388,17 @@ namespace Dna2Stub
                 return Convert.ToInt32(node["NodeId"]) == Convert.ToInt32(args[1]);
             if (member.StartsWith("Transfer"))
                 return Transfer(node, member == "TransferReverse", Convert.ToInt32(args[1]), args[2]);
+            if (member == "BulkCmdReadAssertion")
+            {
+                // The board's assertion record: its bulk data of type 10 (BulkTypeReadAssertion).
+                byte[] data;
+                var message = new SimObject("VectorByte");
+                if (((Dictionary<int, byte[]>)node["bulk"]).TryGetValue(10, out data))
+                    message.Items.AddRange(data.Select(b => new SimObject("byte") { Value = b }));
+                var assertion = new SimObject("BulkDataAssertion");
+                assertion["AssertMessage"] = message;
+                return assertion;
+            }
             return null;
         }
 
@@ -402,6 +413,12 @@ namespace Dna2Stub
                 var sent = path != null ? File.ReadAllBytes(path) : Obj(target).Items.Select(i => Convert.ToByte(i.Value)).ToArray();
                 // A firmware image (type 0 on every board) comes in chunks; other types replace the data.
                 bulk[type] = type == 0 && bulk.ContainsKey(0) ? bulk[0].Concat(sent).ToArray() : sent;
+                // OTP data (type 42: the entry id, then its bytes) lands in the board ident (type 7) the
+                // board reports; the instrument master reports the instrument info written (30) when read (28).
+                if (type == 42 && sent.Length > 0 && bulk.ContainsKey(7))
+                    WriteOtp(bulk[7], sent[0], sent.Skip(1).ToArray());
+                if (type == 30 && (int)node["NodeId"] == 0x41)
+                    bulk[28] = sent;
                 return 0;
             }
             byte[] data;
@@ -412,6 +429,20 @@ namespace Dna2Stub
             else
                 Obj(target).Items.AddRange(data.Select(b => new SimObject("byte") { Value = b }));
             return 0;
+        }
+
+        /// <summary>
+        /// OTP entries (Dna2CSharp.OtpEntryId_e) in the ident record: serial, DIR, CAN id (one byte per
+        /// id, low byte first), material and module serial numbers.
+        /// </summary>
+        private static void WriteOtp(byte[] ident, byte entry, byte[] data)
+        {
+            int[] offsets = { 64, 16, 4, 40, 88 };
+            if (entry >= offsets.Length)
+                return;
+            int size = entry == 2 ? 4 : 24;
+            Array.Clear(ident, offsets[entry], size);
+            Array.Copy(data, 0, ident, offsets[entry], Math.Min(data.Length, size));
         }
 
         // ---- commands and their responses ----

@@ -20,6 +20,7 @@ using Dna2Components.DG;
 using Dna2Components.DR;
 using Dna2Components.Motor;
 using Dna2Components.TC;
+using Dna2Components.Instrument;
 
 namespace Dna2Components
 {
@@ -338,6 +339,17 @@ namespace Dna2Components
                 new SetBoardErrorLedStepFactory(_dna2),
                 //Instrument
                 new GetBoardIdentStepFactory(_dna2),
+                new SetZenleRaInfoStepFactory(_dna2),
+                new ShowZenleRaInfoStepFactory(_dna2),
+                new SerialNumberReportStepFactory(_dna2),
+                new PlateRfidTagReadStepFactory(_dna2),
+                new OtpWriteAllStepFactory(_dna2),
+                new OtpWriteStepFactory(_dna2),
+                new OtpReadStepFactory(_dna2),
+                new OtpCheckContentStepFactory(_dna2),
+                new OtpUpdateCanIdStepFactory(_dna2),
+                new OtpVerifyCanIdStepFactory(_dna2),
+                new GetStatusAndAssertInfoStepFactory(_dna2),
             };
         }
 

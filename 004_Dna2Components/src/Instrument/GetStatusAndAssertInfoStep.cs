@@ -6,6 +6,7 @@ using StepInterfaces;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using StepInterfaces.Attributes;
+using Dna2CSharp;
 using Dna2DLib;
 
 namespace Dna2Components.Instrument
@@ -21,8 +22,8 @@ namespace Dna2Components.Instrument
         private readonly IInputSource<string> _serialNo;
         private readonly bool _simulation;
         public const string StepDescription = "Instrument - Get Boards Status and Assert Info";
-        //We always expect 3 nodes to be missing
-        private const int nOfNodesToIgnore = 3;
+        //The broadcast and multicast addresses (0 to 7) and the two names of 255 are no boards
+        private const int nOfNodesToIgnore = 10;
 
         public GetStatusAndAssertInfoStep(Dna2 dna2, IInputSource<string> sn,  bool simulation)
         {
@@ -57,16 +58,16 @@ namespace Dna2Components.Instrument
                         g.UpdateTextBox("Error: Failed to get GlobalSvc from Node " + di.NodeId.ToString());
                         continue;
                     }
-                    var resp = gs.Status();
+                    var resp = gs.GetStatus();
                     // A node that does not answer the status query gets no status, reset reason or
                     // assert lines in the report.
-                    if(resp.Status != StatusCode.Ok)
+                    if(resp.Status != CommunicationStatus.OK)
                     {
                         g.UpdateTextBox("Error: Failed to communicate to Node " + di.NodeId.ToString());
                         g.UpdateTextBox("CommunicationStatus: " + resp.Status.ToString());
                         continue;
                     }
-                    var ab = gs.AssertInfo();
+                    var ab = _dna2.Client.GetNode(di.NodeId).BulkCmdReadAssertion();
 
                     uint boardStatus = resp.ParameterByNameAsValue("BoardStatus").uint32;
                     byte lastResetReason = resp.ParameterByNameAsValue("LastResetReason").uint8;
@@ -96,20 +97,20 @@ namespace Dna2Components.Instrument
                         }
                     }
 
-                    g.UpdateTextBox("AssertInfo: " + Dna2DLib.Utils.ByteVectorToString(ab.GetAssertInfo()));
+                    g.UpdateTextBox("AssertInfo: " + Dna2DLib.Utils.ByteVectorToString(ab.AssertMessage()));
                     
                 }
 
-                //Don't count the "code form 0 to 255" nodes unused to test and unknown node 
+                //Don't count the addresses that are no boards
                 if (nodesFound.Count != Enum.GetValues(typeof(NodeIds)).Length - nOfNodesToIgnore)
                 {
                     g.UpdateTextBox("-----------------------------------------------");
                     g.UpdateTextBox("The following nodes were not found:");
                     foreach (NodeIds n in Enum.GetValues(typeof(NodeIds)))
                     {
-                        // Skips nodes that were found, the unknown and unused ids, and id 255;
+                        // Skips nodes that were found, the addresses below the boards' (0x40), and id 255;
                         // everything else is listed as missing.
-                        if (!(!nodesFound.Contains(n) && n != NodeIds.Unknown && n != NodeIds.Unused_0) || (int)n == 255) //Don't count these nodes
+                        if (!(!nodesFound.Contains(n) && n >= NodeIds.MasterPlaceholder) || (int)n == 255) //Don't count these nodes
                             continue;
                         g.UpdateTextBox(n.ToString());
                     }

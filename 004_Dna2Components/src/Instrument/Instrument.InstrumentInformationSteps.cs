@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.CompilerServices;
 using Dna2DLib;
 using StepInterfaces;
 
@@ -181,10 +180,10 @@ namespace Dna2Components.Instrument
         /// Each module is read from a fixed node; changing these constants changes which board's
         /// serial number is reported under each name.
         /// </summary>
-        private const NodeIds InstrumentSerialNumberNode = NodeIds.PrimaryMaster;
-        private const NodeIds DgModuleSerialNumberNode = NodeIds.LaunchpadB;
-        private const NodeIds TcModuleSerialNumberNode = NodeIds.LaunchpadA;
-        private const NodeIds DrModuleSerialNumberNode = NodeIds.FirmwareCorruptedAddress;
+        private const NodeIds InstrumentSerialNumberNode = NodeIds.InstrumentMaster;
+        private const NodeIds DgModuleSerialNumberNode = NodeIds.DGLocalController;
+        private const NodeIds TcModuleSerialNumberNode = NodeIds.TCEjector;
+        private const NodeIds DrModuleSerialNumberNode = NodeIds.InstrumentMaster;
 
         private readonly Dna2 _dna2;
         private readonly bool _simulation;
@@ -316,13 +315,13 @@ namespace Dna2Components.Instrument
             string serialNumber;
             // The DR serial number is read through a bulk transfer on this node, not from the
             // board ident used for the other modules.
-            var node = this._dna2.Client.GetNode(NodeIds.FirmwareCorruptedAddress);
+            var node = this._dna2.Client.GetNode(NodeIds.InstrumentMaster);
 
             // A missing node yields a descriptive string, not an exception, so the other serial
             // numbers can still be shown.
             if (node is null)
             {
-                serialNumber = $"Unknown, Node {NodeIds.FirmwareCorruptedAddress} Not Found!";
+                serialNumber = $"Unknown, Node {NodeIds.InstrumentMaster} Not Found!";
             }
             else
             {
@@ -330,7 +329,7 @@ namespace Dna2Components.Instrument
 
                 // TransferReverse is synchronous, so it runs on a pool thread; awaiting it keeps
                 // the caller free while the DR buffer is read.
-                await System.Threading.Tasks.Task.Run(() => node.TransferReverse(InstrumentMasterBulkTransferTypes.DrCommBuffer, buffer));
+                await System.Threading.Tasks.Task.Run(() => node.TransferReverse(InstrumentMasterBulkTransferTypes.BulkTypeReadInstrumentInfo, buffer));
 
                 // An empty buffer means the DR module returned no serial number, which is reported
                 // as text instead of being treated as a failure.

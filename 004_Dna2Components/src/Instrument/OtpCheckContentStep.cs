@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using GenericComponents;
+using Dna2CSharp;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
@@ -17,20 +18,20 @@ namespace Dna2Components.Instrument
         public const string StepDescription = "Instrument - OTP Check Content";
         private Dna2 _dna2;
         private bool _simulation;
-        private OtpTargetHw_e _target;
+        private NodeIds _target;
         bool _check_module_sn;
         string[] _otp_data;
 
         /*******************************************/
-        public OtpCheckContentStep(Dna2 dna2, OtpTargetHw_e target, bool modulesn, bool simulation)
+        public OtpCheckContentStep(Dna2 dna2, NodeIds target, bool modulesn, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
             _target = target;
             _check_module_sn = modulesn;
-            // One slot per OtpIds_e value below Llast; every slot starts empty so the checks can
+            // One slot per OtpEntryId_e value below OTP_ENTRY_MAX; every slot starts empty so the checks can
             // use Length without null tests.
-            _otp_data = new string[(int)OtpIds_e.Llast];
+            _otp_data = new string[(int)OtpEntryId_e.OTP_ENTRY_MAX];
             for (int i = 0; i < _otp_data.Length; i++)
                 _otp_data[i] = "";
         }
@@ -41,13 +42,13 @@ namespace Dna2Components.Instrument
 
             // In simulation GetOtpData leaves every slot empty, so this check always fails in
             // simulation mode.
-            if (_otp_data[(int)OtpIds_e.CanID].Length == 0 ||
-                _otp_data[(int)OtpIds_e.MaterialNo].Length == 0 ||
-                _otp_data[(int)OtpIds_e.DIR].Length == 0)
+            if (_otp_data[(int)OtpEntryId_e.CAN_ID].Length == 0 ||
+                _otp_data[(int)OtpEntryId_e.MATERIAL_NUMBER].Length == 0 ||
+                _otp_data[(int)OtpEntryId_e.DIR_NUMBER].Length == 0)
                 throw new StepFailedException(StepDescription, "Empty OTP data in DIR, CanId, MaterialNo.");
 
             // Only an empty serial is programmed; an existing one is never overwritten.
-            if (_otp_data[(int)OtpIds_e.Sn].Length == 0)
+            if (_otp_data[(int)OtpEntryId_e.SERIAL_NUMBER].Length == 0)
             {
                 var sndialog = new InputDialog("Enter " + _target.ToString() + " Board Seral No", "", "");
                 sndialog.ShowDialog();
@@ -61,10 +62,10 @@ namespace Dna2Components.Instrument
                 if (Regex.IsMatch(newsn, @"\s"))
                     throw new StepCanceledException("Invalid serial number.");
                 var writeOtp = new OtpWrite();
-                await writeOtp.WriteOtp(_dna2, _target, OtpIds_e.Sn, newsn, StepDescription, "Board Serial Number");
+                await writeOtp.WriteOtp(_dna2, _target, OtpEntryId_e.SERIAL_NUMBER, newsn, StepDescription, "Board Serial Number");
              }
             // The module serial is only requested when the step is configured to check it.
-            if ((_otp_data[(int)OtpIds_e.ModuleSn].Length == 0)&&(_check_module_sn == true))
+            if ((_otp_data[(int)OtpEntryId_e.MODULE_SERIAL_NUMBER].Length == 0)&&(_check_module_sn == true))
             {
                 var snmdialog = new InputDialog("Enter Module Serial No", "", "");
                 snmdialog.ShowDialog();
@@ -75,7 +76,7 @@ namespace Dna2Components.Instrument
                 if (Regex.IsMatch(newsn, @"\s"))
                     throw new StepCanceledException("Invalid module serial number.");
                 var writeOtp = new OtpWrite();
-                await writeOtp.WriteOtp(_dna2, _target, OtpIds_e.ModuleSn, newsn, StepDescription, "Module Serial Number");
+                await writeOtp.WriteOtp(_dna2, _target, OtpEntryId_e.MODULE_SERIAL_NUMBER, newsn, StepDescription, "Module Serial Number");
             }
         }
         private async Task GetOtpData()
@@ -95,18 +96,18 @@ namespace Dna2Components.Instrument
             {
                 if (c != 0)
                 {
-                    if (_otp_data[(int)OtpIds_e.CanID].Length > 0)
-                        _otp_data[(int)OtpIds_e.CanID] += " ";                    
-                    _otp_data[(int)OtpIds_e.CanID] += c;
+                    if (_otp_data[(int)OtpEntryId_e.CAN_ID].Length > 0)
+                        _otp_data[(int)OtpEntryId_e.CAN_ID] += " ";                    
+                    _otp_data[(int)OtpEntryId_e.CAN_ID] += c;
                 }
             }
 
             // These fields come straight from the Ident and may be null; a null here makes the
             // Length checks in Execute throw.
-            _otp_data[(int)OtpIds_e.DIR] = id.DIR_Number;
-            _otp_data[(int)OtpIds_e.MaterialNo] = id.MaterialNumber;
-            _otp_data[(int)OtpIds_e.ModuleSn] = id.ModuleSerialNumber;
-            _otp_data[(int)OtpIds_e.Sn] = id.SerialNumber;
+            _otp_data[(int)OtpEntryId_e.DIR_NUMBER] = id.DIR_Number;
+            _otp_data[(int)OtpEntryId_e.MATERIAL_NUMBER] = id.MaterialNumber;
+            _otp_data[(int)OtpEntryId_e.MODULE_SERIAL_NUMBER] = id.ModuleSerialNumber;
+            _otp_data[(int)OtpEntryId_e.SERIAL_NUMBER] = id.SerialNumber;
         }
     }
 }

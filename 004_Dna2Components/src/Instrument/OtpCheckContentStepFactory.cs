@@ -55,7 +55,7 @@ namespace Dna2Components.Instrument
             /// <summary>
             /// Default target used by new prototypes and by XML missing the TargetHw element.
             /// </summary>
-            private OtpTargetHw_e _target = OtpTargetHw_e.TWIST;
+            private NodeIds _target = NodeIds.InstrumentMaster;
             private bool _modulesn = false;
 
             private const string ResourceTagData = "OtpData";
@@ -75,7 +75,7 @@ namespace Dna2Components.Instrument
             }
 
             [DisplayName("OTP Target")]
-            public OtpTargetHw_e TargetHw
+            public NodeIds TargetHw
             {
                 get { return _target; }
                 set { _target = value; }
@@ -107,7 +107,7 @@ namespace Dna2Components.Instrument
             /// </summary>
             public OtpCheckContentStepPrototype()
             {
-                TargetHw = OtpTargetHw_e.TWIST;
+                TargetHw = NodeIds.InstrumentMaster;
             }
 
             /*******************************************/

@@ -1,3 +1,4 @@
+using Dna2CSharp;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
@@ -26,8 +27,8 @@ namespace Dna2Components.Instrument
         private bool _simulation;
 
         // Target and OTP id as defined by the enums from the Dna2DLib project
-        private OtpTargetHw_e _target;
-        private OtpIds_e _otp_id;
+        private NodeIds _target;
+        private OtpEntryId_e _otp_id;
 
         // The OTP contents read from the target
         private string _rtn_str;
@@ -35,7 +36,7 @@ namespace Dna2Components.Instrument
         /// <summary>
         /// Constructor must receive instantiated DNA2 class
         /// </summary>
-        public OtpReadStep(Dna2 dna2, OtpTargetHw_e target, OtpIds_e otpid, bool simulation)
+        public OtpReadStep(Dna2 dna2, NodeIds target, OtpEntryId_e otpid, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -86,7 +87,7 @@ namespace Dna2Components.Instrument
             {
                 // The CAN ID is reported as a hex string with a "0x" prefix. The other IDs are
                 // returned as the ident strings unchanged.
-                case OtpIds_e.DEVICE_CAN_ID:
+                case OtpEntryId_e.CAN_ID:
 
                     byte[] c = BitConverter.GetBytes(ident.CanID);
                     string conv = "";
@@ -107,21 +108,19 @@ namespace Dna2Components.Instrument
                     _rtn_str = "0x" + Int16.Parse(conv).ToString("X");
                     break;
 
-                case OtpIds_e.DIR_NUMBER:
+                case OtpEntryId_e.DIR_NUMBER:
                     _rtn_str = ident.DIR_Number;
                     break;
 
-                case OtpIds_e.MATERIAL_NUMBER:
+                case OtpEntryId_e.MATERIAL_NUMBER:
                     _rtn_str = ident.MaterialNumber;
                     break;
 
-                case OtpIds_e.SERIAL_NUMBER:
+                case OtpEntryId_e.MODULE_SERIAL_NUMBER:
                     _rtn_str = ident.ModuleSerialNumber;
                     break;
 
-                // This OTP id is answered from ident.SerialNumber, while SERIAL_NUMBER above uses
-                // ModuleSerialNumber.
-                case OtpIds_e.USER_CONTROL_WORD:
+                case OtpEntryId_e.SERIAL_NUMBER:
                     _rtn_str = ident.SerialNumber;
                     break;
                 // Any enum value without a case fails the step instead of returning an empty
@@ -178,8 +177,8 @@ namespace Dna2Components.Instrument
             [NonSerialized]
             private Dna2 _dna2;
             private bool _simulation;
-            private OtpTargetHw_e _targethw;
-            private OtpIds_e _targetotpid;
+            private NodeIds _targethw;
+            private OtpEntryId_e _targetotpid;
             internal Dna2 Dna2
             {
                 set { _dna2 = value; }
@@ -195,14 +194,14 @@ namespace Dna2Components.Instrument
 
             // Target module, retrieve otp id, and link to the OTP id data
             [DisplayName("OTP Target")]
-            public OtpTargetHw_e TargetHw
+            public NodeIds TargetHw
             {
                 get { return _targethw; }
                 set { _targethw = value; }
             }
 
             [DisplayName("OTP ID")]
-            public OtpIds_e TargetOtpId
+            public OtpEntryId_e TargetOtpId
             {
                 get { return _targetotpid; }
                 set { _targetotpid = value; }
@@ -224,8 +223,8 @@ namespace Dna2Components.Instrument
             {
                 // These defaults apply to new prototypes and to the deserializer's instance before
                 // the XML values overwrite them.
-                TargetHw = OtpTargetHw_e.HAPTIC;
-                TargetOtpId = OtpIds_e.DIR_NUMBER;
+                TargetHw = NodeIds.InstrumentMaster;
+                TargetOtpId = OtpEntryId_e.DIR_NUMBER;
             }
             #region IStepPrototype Members
 

@@ -1,4 +1,5 @@
 using System;
+using Dna2CSharp;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
@@ -23,14 +24,14 @@ namespace Dna2Components.Instrument
         private bool _simulation;
 
         // Target, destination, and ID that the target should change to.
-        private readonly OtpTargetHw_e _target;
-        private readonly OtpTargetHw_e _destination;
+        private readonly NodeIds _target;
+        private readonly NodeIds _destination;
         private readonly UInt32 _destinationCanId;
 
         /// <summary>
                  /// Constructor must receive instantiated Dna2 class
                  /// </summary>
-        public OtpUpdateCanIdStep(Dna2 dna2, OtpTargetHw_e target, OtpTargetHw_e destination, UInt32 destinationCanId, bool simulation)
+        public OtpUpdateCanIdStep(Dna2 dna2, NodeIds target, NodeIds destination, UInt32 destinationCanId, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -97,7 +98,7 @@ namespace Dna2Components.Instrument
                 var otpwrite = new OtpWrite();
                 // The returned byte is not inspected here. Error handling is left to WriteOtp,
                 // which receives the step description for its messages.
-                data = await otpwrite.WriteOtp(_dna2, _target, OtpIds_e.DEVICE_CAN_ID, results_otp_cmd, StepDescription, "");
+                data = await otpwrite.WriteOtp(_dna2, _target, OtpEntryId_e.CAN_ID, results_otp_cmd, StepDescription, "");
             }
             else
             {
@@ -160,8 +161,8 @@ namespace Dna2Components.Instrument
             [NonSerialized]
             private Dna2 _dna2;
             private bool _simulation;
-            private OtpTargetHw_e _targethw;
-            private OtpTargetHw_e _destinationhw;
+            private NodeIds _targethw;
+            private NodeIds _destinationhw;
             private UInt32 _destinationcanid;
             internal Dna2 Dna2
             {
@@ -178,14 +179,14 @@ namespace Dna2Components.Instrument
             }
 
             [DisplayName("Target Node")]
-            public OtpTargetHw_e TargetHw
+            public NodeIds TargetHw
             {
                 get { return _targethw; }
                 set { _targethw = value; }
             }
 
             [DisplayName("Destination Node")]
-            public OtpTargetHw_e DestinationHw
+            public NodeIds DestinationHw
             {
                 get { return _destinationhw; }
                 set { _destinationhw = value; }
@@ -211,11 +212,11 @@ namespace Dna2Components.Instrument
 
             public OtpUpdateCanIdStepPrototype()
             {
-                // By default a module currently seen as ARMADA is renamed to HAPTIC. The ID is the
-                // HAPTIC enum's numeric value.
-                TargetHw = OtpTargetHw_e.ARMADA;
-                DestinationHw = OtpTargetHw_e.HAPTIC;
-                DestinationCanId = (uint)OtpTargetHw_e.HAPTIC;
+                // By default a module currently seen as the master placeholder is renamed to the
+                // instrument master. The ID is the InstrumentMaster node id.
+                TargetHw = NodeIds.MasterPlaceholder;
+                DestinationHw = NodeIds.InstrumentMaster;
+                DestinationCanId = (uint)NodeIds.InstrumentMaster;
             }
             #region IStepPrototype Members
 

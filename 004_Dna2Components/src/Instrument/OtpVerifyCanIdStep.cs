@@ -16,11 +16,11 @@ namespace Dna2Components.Instrument
         public const string StepDescription = "Instrument - OTP Verify CAN Id";
         private Dna2 _dna2;
         private readonly bool _simulation;
-        private readonly OtpTargetHw_e _target;
+        private readonly NodeIds _target;
         private readonly IInputSource<double> _expectedCanId;
 
         /*******************************************/
-        public OtpVerifyCanIdStep(Dna2 dna2, OtpTargetHw_e target, IInputSource<double> canId, bool simulation)
+        public OtpVerifyCanIdStep(Dna2 dna2, NodeIds target, IInputSource<double> canId, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;

@@ -57,7 +57,7 @@ namespace Dna2Components.Instrument
             /// <summary>
             /// Default target for new prototypes and for XML missing the TargetHw element.
             /// </summary>
-            private OtpTargetHw_e _target = OtpTargetHw_e.TWIST;
+            private NodeIds _target = NodeIds.InstrumentMaster;
 
             private const string ResourceTagData = "OtpData";
 
@@ -73,7 +73,7 @@ namespace Dna2Components.Instrument
             }
 
             [DisplayName("OTP Target")]
-            public OtpTargetHw_e TargetHw
+            public NodeIds TargetHw
             {
                 get { return _target; }
                 set { _target = value; }
@@ -97,7 +97,7 @@ namespace Dna2Components.Instrument
             /// </summary>
             public OtpVerifyCanIdStepPrototype()
             {
-                TargetHw = OtpTargetHw_e.TWIST;
+                TargetHw = NodeIds.InstrumentMaster;
             }
 
             /*******************************************/

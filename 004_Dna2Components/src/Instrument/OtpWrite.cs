@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Dna2CSharp;
 using Dna2DLib;
 
-using NodeIds = Dna2DLib.CanFrames.NodeIds;
 
 using StepInterfaces;
 using StepInterfaces.Exceptions;
@@ -22,13 +21,13 @@ namespace Dna2Components.Instrument
         /// <summary>
         /// Any nonzero return code throws StepFailedException, so a returned value is always 0.
         /// </summary>
-        public async Task<byte> WriteOtp(Dna2 dna2, NodeIds target, OtpIds_e otp_id, string otp_data, string step_desc, string write_desc = "")
+        public async Task<byte> WriteOtp(Dna2 dna2, NodeIds target, OtpEntryId_e otp_id, string otp_data, string step_desc, string write_desc = "")
         {
             byte rc = await Utils.OtpWrite(dna2.Client, step_desc, MakeOtpMsg(otp_data, otp_id), target);
 
             if (rc != 0)
             {
-                string err_msg = string.Format("Error updating OTP {0}, return code <{1}>.",write_desc, ((OtpReturns)rc).ToString());
+                string err_msg = string.Format("Error updating OTP {0}, return code <{1}>.",write_desc, ((OtpAccessStatus_e)rc).ToString());
 
                 throw new StepFailedException(step_desc, err_msg);
             }
@@ -36,7 +35,7 @@ namespace Dna2Components.Instrument
             return rc;
         }
 
-        private List<byte> MakeOtpMsg(string otp_data, OtpIds_e otp_id)
+        private List<byte> MakeOtpMsg(string otp_data, OtpEntryId_e otp_id)
         {
             // Message layout: one OTP id byte, then the data bytes. ASCII encoding turns chars
             // above 0x7F into '?'.

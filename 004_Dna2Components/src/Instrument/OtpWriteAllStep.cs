@@ -10,7 +10,6 @@ using StepInterfaces;
 using StepInterfaces.Exceptions;
 using StepInterfaces.Attributes;
 
-using NodeIds = Dna2DLib.CanFrames.NodeIds;
 
 namespace Dna2Components.Instrument
 {
@@ -25,7 +24,7 @@ namespace Dna2Components.Instrument
         private Dna2 _dna2;
         private bool _simulation;
 
-        private OtpTargetHw_e _target;
+        private NodeIds _target;
 
         private readonly IInputSource<string> _otp_material_no;
         private readonly IInputSource<string> _otp_board_serial_no;
@@ -33,7 +32,7 @@ namespace Dna2Components.Instrument
         private readonly IInputSource<string> _otp_dir_no;
         private readonly IInputSource<string> _otp_module_serial_no;
 
-        public OtpWriteAllStep(Dna2 dna2, OtpTargetHw_e target, bool simulation,
+        public OtpWriteAllStep(Dna2 dna2, NodeIds target, bool simulation,
                                IInputSource<string> otp_material_no,
                                IInputSource<string> otp_board_serial_no,
                                IInputSource<string> otp_canids,
@@ -57,13 +56,13 @@ namespace Dna2Components.Instrument
             // other field is written.
             await ProcessCanId();
 
-            await ProcessOtpData(_otp_material_no.Get(), OtpIds_e.MATERIAL_NO, "Material No");
-            await ProcessOtpData(_otp_board_serial_no.Get(), OtpIds_e.SERIAL_NO, "Serial No");
-            await ProcessOtpData(_otp_dir_no.Get(), OtpIds_e.DIR_NO, "DIR No");
-            await ProcessOtpData(_otp_module_serial_no.Get(), OtpIds_e.MODULE_SERIAL_NO, "Module Serial No");
+            await ProcessOtpData(_otp_material_no.Get(), OtpEntryId_e.MATERIAL_NUMBER, "Material No");
+            await ProcessOtpData(_otp_board_serial_no.Get(), OtpEntryId_e.SERIAL_NUMBER, "Serial No");
+            await ProcessOtpData(_otp_dir_no.Get(), OtpEntryId_e.DIR_NUMBER, "DIR No");
+            await ProcessOtpData(_otp_module_serial_no.Get(), OtpEntryId_e.MODULE_SERIAL_NUMBER, "Module Serial No");
         }
 
-        private async Task<byte> ProcessOtpData(string otp_data, OtpIds_e otpid, string desc)
+        private async Task<byte> ProcessOtpData(string otp_data, OtpEntryId_e otpid, string desc)
         {
             byte rc = 0;
 
@@ -130,7 +129,7 @@ namespace Dna2Components.Instrument
             }
 
             OtpWrite otpset = new OtpWrite();
-            byte rc = await otpset.WriteOtp(_dna2, _target, OtpIds_e.CAN_IDS, canids_bytearr, StepDescription, "CAN IDs");
+            byte rc = await otpset.WriteOtp(_dna2, _target, OtpEntryId_e.CAN_ID, canids_bytearr, StepDescription, "CAN IDs");
 
             return rc;
         }

@@ -8,7 +8,6 @@ using Dna2DLib;
 
 using StepInterfaces;
 using StepInterfaces.Attributes;
-using StepInterfaces.Visitation;
 
 namespace Dna2Components.Instrument
 {
@@ -53,7 +52,7 @@ namespace Dna2Components.Instrument
             private Dna2 _dna2;
 
             private bool _simulation;
-            private OtpTargetHw_e _target;
+            private NodeIds _target;
 
             internal Dna2 Dna2
             {
@@ -69,7 +68,7 @@ namespace Dna2Components.Instrument
             }
 
             [DisplayName("OTP Target")]
-            public OtpTargetHw_e TargetHw
+            public NodeIds TargetHw
             {
                 get { return _target; }
                 set { _target = value; }
@@ -87,12 +86,12 @@ namespace Dna2Components.Instrument
             }
 
             /// <summary>
-            /// Default target is DCU; it is also used for any saved file that has no TargetHw
+            /// Default target is the instrument master; it is also used for any saved file that has no TargetHw
             /// element.
             /// </summary>
             public OtpWriteAllStepPrototype()
             {
-                TargetHw = OtpTargetHw_e.DCU;
+                TargetHw = NodeIds.InstrumentMaster;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

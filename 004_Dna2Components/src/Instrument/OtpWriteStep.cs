@@ -6,6 +6,7 @@ using System.ComponentModel;
 using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 using System.IO;
+using Dna2CSharp;
 using Dna2DLib;
 using System.Text.RegularExpressions;
 using System.Globalization;
@@ -21,7 +22,7 @@ namespace Dna2Components.Instrument
     {
         public const string StepDescription = "Instrument - OTP Write";
 
-        public OtpWriteStep(Dna2 dna2, OtpTargetHw_e target, OtpIds_e otpid, IInputSource<string> otp_data, bool simulation)
+        public OtpWriteStep(Dna2 dna2, NodeIds target, OtpEntryId_e otpid, IInputSource<string> otp_data, bool simulation)
         {
             _dna2 = dna2;
             _simulation = simulation;
@@ -35,7 +36,7 @@ namespace Dna2Components.Instrument
             // This value is read on every execution, so the input source can supply a different
             // value each run.
             string wdata = _otp_data.Get();
-            if (_otp_id == OtpIds_e.OTP_CAN)
+            if (_otp_id == OtpEntryId_e.CAN_ID)
             {
                 // Allows only hex digits, space and 'x'. Any other character, including a tab,
                 // fails the step before parsing.
@@ -80,8 +81,8 @@ namespace Dna2Components.Instrument
         Dna2 _dna2;
         bool _simulation;
 
-        OtpTargetHw_e _target;
-        OtpIds_e _otp_id;
+        NodeIds _target;
+        OtpEntryId_e _otp_id;
 
         readonly IInputSource<string> _otp_data;
     }
@@ -132,10 +133,10 @@ namespace Dna2Components.Instrument
             public bool Simulation { get; set; }
 
             [System.ComponentModel.DisplayName("OTP Target")]
-            public OtpTargetHw_e TargetHw { get; set; }
+            public NodeIds TargetHw { get; set; }
 
             [System.ComponentModel.DisplayName("OTP ID")]
-            public OtpIds_e TargetOtpId { get; set; }
+            public OtpEntryId_e TargetOtpId { get; set; }
 
             public override string ToString()
             {
@@ -154,8 +155,8 @@ namespace Dna2Components.Instrument
             /// </summary>
             public OtpWriteStepPrototype()
             {
-                TargetHw = OtpTargetHw_e.OTP_ACTUATION;
-                TargetOtpId = OtpIds_e.OTP_MODEL;
+                TargetHw = NodeIds.InstrumentMaster;
+                TargetOtpId = OtpEntryId_e.SERIAL_NUMBER;
             }
 
             public IStep Instantiate(IInstantiationVisitor visitor)

@@ -48,7 +48,7 @@ namespace Dna2Components.Instrument
                 {
                     // The module serial number in the PDF header comes from the DG board's ident,
                     // the same node that FormatDgReport reads again.
-                    Ident boardInfoDg = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DG);
+                    Ident boardInfoDg = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DGLocalController);
                     _report = new ReportPdf(_operatorName.Get(), "DG Module", boardInfoDg.ModuleSerialNumber, "Serial Number Report", "");
                     await FormatDgReport(_reportText);
                     _report.AddCenteredText(_reportText);
@@ -58,7 +58,7 @@ namespace Dna2Components.Instrument
                 }
                 case UnitUnderTestType.TC:
                 {
-                    Ident boardInfoTc = await Utils.GetIdentForNode(_dna2.Client, NodeIds.TC);
+                    Ident boardInfoTc = await Utils.GetIdentForNode(_dna2.Client, NodeIds.TCEjector);
                     _report = new ReportPdf(_operatorName.Get(), "TC Module", boardInfoTc.ModuleSerialNumber, "Serial Number Report", "");
                     await FormatTcReport(_reportText);
                     _report.AddCenteredText(_reportText);
@@ -67,7 +67,7 @@ namespace Dna2Components.Instrument
                 }
                 case UnitUnderTestType.DR:
                 {
-                    Ident boardInfoDr = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR);
+                    Ident boardInfoDr = await Utils.GetIdentForNode(_dna2.Client, NodeIds.InstrumentMaster);
                     _report = new ReportPdf(_operatorName.Get(), "DR Module", boardInfoDr.ModuleSerialNumber, "Serial Number Report", "");
                     await FormatDrReport(_reportText);
                     _report.AddCenteredText(_reportText);
@@ -78,7 +78,7 @@ namespace Dna2Components.Instrument
                 {
                     // Whole-instrument report with three pages: DG and TC, then DR, then the
                     // chassis boards.
-                    Ident boardInfo = await Utils.GetIdentForNode(_dna2.Client, NodeIds.CH_Master);
+                    Ident boardInfo = await Utils.GetIdentForNode(_dna2.Client, NodeIds.HandlerYAxis);
                     _report = new ReportPdf(_operatorName.Get(), "QX One Instrument", boardInfo.ModuleSerialNumber, "Serial Number Report", "");
                     // DG and TC are added to one list and go on the first page together. The list
                     // is cleared only after AddCenteredText, so the page holds both sections
@@ -96,23 +96,22 @@ namespace Dna2Components.Instrument
 
                     // All chassis idents are awaited one after another before any text is added,
                     // so one failed read stops the step before this page is written.
-                    Ident axisY = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DT_AxisY);
-                    Ident axisZ = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DT_AxisZ);
-                    Ident entryHotel = await Utils.GetIdentForNode(_dna2.Client, NodeIds.CH_Flow_TC_EH);
-                    Ident exitHotel = await Utils.GetIdentForNode(_dna2.Client, NodeIds.CH_Flow_TC_EO);
-                    Ident fanBottleController = await Utils.GetIdentForNode(_dna2.Client, NodeIds.CH_Flow_DG_BottleAndFans);
-                    Ident frontDoor = await Utils.GetIdentForNode(_dna2.Client, NodeIds.FrontDoor);
-                    Ident powerAndCanDistribution = await Utils.GetIdentForNode(_dna2.Client, NodeIds.CH_PowerBoard);
+                    Ident axisY = await Utils.GetIdentForNode(_dna2.Client, NodeIds.HandlerXAxis);
+                    Ident axisZ = await Utils.GetIdentForNode(_dna2.Client, NodeIds.HandlerZAxis);
+                    Ident entryHotel = await Utils.GetIdentForNode(_dna2.Client, NodeIds.EntryHotel);
+                    Ident exitHotel = await Utils.GetIdentForNode(_dna2.Client, NodeIds.ExitHotel);
+                    Ident fanBottleController = await Utils.GetIdentForNode(_dna2.Client, NodeIds.BottleAndFanController);
+                    Ident frontDoor = await Utils.GetIdentForNode(_dna2.Client, NodeIds.FrontDoorBoard);
+                    Ident powerAndCanDistribution = await Utils.GetIdentForNode(_dna2.Client, NodeIds.PowerCanDist);
 
                     // DR text was already added to the report above, so the list is cleared before
                     // the chassis page is built, otherwise the DR lines would repeat.
                     _reportText.Clear();
                     _reportText.Add("Chassis Boards");
                     _reportText.Add("    - Handler X Axis:");
-                    // This entry uses the DT_AxisY ident.
-                    FormatBoardInfo(axisY);
+                                        FormatBoardInfo(axisY);
                     _reportText.Add("    - Handler Y Axis:");
-                    // This entry uses the CH_Master ident read at the start of this case, which
+                    // This entry uses the HandlerYAxis ident read at the start of this case, which
                     // also supplies the instrument serial number in the report header.
                     FormatBoardInfo(boardInfo);
                     _reportText.Add("    - Handler Z Axis:");
@@ -143,8 +142,8 @@ namespace Dna2Components.Instrument
         private async Task FormatDgReport(List<string> reportText)
         {
             //**********DG section**********
-            Ident dgBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DG);
-            Ident dgFluidicsBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DG_Flow);
+            Ident dgBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DGLocalController);
+            Ident dgFluidicsBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DGFluidicsController);
             // The module serial number is taken from the DG local controller's ident.
             reportText.Add("DG Module Serial Number:  " + dgBoard.ModuleSerialNumber);
             reportText.Add("    - DG Local Controller:");
@@ -158,8 +157,8 @@ namespace Dna2Components.Instrument
         /// </summary>
         private async Task FormatTcReport(List<string> reportText)
         {
-            Ident tcLocalCntrlBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.TC_LC);
-            Ident tcBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.TC);
+            Ident tcLocalCntrlBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.TCLocalController);
+            Ident tcBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.TCEjector);
             // The module serial number comes from the TC node, which is listed here as the Ejector
             // board, not from the local controller.
             reportText.Add("TC Module Serial Number:  " + tcBoard.ModuleSerialNumber);
@@ -176,16 +175,16 @@ namespace Dna2Components.Instrument
             // All ten idents are read before any line is added, so a failed read leaves the list
             // without a partial DR section. Labels are added in a fixed order that does not follow
             // the read order.
-            Ident instrumentMaster = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR_InstrumentMaster);
-            Ident detectorTempBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.CH_Heater);
-            Ident drBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR);
-            Ident drFluidicsBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR_Flow);
-            Ident drLedDrive = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DT_LedDriverBoard);
-            Ident axisX = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR_AxisX);
-            Ident axisY = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR_AxisY);
-            Ident axisZ = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR_AxisZ);
-            Ident pistonPump1 = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR_Flow_PP1);
-            Ident pistonPump2 = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DR_Flow_PP2);
+            Ident instrumentMaster = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DRMaster);
+            Ident detectorTempBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.Detector);
+            Ident drBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.InstrumentMaster);
+            Ident drFluidicsBoard = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DRFluidicsController);
+            Ident drLedDrive = await Utils.GetIdentForNode(_dna2.Client, NodeIds.DetectorLedDrive);
+            Ident axisX = await Utils.GetIdentForNode(_dna2.Client, NodeIds.AxisX);
+            Ident axisY = await Utils.GetIdentForNode(_dna2.Client, NodeIds.AxisY);
+            Ident axisZ = await Utils.GetIdentForNode(_dna2.Client, NodeIds.AxisZ);
+            Ident pistonPump1 = await Utils.GetIdentForNode(_dna2.Client, NodeIds.PistonPump1);
+            Ident pistonPump2 = await Utils.GetIdentForNode(_dna2.Client, NodeIds.PistonPump2);
 
             // The DR module serial number is taken from the DR node's ident.
             reportText.Add("DR Module Serial Number:  " + drBoard.ModuleSerialNumber);

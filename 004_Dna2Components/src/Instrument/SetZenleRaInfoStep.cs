@@ -54,7 +54,7 @@ namespace Dna2Components.Instrument
                 InitializeNodes();
 
                // Transfer DR SN to Instrument Master
-                InstrumentMaster.Transfer(InstrumentMasterBulkTransferTypes.UserInstrumentSerialNumberTransfer, instrumentInfoFile);
+                InstrumentMaster.Transfer(InstrumentMasterBulkTransferTypes.BulkTypeWriteInstrumentInfo, instrumentInfoFile);
             }
             return Task.FromResult<object>(null);
         }

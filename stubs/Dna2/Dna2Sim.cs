@@ -154,6 +154,7 @@ namespace Dna2Stub
                 return New(method.Substring(4), args);
             if (method.StartsWith("delete_"))
             {
+                ActiveEventSets.Remove(self);
                 Handles.Remove(Handle(args[0]));
                 return null;
             }
@@ -200,6 +201,9 @@ namespace Dna2Stub
                 return Command(self, cls, member, args);
             if (kind != null)
                 return self?[member] as SimObject ?? new SimObject(kind);
+            // A node's "values" may give the plain answer of a query ({"Axis_VerifyApiVersion": false}).
+            if (((self?["node"] as SimObject)?["values"] as JObject)?[cls + "_" + member] is JValue answer)
+                return answer.Value;
             return self?[member] ?? (member.StartsWith("Verify") || member.StartsWith("Is") ? (object)true : null);
         }
 
@@ -224,6 +228,10 @@ namespace Dna2Stub
                         o.Items.Add((SimObject)New("Event", args));
                     else if (args.Length == 1)
                         o.Items.Add(Obj(args[0]).Clone());
+                    // A set listens from the moment it is built, so that an event answering a command sent
+                    // before Activate is not missed.
+                    o["triggered"] = new List<SimObject>();
+                    ActiveEventSets.Add(o);
                     break;
                 case "DeviceInfo":
                     if (args.Length == 2)
@@ -456,6 +464,7 @@ namespace Dna2Stub
             int n = args.Length;
             if (n > 2 && args[n - 1] is uint && args[n - 2] is ulong) n -= 2;
             else if (n > 1 && args[n - 1] is ulong) n -= 1;
+            object asyncId = n < args.Length ? args[n] : null;
             var given = args.Skip(1).Take(n - 1).ToArray();
             string key = member;
             if (member == "ConfigSet" || member == "ConfigGet")
@@ -469,7 +478,7 @@ namespace Dna2Stub
             if ((node?["failures"] as JObject)?[cls + "_" + member] is JToken failure)
             {
                 response["Status"] = EnumValue(failure, "CommunicationStatus");
-                return response;
+                return Reply(service, response, asyncId);
             }
             if (fromFile?[cls + "_" + member] is JObject preset)
                 values.AddRange(preset.Properties().Select(p => new KeyValuePair<string, object>(p.Name, p.Value.ToObject<double>())));
@@ -485,6 +494,22 @@ namespace Dna2Stub
                 values.Add(new KeyValuePair<string, object>(member == "ConfigGet" ? ConfigName(cls, given[0]) : member, service[key]));
             response["values"] = values;
             RaiseFollowingEvents(cls + "_" + member, node);
+            return Reply(service, response, asyncId);
+        }
+
+        /// <summary>
+        /// A command sent with an async id is also answered through the ApiCallback's OnCommand, with a
+        /// command transaction that carries the node, the async id and the response.
+        /// </summary>
+        private static SimObject Reply(SimObject service, SimObject response, object asyncId)
+        {
+            if (asyncId == null)
+                return response;
+            var transaction = new SimObject("TransactionCommand");
+            transaction["NodeIdT"] = service["NodeId"];
+            transaction["AsyncId"] = asyncId;
+            transaction["ResponseT"] = response;
+            ThreadPool.QueueUserWorkItem(_ => CallBack(3, transaction));
             return response;
         }
 
@@ -547,9 +572,12 @@ namespace Dna2Stub
                     return set;
                 case "Activate":
                     set["waitType"] = args[1];
-                    set["triggered"] = new List<SimObject>();
-                    set.Items.ForEach(e => e["IsTriggered"] = false);
-                    if (!ActiveEventSets.Contains(set)) ActiveEventSets.Add(set);
+                    if (!ActiveEventSets.Contains(set))
+                    {
+                        set["triggered"] = new List<SimObject>();
+                        set.Items.ForEach(e => e["IsTriggered"] = false);
+                        ActiveEventSets.Add(set);
+                    }
                     return true;
                 case "Evaluate": return Evaluate(set, Obj(args[1]));
                 case "IsTriggered": return IsTriggered(set);

@@ -14,13 +14,13 @@ using DotNet.Utils;
 using Dna2Components.PowerCanDist;
 using Dna2Components.Hotel;
 using Dna2Components.FrontDoor;
-using Dna2Components.Instrument;
 using Dna2Components.Handler;
 using Dna2Components.BottleFanController;
 using Dna2Components.DG;
 using Dna2Components.DR;
 using Dna2Components.Motor;
 using Dna2Components.TC;
+using Dna2Components.Instrument;
 
 namespace Dna2Components
 {
@@ -353,6 +353,17 @@ namespace Dna2Components
                 //Instrument
                 new RoleCallStepFactory (_dna2),
                 new GetBoardIdentStepFactory(_dna2),
+                new SetZenleRaInfoStepFactory(_dna2),
+                new ShowZenleRaInfoStepFactory(_dna2),
+                new SerialNumberReportStepFactory(_dna2),
+                new PlateRfidTagReadStepFactory(_dna2),
+                new OtpWriteAllStepFactory(_dna2),
+                new OtpWriteStepFactory(_dna2),
+                new OtpReadStepFactory(_dna2),
+                new OtpCheckContentStepFactory(_dna2),
+                new OtpUpdateCanIdStepFactory(_dna2),
+                new OtpVerifyCanIdStepFactory(_dna2),
+                new GetStatusAndAssertInfoStepFactory(_dna2),
                 new GenerateOverlappingTrafficStepFactory(_dna2),
             };
         }

@@ -119,6 +119,7 @@ namespace Dna2Components
                 new MakeConfigChangesPermanentStepFactory(_dna2),
                 new UpdateNodeToStdConfigValuesStepFactory(_dna2),
                 new BackupNodeConfigAndCalValuesStepFactory(_dna2),
+                new ResetAllNodesIntoBootloaderStepFactory(_dna2),
                 new InjectEventStepFactory(_dna2),
                 new HomeMotorStepFactory(_dna2),
                 new MoveMotorStepFactory(_dna2),

@@ -1,3 +1,4 @@
+using Dna2CSharp;
 using Dna2DLib;
 using StepInterfaces;
 using System.Collections.Generic;
@@ -27,7 +28,8 @@ namespace Dna2Components
         {
             _dna2 = dna2;
             _simulation = simulation;
-            _nodeIdsToExclude = new List<NodeIds> { NodeIds.CanRouter, NodeIds.Restricted, NodeIds.GatewayCan, NodeIds.Invalid };
+            _nodeIdsToExclude = new List<NodeIds> { NodeIds.Brodcast, NodeIds.MulticastGroup1, NodeIds.MulticastGroup2, NodeIds.MulticastGroup3,
+                NodeIds.MulticastGroup4, NodeIds.MulticastGroup5, NodeIds.MulticastGroup6, NodeIds.MulticastGroup7, NodeIds.Undefined };
         }
 
         public async Task Execute()
@@ -39,9 +41,9 @@ namespace Dna2Components
                 foreach (var nodeId in nodeIds)
                 {
                     var node = new NodeContainer(_dna2, nodeId);
-                    // Every node uses the same async ID, because each call passes a timeout and is
-                    // handled before the next node is reset.
-                    var cmdResp = Dna2DLib.Utils.CheckForApiError(node.GlobalSvc.SystemReset(SystemResetCmd_e.BootloaderCmd, _asyncId, _resetTimeoutMs), StepDescription, "Reset node into bootloader.", "");
+                    // Every node uses the same async ID, because each call is answered before the
+                    // next node is reset. The command is GlobalSvc's reset key.
+                    var cmdResp = Dna2DLib.Utils.CheckForApiError(node.GlobalSvc.SystemReset((uint)SystemResetCmd_e.CMD_RESET_INTO_BOOT, _asyncId), StepDescription, "Reset node into bootloader.");
                     var resetStatus = cmdResp.ParameterByNameAsValue("ResetStatus").uint8;
 
                     // Any non-zero ResetStatus stops the loop, so nodes later in the list are left

@@ -10,6 +10,7 @@ using Dna2Components;
 using Dna2Components.Instrument;
 using Dna2Stub;
 using System.Reflection;
+using Tests.Components.BottleFanController;
 using Tests.StepFramework;
 using Xunit;
 using static GenericComponents.FixedInputStringStepFactory;
@@ -157,6 +158,24 @@ namespace Tests.Components.Firmware
                 Assert.Equal(new[] { "HandlerXAxis:Faulted", "AxisX:Faulted" }, run.StepStates());
                 Assert.Contains("Node HandlerXAxis was not found.", run.Prompts.First());
                 Assert.Contains("Upgrading of node AxisX failed: Error: Address out of range!", run.Prompts.Last());
+            }
+        }
+
+        /// <summary>
+        /// Every node of the instrument is reset into its bootloader in turn, until one answers with a reset status
+        /// other than 0, which fails the step.
+        /// </summary>
+        [Fact]
+        public void ResetIntoTheBootloaderStopsAtANodeThatRefuses()
+        {
+            var nodes = Enum.GetValues(typeof(NodeIds)).Cast<NodeIds>().Where(n => n >= NodeIds.MasterPlaceholder && n < NodeIds.Undefined).Select(n =>
+                "{ \"id\": \"" + n + "\"" + (n == NodeIds.AxisY ? ", \"values\": { \"GlobalSvc_SystemReset\": { \"ResetStatus\": 3 } }" : "") + " }");
+            File.WriteAllText("all.json", "{ \"nodes\": [ " + string.Join(", ", nodes) + " ] }");
+            using (var set = new Dna2SystemSet(Path.Combine(_dir, "all.json")))
+            {
+                set.Add<object>(ResetAllNodesIntoBootloaderStep.StepDescription, "reset");
+                Assert.Equal(new[] { "reset:Faulted" }, set.Execute());
+                Assert.Contains("Failed to reset AxisY - SystemReset status:3", set.Run.Prompts.Single());
             }
         }
 

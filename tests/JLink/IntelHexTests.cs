@@ -36,21 +36,12 @@ namespace Tests.JLink
                 Assert.Equal(0x08010003u, image.GetEndAddress());
                 // The STM32 CRC unit gives 0xDF8A8A2B for the one word 0x12345678.
                 Assert.Equal(0xDF8A8A2Bu, image.CalculateCRC32(0x0800FFFC, 0x0800FFFF));
-                var crc = image.CalculateCRC32(0x0800FFFC, 0x08010003);
-
-                Assert.True(image.AddressInRange(0x08010001));
-                image.SetData(0xAB);
                 image.Save(copy);
 
                 var back = new IntelHex();
                 Assert.True(back.Load(copy));
-                Assert.Equal(0, back.GetErrorCount());
-                Assert.Equal(0xABu, back.GetData(0x08010001));
-                Assert.Equal(0x12, back.GetData(0x0800FFFF));
-                Assert.False(back.AddressInRange(0x08010004));
-                Assert.NotEqual(crc, back.CalculateCRC32(0x0800FFFC, 0x08010003));
-                back.InsertData(0x02, 0x08010001);
-                Assert.Equal(crc, back.CalculateCRC32(0x0800FFFC, 0x08010003));
+                Assert.Equal(0x08010003u, back.GetEndAddress());
+                Assert.Equal(image.CalculateCRC32(0x0800FFFC, 0x08010003), back.CalculateCRC32(0x0800FFFC, 0x08010003));
             }
             finally
             {

@@ -7,8 +7,9 @@ using System.Text;
 namespace PriviNor.Shared
 {
     /// <summary>
-    /// Writes a diagnostics report for network upload failures: the process threads, the calling
-    /// thread's stack, the network interfaces and the TCP connections and listeners of the machine.
+    /// Writes a diagnostics report for network upload failures: the calling thread's stack, the
+    /// network interfaces and the TCP connections and listeners of the machine. The process threads
+    /// are left out: Mono does not list them (Process.Threads is null there).
     /// </summary>
     public static class NetworkDiagnosticsReport
     {
@@ -18,11 +19,6 @@ namespace PriviNor.Shared
             Process process = Process.GetCurrentProcess();
             report.AppendLine(string.Format("Network diagnostics of process {0} ({1}) at {2:yyyy-MM-dd HH:mm:ss}", process.ProcessName, process.Id, DateTime.Now));
 
-            report.AppendLine("Threads:");
-            foreach (ProcessThread thread in process.Threads)
-            {
-                report.AppendLine(string.Format("  {0}: {1}", thread.Id, thread.ThreadState));
-            }
             report.AppendLine("Calling thread stack:");
             report.AppendLine(new StackTrace(1, true).ToString());
 

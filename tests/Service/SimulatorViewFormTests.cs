@@ -1,6 +1,9 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Tests.Simulator;
 using Xunit;
 using ZENLERA.InstrumentControl.Service.Views;
@@ -12,7 +15,8 @@ namespace Tests.Service
     /// <summary>
     /// The simulator window 014 shows in -s mode, on the simulator of the simulator tests (one
     /// simulator per process): its buttons inject errors through the simulator only while the
-    /// instrument is connected (Enable), as the service drives it.
+    /// instrument is connected (Enable), as the service drives it, and offer the codes of the
+    /// simulator's error-code table.
     /// </summary>
     [Collection("Simulator")]
     public class SimulatorViewFormTests
@@ -25,7 +29,7 @@ namespace Tests.Service
         }
 
         [Fact]
-        public void WindowInjectsAndClearsErrorsOnlyWhileEnabled()
+        public void WindowInjectsAndClearsTableErrorsOnlyWhileEnabledAndPlatesRunAfterwards()
         {
             ZENLERASimulatorViewForm form = null;
             ManualResetEventSlim shown = new ManualResetEventSlim(false);
@@ -44,17 +48,26 @@ namespace Tests.Service
                 ComboBox codes = (ComboBox)controls[1];
                 Button trigger = (Button)controls[2];
                 Button clear = (Button)controls[3];
-                form.Invoke((MethodInvoker)(() => codes.SelectedItem = InstrumentErrorCodes.TC_LID_UNKNOWN_ERROR));
+                int start = m_Fixture.Callback.Events.Count;
 
                 form.Invoke((MethodInvoker)trigger.PerformClick);
                 Thread.Sleep(500);
-                Assert.DoesNotContain(m_Fixture.Callback.Events, e => e[0].Equals("Error") && e[2].Equals(InstrumentErrorCodes.TC_LID_UNKNOWN_ERROR));
+                Assert.DoesNotContain(m_Fixture.Callback.Events.Skip(start), e => e[0].Equals("Error"));
 
                 form.Enable();
+                string table = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZENLERASimulator", "DNA2InstrumentErrorCodes.json"));
+                Assert.Equal(JArray.Parse(table).Select(e => (string)e["ErrorCode"]),
+                             (string[])form.Invoke((Func<string[]>)(() => codes.Items.Cast<object>().Select(c => c.ToString()).ToArray())));
+                form.Invoke((MethodInvoker)(() => codes.SelectedItem = InstrumentErrorCodes.TC_LID_UNKNOWN_ERROR));
                 form.Invoke((MethodInvoker)trigger.PerformClick);
                 Assert.True(m_Fixture.Callback.WaitFor(5000, "Error", InstrumentErrorType.Warning, InstrumentErrorCodes.TC_LID_UNKNOWN_ERROR));
                 form.Invoke((MethodInvoker)clear.PerformClick);
                 Assert.True(m_Fixture.Callback.WaitFor(5000, "Cleared", InstrumentErrorCodes.TC_LID_UNKNOWN_ERROR));
+
+                // Plate transport goes on after the error.
+                Slots slot = new SimulatorTests(m_Fixture).LoadNewPlate();
+                m_Fixture.Simulator.AddPlate(new PlateInfo { SlotNum = slot, DoDg = true, DoTc = true, DoDr = true });
+                Assert.True(m_Fixture.Callback.WaitFor(60000, "Plate", slot, PlateStatus.IN_OUT), "plate did not reach the outbox");
             }
             finally
             {

@@ -26,7 +26,7 @@ namespace Tests.Simulator
         private List<object[]> EventsSince(int index) => Callback.Events.Skip(index).ToList();
 
         /// <summary>Asks for a new plate and waits until it is scanned and loaded; returns its slot.</summary>
-        private Slots LoadNewPlate()
+        internal Slots LoadNewPlate()
         {
             var start = Callback.Events.Count;
             _fixture.Simulator.NewPlate();

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Instrument;
 using ZENLERA.InstrumentControl.Simulator;
@@ -9,7 +10,9 @@ namespace ZENLERA.InstrumentControl.Service.Views
     /// <summary>
     /// The simulator's window: injects and clears instrument errors and well read errors through
     /// the simulator's IInstrumentErrorTrigger. Its controls are enabled while the simulated
-    /// instrument is connected; Enable and Disable may be called from any thread.
+    /// instrument is connected; Enable and Disable may be called from any thread. The codes offered
+    /// are those of the simulator's error-code table, read on Enable: the simulator has no info for
+    /// any other code.
     /// </summary>
     public class ZENLERASimulatorViewForm : Form
     {
@@ -30,12 +33,7 @@ namespace ZENLERA.InstrumentControl.Service.Views
                 m_ErrorTypeBox.Items.Add(errorType);
             }
             m_ErrorCodeBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 320 };
-            foreach (object errorCode in Enum.GetValues(typeof(InstrumentErrorCodes)))
-            {
-                m_ErrorCodeBox.Items.Add(errorCode);
-            }
             m_ErrorTypeBox.SelectedIndex = 0;
-            m_ErrorCodeBox.SelectedIndex = 0;
 
             Button triggerButton = new Button { Text = "Trigger error", AutoSize = true };
             triggerButton.Click += (sender, e) => m_ErrorTrigger.TriggerInstrumentError((Instrument.InstrumentErrorType)m_ErrorTypeBox.SelectedItem, (InstrumentErrorCodes)m_ErrorCodeBox.SelectedItem);
@@ -51,7 +49,21 @@ namespace ZENLERA.InstrumentControl.Service.Views
 
         public void Enable()
         {
-            RunOnUiThread(() => m_Panel.Enabled = true);
+            // Read as the simulator reads it: the service creates it with a HardCodedSimConfiguration.
+            InstrumentErrorCodes[] errorCodes = new DNA2InstrumentErrorHandlerAdapter(new HardCodedSimConfiguration()).AllErrorCodesInfo.Keys.ToArray();
+            RunOnUiThread(() =>
+            {
+                m_ErrorCodeBox.Items.Clear();
+                foreach (InstrumentErrorCodes errorCode in errorCodes)
+                {
+                    m_ErrorCodeBox.Items.Add(errorCode);
+                }
+                if (errorCodes.Length > 0)
+                {
+                    m_ErrorCodeBox.SelectedIndex = 0;
+                }
+                m_Panel.Enabled = true;
+            });
         }
 
         public void Disable()

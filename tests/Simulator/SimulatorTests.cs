@@ -34,7 +34,8 @@ namespace Tests.Simulator
             var slot = (Slots)EventsSince(start).First(e => (string)e[0] == "Scanned")[1];
             // The configuration has inbox doors: the plate goes in while the door is open.
             _fixture.Simulator.EntryDoorControl(DoorControl.OPEN);
-            Assert.True(Callback.WaitFor(10000, "Slot", slot, SlotLifecycleStatus.LT_Loaded), "plate not loaded");
+            // Since start: the slot may have been loaded before, by an earlier plate.
+            Assert.True(RecordingCallback.WaitUntil(10000, () => EventsSince(start).Any(e => e.SequenceEqual(new object[] { "Slot", slot, SlotLifecycleStatus.LT_Loaded }))), "plate not loaded");
             var closing = Callback.Events.Count;
             _fixture.Simulator.EntryDoorControl(DoorControl.CLOSE);
             Assert.True(RecordingCallback.WaitUntil(5000, () => EventsSince(closing).Any(e => e.SequenceEqual(new object[] { "Door", DoorStatus.CLOSED }))));

@@ -9,8 +9,8 @@ using StepInterfaces.Exceptions;
 namespace Dna2Components
 {
     /// <summary>
-    /// Sends SystemReset with the bootloader command to every node in turn, apart from the router,
-    /// gateway, restricted and invalid IDs.
+    /// Sends SystemReset with the bootloader command to every board in turn, apart from the IDs
+    /// that are not boards (broadcast, multicast groups, undefined, master placeholder, bus sentinel).
     /// </summary>
     public class ResetAllNodesIntoBootloaderStep : IStep
     {
@@ -29,7 +29,7 @@ namespace Dna2Components
             _dna2 = dna2;
             _simulation = simulation;
             _nodeIdsToExclude = new List<NodeIds> { NodeIds.Brodcast, NodeIds.MulticastGroup1, NodeIds.MulticastGroup2, NodeIds.MulticastGroup3,
-                NodeIds.MulticastGroup4, NodeIds.MulticastGroup5, NodeIds.MulticastGroup6, NodeIds.MulticastGroup7, NodeIds.Undefined };
+                NodeIds.MulticastGroup4, NodeIds.MulticastGroup5, NodeIds.MulticastGroup6, NodeIds.MulticastGroup7, NodeIds.Undefined, NodeIds.MasterPlaceholder, NodeIds.BusSentinel };
         }
 
         public async Task Execute()

@@ -162,20 +162,22 @@ namespace Tests.Components.Firmware
         }
 
         /// <summary>
-        /// Every node of the instrument is reset into its bootloader in turn, until one answers with a reset status
-        /// other than 0, which fails the step.
+        /// Every board of the instrument (the device file holds the boards only) is reset into its bootloader in turn:
+        /// the step succeeds, or fails at a board that answers with a reset status other than 0.
         /// </summary>
-        [Fact]
-        public void ResetIntoTheBootloaderStopsAtANodeThatRefuses()
+        [Theory]
+        [InlineData("", "reset:Succeeded")]
+        [InlineData("AxisY", "reset:Faulted")]
+        public void ResetIntoTheBootloaderResetsEveryBoardOrStopsAtOneThatRefuses(string refusing, string state)
         {
-            var nodes = Enum.GetValues(typeof(NodeIds)).Cast<NodeIds>().Where(n => n >= NodeIds.MasterPlaceholder && n < NodeIds.Undefined).Select(n =>
-                "{ \"id\": \"" + n + "\"" + (n == NodeIds.AxisY ? ", \"values\": { \"GlobalSvc_SystemReset\": { \"ResetStatus\": 3 } }" : "") + " }");
-            File.WriteAllText("all.json", "{ \"nodes\": [ " + string.Join(", ", nodes) + " ] }");
-            using (var set = new Dna2SystemSet(Path.Combine(_dir, "all.json")))
+            var nodes = Enum.GetValues(typeof(NodeIds)).Cast<NodeIds>().Where(n => n > NodeIds.MasterPlaceholder && n < NodeIds.BusSentinel).Select(n =>
+                "{ \"id\": \"" + n + "\"" + (n.ToString() == refusing ? ", \"values\": { \"GlobalSvc_SystemReset\": { \"ResetStatus\": 3 } }" : "") + " }");
+            File.WriteAllText("boards.json", "{ \"nodes\": [ " + string.Join(", ", nodes) + " ] }");
+            using (var set = new Dna2SystemSet(Path.Combine(_dir, "boards.json")))
             {
                 set.Add<object>(ResetAllNodesIntoBootloaderStep.StepDescription, "reset");
-                Assert.Equal(new[] { "reset:Faulted" }, set.Execute());
-                Assert.Contains("Failed to reset AxisY - SystemReset status:3", set.Run.Prompts.Single());
+                Assert.Equal(new[] { state }, set.Execute());
+                Assert.Equal(refusing == "" ? 0 : 1, set.Run.Prompts.Count(p => p.Contains("Failed to reset " + refusing + " - SystemReset status:3")));
             }
         }
 

@@ -185,19 +185,9 @@ namespace Dna2Components.DR
                     throw new StepFailedException(StepDescription, "DR initialize failed.");
 
                 // The set is armed before InitializeDr is called, so an event sent back quickly is
-                // not lost. Some event ids appear twice in the set, which changes nothing about
-                // which events end the wait.
+                // not lost. It waits for DRInitialized alone: 008 defines no warning or failure
+                // event of the DR initialisation.
                 var initDrEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)DRMasterSvcEvents.DRInitialized));
-                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)DRMasterSvcEvents.DRInitialized));
-                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)DRMasterSvcEvents.DRInitialized));
-                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)DRMasterSvcEvents.DRInitialized));
-                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
-                    (byte)DRMasterSvcEvents.DRInitialized));
-                initDrEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc,
                     (byte)DRMasterSvcEvents.DRInitialized));
                 initDrEvents.Activate(EventSet.WaitTypes.Any);
 
@@ -208,10 +198,8 @@ namespace Dna2Components.DR
 
                 if (triggered)
                 {
-                    // Only the first event that fires counts. A warning is accepted as success; a
-                    // failure event or an info-only error event stops the run.
-                    if (initDrEvents.EventsTriggered[0].EventId != (byte)DRMasterSvcEvents.DRInitialized &&
-                        initDrEvents.EventsTriggered[0].EventId != (byte)DRMasterSvcEvents.DRInitialized)
+                    // Only the first event that fires counts: it must be DRInitialized.
+                    if (initDrEvents.EventsTriggered[0].EventId != (byte)DRMasterSvcEvents.DRInitialized)
                     {
                         throw new StepFailedException(StepDescription, "the DR failed to initialize");
                     }                    

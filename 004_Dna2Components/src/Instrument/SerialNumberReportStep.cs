@@ -109,7 +109,7 @@ namespace Dna2Components.Instrument
                     _reportText.Clear();
                     _reportText.Add("Chassis Boards");
                     _reportText.Add("    - Handler X Axis:");
-                                        FormatBoardInfo(axisY);
+                    FormatBoardInfo(axisY);
                     _reportText.Add("    - Handler Y Axis:");
                     // This entry uses the HandlerYAxis ident read at the start of this case, which
                     // also supplies the instrument serial number in the report header.

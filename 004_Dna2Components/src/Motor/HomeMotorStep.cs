@@ -88,7 +88,7 @@ namespace Dna2Components.Motor
                     await DG_Utils.RegulatePressure(homingTimeout.Token, DGFluidicsController.DGFluidicsController, _dna2);
 
                     // Both head checks run even if the first one fails, so the heatstaker is
-                    // always commanded to PCR as well. Each check is given 3000 as its limit.
+                    // always commanded to POS_UP as well. Each check is given 3000 as its limit.
                     bool pos = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
                     bool stake = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
 

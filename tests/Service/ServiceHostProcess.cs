@@ -10,7 +10,7 @@ namespace Tests.Service
 {
     /// <summary>
     /// Starts the host exe (003) as its README says, "mono ZENLERAInstrumentControlServiceHost.exe [-s]",
-    /// in a temp working folder, with the simulator's configuration copied there with short timings,
+    /// from a copy of its output folder in a temp folder, whose simulator configuration is made quick,
     /// and stops it (by its process id) when disposed.
     /// </summary>
     public class ServiceHostProcess : IDisposable
@@ -46,7 +46,7 @@ namespace Tests.Service
             {
                 WaitUntilFree(port);
             }
-            CopyFolder(Path.Combine(binFolder, "ZENLERASimulator"), Path.Combine(WorkFolder, "ZENLERASimulator"));
+            CopyFolder(binFolder, WorkFolder);
             string configPath = Path.Combine(WorkFolder, "ZENLERASimulator", "ZENLERASimulatedInstrumentControlConfig.json");
             JObject config = JObject.Parse(File.ReadAllText(configPath));
             // Scan and load waits are in seconds, the other times in ms.
@@ -60,14 +60,13 @@ namespace Tests.Service
             }
             File.WriteAllText(configPath, config.ToString());
 
-            ProcessStartInfo startInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(binFolder, "ZENLERAInstrumentControlServiceHost.exe") + "\" " + arguments)
+            ProcessStartInfo startInfo = new ProcessStartInfo("mono", "\"" + Path.Combine(WorkFolder, "ZENLERAInstrumentControlServiceHost.exe") + "\" " + arguments)
             {
                 WorkingDirectory = WorkFolder,
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             };
-            startInfo.EnvironmentVariables["ZENLERA_SIMULATOR_ROOT"] = WorkFolder;
             Process process = new Process { StartInfo = startInfo };
             process.OutputDataReceived += OnOutput;
             process.ErrorDataReceived += OnOutput;

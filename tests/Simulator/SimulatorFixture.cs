@@ -92,7 +92,6 @@ namespace Tests.Simulator
         public readonly ListLogger Logger = new ListLogger();
         public readonly InstrumentSimulator Simulator;
         public readonly bool Connected;
-        private readonly string _previousRoot = Environment.GetEnvironmentVariable(SimConfigurationFolder.RootVariable);
 
         public SimulatorFixture()
         {
@@ -113,8 +112,7 @@ namespace Tests.Simulator
             File.WriteAllText(Path.Combine(folder, "ZENLERASimulatedInstrumentControlConfig.json"), config.ToString());
             File.Copy(Path.Combine(shipped, "DNA2InstrumentErrorCodes.json"), Path.Combine(folder, "DNA2InstrumentErrorCodes.json"));
 
-            Environment.SetEnvironmentVariable(SimConfigurationFolder.RootVariable, Root);
-            Simulator = new InstrumentSimulator(Callback, new HardCodedSimConfiguration(), new JSONInstrumentConfigParser(Logger), Logger);
+            Simulator = new InstrumentSimulator(Callback, new FolderSimConfiguration(folder), new JSONInstrumentConfigParser(Logger), Logger);
             Connected = Simulator.Connect();
             RecordingCallback.WaitUntil(20000, () => Callback.Has("Instrument", InstrumentStatus.IDLE));
         }
@@ -139,9 +137,23 @@ namespace Tests.Simulator
         public void Dispose()
         {
             Simulator.Dispose();
-            Environment.SetEnvironmentVariable(SimConfigurationFolder.RootVariable, _previousRoot);
             Directory.Delete(Root, true);
         }
+    }
+
+    /// <summary>The shipped file names in the tests' own folder (an absolute Path is kept whole by Path.Combine).</summary>
+    public class FolderSimConfiguration : ISimConfiguration
+    {
+        private readonly HardCodedSimConfiguration _shipped = new HardCodedSimConfiguration();
+
+        public FolderSimConfiguration(string path)
+        {
+            Path = path;
+        }
+
+        public string Path { get; }
+        public string FileName => _shipped.FileName;
+        public string ErrorCodeConfig => _shipped.ErrorCodeConfig;
     }
 
     [CollectionDefinition("Simulator")]

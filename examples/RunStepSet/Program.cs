@@ -71,8 +71,12 @@ namespace RunStepSet
             Console.WriteLine("Results:");
             foreach (var file in Directory.GetFiles(baseDir, "*", SearchOption.AllDirectories).OrderBy(f => f))
                 Console.WriteLine("  " + file);
-            return engine.RenderedRoot.Children.All(n => n.State != ExecutionState.Faulted) ? 0 : 1;
+            return Faulted(engine.RenderedRoot) ? 1 : 0;
         }
+
+        /// <summary>A step faulted anywhere under the set (a set or context keeps its own state).</summary>
+        private static bool Faulted(RenderedSetNodeBase set) =>
+            set.Children.Any(n => n.State == ExecutionState.Faulted || n is RenderedSetNodeBase child && Faulted(child));
 
         /// <summary>
         /// Log path, a constant compared with 42, then a set comparing a fixed text.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DotNet.Utils;
 using NLog;
 using Dna2DLib;
@@ -156,19 +157,22 @@ namespace Dna2DLib
                 {
                     result = _serial.SendReceive(Conversion.ConvertToByteArray("A\r"));
                 }
-                catch
+                catch (Exception ex)
                 {
+                    Logger.Error(ex);
                     continue;
                 }
 
                 // The airflow is the fourth space-separated field of the reply. A reply with fewer
-                // than four fields throws IndexOutOfRangeException, which is not caught here.
-                aflow = Conversion.ConvertToString(result).Split(' ')[3].Trim();
+                // than four fields counts as a failed attempt.
+                var fields = Conversion.ConvertToString(result).Split(' ');
+                aflow = fields.Length > 3 ? fields[3].Trim() : "";
 
-            } while (!double.TryParse(aflow, out airflow)&& ((++i)<5));
+            } while (!double.TryParse(aflow, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out airflow)&& ((++i)<5));
 
-            // If every attempt fails, TryParse has left airflow at 0, so a reading of 0 cannot be
-            // told apart from a failure.
+            // If every attempt fails, an exception is thrown instead of returning a reading.
+            if (i >= 5)
+                throw new InvalidOperationException("No valid airflow reading from " + DeviceName + ".");
             return airflow;
         }
 

@@ -63,9 +63,9 @@ namespace Dna2DLib
                 }
             }
             catch (System.Threading.Tasks.TaskCanceledException)
-            { return true; }  // timeout
+            { return false; }  // timeout
             catch (OperationCanceledException)
-            { return true; }  // cancellation 
+            { return false; }  // cancellation 
             finally
             {
                 // Always removes the pipe, even on cancellation, so the provider stops posting
@@ -74,7 +74,7 @@ namespace Dna2DLib
             }
 
             // Reached only when the token was already cancelled before the first receive; a cancel
-            // during the wait returns true from the catch blocks instead.
+            // during the wait returns false from the catch blocks instead.
             return false;
         }
 
@@ -93,9 +93,9 @@ namespace Dna2DLib
                 }
             }
             catch (System.Threading.Tasks.TaskCanceledException)
-            { return true; }  // timeout
+            { return false; }  // timeout
             catch (OperationCanceledException)
-            { return true; }  // cancellation 
+            { return false; }  // cancellation 
             finally
             {
                 this.ErrorProvider.DeletePipe(errorPipe);

@@ -26,6 +26,8 @@ namespace Dna2DLib
             
 
             string errMsg = jLinkArm.Open();
+            try
+            {
 
             if(!string.IsNullOrEmpty(errMsg))
                 throw new System.SystemException("Unable to connect to J-Link");
@@ -58,8 +60,8 @@ namespace Dna2DLib
             // program flash
             jLinkArm.BeginDownload(0);
             GlobalErrorCodes flashStatus = jLinkArm.DownloadFile(fileNameAndPath, 0);
-            // EndDownload is called before the status check; a failed download throws without
-            // closing the probe.
+            // EndDownload is called before the status check; a failed download throws and the
+            // probe is closed in the finally block.
             jLinkArm.EndDownload();
                           
             if (flashStatus != GlobalErrorCodes.JLINK_ERR_NONE)
@@ -72,7 +74,11 @@ namespace Dna2DLib
 
             jLinkArm.Go();
             
-            jLinkArm.Close();
+            }
+            finally
+            {
+                jLinkArm.Close();
+            }
         }
 
 

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO.Ports;
 using System.Threading;
 using System.Threading.Tasks;
@@ -17,8 +18,8 @@ namespace Dna2DLib
         private const bool IsSimulated = false;
         private const string DeviceName = "Mensor CPC-3000";
         private readonly Rs232 _serial;
-        private bool _running;
-        private bool _disposed;
+        private volatile bool _running;
+        private volatile bool _disposed;
         public bool IsConnected { get; set; }
 
         public Mensor(Rs232Ports portName = Rs232Ports.COMAuto, int baudRate = 38400)
@@ -35,12 +36,12 @@ namespace Dna2DLib
         {
             var rx = _serial.SendReceive("?\n");
             var msg = rx.Trim();
-            // A reply starting with 'E' is a device error and yields 0. An empty reply would throw
-            // here.
-            if (rx[0] != 'E')
+            // A reply starting with 'E' is a device error and yields 0. An empty reply also yields
+            // 0.
+            if (rx != "" && rx[0] != 'E')
             {
                 double value;
-                var success = double.TryParse(rx, out value);
+                var success = double.TryParse(rx, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value);
                 return value;
             }
             return 0;
@@ -61,8 +62,6 @@ namespace Dna2DLib
 
         public void Disconnect()
         {
-            // set pressure value to 0 and wait until pressure is stable
-            Task.Run(() => SetPointWaitForStable(0, 10000)).Wait();
             if (_running)
             {
                 _running = false;
@@ -73,9 +72,13 @@ namespace Dna2DLib
                     Thread.Sleep(100);
                 }
             }
+            // set pressure value to 0 and wait until pressure is stable
+            Task.Run(() => SetPointWaitForStable(0, 10000)).Wait();
+            Standby();
 
             if (_serial != null)
                 _serial.Dispose();
+            IsConnected = false;
                     Console.WriteLine("Mensor disconnected");
         }
 
@@ -88,7 +91,7 @@ namespace Dna2DLib
         {
             var rx = _serial.SendReceive("Measure?\n");
             var msg = rx.Trim();
-            return rx[0] != 'E' && msg == "YES";
+            return rx != "" && rx[0] != 'E' && msg == "YES";
         }
 
         private void Control()
@@ -100,23 +103,23 @@ namespace Dna2DLib
         {
             var rx = _serial.SendReceive("Control?\n");
             var msg = rx.Trim();
-            return rx[0] != 'E' && msg == "YES";
+            return rx != "" && rx[0] != 'E' && msg == "YES";
         }
 
         public void SetPoint(double value)
         {
             // The sign is always explicit: -2.5 is sent as "Setpt -2.5" and 3 as "Setpt +3".
             var sign = Math.Sign(value) < 0 ? "-" : "+";
-            _serial.Send(string.Format("Setpt {0}{1}\n", sign, Math.Abs(value)));
+            _serial.Send(string.Format(CultureInfo.InvariantCulture, "Setpt {0}{1}\n", sign, Math.Abs(value)));
         }
 
         private async Task<double> GetSetPoint()
         {
             var rx = _serial.SendReceive("Setpt?\n");
             var msg = rx.Trim();
-            if (msg[0] != 'E')
+            if (msg != "" && msg[0] != 'E')
             {
-                return double.Parse(msg.Trim());
+                return double.Parse(msg.Trim(), CultureInfo.InvariantCulture);
             }
             return 0;
         }
@@ -125,7 +128,7 @@ namespace Dna2DLib
         {
             var rx = _serial.SendReceive("Stable?\n");
             var msg = rx.Trim();
-            // Unlike the other queries, this one checks for an empty reply first, so silence
+            // Like the other queries, this one checks for an empty reply first, so silence
             // counts as "not stable" rather than throwing.
             var stable = rx != "" && rx[0] != 'E' && msg == "YES";
             if (stable)
@@ -188,8 +191,8 @@ namespace Dna2DLib
 
         public void Dispose()
         {
-            Standby();
-            Disconnect();
+            if (IsConnected)
+                Disconnect();
             Console.WriteLine("Mensor disposed");
         }
     }

@@ -422,10 +422,10 @@ namespace Dna2DLib
 
         public static void LoadConfigToNode(Dna2Client client, List<ConfigItem> configItems, NodeIds nodeId)
         {
-            // Holds the service of the last item; SaveConfig below is called only on that one, so
-            // a list spanning several services saves just the last service. An empty list leaves
-            // it null and the dynamic call throws.
+            // Holds the service of the current item; every service touched is kept below so that
+            // SaveConfig is called once on each. An empty list saves nothing.
             dynamic service = null;
+            var servicesToSave = new Dictionary<ServiceTypes, dynamic>();
 
             foreach (var config in configItems)
             {
@@ -439,6 +439,7 @@ namespace Dna2DLib
                 var serviceType = (ServiceTypes)Enum.Parse(typeof(ServiceTypes), serviceTypeStr);
 
                 service = GetServiceForNodeFromType(client, nodeId, serviceType);
+                servicesToSave[serviceType] = service;
 
                 var idByte = (byte)(config.ConfigId & (AllConfigurationIds)(0xff));
 
@@ -455,7 +456,10 @@ namespace Dna2DLib
             }
 
             // save everything
-            service.SaveConfig();
+            foreach (var serviceToSave in servicesToSave.Values)
+            {
+                serviceToSave.SaveConfig();
+            }
         }
 
         public static List<ConfigItem> ReadConfigFromNode(Dna2Client client, List<ConfigItem> configItems, NodeIds nodeId)

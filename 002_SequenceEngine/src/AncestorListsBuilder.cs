@@ -98,10 +98,13 @@ namespace SequenceEngine
             }
             DescendantsLists[ancestor].Add(descendant);
 
-            // The parent is already on the stack, so the direct parent receives the descendant
-            // twice: once above and once in this loop.
+            // The parent is already on the stack and received the descendant above, so it is
+            // skipped in this loop.
             foreach (RenderedSetNodeBase node in _currentAncestors)
             {
+                if (ReferenceEquals(node, ancestor))
+                    continue;
+
                 if (!DescendantsLists.ContainsKey(node))
                     DescendantsLists[node] = new List<RenderedSequenceNode>();
 

@@ -156,6 +156,11 @@ namespace SequenceEngine.Events
                 if (task.IsFaulted
                     && task.Exception != null)
                 {
+                    lock (_taskLock)
+                    {
+                        _launcherTask = null;
+                    }
+
                     // Reports the exception only after the drain loop has ended, so events still
                     // queued stay queued until the next event starts a task.
                     _mediator.OnUnhandledException(task.Exception);
@@ -438,8 +443,9 @@ namespace SequenceEngine.Events
                 throw new ObjectDisposedException("EventMediator");
 
             var context = new SubscriptionContext(this, false);
-            // Added without taking _lock, unlike the other list updates.
-            _subscriptions.Add(context);
+            // Added under _lock, like the other list updates.
+            lock (_lock)
+                _subscriptions.Add(context);
 
             return context;
         }
@@ -463,7 +469,8 @@ namespace SequenceEngine.Events
                 throw new NotSupportedException("This Event Mediator was not constructed in a synchronized context, so it does not support synchronized subscription");
 
             var context = new SubscriptionContext(this, true);
-            _subscriptions.Add(context);
+            lock (_lock)
+                _subscriptions.Add(context);
 
             return context;
         }

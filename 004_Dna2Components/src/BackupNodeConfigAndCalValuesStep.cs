@@ -12,6 +12,7 @@ using DrawingRectangle = System.Drawing.Rectangle;
 using System.Drawing;
 using System.IO;
 using System.Text;
+using System.Globalization;
 
 namespace Dna2Components
 {
@@ -100,7 +101,7 @@ namespace Dna2Components
                     if (currConfig[i].Valid) {
                         // F7 gives fixed seven decimals, e.g. 1.5 becomes "1.5000000" before
                         // trimming.
-                        value = currConfig[i].Value.ToString("F7");
+                        value = currConfig[i].Value.ToString("F7", CultureInfo.InvariantCulture);
                     } else {
                         value = "Invalid";
                     }
@@ -120,7 +121,7 @@ namespace Dna2Components
 
                     // Uses the part of the ConfigId after the first underscore as the JSON key; an
                     // id without an underscore throws IndexOutOfRange.
-                    ReplaceValue(ref outputConfig, listConfig[i].ConfigId.ToString().Split('_')[1], value);
+                    ReplaceValue(ref outputConfig, listConfig[i].ConfigId.ToString().Split('_')[1], currConfig[i].Valid ? value : "\"" + value + "\"");
                 }
 
                 DateTime now = DateTime.Now;

@@ -33,9 +33,10 @@ namespace Dna2Components.BottleFanController
         /// <summary>Execute step</summary>
         public Task Execute()
         {
-            // This step resolves the node and checks the port even when the simulation flag is
-            // set.
-            InitializeNodes();
+            // This step resolves the node only when the simulation flag is not set, but checks the
+            // port in both cases.
+            if (!_simulation)
+                InitializeNodes();
 
             // Only ports 1 to 6 are sent; any other value, including 0, fails the step.
             if (_selectorValveState >= 1 &&
@@ -43,9 +44,10 @@ namespace Dna2Components.BottleFanController
             {
                 // The byte cast cannot overflow because the value is already known to be between 1
                 // and 6.
-                Utils.CheckForApiError(BottleFanController.BottleAndFanControllerMfgTest.SetDgRotatorValve((byte)_selectorValveState),
-                    StepDescription,
-                    "setting the selector valve to port " + _selectorValveState.ToString());
+                if (!_simulation)
+                    Utils.CheckForApiError(BottleFanController.BottleAndFanControllerMfgTest.SetDgRotatorValve((byte)_selectorValveState),
+                        StepDescription,
+                        "setting the selector valve to port " + _selectorValveState.ToString());
             }
             else
             { 

@@ -32,7 +32,10 @@ namespace Dna2Components
         /// <returns></returns>
         public Task Execute()
         {
-            // The simulation flag is not checked, so the lookup always queries the client.
+            // In simulation no hardware is connected, so the lookup is skipped.
+            if (_simulation)
+                return Task.FromResult<object>(null);
+
             Node node = _dna2.Client.GetNode(_nodeId);
 
             // Absence is reported as a step failure so the recipe stops.

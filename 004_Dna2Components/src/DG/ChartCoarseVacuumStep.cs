@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using Dna2DLib;
 using StepInterfaces;
 using StepInterfaces.Attributes;
+using StepInterfaces.Exceptions;
 using System.Diagnostics;
 using OxyPlot;
 using OxyPlot.WindowsForms;
@@ -52,6 +53,7 @@ namespace Dna2Components.DG
         {
             if (!_simulation)
             {
+                bool testFailed = false;
                 InitializeNodes();
                 // Y axis runs from 0 to 1 above the starting pressure, and X spans the timeout in
                 // seconds.
@@ -88,6 +90,7 @@ namespace Dna2Components.DG
 					if ((_maintainVacuum && _vacuum > Math.Abs(_startingPressure.Get() + _threshold)) || (!_maintainVacuum && _vacuum < Math.Abs(_startingPressure.Get() + _threshold)))
                     {
                         chart.UpdateStatus("Test Failed:  " + _traceName + " = " + _vacuum.ToString("F2"));
+                        testFailed = true;
                     }
                     else
                     {
@@ -101,6 +104,11 @@ namespace Dna2Components.DG
                 // updating the chart.
                 chart.ShowDialog();
                 while (!chart.IsClosed) await Task.Delay(100);
+                await t;
+                if (testFailed)
+                {
+                    throw new StepFailedException(StepDescription, "vacuum test failed with " + _traceName + " = " + _vacuum.ToString("F2"));
+                }
             }
         }
 

@@ -62,8 +62,8 @@ namespace Dna2Components.DG
             chart.AddSeries(thresholdTitle, OxyColors.DarkGoldenrod);
             chart.AddSeries(_traceName, OxyColors.Green);
 
-            //Don't need to await this potentially long running task
-            Task.Run(async () =>
+            //This potentially long running task is awaited after the dialog closes
+            Task worker = Task.Run(async () =>
             {
                 Stopwatch sw = new Stopwatch();
                 sw.Start();
@@ -75,8 +75,8 @@ namespace Dna2Components.DG
                 {
                     double elaspsedSec = sw.Elapsed.TotalSeconds;
                
-                    // CheckForApiError throws inside the worker task, and since the task is not
-                    // awaited, that exception does not fail the step.
+                    // CheckForApiError throws inside the worker task, and the exception fails the
+                    // step when the task is awaited after the dialog closes.
                     Response result = Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.GetFineVacuum(), StepDescription, "getting the oil trimming pressure");
                     _pressure = DG_Utils.RawToVacuum(result.ParameterByNameAsDecimal("value"));
                     var startingPressure = _startingPressure.Get();
@@ -126,6 +126,7 @@ namespace Dna2Components.DG
             {
                 await Task.Delay(100);
             }
+            await worker;
 
             if (testFailed)
             {

@@ -38,6 +38,8 @@ namespace Dna2Components.DG
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // Node containers are rebuilt on every run, so each execution works against fresh
             // handles from the current Dna2 instance.
             InitializeNodes();
@@ -50,8 +52,8 @@ namespace Dna2Components.DG
             Utils.CheckForApiError(DGLocalController.DGLocalController.SetChipVentValve((byte)OnOff_e.OFF), StepDescription, "turning off the chip vent valve");
             Utils.CheckForApiError(DGLocalController.DGLocalController.SetHeadOilValve((byte)OnOff_e.OFF), StepDescription, "turning off the head oil valve");
             Utils.CheckForApiError(DGLocalController.DGLocalController.SetHeadVacuumValve((byte)OnOff_e.OFF), StepDescription, "turning off the head vacuum valve");
-            // All work above is synchronous; the returned task is already complete, and the
-            // simulation flag does not skip any valve call.
+            // All work above is synchronous; the returned task is already complete, and in
+            // simulation mode no valve call is made.
             return Task.FromResult<object>(null);
         }
 

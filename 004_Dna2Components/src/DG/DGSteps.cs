@@ -249,8 +249,8 @@ namespace Dna2Components.DG
                 chart.AddSeries(thresholdTitle, OxyPlot.OxyColors.Red);
                 chart.AddSeries(_traceName, OxyPlot.OxyColors.Blue);
 
-                // The charting task is not awaited, so an API error raised inside it does not
-                // reach the caller of Execute.
+                // The charting task is awaited after the dialog closes, so an API error raised
+                // inside it reaches the caller of Execute.
                 Task charting = Task.Run(async () =>
                 {
                     System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
@@ -306,6 +306,12 @@ namespace Dna2Components.DG
                 while (!chart.IsClosed)
                 {
                     await Task.Delay(DEFAULT_POLLING_CYCLE);
+                }
+
+                await charting;
+                if (_testResult == TestStatus.Failed)
+                {
+                    throw new StepFailedException(StepDescription, "pressure test failed with " + _traceName + " = " + _pressure.ToString("F2"));
                 }
 
             }

@@ -214,26 +214,28 @@ namespace Dna2Components.DG
             Event moveSuccessEvent = new Event(NodeIds.DGLocalController, ServiceTypes.Axis, (byte)0);
 
             //Wait for callback:
-            EventSet eventSet = new EventSet();
-            eventSet.Add(moveSuccessEvent);
-            // The event set is activated before the move command so a quick completion event is
-            // caught.
-            eventSet.Activate(EventSet.WaitTypes.Any);
-
-            //Actually move it
-            DG_Utils.PositionAbsolute(axis, position, master, simulation);
-
-            if (!simulation)
+            using (EventSet eventSet = new EventSet())
             {
-                //wait for the axis to finish moving...
-                bool _success = eventSet.Wait(20000);
-                if (!_success)
-                    throw new SystemException("DG Axis MoveAbsolute() Failed: Wait on event timed out with no response from the DG after " + 20 + " seconds");
+                eventSet.Add(moveSuccessEvent);
+                // The event set is activated before the move command so a quick completion event is
+                // caught.
+                eventSet.Activate(EventSet.WaitTypes.Any);
 
-                // Only event 0 counts as success; any other triggered axis event is reported as a
-                // settle timeout.
-                if (eventSet.EventsTriggered[0].EventId != moveSuccessEvent.EventId)
-                    throw new SystemException("DG Axis MoveAbsolute() Failed: Timeout while waiting for axis to settle");
+                //Actually move it
+                DG_Utils.PositionAbsolute(axis, position, master, simulation);
+
+                if (!simulation)
+                {
+                    //wait for the axis to finish moving...
+                    bool _success = eventSet.Wait(20000);
+                    if (!_success)
+                        throw new SystemException("DG Axis MoveAbsolute() Failed: Wait on event timed out with no response from the DG after " + 20 + " seconds");
+
+                    // Only event 0 counts as success; any other triggered axis event is reported as a
+                    // settle timeout.
+                    if (eventSet.EventsTriggered[0].EventId != moveSuccessEvent.EventId)
+                        throw new SystemException("DG Axis MoveAbsolute() Failed: Timeout while waiting for axis to settle");
+                }
             }
         }
 

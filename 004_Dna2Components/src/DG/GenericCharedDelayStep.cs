@@ -99,9 +99,10 @@ namespace Dna2Components.DG
                 }
 
                 // Runs on a pool thread so the modal dialog can keep the UI thread.
-                Task.Run(() => UpdateChart());
+                Task updateTask = Task.Run(() => UpdateChart());
 
                 chart.ShowDialog();
+                await updateTask;
                 if (_testStatus != TestStatus.Passed)
                 {
                     throw new StepFailedException(StepDescription, _failureDescription);

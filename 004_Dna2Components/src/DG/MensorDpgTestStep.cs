@@ -10,7 +10,7 @@ namespace Dna2Components.DG
 {
     /// <summary>
     /// Opens the pressure gauge on COM1 and plots its readings live in a chart dialog until the
-    /// user closes it. The simulation flag is stored but Execute does not check it.
+    /// user closes it. In simulation the step does nothing.
     /// </summary>
     public class MensorDpgTestStep : IStep
     {
@@ -25,6 +25,9 @@ namespace Dna2Components.DG
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
+
             MensorDpg _mensor = new MensorDpg(Rs232Ports.COM1, 230400);
 
             _mensor.Initialize();
@@ -37,13 +40,18 @@ namespace Dna2Components.DG
             string mensorSeries = "Mensor";
             chart.AddSeries(mensorSeries, OxyColors.Green);
 
-            Task.Run(async () =>
+            Task sampling = Task.Run(async () =>
             {
                 int x = 0;
                 // 600 samples at 100 ms intervals make about one minute of data. The loop runs in
-                // the background and its task is not awaited.
+                // the background, stops when the dialog closes, and is awaited before disposal.
                 for (int i = 0; i < 600; i++)
                 {
+                    if (chart.IsClosed)
+                    {
+                        break;
+                    }
+
                     Double pressureData = _mensor.ReadPressure();
 
                     chart.UpdateSeries(mensorSeries, new DataPoint(x++, pressureData));
@@ -63,7 +71,14 @@ namespace Dna2Components.DG
                 await Task.Delay(100);
             }
 
-            _mensor.Dispose();
+            try
+            {
+                await sampling;
+            }
+            finally
+            {
+                _mensor.Dispose();
+            }
         }
     }
 }

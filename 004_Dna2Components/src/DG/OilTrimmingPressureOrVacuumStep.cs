@@ -80,6 +80,10 @@ namespace Dna2Components.DG
                 DGLocalController.DGOilTrimming.SetOilTrimmingPressureVacuumSelector(0);
 
                 _actualPsi = 0;
+
+                // The wait gives false when the 60-second token ran out before the on-target event.
+                if (!await result)
+                    throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "Timeout while waiting for the oil trimming target");
             }
         }
 

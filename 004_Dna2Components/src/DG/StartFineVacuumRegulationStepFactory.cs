@@ -80,8 +80,8 @@ namespace Dna2Components.DG
         
         private void StartFineVacuumRegulation()
         {
-            // Reset at the start of every real run; nothing in this method sets it to true, so a
-            // real run reports false.
+            // Reset at the start of every real run; it is set to true only once the PID has been
+            // started, so a run that fails part way reports false.
             _targetAchieved = false;
 
             //Set Fine vacuum target
@@ -110,6 +110,7 @@ namespace Dna2Components.DG
 
             //start fine vacuum regulation
             Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StartPid(), StepDescription, "starting DG PID");
+            _targetAchieved = true;
         }
 
         #endregion

@@ -100,6 +100,10 @@ namespace Dna2Components.DG
                 var completedTask = await Task.WhenAny(eventWatcherTask);
 
                 _actualPsi = 0;
+
+                // The wait gives false when the token ran out before the target was reached.
+                if (!await completedTask)
+                    throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "Timeout while waiting for the oil trimming target");
             }
         }
 

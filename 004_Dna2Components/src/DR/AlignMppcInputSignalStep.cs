@@ -259,6 +259,7 @@ namespace Dna2Components.DR
                     int count = 0;
                     int sum = 0;
                     int sum2 = 0;
+                    bool averaged = false;
 
                     // True until the first valid sample. Then Accept is enabled once and the
                     // status is set once.
@@ -316,6 +317,7 @@ namespace Dna2Components.DR
                                 if (stopWatch.Elapsed.TotalSeconds > _captureDataDuration)
                                 {
                                     _done = true;
+                                    averaged = true;
                                     // Integer division truncates. For example, sums of 1003 over 2
                                     // samples give 501. count is at least 1 here, because it is
                                     // incremented before this point.
@@ -336,19 +338,32 @@ namespace Dna2Components.DR
                     // Pass requires both averages to be strictly above their minimum thresholds.
                     // Targets are only reported and never checked. Reports are written only after
                     // acceptance, and a quit before data arrives skips them.
-                    if (_accept)
+                    try
                     {
-                        _stepPassed = sum > _famRedThreshold && sum2 > _hexNirThreshold;
-                        SaveDataToCsv(sum, sum2, _stepPassed);
-                        SaveDataToPdf(sum, sum2, _stepPassed);
-                        UpdateStatusCallback("Report generation complete.");
-                        // Keeps the completion message visible before the dialog closes.
-                        Thread.Sleep(5000);
+                        if (_accept)
+                        {
+                            if (!averaged && count > 0)
+                            {
+                                sum = sum / count;
+                                sum2 = sum2 / count;
+                            }
+                            _stepPassed = sum > _famRedThreshold && sum2 > _hexNirThreshold;
+                            SaveDataToCsv(sum, sum2, _stepPassed);
+                            SaveDataToPdf(sum, sum2, _stepPassed);
+                            UpdateStatusCallback("Report generation complete.");
+                            // Keeps the completion message visible before the dialog closes.
+                            Thread.Sleep(5000);
+                        }
                     }
-
-                    // Closing the dialog releases ShowDialog on the calling thread. The loop also
-                    // stops if the dialog is already disposed.
-                    dialog.Close();
+                    finally
+                    {
+                        // Closing the dialog releases ShowDialog on the calling thread. The loop also
+                        // stops if the dialog is already disposed.
+                        if (dialog.IsHandleCreated)
+                        {
+                            dialog.BeginInvoke((Action)dialog.Close);
+                        }
+                    }
 
                 });
 
@@ -364,6 +379,8 @@ namespace Dna2Components.DR
                 dcdp.Start();
 
                 dialog.ShowDialog();
+                // A dialog closed by its window button ends the polling task too.
+                _done = true;
 
                 dcdp.Stop();
 
@@ -374,6 +391,7 @@ namespace Dna2Components.DR
                     Thread.Sleep(500);
                 }
                 DetectorRawDataReceiver.Stop();
+                dialogTask.GetAwaiter().GetResult();
 
                 // A failure after acceptance means the counts were low. Without acceptance, the
                 // operator quit or the dialog was closed.

@@ -122,6 +122,10 @@ namespace Dna2Components.DR
                     throw new StepFailedException(StepDescription, "stage did not home");
                 }
             }
+            else // TIMEDOUT
+            {
+                throw new StepFailedException(StepDescription, "stage homing timed out");
+            }
 
             // The chart has two panes: pane 0 shows weight on a 0 to 8 axis and pane 1 shows the
             // encoder on a 0 to 20000 axis. Series indices 0 and 1 below refer to these panes.
@@ -174,15 +178,23 @@ namespace Dna2Components.DR
 
 
             // The motion sequence runs off the UI thread so that ShowDialog below can keep the
-            // chart responsive. Exceptions thrown inside this task are not observed here.
-            Task.Run(async () =>
+            // chart responsive. Exceptions thrown inside this task are observed after the chart closes.
+            Task motionTask = Task.Run(async () =>
             {
-                DoBottomFinding();
+                try
+                {
+                    DoBottomFinding();
+                }
+                finally
+                {
+                    _done = true;
+                }
             });
 
-            // This call blocks until the user closes the chart, so the CSV holds whatever samples
-            // were collected up to that moment.
+            // This call blocks until the user closes the chart and the motion sequence has ended, so
+            // the CSV holds whatever samples were collected up to that moment.
             chart.ShowDialog();
+            motionTask.GetAwaiter().GetResult();
 
 
             for (int i = 0; i < stepCounts.Count; i++)
@@ -297,8 +309,8 @@ namespace Dna2Components.DR
             }
 
 
-            // _done is set only on the success path; if an earlier check throws, the sampling loop
-            // keeps running.
+            // _done is also set by the caller when an earlier check throws, so the sampling loop
+            // stops either way.
             _done = true;
         }
 

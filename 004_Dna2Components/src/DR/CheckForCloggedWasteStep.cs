@@ -65,8 +65,8 @@ namespace Dna2Components.DR
         public Task Execute()
         {
             // The finally block stops the pump and releases the waste volume even if a fill or
-            // prime fails. If setup fails before the bottle controller is assigned, the stop call
-            // itself fails and its error replaces the original one.
+            // prime fails. If setup fails before the waste pump is started, nothing is stopped.
+            bool wasteStarted = false;
             try
             {
                 InitializeNodes();
@@ -74,6 +74,7 @@ namespace Dna2Components.DR
                 InitializeDr();
 
                 StartWaste();
+                wasteStarted = true;
 
                 // Runs at least one fill and push cycle, then repeats while the operator answers
                 // Yes.
@@ -101,7 +102,8 @@ namespace Dna2Components.DR
             }
             finally
             {
-                StopWaste();
+                if (wasteStarted)
+                    StopWaste();
             }
             return Task.FromResult((object)null);
         }

@@ -105,13 +105,15 @@ namespace Dna2Components.DR
 
         public Task Execute()
         {
-            InitializeNodes();
+            if (!_simulation)
+                InitializeNodes();
             // Out-of-range ports fail the step before any command is sent to the valve.
             if (((_selectorValveState >= 1) && (_selectorValveState <= 6)))
             {
               // The first argument to RotateSelectorValve is always 0; only the port number
               // varies.
-              Dna2DLib.Utils.CheckForApiError(DRFluidicsController.DRFluidicsController.RotateSelectorValve(0, _selectorValveState), StepDescription, "setting the selector valve to port " + _selectorValveState.ToString());
+              if (!_simulation)
+                  Dna2DLib.Utils.CheckForApiError(DRFluidicsController.DRFluidicsController.RotateSelectorValve(0, _selectorValveState), StepDescription, "setting the selector valve to port " + _selectorValveState.ToString());
             }
             else
             {

@@ -102,6 +102,11 @@ namespace Dna2Components.DR
 
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             // A fresh node container is built on every run, so each execution uses the current
             // Dna2 instance.
             InitializeNodes();

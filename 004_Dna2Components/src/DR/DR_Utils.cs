@@ -43,7 +43,10 @@ namespace Dna2Components.DR
             //-------------------------------------------
             // Home pump 1
             //-------------------------------------------
-            HomePump(drfr, pump1, 1, timeout);
+            if (!HomePump(drfr, pump1, 1, timeout))
+            {
+                return false;
+            }
             //-------------------------------------------
             // Get fill direction
             //-------------------------------------------
@@ -122,7 +125,10 @@ namespace Dna2Components.DR
             //-------------------------------------------
             // Home pump
             //-------------------------------------------
-            HomePump(drfr, pump2, 2, timeout);
+            if (!HomePump(drfr, pump2, 2, timeout))
+            {
+                return false;
+            }
             //-------------------------------------------
             // Open the valve to the reservoir
             //-------------------------------------------
@@ -151,7 +157,10 @@ namespace Dna2Components.DR
             //-------------------------------------------
             // Home pump
             //-------------------------------------------
-            HomePump(drfr, pump2, 2, timeout);
+            if (!HomePump(drfr, pump2, 2, timeout))
+            {
+                return false;
+            }
             //-------------------------------------------
             // Select the valve
             //-------------------------------------------
@@ -514,9 +523,9 @@ namespace Dna2Components.DR
             //----------------------------------------------------------------------------------------------
             //  Home the pump.
             //----------------------------------------------------------------------------------------------
-            var response = drfr.PistonPumpHomeSpeedMicroLiterPerMin();
+            var response = Utils.CheckForApiError(drfr.PistonPumpHomeSpeedMicroLiterPerMin(), "Homing pump " + pumpNum, "getting pump home speed");
             float speed = response.ParameterByNameAsDecimal("PistonPumpHomeSpeedMicroLiterPerMin");
-            response = drfr.PistonPumpDirOutOfFlag();
+            response = Utils.CheckForApiError(drfr.PistonPumpDirOutOfFlag(), "Homing pump " + pumpNum, "getting pump direction out of flag");
             byte dir = (byte)response.ParameterByNameAsDecimal("PistonPumpDirOutOfFlag");
             axisEvents.Activate(EventSet.WaitTypes.Any);
             pump.Home(dir, speed);
@@ -536,7 +545,7 @@ namespace Dna2Components.DR
             {
                 ok = false;
             }
-            // Callers ignore this result, so a failed home does not stop a fill.
+            // Callers stop the fill when this result is false.
             return ok;
         }
     }

@@ -27,6 +27,7 @@ namespace Dna2Components.DR
         private static bool _running = false;
         private static bool _writeDataToCsv = false;
         private static string _channelFilename = null;
+        private static Socket _listenSock = null;
         #endregion
 
         #region [Public Methods]
@@ -41,12 +42,14 @@ namespace Dna2Components.DR
                 _channelFilename = Path.Combine(Utils.MTS_REPORT_BASE_DIR, "ChannelData-" + Formatting.GetTimeStamp() + ".csv");
             }
 
-            Task.Run(async () => RawDataReceiver());
+            Task.Run(async () => RawDataReceiver()).ContinueWith(t => { var ex = t.Exception; _validData = false; }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         public static void Stop()
         {
             _running = false;
+            if (_listenSock != null)
+                _listenSock.Close();
         }
 
         public static bool IsDataValid()
@@ -70,6 +73,7 @@ namespace Dna2Components.DR
             IPEndPoint iapp = new IPEndPoint(_ipAddress, 2000);
 
             Socket sock = new Socket(_ipAddress.AddressFamily, SocketType.Stream, ProtocolType.IP);
+            _listenSock = sock;
             sock.Bind(iapp);
             sock.Listen(1);
 
@@ -81,7 +85,17 @@ namespace Dna2Components.DR
 
             while (_running)
             {
-                Socket accSock = sock.Accept();
+                Socket accSock;
+                try
+                {
+                    accSock = sock.Accept();
+                }
+                catch (Exception)
+                {
+                    if (_running)
+                        throw;
+                    break;
+                }
 
                 byte[] rcvBuffer = new byte[32];
 
@@ -179,7 +193,7 @@ namespace Dna2Components.DR
                     }
                 }
                 _validData = true;
-                
+                accSock.Close();
                 
             }
             if (_writeDataToCsv)
@@ -196,7 +210,10 @@ namespace Dna2Components.DR
             int recv = sock.Receive(buffer, size, SocketFlags.None);
             while (recv < size)
             {
-                recv += sock.Receive(buffer, recv, size - recv, SocketFlags.None);
+                int n = sock.Receive(buffer, recv, size - recv, SocketFlags.None);
+                if (n == 0)
+                    throw new SocketException((int)SocketError.ConnectionReset);
+                recv += n;
             }
         }
         #endregion

@@ -66,7 +66,7 @@ namespace Dna2Components.DR
             
             // query the calibrated value for homing speed
             response = Dna2DLib.Utils.CheckForApiError(HandlerXAxis.HandlerMasterSvc.AXIS_EJECTOR_HomeSpeedMillimetersPerSecond(), StepDescription, "getting ejector homing speed");
-            float speed = (float)300;
+            float speed = (float)response.ParameterByNameAsDecimal("AXIS_EJECTOR_HomeSpeedMillimetersPerSecond");
 
             // Every motor event the ejector may raise is registered, so the wait ends on whichever
             // comes first. The check below then decides success from that first event.

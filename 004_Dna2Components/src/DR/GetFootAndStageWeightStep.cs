@@ -62,6 +62,8 @@ namespace Dna2Components.DR
                 // Instantiate step. Get foot and stage weight.
                 SetUp();
                 _testStatus = TestStatus.Running;
+                try
+                {
 
                 //Get volts per lb from load cell
                 var res = Utils.CheckForApiError(DRMaster.DRStageService.LoadcellVoltsPerPound(),
@@ -208,6 +210,12 @@ namespace Dna2Components.DR
                     throw new System.SystemException("Timeout while waiting for " + events.ToString());
 
                 System.Threading.Thread.Sleep(1000);
+                }
+                catch
+                {
+                    _testStatus = TestStatus.Abort;
+                    throw;
+                }
             }
         }
 

@@ -27,11 +27,12 @@ namespace Dna2Components.DR
 
         #region Methods
         /// <summary>
-        /// Runs synchronously and ignores the simulation flag, so hardware is commanded even in
-        /// simulation.
+        /// Runs synchronously; in simulation no hardware is commanded.
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             EventSet DrInitializeEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
             DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
@@ -63,13 +64,16 @@ namespace Dna2Components.DR
             stageSet.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 4));
             stageSet.Activate(EventSet.WaitTypes.Any);
             Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToWasteWell(), StepDescription, "going to waste well");
-            // If the five-second wait times out, no error is raised and the module still returns
-            // to normal state.
+            // If the five-second wait times out, the step fails.
             result = stageSet.Wait(5000);
             if (result == true)
             {
                 if (stageSet.EventsTriggered[0].EventId != 1)
                     throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "stage did not settle at waste well");
+            }
+            else
+            {
+                throw new StepFailedException(StepDescription, "going to waste well timed out");
             }
 
             Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.EnterNormalState(), StepDescription, "entering normal state");

@@ -97,10 +97,13 @@ namespace Dna2Components.DR
         private void PrimeLines()
         {
 
-            // The result of this dialog is not read, so pressing Cancel here still starts priming;
-            // only the later dialogs turn Cancel into StepCanceledException.
-            MessageBox.Show("During priming, watch for gross leaks from the reservoir, the selector valve and piston pump 2.",
-                "Gross leak check", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+            // Pressing Cancel here stops the step with StepCanceledException before any priming
+            // starts, as the later dialogs do.
+            if (MessageBox.Show("During priming, watch for gross leaks from the reservoir, the selector valve and piston pump 2.",
+                "Gross leak check", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel)
+            {
+                throw new StepCanceledException(StepDescription);
+            }
 
 
             // prime to remove bubbles

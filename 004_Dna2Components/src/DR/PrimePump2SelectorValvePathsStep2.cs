@@ -92,9 +92,13 @@ namespace Dna2Components.DR
         private void PrimeLines()
         {
 
-            // The dialog result is not checked, so Cancel here does not stop priming.
-            MessageBox.Show("During priming, watch for gross leaks from the reservoir, selector valve, tee and piston pump 2.",
+            // Cancel here ends the whole step with StepCanceledException before priming starts.
+            DialogResult grossLeakResult = MessageBox.Show("During priming, watch for gross leaks from the reservoir, selector valve, tee and piston pump 2.",
                 "Gross leak check", MessageBoxButtons.OKCancel, MessageBoxIcon.Information);
+            if (grossLeakResult == DialogResult.Cancel)
+            {
+                throw new StepCanceledException(StepDescription);
+            }
 
 
             // prime to remove bubbles

@@ -44,10 +44,10 @@ namespace Dna2Components.DR
 
             Utils.CheckForApiError(InstrumentMaster.InstrumentMasterSvc.ReinitializeZynq(), StepDescription, $"Resetting the Zynq board processes");
 
-            // Waits at most 10000 ms. Only a wait that ends with no event lets the step pass; any
-            // triggered event fails it.
+            // Waits at most 10000 ms. Only the failure event fails the step; the success event or a
+            // wait that ends with no event lets it pass.
             bool eventOccurred = drReinitializeZynqEvents.Wait(10000);
-            if (eventOccurred)
+            if (eventOccurred && drReinitializeZynqEvents.EventsTriggered[0].EventId == (byte)(Dna2InstrumentMasterServiceEvents.ReinitializeZynqFailed))
             {
                 throw new StepFailedException(StepDescription, "Zynq reinitialization failed");
             }

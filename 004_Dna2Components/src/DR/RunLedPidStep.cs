@@ -104,7 +104,7 @@ namespace Dna2Components.DR
         public const string StepDescription = "DR - Run LED PID";
         private Dna2 _dna2;
         /// <summary>
-        /// Not read by Execute, so RunPid is sent in simulation too.
+        /// When set, Execute contacts no hardware and sends no RunPid.
         /// </summary>
         private bool _simulation;
 
@@ -125,6 +125,8 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             // CheckForApiError turns a failed reply into a step failure, so the step only
             // completes if the start was accepted.

@@ -54,8 +54,12 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
-            // This step has no simulation branch; it always talks to the device even when the
-            // Simulation flag is set.
+            // When the Simulation flag is set the step does not talk to the device.
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             InitializeNodes();
 
             if (_ledToSet == LedType.RED)

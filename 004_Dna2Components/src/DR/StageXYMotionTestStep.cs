@@ -90,8 +90,7 @@ namespace Dna2Components.DR
 
             Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 
-            // If the first homing wait times out, the step carries on into the well loop without
-            // failing.
+            // If the first homing wait times out, the step fails before the well loop.
             status = eventSet.Wait(10000); // Wait up to 10 seconds for the home cmd to finish
             if (status)
             {
@@ -99,6 +98,10 @@ namespace Dna2Components.DR
                 {
                     throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "stage did not home");
                 }
+            }
+            else
+            {
+                throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "timed out waiting for StageHomed event");
             }
 
             for (int iter = 0; iter < _iterations; iter++) // default mode is to run a single iteration
@@ -116,8 +119,7 @@ namespace Dna2Components.DR
 
                     Utils.CheckForApiError(DRMaster.DRStage.GoToWell((Byte)wellNumber), StepDescription, "going to well" + wellNumber.ToString());
 
-                    // A settle timeout is ignored here too; only a wrong first event fails the
-                    // step.
+                    // A settle timeout or a wrong first event fails the step.
                     status = eventSet.Wait(5000); // Wait up to 5 seconds for the stage to settle
                     if (status)
                     {
@@ -125,6 +127,10 @@ namespace Dna2Components.DR
                         {
                             throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "stage did not settle at well " + wellNumber.ToString());
                         }
+                    }
+                    else
+                    {
+                        throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "timed out waiting for stage to settle at well " + wellNumber.ToString());
                     }
                     eventSet = new EventSet(new Event(DRMaster.NodeId, ServiceTypes.Status, (UInt16)DRMaster.Status.StagePositionStable));
                     // Add events that might prevent successful positioning
@@ -144,6 +150,10 @@ namespace Dna2Components.DR
                             throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "stage did not settle at waste well");
                         }
                     }
+                    else
+                    {
+                        throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "timed out waiting for stage to settle at waste well");
+                    }
                 }
             }
 
@@ -155,7 +165,7 @@ namespace Dna2Components.DR
 
             Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
 
-            // Unlike the first homing, a timeout here fails the step, so the device is left in
+            // As with the first homing, a timeout here fails the step, so the device is left in
             // diagnostic state.
             status = eventSet.Wait(10000); // Wait up to 10 seconds for the home cmd to finish
             if (status)

@@ -34,8 +34,9 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
-            // This step has no simulation branch; it always talks to the device even when
-            // simulation is requested.
+            // When simulation is requested the step does not talk to the device.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             Utils.CheckForApiError(DRFluidicsController.DRFluidicsController.OilPumpStart(), StepDescription,
                 "starting the DR oil pump");

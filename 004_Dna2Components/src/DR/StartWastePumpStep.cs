@@ -130,6 +130,11 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             InitializeNodes();
 
             if (BottleAndFanController.BottleAndFanController != null)

@@ -108,10 +108,9 @@ namespace Dna2Components.DR
         /// Replies from the bottle and fan controller to the release request. Any one of them ends
         /// the wait.
         /// </summary>
-        private const byte DrOilStopOkEventId = 8;
+        private const byte DrOilStopOkEventId = 26;
         private const byte GeneralFailedEventId = 25;
         private const byte DrOilStopRequestFailedEventId = 1;
-        private const ushort ReleaseConfirmedEventId = 26;
 
         private Dna2 _dna2;
         private bool _simulation;
@@ -131,6 +130,11 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             InitializeNodes();
 
             Utils.CheckForApiError(DRFluidicsController.DRFluidicsController.WastePumpStop(), StepDescription, "stopping the DR waste pump");
@@ -158,7 +162,7 @@ namespace Dna2Components.DR
                 bool timedOut = eventSet.Wait(wasteTimeout);
                 if (timedOut)
                 {
-                    if (eventSet.EventsTriggered[0].EventId != ReleaseConfirmedEventId)
+                    if (eventSet.EventsTriggered[0].EventId != DrOilStopOkEventId)
                     {
                         throw new StepFailedException(StepDescription, "DR waste release failed");
                     }

@@ -197,8 +197,10 @@ namespace Dna2Components.DR
                 dialog.DisableAcceptButton();
 
                 //Start task to supply data to data plot control.
-                Task.Run(async () =>
+                Task worker = Task.Run(async () =>
                 {
+                    try
+                    {
                     int counter = 0;
                     int finalAverage = 0;
                     bool initialDataCaptureFinished = false;
@@ -276,6 +278,7 @@ namespace Dna2Components.DR
                                     if (stp.Elapsed.TotalSeconds > _captureDataDuration)
                                     {
                                         _done = true;
+                                        stp.Stop();
                                         finalAverage = finalAverage / counter;
                                         UpdateAsLeftCallback(finalAverage);
                                         UpdateTelescopeAlignmentStatusCallback("\"As Left\" reading complete");
@@ -292,6 +295,8 @@ namespace Dna2Components.DR
                     // them, and _stepPassed stays false.
                     if (_accept)
                     {
+                        if (stp.IsRunning)
+                            finalAverage = finalAverage / counter;
                         SaveDataToCsv(_initialAverage, finalAverage, _manipulatedMinimum);
                         SaveDataToPDF(_initialAverage, finalAverage, _manipulatedMinimum);
                         UpdateTelescopeAlignmentStatusCallback("Report generation complete.");
@@ -299,7 +304,12 @@ namespace Dna2Components.DR
                         // itself.
                         Thread.Sleep(5000);
                     }
-                    dialog.Close();
+                    }
+                    finally
+                    {
+                        if (!dialog.IsDisposed && dialog.IsHandleCreated)
+                            dialog.BeginInvoke(new Action(dialog.Close));
+                    }
 
                 });
 
@@ -311,11 +321,14 @@ namespace Dna2Components.DR
                 dataProducer.Start();
 
                 dialog.ShowDialog();
+                // A dialog closed by its window button ends the worker too.
+                _done = true;
                 // The producer must finish acquiring before the receiver stops.
                 dataProducer.Stop();
                 while (dataProducer.AcquiringData)
                     Thread.Sleep(500);
                 DetectorRawDataReceiver.Stop();
+                await worker.ConfigureAwait(false);
 
                 // This else pairs with the inner if: an accepted run that failed exceeded the
                 // variance, and anything else counts as aborted.

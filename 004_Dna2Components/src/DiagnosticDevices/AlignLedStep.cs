@@ -208,12 +208,14 @@ namespace Dna2Components.DiagnosticDevices
                     Thread.Sleep(100);
                 }
 
-                controls.Close();
+                if (!controls.IsDisposed)
+                    controls.BeginInvoke((Action)controls.Close);
             });
 
             // Blocks until the dialog closes; closing without saving leaves done false and fails
             // the step.
             controls.ShowDialog();
+            controls.Dispose();
 
             if (!_done)
                 throw new StepFailedException(StepDescription, "Step exited without saving data");

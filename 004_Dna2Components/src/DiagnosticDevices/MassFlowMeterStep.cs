@@ -63,6 +63,10 @@ namespace Dna2Components.DiagnosticDevices
             // The sum is a double so that many readings add up without the integer truncation a
             // uint accumulator would cause.
             double tri = 0;
+            if (_simulation)
+            {
+                return;
+            }
             // When the reading count is zero the loop never runs and the division below yields
             // NaN, since 0.0 / 0 in double arithmetic is NaN rather than an exception.
             for (uint i = 0; i < _numReadings; ++i)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
@@ -99,7 +100,7 @@ namespace Dna2Components.DiagnosticDevices
             string response = _serial.SendReceive("Burst_Detect?\n");
             string burstEnabled = response.Trim();
             await Task.Delay(_processingDelay);
-            return response[0] != 'E' && burstEnabled == "YES";
+            return response.Length > 0 && response[0] != 'E' && burstEnabled == "YES";
         }
 
         public async Task<bool> IsMode(Modes mode)
@@ -109,7 +110,7 @@ namespace Dna2Components.DiagnosticDevices
             string response = _serial.SendReceive(mode + "?\n");
             string modeEnabled = response.Trim();
             await Task.Delay(_processingDelay);
-            return response[0] != 'E' && modeEnabled == "YES";
+            return response.Length > 0 && response[0] != 'E' && modeEnabled == "YES";
         }
 
         public async Task SetPoint(double value)
@@ -117,7 +118,7 @@ namespace Dna2Components.DiagnosticDevices
             // The sign is always written explicitly. For example, -12.5 becomes "Setpt -12.5" and
             // 0 becomes "Setpt +0".
             string sign = Math.Sign(value) >= 0 ? "+" : "-";
-            _serial.Send($"Setpt {sign}{Math.Abs(value)}\n");
+            _serial.Send($"Setpt {sign}{Math.Abs(value).ToString(CultureInfo.InvariantCulture)}\n");
             await Task.Delay(_processingDelay);
         }
 
@@ -129,7 +130,7 @@ namespace Dna2Components.DiagnosticDevices
             // An error reply yields 0.0 rather than an exception, unlike Read and IsStable.
             if (output[0] == 'E')
                 return 0.0;
-            return double.Parse(output.Trim());
+            return double.Parse(output.Trim(), CultureInfo.InvariantCulture);
         }
         
         private async Task<bool> IsStable()
@@ -137,7 +138,7 @@ namespace Dna2Components.DiagnosticDevices
             string input = _serial.SendReceive("Stable?\n");
             await Task.Delay(_processingDelay);
             string output = input.Trim();
-            bool error = input[0] == 'E';
+            bool error = input.Length > 0 && input[0] == 'E';
             // A reply starting with 'E' is a device error. It aborts the wait immediately instead
             // of letting it run to the timeout.
             if (error) throw new SystemException("Mensor in Error!");
@@ -190,7 +191,7 @@ namespace Dna2Components.DiagnosticDevices
             await Task.Delay(_processingDelay);
             // Unlike GetSetPoint, an error reply here throws instead of returning a default.
             if (reply[0] == 'E') throw new InvalidDataException("Error receiving data");
-            var value = double.Parse(reply.Trim());
+            var value = double.Parse(reply.Trim(), CultureInfo.InvariantCulture);
             return value;
         }
 

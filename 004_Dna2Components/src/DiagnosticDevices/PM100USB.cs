@@ -50,10 +50,13 @@ namespace Dna2Components.DiagnosticDevices
                 throw new StepFailedException("PM100USB Device Context", exception.Message +  " exception occured while trying to detect PM100USB device.");
             }
 
-            // The search instance is disposed only when nothing was found; after that the open
-            // still runs, with an empty name.
+            // The search instance is disposed only when nothing was found; the meter is then
+            // not opened and stays not present.
             if (resourceCount == 0)
+            {
                 tlpm.Dispose();
+                return;
+            }
 
             _tlpm = new TLPM(resourceName, false, false);
             Present = true;
@@ -80,7 +83,7 @@ namespace Dna2Components.DiagnosticDevices
         #region IDisposable
         public void Dispose()
         {
-            _tlpm.Dispose();
+            _tlpm?.Dispose();
         }
         #endregion
     }

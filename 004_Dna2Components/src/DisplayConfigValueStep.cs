@@ -40,6 +40,10 @@ namespace Dna2Components
             // match a ServiceTypes name or Enum.Parse throws.
             string serviceName = _configurationId.ToString().Split(configDelimeter, 2)[0];
             string cfgName = _configurationId.ToString().Split(configDelimeter, 2)[1];
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
             // The numeric enum value is used as the wire config id and is cut to a byte.
             byte cfgId = (byte)_configurationId;
             Dna2DLib.ServiceTypes serviceType = (Dna2DLib.ServiceTypes)Enum.Parse(typeof(Dna2DLib.ServiceTypes), serviceName);

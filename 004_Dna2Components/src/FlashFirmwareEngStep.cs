@@ -32,6 +32,8 @@ namespace Dna2Components
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
             // Checked before the serial number is read, so a missing file fails without asking for
             // input.
             if (!File.Exists(_fileName))

@@ -33,6 +33,9 @@ namespace Dna2Components
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
+
             // Checked before the serial number is read, so a missing image fails without asking
             // for input.
             if (!File.Exists(_firmwareImagePath))

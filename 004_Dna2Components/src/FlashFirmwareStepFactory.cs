@@ -23,8 +23,8 @@ namespace Dna2Components
         public IStepPrototype CreateNew() => new FlashFirmwareStepPrototype();
 
         /// <summary>
-        /// The image is copied out of the saved sequence into the temp folder under its own file
-        /// name, and the path is pointed there.
+        /// The image is copied out of the saved sequence into a folder of its own under the temp
+        /// folder, keeping its own file name, and the path is pointed there.
         /// </summary>
         public IStepPrototype Deserialize(Stream dataStream, IDeserializeFileService fileServices)
         {
@@ -36,9 +36,10 @@ namespace Dna2Components
 
             if (step.FirmwareImagePath != "") // only copy out if user has specified a file
             {
-                // Every step that stores an image under the same file name writes to the same temp
-                // file.
-                step.FirmwareImagePath = Path.Combine(Path.GetTempPath(), step.FirmwareImagePath);
+                // Each step gets its own temp folder so images sharing a file name stay apart.
+                var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(tempFolder);
+                step.FirmwareImagePath = Path.Combine(tempFolder, step.FirmwareImagePath);
                 fileServices.CopyFileOut(step.FirmwareImagePath, ResourceFirmwareImage);
             }
             

@@ -89,10 +89,20 @@ namespace Dna2Components
 
         /// <summary>
         /// The awaited identity must arrive before any field is set; until Execute finishes, every
-        /// getter returns its default: 0 for the numbers and null for the strings.
+        /// getter returns its default: 0 for the numbers and null for the strings. In simulation the
+        /// numbers stay 0 and the strings are empty.
         /// </summary>
         public async Task Execute()
         {
+
+            if (_simulation)
+            {
+                // No node is read; the texts are left empty, as the engine fails a step whose
+                // output is null.
+                _fwVersion = _bootLoaderVersion = _DIR_Number = string.Empty;
+                _materialNumber = _serialNumber = _moduleSerialNumber = string.Empty;
+                return;
+            }
 
             var ident = await Dna2DLib.Utils.GetIdentForNode(_dna2.Client, _nodeId);
 

@@ -179,9 +179,8 @@ namespace Dna2Components.Handler
         /// <returns>A new instance of the IStepPrototype interface.</returns>
         public IStepPrototype CreateNew()
         {
-            // This builds the prototype without Dna2, so Motion takes the enum default rather than
-            // the EXTEND that the Dna2 constructor sets.
-            return new GripperActuationStepPrototype();
+            // Build the prototype with the factory's Dna2 object, so Motion starts as EXTEND.
+            return new GripperActuationStepPrototype(_dna2);
         }
 
         /// <summary>

@@ -37,6 +37,11 @@ namespace Dna2Components.Handler
             // Initialize nodes
             InitializeNodes();
 
+            if (_simulation)
+            {
+                return;
+            }
+
             // Sequence of calibrated positions visited in each cycle
             byte[] positions = { 6, 2, 4, 5, 3, 17, 10, 2, 4, 5, 3, 13 };
 
@@ -112,8 +117,8 @@ namespace Dna2Components.Handler
         }
 
         /// <summary>
-        /// In simulation HandlerXAxis stays null, and GotoNominalLocation dereferences it without a
-        /// check.
+        /// In simulation HandlerXAxis stays null, so Execute returns before any call to
+        /// GotoNominalLocation.
         /// </summary>
         private void InitializeNodes()
         {

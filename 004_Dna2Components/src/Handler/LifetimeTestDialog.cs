@@ -21,6 +21,7 @@ namespace Dna2Components.Handler
         private string _iterationFile;
         private Dictionary<CalibratedPositions_e, CheckBox> _selectedPositions;
         private Dictionary<CalibratedPositions_e, CalibratedPositions_e> _moveDict;
+        private Task _testTask;
 
         private CalibratedPositions_e[] _testPositions =
         {
@@ -155,9 +156,9 @@ namespace Dna2Components.Handler
                 // The file is rewritten after every lap, so a restart resumes from the last
                 // completed lap.
                 File.WriteAllLines(_iterationFile, new[] { Formatting.DictionaryToJson(dict) });
-                iterationBox.Text = _iterationCount.ToString();
+                Invoke((Action)(() => iterationBox.Text = _iterationCount.ToString()));
             }
-            Close();
+            Invoke(new Action(Close));
         }
 
         private void LifetimeTestDialog_Load(object sender, EventArgs e)
@@ -174,6 +175,8 @@ namespace Dna2Components.Handler
         /// </summary>
         private void startButton_Click(object sender, EventArgs e)
         {
+            if (_testTask != null && !_testTask.IsCompleted)
+                return;
             _moveDict = new Dictionary<CalibratedPositions_e, CalibratedPositions_e>();
             CalibratedPositions_e first = default(CalibratedPositions_e);
             CalibratedPositions_e current = default(CalibratedPositions_e);
@@ -211,8 +214,18 @@ namespace Dna2Components.Handler
             {
                 _moveDict.Add(current, first);
                 // The loop runs on a thread-pool thread so the dialog stays responsive and Stop
-                // can set _stopTest. Exceptions thrown there are not observed by this handler.
-                Task.Run(async () => { doMovePlate(); });
+                // can set _stopTest. Exceptions thrown there are shown to the user.
+                _testTask = Task.Run(() =>
+                {
+                    try
+                    {
+                        doMovePlate();
+                    }
+                    catch (Exception ex)
+                    {
+                        Invoke((Action)(() => MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand)));
+                    }
+                });
             }
             else
             {

@@ -32,7 +32,7 @@ namespace Dna2Components.Hotel
         private FileStream fs;
         private string _bottleBeingRead = "";
         private Queue<Response> _respQueue = new Queue<Response>();
-        private bool _stopQueue = false;
+        private CancellationTokenSource _stopQueue;
 
         private bool _simulation;
         /// <summary>
@@ -75,51 +75,64 @@ namespace Dna2Components.Hotel
 
             //Start a thread to listen on the response callback queue
             //THIS IS ASYNCHRONOUS! IT WILL NOT LIKELY EXIT BEFORE THE MAIN THREAD!
-            Task.Run(() => ResponseQueue());
+            _stopQueue = new CancellationTokenSource();
+            Task.Run(() => ResponseQueue(_stopQueue.Token));
 
-            for (int i = 0; i < _iterations; i++)
+            try
             {
-                // Each bottle read appends its own trailing comma, so a row is a timestamp
-                // followed by fourteen values, each ending in a comma.
-                File.AppendAllText(_filename, DateTime.Now.ToString() + ",");
+                for (int i = 0; i < _iterations; i++)
+                {
+                    // Each bottle read appends its own trailing comma, so a row is a timestamp
+                    // followed by fourteen values, each ending in a comma.
+                    File.AppendAllText(_filename, DateTime.Now.ToString() + ",");
 
-                //Enque read requests
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E1);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E2);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D1);
-                ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D2);
-                ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1);
+                    //Enque read requests
+                    ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1);
+                    ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
+                    ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E1);
+                    ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E2);
+                    ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D1);
+                    ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D2);
+                    ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1);
 
-                // A read that throws stops the step partway through a row, so the last line of the
-                // file may be cut short.
-                File.AppendAllText(_filename, "\n");
+                    // A read that throws stops the step partway through a row, so the last line of
+                    // the file may be cut short.
+                    File.AppendAllText(_filename, "\n");
 
-                //sleep before sending another query
-                Thread.Sleep(6000);
+                    //sleep before sending another query
+                    Thread.Sleep(6000);
+                }
+            }
+            finally
+            {
+                // Ends the listener, also cancelling the wait it is in.
+                _stopQueue.Cancel();
             }
 
             return;
         }
 
         /// <summary>
-        /// Runs until _stopQueue is set and moves every response for _asyncId into _respQueue,
+        /// Runs until the step ends and moves every response for _asyncId into _respQueue,
         /// which GetResponse drains in arrival order.
         /// </summary>
-        private async Task ResponseQueue()
+        private async Task ResponseQueue(CancellationToken stop)
         {
             Response resp = null;
-            while (_stopQueue == false)
+            while (!stop.IsCancellationRequested)
             {
                 // Each wait is limited to sixty seconds, and the loop then starts a fresh wait.
-                CancellationTokenSource _respQueueCts = new CancellationTokenSource(60000);
+                CancellationTokenSource _respQueueCts = CancellationTokenSource.CreateLinkedTokenSource(stop);
+                _respQueueCts.CancelAfter(60000);
 
                 resp = await _dna2.Callback.WaitForCommand(this._asyncId, _respQueueCts.Token);
 
                 if (resp != null)
                 {
-                    _respQueue.Enqueue(resp);
+                    lock (_respQueue)
+                    {
+                        _respQueue.Enqueue(resp);
+                    }
                 }
 
             }
@@ -136,11 +149,14 @@ namespace Dna2Components.Hotel
             int tries = 30;
             while ((tries > 0 ) && (resp == null))
             {
-                if (_respQueue.Count > 0)
+                lock (_respQueue)
                 {
-                    resp = _respQueue.Dequeue();
+                    if (_respQueue.Count > 0)
+                    {
+                        resp = _respQueue.Dequeue();
+                    }
                 }
-                else
+                if (resp == null)
                 {
                     tries--;
                     Thread.Sleep(1000); //1 second

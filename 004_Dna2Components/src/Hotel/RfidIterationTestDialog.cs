@@ -30,8 +30,8 @@ namespace Dna2Components.Hotel
         private Label label2;
         private TextBox currentTextBox;
         /// <summary>
-        /// Filled by the ResponseQueue task and drained by the read loop on another thread, with no
-        /// locking between them.
+        /// Filled by the ResponseQueue task and drained by the read loop on another thread, locking
+        /// on the queue between them.
         /// </summary>
         Queue<Response> _respQueue = new Queue<Response>();
         /// <summary>
@@ -71,10 +71,26 @@ namespace Dna2Components.Hotel
             // since each present hotel adds its own columns.
             File.AppendAllText(_filename, "Timestamp,P1 IsWaste,P1 Volume,P2 IsWaste,P2 Volume,E1 IsWaste,E1 Volume,E2 IsWaste,E2 Volume,D1 IsWaste,D1 Volume,D2 IsWaste,D2 Volume,W1 IsWaste,W1 Volume,W2 IsWaste,W2 Volume\n");
 
+            // The read loop marshals its updates to the dialog, which needs the window handle
+            // before ShowDialog runs; it is made here, on the thread that shows the dialog.
+            CreateHandle();
             // Both loops run on thread pool threads; the returned tasks are not awaited, so
-            // exceptions from them go unobserved.
+            // the read loop catches and reports its own exceptions.
             Task.Run(async () => { ResponseQueue(); });
-            Task.Run(async () => { ReadRfids(); });
+            Task.Run(async () =>
+            {
+                try
+                {
+                    ReadRfids();
+                }
+                catch (Exception ex)
+                {
+                    _stopTest = true;
+                    _stopQueue = true;
+                    MessageBox.Show(ex.Message, "RFID Read Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    this.BeginInvoke(new Action(this.Close));
+                }
+            });
         }
 
         private async Task ResponseQueue()
@@ -88,13 +104,16 @@ namespace Dna2Components.Hotel
 
                 if (resp != null)
                 {
-                    _respQueue.Enqueue(resp);
+                    lock (_respQueue)
+                    {
+                        _respQueue.Enqueue(resp);
+                    }
                 }
             }
         }
 
         /// <summary>
-        /// Runs off the UI thread, yet sets text boxes and closes the form directly.
+        /// Runs off the UI thread and marshals text box updates and the close to the UI thread.
         /// </summary>
         private void ReadRfids()
         {
@@ -107,7 +126,7 @@ namespace Dna2Components.Hotel
                 if (EntryHotel != null)
                 {
                     // Read Probes Oil 1
-                    currentTextBox.Text = "Probes 1";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "Probes 1"));
                     var success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P1);
                     if (!success)
                     {
@@ -118,7 +137,7 @@ namespace Dna2Components.Hotel
                     }
 
                     // Read Probes Oil 2
-                    currentTextBox.Text = "Probes 2";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "Probes 2"));
                     success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_P2);
                     if (!success)
                     {
@@ -127,7 +146,7 @@ namespace Dna2Components.Hotel
                     }
 
                     // Read Evagreen Oil 1
-                    currentTextBox.Text = "Evagreen 1";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "Evagreen 1"));
                     success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E1);
                     if (!success)
                     {
@@ -136,7 +155,7 @@ namespace Dna2Components.Hotel
                     }
 
                     // Read Evagreen Oil 2
-                    currentTextBox.Text = "Evagreen 2";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "Evagreen 2"));
                     success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_E2);
                     if (!success)
                     {
@@ -145,7 +164,7 @@ namespace Dna2Components.Hotel
                     }
 
                     // Read DR Oil 1
-                    currentTextBox.Text = "DR Oil 1";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "DR Oil 1"));
                     success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D1);
                     if (!success)
                     {
@@ -154,7 +173,7 @@ namespace Dna2Components.Hotel
                     }
 
                     // Read DR Oil 2
-                    currentTextBox.Text = "DR Oil 2";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "DR Oil 2"));
                     success = ReadOilBottleVolume(ENTRY_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_D2);
                     if (!success)
                     {
@@ -166,7 +185,7 @@ namespace Dna2Components.Hotel
                 if (ExitHotel != null)
                 {
                     // Read Waste 1
-                    currentTextBox.Text = "Waste 1";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "Waste 1"));
                     var success = ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W1);
                     if (!success)
                     {
@@ -175,7 +194,7 @@ namespace Dna2Components.Hotel
                     }
 
                     // Read Waste 2
-                    currentTextBox.Text = "Waste 2";
+                    BeginInvoke(new Action(() => currentTextBox.Text = "Waste 2"));
                     success = ReadWasteBottleVolume(EXIT_HOTEL_RFID_INDEX_MAP_e.RFID_INDEX_W2);
                     if (!success)
                     {
@@ -187,7 +206,7 @@ namespace Dna2Components.Hotel
                 File.AppendAllText(_filename, "\n");
                 _iteration++;
                 var it = _iteration.ToString();
-                iterationTextBox.Text = it;
+                BeginInvoke(new Action(() => iterationTextBox.Text = it));
             }
             // Written without a leading newline, so it lands on the end of the last row or error
             // message.
@@ -195,7 +214,7 @@ namespace Dna2Components.Hotel
             // Ends the response loop, which stops after its current wait returns, up to 60
             // seconds.
             _stopQueue = true;
-            this.Close();
+            this.BeginInvoke(new Action(this.Close));
         }
 
         private void EndTest(string msg)
@@ -219,7 +238,10 @@ namespace Dna2Components.Hotel
                 {
                     // Takes whatever response is first in the queue, without checking which
                     // request it answers.
-                    resp = _respQueue.Dequeue();
+                    lock (_respQueue)
+                    {
+                        resp = _respQueue.Dequeue();
+                    }
                 }
                 else
                 {

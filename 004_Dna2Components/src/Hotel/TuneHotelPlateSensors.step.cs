@@ -140,6 +140,7 @@ namespace Dna2Components.Hotel
             InitializeNodes();
             bool adjusted, turnOffLedsTooSoon;
             bool firstTime = true;
+            bool anyAdjusted = false;
             bool needAdjustment;
 
             do
@@ -198,11 +199,12 @@ namespace Dna2Components.Hotel
                 // From here on, the backward step runs only when the presence sensor was adjusted
                 // during the pass.
                 firstTime = false;  // No longer first time
+                anyAdjusted |= adjusted || turnOffLedsTooSoon;
             } while (turnOffLedsTooSoon);       // Only need to tune presence sensor again if the user reported that some LED's turned off while tuning the backwards plate sensor
 
             // If the user requested to change a sensor's power level, store it in the SemiCaseICB NVRAM so the new
             // value is used if the controller is power cycled.
-            if (adjusted || turnOffLedsTooSoon)
+            if (anyAdjusted)
             {                
                 // Any hotel type other than Entry or Exit saves nothing.
                 switch (_hotelType)

@@ -106,8 +106,8 @@ namespace Dna2Components.Instrument
                                    "\n Then turn the instrument back on and try running the step again.";
 
                 // The NODE_7 instructions serve as the dictionary key and the short
-                // outdated-firmware sentence as the value. The exception thrown below therefore
-                // carries only that short sentence.
+                // outdated-firmware sentence as the value. The exception thrown below carries
+                // the NODE_7 instructions.
                 Dictionary<String, String> pendingErrors = new Dictionary<String, String>();
                 pendingErrors.Add(node7Key, "Your instrument's firmware has outdated firmware on one of its NODEs.");
 
@@ -120,7 +120,7 @@ namespace Dna2Components.Instrument
                     if(_firmwareLoader.DeviceInfo[NodeIds.NODE_7].Error == 7)
                     {
                         String Message;
-                        if (pendingErrors.TryGetValue(node7Key, out Message)) throw new CryptoException((uint)ErrorCodes.FirmwareError, Message);
+                        if (pendingErrors.TryGetValue(node7Key, out Message)) throw new CryptoException((uint)ErrorCodes.FirmwareError, node7Key);
                     }
                 }
 

@@ -89,23 +89,8 @@ namespace Dna2Components.Instrument
                 // returned as the ident strings unchanged.
                 case OtpEntryId_e.CAN_ID:
 
-                    byte[] c = BitConverter.GetBytes(ident.CanID);
-                    string conv = "";
-                    foreach (var b in c)
-                    {
-                        // Only non-zero bytes are kept, so the result parses only when exactly one
-                        // byte of the ID is non-zero. Several non-zero bytes give a string like "5
-                        // 3 ", which Int16.Parse rejects.
-                        if (b != 0)
-                        {
-                            conv = conv + Convert.ToInt16(b);
-                            conv = conv + " ";
-                        }
-                    }
-                    // Trailing whitespace is accepted by Int16.Parse. For example, CanID 37 gives
-                    // "37 ", which becomes "0x25". An all-zero ID leaves conv empty, and Parse
-                    // throws.
-                    _rtn_str = "0x" + Int16.Parse(conv).ToString("X");
+                    // The whole ID is formatted as hex. For example, CanID 37 becomes "0x25".
+                    _rtn_str = "0x" + ident.CanID.ToString("X");
                     break;
 
                 case OtpEntryId_e.DIR_NUMBER:

@@ -66,7 +66,8 @@ namespace Dna2Components.Instrument
         {
             byte rc = 0;
 
-            if (otp_data != "<none>")
+            // When the Simulation flag is set, nothing is written.
+            if (otp_data != "<none>" && !_simulation)
             {
                 OtpWrite otpset = new OtpWrite();
                 rc = await otpset.WriteOtp(_dna2, _target, otpid, otp_data, StepDescription, desc);
@@ -118,16 +119,19 @@ namespace Dna2Components.Instrument
                 if (!byte.TryParse(can_ids[i], style, null, out canid))
                     throw new StepFailedException(StepDescription, "Error conveting CAN-ID.");
 
-                // Zero is rejected; a byte cannot exceed 0xFF, so only the zero test can fire
-                // here.
-                if ((canid <= 0) || (canid > 0xFF))
+                // Zero is rejected, and so is any value above 0x7F, which the ASCII encoding in
+                // OtpWrite cannot carry.
+                if ((canid <= 0) || (canid > 0x7F))
                     throw new StepFailedException(StepDescription, "Device CAN-ID out of range.");
 
-                // Since each value is at most 0xFF, the ASCII encoding in OtpWrite keeps values up
-                // to 0x7F as they are.
+                // Since each value is at most 0x7F, the ASCII encoding in OtpWrite keeps every
+                // value as it is.
                 canids_bytearr += (char)canid;
             }
 
+            // When the Simulation flag is set, the input is still checked but nothing is written.
+            if (_simulation)
+                return 0;
             OtpWrite otpset = new OtpWrite();
             byte rc = await otpset.WriteOtp(_dna2, _target, OtpEntryId_e.CAN_ID, canids_bytearr, StepDescription, "CAN IDs");
 

@@ -62,8 +62,9 @@ namespace Dna2Components.Instrument
                     // over 255 fails here.
                     if (!byte.TryParse(input[i], NumberStyle, null, out canvalue))
                         throw new StepFailedException(StepDescription, "Error conveting CAN-ID.");
-                    // Since a byte cannot exceed 0xff, the only case caught here is zero.
-                    if ((canvalue <= 0) || (canvalue > 0xff))
+                    // Zero is rejected, and so is any value above 0x7F, which the ASCII encoding
+                    // in OtpWrite cannot carry.
+                    if ((canvalue <= 0) || (canvalue > 0x7F))
                         throw new StepFailedException(StepDescription, "Device CAN-ID out of range.");
 
                     // Each byte becomes one char with the same code, so "0x12 5" turns into a
@@ -72,9 +73,10 @@ namespace Dna2Components.Instrument
                 }
 
             }
+            // When the Simulation flag is set, the input is still checked but nothing is written.
+            if (_simulation)
+                return;
             OtpWrite otpwriter = new OtpWrite();
-            // _simulation is not passed on, so the write goes ahead whatever the Simulation flag
-            // says.
             await otpwriter.WriteOtp(_dna2, _target, _otp_id, wdata, StepDescription, "");
         }
 

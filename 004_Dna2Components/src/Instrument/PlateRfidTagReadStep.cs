@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using System.Threading.Tasks;
@@ -121,7 +122,10 @@ namespace Dna2Components.Instrument
                 throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "Plate RFID Tag second read FAILED.");
             }
 
-            IsPlateDataInverted(tag_data, after_tag_data);
+            if (!IsPlateDataInverted(tag_data, after_tag_data))
+            {
+                throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "Plate RFID Tag write verification FAILED.");
+            }
         }
 
         /// <summary>
@@ -177,7 +181,7 @@ namespace Dna2Components.Instrument
             List<byte> read_data = test_data.ListToWrite();
 
             bool invert_verified = true;
-            if (original_inverted == read_data) invert_verified = false;
+            if (!original_inverted.SequenceEqual(read_data)) invert_verified = false;
 
             return (invert_verified);
         }

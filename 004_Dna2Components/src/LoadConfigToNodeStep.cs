@@ -29,6 +29,9 @@ namespace Dna2Components
             var jsonConfigFileContents = File.ReadAllText(fileName);
             var configItems = Utils.JsonConfigToConfigItems(jsonConfigFileContents);
 
+            if (_simulation)
+                return;
+
             // The upload runs on a thread-pool thread so the caller is not blocked while the
             // config items are sent to the node.
             await Task.Run(() => Utils.LoadConfigToNode(_dna2.Client, configItems, _nodeId));

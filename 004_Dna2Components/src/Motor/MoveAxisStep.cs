@@ -109,33 +109,39 @@ namespace Dna2Components.Motor
                     // The token cancels on its own after 60000 ms, which bounds how long
                     // RegulatePressure can hold the step.
                     var tokenSource = new CancellationTokenSource(60000);
-                    // Pressure is regulated before the head checks and the move, and awaited, so
-                    // the head only moves once regulation has returned.
-                    await DG_Utils.RegulatePressure(tokenSource.Token, DGFluidicsController.DGFluidicsController, _dna2);
-
-                    // Both checks run before either result is tested, so the heatstaker is always
-                    // moved and checked even when the head check fails.
-                    bool headOk = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
-                    bool heatstakerOk = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
-                    if (!headOk || !heatstakerOk)
+                    try
                     {
-                        throw new StepFailedException(StepDescription, "Head position check failed");
-                    }
+                        // Pressure is regulated before the head checks and the move, and awaited,
+                        // so the head only moves once regulation has returned.
+                        await DG_Utils.RegulatePressure(tokenSource.Token, DGFluidicsController.DGFluidicsController, _dna2);
 
-                    // Direction gives the axis's default direction byte. A negative distance
-                    // inverts it. 1 becomes 0, and any other value becomes 1.
-                    byte dir = MotorUtils.Direction(_axis);
-                    if (_distance<0)
-                    {
-                            dir = (dir == (byte) 1) ? (byte) 0 : (byte) 1;
-                    }
+                        // Both checks run before either result is tested, so the heatstaker is
+                        // always moved and checked even when the head check fails.
+                        bool headOk = DG_Utils.DGHeadMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                        bool heatstakerOk = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
+                        if (!headOk || !heatstakerOk)
+                        {
+                            throw new StepFailedException(StepDescription, "Head position check failed");
+                        }
+
+                        // Direction gives the axis's default direction byte. A negative distance
+                        // inverts it. 1 becomes 0, and any other value becomes 1.
+                        byte dir = MotorUtils.Direction(_axis);
+                        if (_distance<0)
+                        {
+                                dir = (dir == (byte) 1) ? (byte) 0 : (byte) 1;
+                        }
                         
-                    // The signed distance is passed to the conversion unchanged. Only the
-                    // direction byte is flipped for negative values.
-                    motorError = MotorUtils.MoveAxis(NodeIds.DGLocalController, DGLocalController.Axis, dir, MotorUtils.MmToMicroSteps(_axis,_distance),  _timeout,StepDescription);
-                    // Coarse regulation is stopped only after MoveAxis returns, so it stays active
-                    // for the whole move.
-                    DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
+                        // The signed distance is passed to the conversion unchanged. Only the
+                        // direction byte is flipped for negative values.
+                        motorError = MotorUtils.MoveAxis(NodeIds.DGLocalController, DGLocalController.Axis, dir, MotorUtils.MmToMicroSteps(_axis,_distance),  _timeout,StepDescription);
+                    }
+                    finally
+                    {
+                        // Coarse regulation is stopped only after MoveAxis returns, so it stays
+                        // active for the whole move; a failed check or move stops it too.
+                        DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
+                    }
                             
                     break;
                 }

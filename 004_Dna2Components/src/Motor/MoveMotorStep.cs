@@ -102,6 +102,7 @@ namespace Dna2Components.Motor
                     var heatstaker = DG_Utils.HeatstakerMoveAndCheck(HeadPosition_e.POS_UP, 3000, DGLocalController.DGLocalController, DGFluidicsController.DGFluidicsController, false);
                     if (!swing || !heatstaker)
                     {
+                        DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
                         throw new StepFailedException(StepDescription, "Head position check failed");
                     }
 
@@ -115,12 +116,18 @@ namespace Dna2Components.Motor
                     }
 
                     // Blocks until MoveAxis returns a single axis event, within _timeout.
-                    var eventStatic = MotorUtils.MoveAxis(NodeIds.DGLocalController, DGLocalController.Axis, direction,
-                        MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
-                    // Coarse regulation is stopped only after MoveAxis has returned, and before
-                    // the result is checked. A failed move therefore still stops it, but an
-                    // exception thrown by MoveAxis skips this call.
-                    DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
+                    AxisEvents eventStatic;
+                    try
+                    {
+                        eventStatic = MotorUtils.MoveAxis(NodeIds.DGLocalController, DGLocalController.Axis, direction,
+                            MotorUtils.MmToMicroSteps(_axis, _distance), _timeout, StepDescription);
+                    }
+                    finally
+                    {
+                        // Coarse regulation is stopped only after MoveAxis has returned or thrown,
+                        // and before the result is checked, so a failed move still stops it.
+                        DGFluidicsController.DGFluidicsController.StopCoarseRegulation();
+                    }
                     // Any event other than ActionComplete fails the step, and the event name is
                     // placed in the message.
                     if (eventStatic != AxisEvents.AxisSettled)

@@ -39,7 +39,8 @@ namespace Dna2Components.Motor
             // instead of leaving it null.
             InitializeNodes();
 
-            Node.GlobalSvc.SystemReset(_resetKey);
+            if (!_simulation)
+                Node.GlobalSvc.SystemReset(_resetKey);
             // Blocks the calling thread for one second after the reset, and the method contains no
             // await, so the whole body runs synchronously before the returned task completes.
             Thread.Sleep(1000);

@@ -8,7 +8,8 @@ using Dna2DLib;
 namespace Dna2Components
 {
     /// <summary>
-    /// Opens the air flow meter on COM1, takes one reading and closes the port again on every run.
+    /// Opens the air flow meter on COM1, takes one reading and closes the port again on every run
+    /// that is not in simulation.
     /// </summary>
     public class ReadAirflowFromAlicatStep : StepInterfaces.IStep
     {
@@ -37,16 +38,26 @@ namespace Dna2Components
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult(0);
+            }
             // A fresh meter is made per run so the port is held only during the reading; another
             // step using COM1 at the same moment would clash.
             _airFlowMeter = new AlicatAirflowMeter(Rs232Ports.COM1, 19200);
-            _airFlowMeter.Initialize();
-            // Gives the meter a second after Initialize before the first read.
-            Task.Delay(1000).Wait();
-            _airflow = _airFlowMeter.ReadAirflow();
-            // If ReadAirflow throws, these two lines are skipped and the port stays open.
-            _airFlowMeter.Disconnect();
-            _airFlowMeter.Dispose();
+            try
+            {
+                _airFlowMeter.Initialize();
+                // Gives the meter a second after Initialize before the first read.
+                Task.Delay(1000).Wait();
+                _airflow = _airFlowMeter.ReadAirflow();
+            }
+            finally
+            {
+                // Runs even if Initialize or ReadAirflow throws, so the port is released.
+                _airFlowMeter.Disconnect();
+                _airFlowMeter.Dispose();
+            }
 
             return Task.FromResult(0);
         }

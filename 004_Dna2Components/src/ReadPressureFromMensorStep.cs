@@ -30,14 +30,24 @@ namespace Dna2Components
 
         public Task Execute()
         {         
+            if (_simulation)
+            {
+                return Task.FromResult(0);
+            }
             // COM1 is also used by the air flow step, so the two must not run at the same time.
             MensorDpg mensor = new MensorDpg(Rs232Ports.COM1, 230400);
-            mensor.Initialize();
-            // One-second wait after Initialize before reading.
-            Task.Delay(1000).Wait();
-            _pressure = mensor.ReadPressure();
-            mensor.Disconnect();
-            mensor.Dispose();
+            try
+            {
+                mensor.Initialize();
+                // One-second wait after Initialize before reading.
+                Task.Delay(1000).Wait();
+                _pressure = mensor.ReadPressure();
+            }
+            finally
+            {
+                mensor.Disconnect();
+                mensor.Dispose();
+            }
 
             return Task.FromResult(0);
         }

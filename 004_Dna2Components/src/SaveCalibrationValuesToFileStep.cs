@@ -5,6 +5,7 @@ using NLog;
 using StepInterfaces;
 using StepInterfaces.Exceptions;
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -36,6 +37,10 @@ namespace Dna2Components
 
 		public System.Threading.Tasks.Task Execute()
 		{
+			if (_simulation)
+			{
+				return System.Threading.Tasks.Task.FromResult<object>(null);
+			}
 			var calValNames = Config_Utils.GetCalibrationValueForNode(_nodeId);
 		    // With no calibration names for the node, no files are written and the step still
 		    // succeeds.
@@ -75,7 +80,7 @@ namespace Dna2Components
 					// Dictionary.Add throws if two names yield the same config part.
 					nodeCalibrationValuesDictionary.Add(configName, point);
 					header = header + calValName + ",";
-					data = data + point.ToString() + ",";
+					data = data + point.ToString(CultureInfo.InvariantCulture) + ",";
 					reportPdf.AddLine(calValName + " = " + point.ToString());
 				}
 				var nodeDictionary = new Dictionary<string, object>();

@@ -2,6 +2,7 @@ using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading.Tasks;
@@ -68,6 +69,9 @@ namespace Dna2Components {
         /// </summary>
         /// <returns>Task</returns>
         public async Task Execute() {
+            if (_simulation)
+                return;
+
             // The JSON config path is checked before anything is built or read, so a missing file
             // fails the step before any node read or report file is started.
             if (!File.Exists(_jsonConfigPath))
@@ -104,7 +108,7 @@ namespace Dna2Components {
                 // Values are rounded to the decimal places of the JSON value, so a JSON value of
                 // 1.25 with a node reading of 3.14159 is reported as 3.14.
                 if (initialValues[index].Valid)
-                    value = System.Math.Round(initialValues[index].Value, Conversion.CountDecimalPlaces(configItems[index].Value)).ToString();
+                    value = System.Math.Round(initialValues[index].Value, Conversion.CountDecimalPlaces(configItems[index].Value)).ToString(CultureInfo.InvariantCulture);
                 else
                     value = "Invalid";
                 // Fields are joined with bare commas and no quoting, so this file stays readable

@@ -68,6 +68,11 @@ namespace Dna2Components {
         /// </summary>
         /// <returns>Task</returns>
         public Task Execute() {
+            // Nothing is read or written on the device in simulation.
+            if (_simulation) {
+                return Task.FromResult(default(object));
+            }
+
             // Get parameter.
             Response readResponse = Utils.GetConfigGeneric(_dna2.Client, _nodeId, _configurationId);
 

@@ -12,8 +12,7 @@ using System.Xml.Serialization;
 namespace Dna2Components
 {
     /// <summary>
-    /// Sets one valve channel through the digital output module on COM1; the simulation flag is
-    /// stored but the hardware is always driven.
+    /// Sets one valve channel through the digital output module on COM1; nothing in simulation.
     /// </summary>
     public class SetTestStationValveStateStep : IStep
     {
@@ -35,15 +34,25 @@ namespace Dna2Components
 
         public Task Execute()
         {            
-            // Opens the port for this single write and releases it at the end; an exception before
-            // Dispose leaves it open.
+            if (_simulation)
+            {
+                return Task.FromResult(default(object));
+            }
+            // Opens the port for this single write and releases it at the end, also when a call
+            // before Dispose throws.
             _digitalOutput = new DigitalOutputModule(Rs232Ports.COM1);
-            _digitalOutput.Initialize();
-            // Waits one second after Initialize before writing the channel.
-            Task.Delay(1000).Wait();
-            _digitalOutput.SetChannelState(_channel, _valveState);
-            _digitalOutput.Disconnect();
-            _digitalOutput.Dispose();
+            try
+            {
+                _digitalOutput.Initialize();
+                // Waits one second after Initialize before writing the channel.
+                Task.Delay(1000).Wait();
+                _digitalOutput.SetChannelState(_channel, _valveState);
+            }
+            finally
+            {
+                _digitalOutput.Disconnect();
+                _digitalOutput.Dispose();
+            }
 
             return Task.FromResult(default(object));
         }

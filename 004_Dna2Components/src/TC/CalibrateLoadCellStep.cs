@@ -181,6 +181,8 @@ namespace Dna2Components.TC
                 // worker reports only through _testState and the chart.
                 System.Threading.Tasks.Task.Run(async () =>
                 {
+                    try
+                    {
                     for (int i = 0; i < NUM_TIME_TO_CLOSE_LID && _testState == TestState.STARTED && !_chart.IsClosed; i++)
                     {
                         int time = i + 1;
@@ -270,6 +272,12 @@ namespace Dna2Components.TC
                     else
                     {
                         _chart.UpdateStatus("Failed", 0);
+                    }
+                    }
+                    catch (Exception)
+                    {
+                        _testState = TestState.FAIL;
+                        _errorMessage = "An unexpected exception occurred.";
                     }
                 });
 
@@ -395,12 +403,20 @@ namespace Dna2Components.TC
             double vRef = TC_Utils.GetKillSwitchVRef();
             double hysteresis = TC_Utils.GetKillSwitchHysteresis();
 
-            Response ksResponse = Utils.CheckForApiError(TCLocalController.TCLocalController.ReadKillSwitchDac(), StepDescription, "reading the killSwitch value to TC");
-            ushort originalKsValue = ksResponse.ParameterByNameAsValue("Value").uint16;
+            ushort originalKsValue;
+            try
+            {
+                Response ksResponse = Utils.CheckForApiError(TCLocalController.TCLocalController.ReadKillSwitchDac(), StepDescription, "reading the killSwitch value to TC");
+                originalKsValue = ksResponse.ParameterByNameAsValue("Value").uint16;
+            }
+            finally
+            {
+                // Relocked also when the read fails, so the DAC is not left unlocked.
+                Utils.CheckForApiError(TCLocalController.TCLocalController.LockKillSwitchDac(), StepDescription, "locking the kill switch");
+            }
             // Inverse of the conversion in SetKillSwitch: DAC volts minus vRef plus hysteresis
             // give trigger volts.
             double val = TC_Utils.DacCountsToVolts(originalKsValue) - vRef + hysteresis;
-            Utils.CheckForApiError(TCLocalController.TCLocalController.LockKillSwitchDac(), StepDescription, "locking the kill switch");
             return val;
         }
 
@@ -488,10 +504,10 @@ namespace Dna2Components.TC
         }
 
         /// <summary>
-        /// Declared async void, so Execute does not wait for it and cannot catch its exceptions;
+        /// Runs inside Execute, so its exceptions reach the caller;
         /// SetKillSwitch runs after the configuration save.
         /// </summary>
-        private async void RestoreOriginalData()
+        private void RestoreOriginalData()
         {
             // Restore the original volts per pound
             Utils.CheckForApiError(TCLocalController.TcService.VoltsPerLb((float)_originalVoltsPerLb), StepDescription,

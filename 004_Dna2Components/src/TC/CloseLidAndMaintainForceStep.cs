@@ -114,15 +114,17 @@ namespace Dna2Components.TC
                 });
 
                 // The hold time counts from the LID_CLOSED event, not from the CloseLid command;
-                // if the lid never closes this task keeps polling.
+                // if the lid never closes this task polls until the chart is closed.
                 Task.Run(async () =>
                 {
-                    while (!_isLidClosed) await Task.Delay(TimeSpan.FromMilliseconds(100));
+                    while (!_isLidClosed && !_stopChartingLidForce) await Task.Delay(TimeSpan.FromMilliseconds(100));
                     await Task.Delay(TimeSpan.FromSeconds(_holdTime));
                     _stopChartingLidForce = true;
                 });
 
                 chart.ShowDialog();
+                bool holdCompleted = _stopChartingLidForce;
+                _stopChartingLidForce = true;
                 // Checked before _success so the abort force message wins when both apply; a value
                 // exactly equal to the abort force also fails here even though sampling continued
                 // at that value.
@@ -134,6 +136,11 @@ namespace Dna2Components.TC
                 }
                 else if (!_success)
                 {
+                    throw new StepFailedException(StepDescription, _failureDescription);
+                }
+                else if (!holdCompleted)
+                {
+                    _failureDescription = "The chart was closed before the lid closed and the hold time elapsed";
                     throw new StepFailedException(StepDescription, _failureDescription);
                 }
             }

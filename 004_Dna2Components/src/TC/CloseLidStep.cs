@@ -149,7 +149,7 @@ namespace Dna2Components.TC
 
                 // Snapshot taken before waiting, so a later result from WaitForLid cannot hide an
                 // abort failure.
-                bool success = _success;
+                bool success = !_lidAbort;
                 string failureDescription = _failureDescription;
 
                 // Waits until both the lid wait has finished and the chart is closed before
@@ -158,6 +158,8 @@ namespace Dna2Components.TC
                 {
                     await Task.Delay(100);
                 }
+
+                await c;
 
                 if (success == false)
                 {
@@ -213,11 +215,16 @@ namespace Dna2Components.TC
 
             // Event "set" occurred
             if (_lidAbort == true)      // If the Lid Abort was detected the don't do any more check
+            {
+                // The flags still tell Execute that the wait has ended.
+                _lidEvent = eventReceived;
+                _lidTimeout = !eventReceived;
                 return;
+            }
 
+            // The result is set before the flag that tells Execute the wait has ended.
             if (eventReceived == true)
             {
-                _lidEvent = true;
                 // Only the first triggered event decides pass or fail.
                 if (events.EventsTriggered[0].EventId == wantedEvents.EventId)
                 {
@@ -229,13 +236,14 @@ namespace Dna2Components.TC
                     _failureDescription = "Event " + ((TcServiceEvents)events.EventsTriggered[0].EventId).ToString() +
                         " occurred while waiting for the TC lid to close";
                 }
+                _lidEvent = true;
             }
             else
             {
-                _lidTimeout = true;
                 _success = false;
                 string open_close = opening ? "opening" : "closing";
                 _failureDescription = "Wait on event timed out before receiveing the lid " + open_close + " event";
+                _lidTimeout = true;
             }
         }
 

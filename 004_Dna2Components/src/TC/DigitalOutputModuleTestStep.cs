@@ -36,18 +36,31 @@ namespace Dna2Components.TC
         /// </summary>
         public async Task Execute()
         {
+            if (_simulation)
+                return;
+
             _digitalOutput = new DigitalOutputModule(Rs232Ports.COM1, 9600);
-            _digitalOutput.Initialize();
+            try
+            {
+                _digitalOutput.Initialize();
 
-            await Task.Delay(1000);
+                await Task.Delay(1000);
 
-            _digitalOutput.SetChannelState(Channel.One, ChannelState.ON, 0);
+                _digitalOutput.SetChannelState(Channel.One, ChannelState.ON, 0);
 
-            Thread.Sleep(10000);
-
-            _digitalOutput.SetChannelState(Channel.One, ChannelState.OFF, 0);
-
-            _digitalOutput.Dispose();
+                Thread.Sleep(10000);
+            }
+            finally
+            {
+                try
+                {
+                    _digitalOutput.SetChannelState(Channel.One, ChannelState.OFF, 0);
+                }
+                finally
+                {
+                    _digitalOutput.Dispose();
+                }
+            }
         }
     }
 

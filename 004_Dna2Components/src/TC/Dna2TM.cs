@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using DNA2_TM_STAT = Dna2Components.TC.Dna2TMEntryPoints.DNA2_TM_STAT;
@@ -278,9 +279,18 @@ namespace Dna2Components.TC
             for(byte i = 0; i < NUM_CHANNELS; i++)
             {
                 resultCode = Dna2TMEntryPoints.ReadCalValue(m_LinkHandle, ref offsets[i], 0, i);
-                // Both status codes are overwritten and never checked, so this method returns true
-                // even if a read fails; values of failed reads stay 0.
+                // A failed read stops at once and the method returns false.
+                if (resultCode != DNA2_TM_STAT.TM_STAT_LINK_RSLT_OK)
+                {
+                    Dna2TMErrorHandler(resultCode);
+                    return false;
+                }
                 resultCode = Dna2TMEntryPoints.ReadCalValue(m_LinkHandle, ref slopes[i], 1, i);
+                if (resultCode != DNA2_TM_STAT.TM_STAT_LINK_RSLT_OK)
+                {
+                    Dna2TMErrorHandler(resultCode);
+                    return false;
+                }
             }
 
             return true;
@@ -379,24 +389,24 @@ namespace Dna2Components.TC
                     switch (RCIparams[0])
                     {
                         case "TEMP":
-                            // Double.Parse and Int32.Parse use the current culture, so a decimal
-                            // comma locale reads "95.5" differently. Missing parameters throw
+                            // Numbers are parsed with the invariant culture, so "95.5" reads the
+                            // same in every locale. Missing parameters throw
                             // IndexOutOfRange, which is caught below.
-                            if (!this.SetTempStep(Double.Parse(RCIparams[1]), Int32.Parse(RCIparams[2])))
+                            if (!this.SetTempStep(Double.Parse(RCIparams[1], CultureInfo.InvariantCulture), Int32.Parse(RCIparams[2], CultureInfo.InvariantCulture)))
                             {
                                 return false;
                             }
                             break;
 
                         case "GRAD":
-                            if (!this.SetGradStep(Double.Parse(RCIparams[1]), Double.Parse(RCIparams[2]), Int32.Parse(RCIparams[3])))
+                            if (!this.SetGradStep(Double.Parse(RCIparams[1], CultureInfo.InvariantCulture), Double.Parse(RCIparams[2], CultureInfo.InvariantCulture), Int32.Parse(RCIparams[3], CultureInfo.InvariantCulture)))
                             {
                                 return false;
                             }
                             break;
 
                         case "GOTO":
-                            if (!this.SetGotoStep(Double.Parse(RCIparams[1]), Int32.Parse(RCIparams[2])))
+                            if (!this.SetGotoStep(Double.Parse(RCIparams[1], CultureInfo.InvariantCulture), Int32.Parse(RCIparams[2], CultureInfo.InvariantCulture)))
                             {
                                 return false;
                             }

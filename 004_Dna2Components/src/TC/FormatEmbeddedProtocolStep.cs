@@ -67,9 +67,11 @@ namespace Dna2Components.TC
             // filename and path
             if (!string.IsNullOrEmpty(prototype.ProtocolFilePath))
             {
-                // Example: "C:\proto\a.xml" becomes "a.xml", then "<temp>\a.xml".
-                prototype.ProtocolFilePath = Path.Combine(Path.GetTempPath(), prototype.ProtocolFilePath);
-                // The copy is written over any file of the same name already in temp.
+                // Example: "C:\proto\a.xml" becomes "a.xml", then "<temp>\<own folder>\a.xml".
+                var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(tempFolder);
+                prototype.ProtocolFilePath = Path.Combine(tempFolder, prototype.ProtocolFilePath);
+                // The copy is written into a temp folder of its own for this step.
                 fileServices.CopyFileOut(prototype.ProtocolFilePath, ResourceProtocolFile);
             }
 

@@ -75,11 +75,13 @@ namespace Dna2Components.TC
             _zAxisThreshold = Utils.CountsToVolts((ushort)wiperValue) / _voltsPerLb;
 
             // Start monitoring the load cell weight
+            Task monitor = null;
             if (_showGraph)
             {
                // This starts before any motion, so the weight keeps updating while the stage
-               // moves. It exits only when the status leaves Normal.
-               _ = Task.Run(MonitorLoadCell);
+               // moves. It exits only when the status leaves Normal, and is awaited once the
+               // stage is back, so a failed read fails the step.
+               monitor = Task.Run(MonitorLoadCell);
             }
 
             var chart = new LineChartDialog("Loadcell Weight", 1000, 500, 0.0, 0.0, 0.0, 15.0);
@@ -99,7 +101,12 @@ namespace Dna2Components.TC
             Event.Activate(EventSet.WaitTypes.All);
             DRXAxis.Axis.Position((byte)XDirOutOfFlag, 500);
             bool bMoveCompleted = Event.Wait(10000);        // 10 seconds
-            if (!bMoveCompleted) throw new SystemException("Timeout while waiting for " + Event.ToString());
+            if (!bMoveCompleted)
+            {
+               _testStatus = TestStatus.Failed;
+               chart.Dispose();
+               throw new SystemException("Timeout while waiting for " + Event.ToString());
+            }
 
             response = Utils.CheckForApiError(DRMaster.DRStage.ZDirOutOfFlag(), StepDescription, "getting ZDirOutOfFlag");
             int ZDirOutOfFlag = (int)response.ParameterByNameAsDecimal("ZDirOutOfFlag");
@@ -113,7 +120,12 @@ namespace Dna2Components.TC
             Event.Activate(EventSet.WaitTypes.All);
             DRZAxis.Axis.Position((byte)ZDirOutOfFlag, (uint)_stageHeight);
             bMoveCompleted = Event.Wait(10000);        // 10 seconds
-            if (!bMoveCompleted) throw new SystemException("Timeout while waiting for " + Event.ToString());
+            if (!bMoveCompleted)
+            {
+               _testStatus = TestStatus.Failed;
+               chart.Dispose();
+               throw new SystemException("Timeout while waiting for " + Event.ToString());
+            }
             // This gives the load a second to settle before it is read.
             System.Threading.Thread.Sleep(1000);
 
@@ -159,10 +171,13 @@ namespace Dna2Components.TC
                }
 
                // Move the stage back to the current height
+               Event = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled));
+               Event.Activate(EventSet.WaitTypes.All);
                DRZAxis.Axis.Position((byte)invertedDirection, (uint)_stageHeight);
                bMoveCompleted = Event.Wait(10000);        // 10 seconds
                if (!bMoveCompleted) throw new SystemException("Timeout while waiting for " + Event.ToStringS());
                System.Threading.Thread.Sleep(1000);
+               await monitor;
             }
             else
             {

@@ -124,14 +124,21 @@ namespace Dna2Components.TC
 				byte lockStatus = response.ParameterByNameAsValue("Status").uint8;
 				if (lockStatus == 0x01)
 				{
-					response = Utils.CheckForApiError(TCLocalController.TCLocalController.ReadKillSwitchDac(), StepDescription, "ReadKillSwitchDac");
-					ushort eepromValueCounts = response.ParameterByNameAsValue("EepromValue").uint16;
-					ushort registerValueCounts = response.ParameterByNameAsValue("RegisterValue").uint16;
-                    _ConfigValue = response.ParameterByNameAsValue("ConfigValue").uint8;
-
-					// Relocks right after reading, before conversion, so the DAC is not left
-					// unlocked; if the read throws, this relock is never reached.
-					Utils.CheckForApiError(TCLocalController.TCLocalController.LockKillSwitchDac(), StepDescription, "LockKillSwitchDac");
+					ushort eepromValueCounts;
+					ushort registerValueCounts;
+					try
+					{
+						response = Utils.CheckForApiError(TCLocalController.TCLocalController.ReadKillSwitchDac(), StepDescription, "ReadKillSwitchDac");
+						eepromValueCounts = response.ParameterByNameAsValue("EepromValue").uint16;
+						registerValueCounts = response.ParameterByNameAsValue("RegisterValue").uint16;
+	                    _ConfigValue = response.ParameterByNameAsValue("ConfigValue").uint8;
+					}
+					finally
+					{
+						// Relocks right after reading, before conversion, so the DAC is not left
+						// unlocked, even when the read throws.
+						Utils.CheckForApiError(TCLocalController.TCLocalController.LockKillSwitchDac(), StepDescription, "LockKillSwitchDac");
+					}
 
                     _EepromValueVolts = TC_Utils.DacCountsToVolts(eepromValueCounts);
 					_RegisterValueVolts = TC_Utils.DacCountsToVolts(registerValueCounts);

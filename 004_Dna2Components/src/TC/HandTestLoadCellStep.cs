@@ -139,7 +139,18 @@ namespace Dna2Components.TC
 				// value.
 				_thresholdVoltage += _loadCellVolts;
 
-				if (lambda == null) lambda = async () => MonitorLoadCell();
+				if (lambda == null) lambda = async () =>
+				{
+					try
+					{
+						MonitorLoadCell();
+					}
+					catch (Exception ex)
+					{
+						_failureDescription = ex.Message;
+						_testStatus = TestStatus.Failed;
+					}
+				};
                 // Polling runs on a pool thread, unawaited, so ShowDialog below can block this
                 // thread; it ends on success or once _testStatus leaves InProgress.
                 Task.Run(lambda);

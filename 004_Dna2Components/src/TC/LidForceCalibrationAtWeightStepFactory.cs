@@ -128,9 +128,9 @@ namespace Dna2Components.TC
                 double loadCellForce = 0;
                 double testFixtureForce = 0;
 
-                // This runs without being awaited while ShowDialog blocks the calling thread. The
-                // ref locals it updates are later read by Execute to decide on abort.
-                Task.Run(async () =>
+                // This runs while ShowDialog blocks the calling thread and is awaited once the
+                // dialog closes. The ref locals it updates are later read by Execute to decide on abort.
+                var monitorTask = Task.Run(async () =>
                 {
                     var monitorTime = new Stopwatch();
                     monitorTime.Start();
@@ -145,12 +145,18 @@ namespace Dna2Components.TC
                         await Task.Delay(100);
                     }
 
+                    if (testFixtureForce >= this._abortForce)
+                    {
+                        chart.UpdateStatus("Abort force exceeded");
+                        return;
+                    }
+
                     // wait 30 seconds for lid to settle.  Monitor forces then
                     chart.UpdateStatus("Lid settling");
                     var tsW1 = monitorTime.Elapsed;
                     double initialTime = tsW1.TotalSeconds;
                     // The monitor keeps sampling for 30 s after the loop ends, even when it ended
-                    // on the abort force or a timeout.
+                    // on a timeout.
                     while (monitorTime.Elapsed.TotalSeconds - initialTime < 30)
                     {
                         this.UpdateForces(testFixture, chart, loadCellSeries, testFixtureSeries, targetSeries, baselineVolts,
@@ -186,6 +192,7 @@ namespace Dna2Components.TC
 
                 // wait for user to dismiss dialog
                 chart.ShowDialog();
+                await monitorTask;
                 testFixture.Dispose();
 
                 // if lidforce goes above abortforce, we must abort
@@ -202,6 +209,7 @@ namespace Dna2Components.TC
 
                 // open lid and wait for lid opened event
                 this._lidEvent = false;
+                this._lidAbort = false;
                 Task.Run(() => this.WaitForLidOpen());
                 Utils.CheckForApiError(this.TCLocalController.TcService.OpenLid(), StepDescription, "opening the TC lid");
                 // Loop until the open-lid wait has finished (event or timeout) and the user has
@@ -301,11 +309,10 @@ namespace Dna2Components.TC
                 return;
             }
 
-            // verify the event triggered
+            // verify the event triggered; the result is set before the flag that tells Execute
+            // the wait has ended
             if (retVal == true)
             {
-                this._lidEvent = true;
-
                 // success if we received the expected event
                 if (eventSet.EventsTriggered[0].EventId == expectedEvent.EventId)
                 {
@@ -318,13 +325,14 @@ namespace Dna2Components.TC
                     this._success = false;
                     this._failureDescription = $"Event {(TcServiceEvents)eventSet.EventsTriggered[0].EventId} occurred while waiting for the TC lid to close";
                 }
+                this._lidEvent = true;
             }
             else
             {
-                this._lidTimeout = true;
                 this._success = false;
                 var text = (opening == true) ? "opening" : "closing";
                 this._failureDescription = $"Wait on event timed out before receiveing the lid {text} event";
+                this._lidTimeout = true;
             }
         }
 

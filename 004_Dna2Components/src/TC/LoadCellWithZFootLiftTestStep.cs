@@ -76,8 +76,9 @@ namespace Dna2Components.TC {
                 _zAxisThreshold = (Utils.CountsToVolts((ushort)Value)) / _voltsPerLb; 
 
                 // Polls the load cell about every 10 ms until the status leaves InProgress, which
-                // happens on Pass after the dialog closes or on Abort from the kill switch.
-                Task.Run(async () => { MonitorLoadCell(); });
+                // happens on Pass after the dialog closes or on Abort from the kill switch. It is
+                // awaited once the stage is back, so a failed read fails the step.
+                Task monitor = Task.Run(MonitorLoadCell);
 
                 var chart = new LineChartDialog("Loadcell Weight", 1000, 500, 0, 0, 0, 35);
                 var thresholdSeries = "Kill Switch Threshold";
@@ -103,6 +104,8 @@ namespace Dna2Components.TC {
                 // later steps do not run.
                 res1 = eventSet.Wait(10000);
                 if (!res1) {
+                    _testStatus = TestStatus.Failed;
+                    chart.Dispose();
                     throw new SystemException("Timeout while waiting for " + eventSet);
                 }
 
@@ -118,6 +121,8 @@ namespace Dna2Components.TC {
                 DRZAxis.Axis.Position((byte)ZDirOutOfFlag, (uint)_stageHeight);
                 res1 = eventSet.Wait(10000);
                 if (!res1) {
+                    _testStatus = TestStatus.Failed;
+                    chart.Dispose();
                     throw new SystemException("Timeout while waiting for " + eventSet);
                 }
                 #endregion
@@ -148,6 +153,8 @@ namespace Dna2Components.TC {
                     await Task.Delay(100);
                 }
                 //Move Z-Axis up to 0
+                eventSet = new EventSet(new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte) AxisEvents.AxisSettled));
+                eventSet.Activate(EventSet.WaitTypes.All);
                 DRZAxis.Axis.Position((byte)ZAltDir, (uint)_stageHeight);
                 res1 = eventSet.Wait(10000);
                 if (!res1) {
@@ -155,6 +162,7 @@ namespace Dna2Components.TC {
                 }
                 //Always give time for the stage to settle down.
                 Thread.Sleep(1000);
+                await monitor;
             }
         }
 

@@ -27,6 +27,8 @@ namespace Dna2Components.TC
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
             // The port and baud rate must match the gauge's serial settings.
             var _mensor = new MensorDpg(Rs232Ports.ONBOARD_COM2, 230400);
             _mensor.Initialize();
@@ -41,10 +43,10 @@ namespace Dna2Components.TC
             // Polls on a background task so the dialog can open while readings arrive: 600 reads
             // at a 100 ms spacing span about one minute, each plotted with the sample count as its
             // x value.
-            Task.Run(async () =>
+            var pollTask = Task.Run(async () =>
             {
                 var dataPointCount = 0;
-                for (int i = 0; i < 600; i++)
+                for (int i = 0; i < 600 && !chart.IsClosed; i++)
                 {
                     var currentReading = _mensor.ReadPressure();
                     chart.UpdateSeries(mensorSeries, new DataPoint(dataPointCount++, currentReading));
@@ -59,7 +61,14 @@ namespace Dna2Components.TC
             // Wait for the UI to close, then allow gauge to be disposed.
             while (!chart.IsClosed)
                 await Task.Delay(100);
-            _mensor.Dispose();
+            try
+            {
+                await pollTask;
+            }
+            finally
+            {
+                _mensor.Dispose();
+            }
         }
     }
 

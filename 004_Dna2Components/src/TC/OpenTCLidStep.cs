@@ -29,7 +29,7 @@ namespace Dna2Components.TC
 		private uint _timeout;
 		private NodeContainer TCLocalController;
 		private bool _lidOpenedSuccessfully = false;
-		private bool _done = false;
+		private volatile bool _done = false;
 		private string _failureDescription = "";
 		#endregion
 
@@ -58,12 +58,12 @@ namespace Dna2Components.TC
 				// Open the lid
 				Utils.CheckForApiError(TCLocalController.TcService.OpenLid(), StepDescription, "opening the TC lid");
 
-				// Polls the flag the waiter sets; _done is written on another thread with no lock
-				// or volatile.
-				while (!_done)
+				// Polls the flag the waiter sets; _done is written on another thread and is volatile.
+				while (!_done && !waiter.IsCompleted)
 				{
 					await Task.Delay(100);
 				}
+				await waiter;
 
 				if (!_lidOpenedSuccessfully)
 				{
@@ -75,8 +75,8 @@ namespace Dna2Components.TC
 
 		#region Utility Methods
 		/// <summary>
-		/// Sets _failureDescription and _lidOpenedSuccessfully before _done where it can; the
-		/// result is read once _done turns true.
+		/// Sets _failureDescription and _lidOpenedSuccessfully before _done; the result is read
+		/// once _done turns true.
 		/// </summary>
 		private void WaitForLidOpen()
 		{
@@ -104,7 +104,6 @@ namespace Dna2Components.TC
 			// Timeout is in milliseconds, per the prototype's display name; zero is passed through
 			// as is.
 			bool waitResult = events.Wait(_timeout);
-			_done = true;
 
 			if (waitResult)
 			{
@@ -126,6 +125,7 @@ namespace Dna2Components.TC
 				_lidOpenedSuccessfully = false;
 				_failureDescription = "Wait on event timed out with no response from the TC";
 			}
+			_done = true;
 		}
 
 		private void InitializeNodes()

@@ -36,11 +36,14 @@ namespace Dna2Components.TC
 		#endregion
 
 		/// <summary>
-		/// Unlike the sibling steps, this one ignores the simulation flag, so it always contacts
-		/// the TC.
+		/// Like the sibling steps, this one skips contacting the TC when the simulation flag is set.
 		/// </summary>
 		public Task Execute()
 		{
+			if (_simulation)
+			{
+				return Task.FromResult<object>(null);
+			}
 			InitializeNodes();
 			var approachPositionResponse = Utils.CheckForApiError(
 				TCLocalController.TcService.ApproachPosition((float)_approachDistance), StepDescription, "setting the approach distance");

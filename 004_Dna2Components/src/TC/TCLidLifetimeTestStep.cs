@@ -64,8 +64,8 @@ namespace Dna2Components.TC
             if (!_simulation)
             {
                 InitializeNodes();
-                // Set to pass before the loop starts. The lid waits record _success and
-                // _failureDescription but never change this status.
+                // Set to pass before the loop starts. A failed lid wait throws
+                // StepFailedException with _failureDescription.
                 _testStatus = TestStatus.Passed;                
                 // With zero or negative iterations the loop body never runs and the lid is never
                 // moved.
@@ -75,14 +75,17 @@ namespace Dna2Components.TC
                     // rejected command stops the loop at that call.
                     Utils.CheckForApiError(TCLocalController.TcService.CloseLid(_targetForce), StepDescription,
                        string.Format("closing the TC lid to {0} lbf", _targetForce));
-                    // The wait's outcome is only stored in fields. A timeout or fault event does
-                    // not end the loop, and the next command is still sent.
+                    // A timeout or fault event ends the loop before the next command is sent.
                     this.WaitForLid(_lidTimeout, false);
+                    if (!_success)
+                        throw new StepFailedException(StepDescription, _failureDescription);
                     // Blocks the executing thread for the hold time because the method has no
                     // await.
                     Thread.Sleep(_closedTime);
                     Utils.CheckForApiError(TCLocalController.TcService.OpenLid(), StepDescription, "opening the TC lid");
                     this.WaitForLid(_lidTimeout, true);
+                    if (!_success)
+                        throw new StepFailedException(StepDescription, _failureDescription);
                 }
             }
         }

@@ -34,8 +34,8 @@ namespace Dna2Components.TC
         }
 
         /// <summary>
-        /// The configured timeout is never applied. If parameter 131 never reaches zero, the poll
-        /// loop never exits.
+        /// The configured timeout bounds the poll loop. If parameter 131 does not reach zero in
+        /// time, the step throws.
         /// </summary>
         public async Task Execute()
         {
@@ -44,9 +44,11 @@ namespace Dna2Components.TC
             ulong Val2 = 0;
             if (!_simulation)
             {
-                // Any error text from the Dna2TM constructor goes into errMsg, which is not
-                // checked afterwards.
+                // The Dna2TM constructor puts the board's serial number into errMsg; a failed
+                // connection shows in ProperlyEnumerated, its error text in LastErrorDetail.
                 _tcBoard = new Dna2TM(ref errMsg);
+                if (!_tcBoard.ProperlyEnumerated)
+                    throw new StepFailedException(StepDescription, Dna2TM.LastErrorDetail);
                 _testStatus = TestStatus.Passed;
 
                 // set TM->TC to error-trap compilation
@@ -56,8 +58,11 @@ namespace Dna2Components.TC
                 _tcBoard.GetSlaveParameter(ref Val2, 131, 0);
                 // Polls with no delay between reads, so it busy-waits on the board. Val1 is read
                 // each time but not used.
+                var stopwatch = System.Diagnostics.Stopwatch.StartNew();
                 while (Val2 != 0) // wait until done
                 {
+                    if (stopwatch.ElapsedMilliseconds > _timeout)
+                        throw new StepFailedException(StepDescription, "TC power-on self-test did not complete within the configured timeout.");
                     _tcBoard.GetSlaveParameter(ref Val1, 130, 0);
                     _tcBoard.GetSlaveParameter(ref Val2, 131, 0);
                 }

@@ -34,9 +34,9 @@ namespace GenericComponents
            VisualInstructionsDialog prompt = new VisualInstructionsDialog(_caption, _instructionText,
                 _imageFilenames);
             prompt.ShowDialog();
-            // The result is set before the cancel check, so the output reads true even after a
+            // The result is set before the cancel check, so the output reads false after a
             // cancelled run.
-            _result = true;
+            _result = !prompt.WasCancelled();
             if (prompt.WasCancelled())
             {
                 // The step counts as cancelled unless the operator pressed Done.

@@ -164,8 +164,8 @@ namespace DnaDataAccess
         }
 
         /// <summary>
-        /// Unlike the other field getters, this one wraps the returned pointer with ownership set
-        /// to true, so disposing or finalizing the returned VectorChar deletes that native memory.
+        /// Like the other field getters, this one wraps the returned pointer without ownership, so
+        /// the returned VectorChar is only valid while this parser is alive and not disposed.
         /// </summary>
         public VectorChar PtrPacket
         {
@@ -177,7 +177,7 @@ namespace DnaDataAccess
             get
             {
                 global::System.IntPtr cPtr = Dna2PINVOKE.PacketParser_PtrPacket_get(swigCPtr);
-                VectorChar ret = (cPtr == global::System.IntPtr.Zero) ? null : new VectorChar(cPtr, true);
+                VectorChar ret = (cPtr == global::System.IntPtr.Zero) ? null : new VectorChar(cPtr, false);
                 ThrowIfPending();
                 return ret;
             }

@@ -149,7 +149,7 @@ namespace SequenceRunner
                     }
 
 
-                    if (dict != null)
+                    if (dict != null && dict.ContainsKey("MTS_Output_Path"))
                     {
                         // For the Manufacturing role, MTS_Output_Path replaces any reportPath
                         // resource. The log folder is moved to its Logs subfolder, which also
@@ -656,7 +656,7 @@ namespace SequenceRunner
 
             bool? result = null;
             if (res == MessageBoxResult.Yes) result = true;
-            else result = false;
+            else if (res == MessageBoxResult.No) result = false;
 
             return result;
         }

@@ -63,9 +63,9 @@ namespace StepSetRunner
         /// </summary>
         private async Task RefreshRootNodes()
         {
-            // Iterating RootNodes while awaiting means an OpenFolder add during this loop would
-            // break the enumeration.
-            foreach (var rootDirectoryNode in RootNodes)
+            // Iterating a snapshot of RootNodes; a root added by OpenFolder during this loop is
+            // not reloaded here.
+            foreach (var rootDirectoryNode in RootNodes.ToList())
             {
                 await rootDirectoryNode.ReloadAsync();
             }

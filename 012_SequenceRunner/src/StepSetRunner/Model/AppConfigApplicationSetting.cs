@@ -27,7 +27,7 @@ namespace StepSetRunner.Model
             basePath = basePath != null ? Path.GetDirectoryName(basePath) : Environment.CurrentDirectory;
             // Every value of a repeated key is returned; absolute entries stay absolute because
             // Path.Combine keeps a rooted second part.
-            return ConfigurationManager.AppSettings.GetValues(propertyName)
+            return (ConfigurationManager.AppSettings.GetValues(propertyName) ?? new string[0])
                 .Where(p => p != null)
                 .Select(p => Path.Combine(basePath ?? "", p))
                 .ToArray();

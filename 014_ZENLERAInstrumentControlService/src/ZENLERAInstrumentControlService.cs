@@ -1176,9 +1176,17 @@ namespace ZENLERA.InstrumentControl.Service
 
         public override void NewPlateSlotAvailability(Instrument.SlotAvailability availability)
         {
-            if (IsCallbackOpen)
+            try
             {
-                m_Callback.NewPlateSlotAvailability((SlotAvailability)availability);
+                if (IsCallbackOpen)
+                {
+                    m_Callback.NewPlateSlotAvailability((SlotAvailability)availability);
+                }
+            }
+            catch (Exception ex)
+            {
+                s_CompositeLogger.LogMessage("NewPlateSlotAvailability EXCEPTION:\n" + ex.ToString());
+                UnsubscribeFromCallbacks();
             }
         }
 
@@ -1198,9 +1206,17 @@ namespace ZENLERA.InstrumentControl.Service
                     }
                 }
             }
-            if (IsCallbackOpen)
+            try
             {
-                m_Callback.SlotStatusSummary(slotStatusArray);
+                if (IsCallbackOpen)
+                {
+                    m_Callback.SlotStatusSummary(slotStatusArray);
+                }
+            }
+            catch (Exception ex)
+            {
+                s_CompositeLogger.LogMessage("SlotStatusSummary EXCEPTION:\n" + ex.ToString());
+                UnsubscribeFromCallbacks();
             }
         }
 
@@ -1217,18 +1233,34 @@ namespace ZENLERA.InstrumentControl.Service
                     retBuffer[i] = buffer[i];
             }
 
-            if (IsCallbackOpen)
+            try
             {
-                m_Callback.CurrentCalInfo(retBuffer);
+                if (IsCallbackOpen)
+                {
+                    m_Callback.CurrentCalInfo(retBuffer);
+                }
+            }
+            catch (Exception ex)
+            {
+                s_CompositeLogger.LogMessage("CurrentCalInfo EXCEPTION:\n" + ex.ToString());
+                UnsubscribeFromCallbacks();
             }
         }
 
         public override void ReserveVolumesConsumableStatus(Instrument.ConsumableStatus status)
         {
-            if (IsCallbackOpen)
+            try
             {
-                ConsumableStatus consumableStatus = new ConsumableStatus(status);
-                m_Callback.ReserveVolumesConsumableStatus(consumableStatus);
+                if (IsCallbackOpen)
+                {
+                    ConsumableStatus consumableStatus = new ConsumableStatus(status);
+                    m_Callback.ReserveVolumesConsumableStatus(consumableStatus);
+                }
+            }
+            catch (Exception ex)
+            {
+                s_CompositeLogger.LogMessage("ReserveVolumesConsumableStatus EXCEPTION:\n" + ex.ToString());
+                UnsubscribeFromCallbacks();
             }
         }
         #endregion

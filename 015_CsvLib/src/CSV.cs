@@ -719,11 +719,13 @@ namespace CsvLib
             {
                 string buildCell = "";
                 char prevChar = '\0';
+                char lastRead = '\0';
                 bool quotedString = false;
                 while (!sr.EndOfStream)
                 {
                     // The loop reads one character at a time; a quote's meaning is only known once
                     // the next character is seen, so it is held in prevChar until then.
+                    lastRead = buffer[0];
                     sr.Read(buffer, 0, 1);
                     // A lone quote followed by any other character toggles quoted mode. Example:
                     // "a,b" gives cell a,b because the comma arrives after the opening quote has
@@ -734,13 +736,21 @@ namespace CsvLib
                     }
                     if (buffer[0] == '"')
                     {
-                        // Two quotes in a row emit one literal quote and clear prevChar, so a
-                        // third quote starts a fresh pair instead of joining this one. Quoted mode
-                        // is not toggled by the pair.
+                        // Two quotes in a row within a cell emit one literal quote and clear
+                        // prevChar, so a third quote starts a fresh pair instead of joining this
+                        // one. At the start of an unquoted cell the first quote opens quoting and
+                        // the second is held as pending.
                         if (prevChar == '"')
                         {
-                            buildCell += '"';
-                            prevChar = '\0';
+                            if (quotedString || buildCell.Length > 0)
+                            {
+                                buildCell += '"';
+                                prevChar = '\0';
+                            }
+                            else
+                            {
+                                quotedString = true;
+                            }
                         }
                         else
                         {
@@ -763,7 +773,7 @@ namespace CsvLib
                                 currentRowData.Add(buildCell);
                                 buildCell = "";
                             }
-                            else if (buffer[0] == '\r')
+                            else if (buffer[0] == '\r' || (buffer[0] == '\n' && lastRead != '\r'))
                             {
                                 // Only a non-empty cell is added at a row break. So a row ending
                                 // in a comma, such as "a,", keeps only one cell, and an empty line
@@ -773,14 +783,14 @@ namespace CsvLib
                                     currentRowData.Add(buildCell);
                                     buildCell = "";
                                 }
-                                // Only a carriage return starts a new row. Input that uses bare
-                                // line feeds comes out as a single row.
+                                // A carriage return, or a line feed not preceded by one, starts a
+                                // new row.
                                 currentRowData = new List<string>();
                                 rowsData.Add(currentRowData);
                             }
                             else if (buffer[0] == '\n')
                             {
-                                //ignore \n, only deal with \r
+                                //ignore \n that follows \r, the row break was already taken
                             }
                             else
                             {

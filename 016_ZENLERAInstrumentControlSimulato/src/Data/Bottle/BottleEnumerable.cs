@@ -9,8 +9,6 @@ namespace ZENLERA.InstrumentControl.Simulator.Data.Bottle
     /// </summary>
     public abstract class BottleEnumerable : IEnumerable<Bottle>
     {
-        private Bottle _current;
-
         protected abstract Bottle First { get; }
 
         protected abstract Bottle Last { get; }
@@ -19,11 +17,11 @@ namespace ZENLERA.InstrumentControl.Simulator.Data.Bottle
         {
             // Last must come at or after First in declaration order, otherwise the loop runs past
             // every defined Bottle value and never stops.
-            _current = First;
-            while (_current != Last)
+            var current = First;
+            while (current != Last)
             {
-                yield return _current;
-                _current++;
+                yield return current;
+                current++;
             }
 
             // Yielded after the loop so Last is included; when First equals Last exactly one

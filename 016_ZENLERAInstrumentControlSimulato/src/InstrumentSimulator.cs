@@ -598,7 +598,7 @@ namespace ZENLERA.InstrumentControl.Simulator
                             break;
                         case QpSignals.INSTRUMENT_MODULE_ERROR_INJECTED:
                             var errorEvent = evnt as InstrumentErrorEvent;
-                            if (errorEvent == null)
+                            if (errorEvent == null || errorEvent.ErrorCodeInfo == null)
                             {
                                 break;
                             }
@@ -1267,7 +1267,8 @@ namespace ZENLERA.InstrumentControl.Simulator
         /// </summary>
         private void DelayAndSendResponse( Action responseAction, int delayMs=1000, [CallerMemberName]string callingMethod = null)
         {
-            System.Threading.Timer verificationTimer = new System.Threading.Timer((state) =>
+            System.Threading.Timer verificationTimer = null;
+            verificationTimer = new System.Threading.Timer((state) =>
             {
                 try
                 {
@@ -1277,6 +1278,10 @@ namespace ZENLERA.InstrumentControl.Simulator
                 catch (Exception E)
                 {
                     m_Logger.LogMessage($"Exception returning simulated FW response from '{callingMethod}': {E.Message}" + Environment.NewLine + E.StackTrace);
+                }
+                finally
+                {
+                    verificationTimer?.Dispose();
                 }
             }, null, delayMs, Timeout.Infinite);
         }

@@ -76,8 +76,8 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
             var highPriorityItems = HighPriorityPlateFinder.Find(PriorityList, newPriorityRequest);
 
             // Overwrites in place rather than replacing the list, so anything holding this list
-            // reference sees the new order. Entries past the new count are kept, e.g. old 4 items
-            // and new 3 leave the old fourth item at the end.
+            // reference sees the new order. Entries past the new count are removed, e.g. old 4 items
+            // and new 3 drop the old fourth item.
             var i = 0;
             foreach (var item in newPriorityRequest)
             {
@@ -87,6 +87,8 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
                     PriorityList.Add(item);
                 ++i;
             }
+            if (i < PriorityList.Count)
+                PriorityList.RemoveRange(i, PriorityList.Count - i);
             // Reported after the overwrite so the callback sees the merged order, not the one
             // before the request.
             Parameters.Callback.PriorityUpdate(PriorityList);

@@ -83,8 +83,13 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.HWManagerSM
             if (wasRequested)
             {
                 Logger.LogMessage($"Removing The Reservation request for Slot = {slot}");
-                // A match clears the whole queue, including requests from other slots.
+                // A match removes only this slot's requests; other slots keep their place in the queue.
+                var remaining = Requests.Where(r => r.Slot != slot).ToList();
                 Requests.Clear();
+                foreach (var request in remaining)
+                {
+                    Requests.Enqueue(request);
+                }
             }
 
             return wasRequested;

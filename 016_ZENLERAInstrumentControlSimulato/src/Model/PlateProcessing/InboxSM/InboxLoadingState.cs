@@ -30,6 +30,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.InboxSM
         private readonly IQPTimer _loadingFinishedTimer;
         private bool _plateLoaded;
         private bool _doorOpened;
+        private bool _errorCorrectionPending;
         private readonly ILoadingPlateErrorSimulator _errorSimulator;
 
         public event EventHandler<IInboxLoadingState, LoadingEventArgs> LoadingEvent;
@@ -460,6 +461,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.InboxSM
                 else if (Parameters.Config.ErrorSimulation.AbortLoadOnPlateWaitTime != 0)
                 {
                     Logger.LogMessage(qEvent, $"Will correct plate in {Parameters.Config.ErrorSimulation.AbortLoadOnPlateWaitTime} ms...");
+                    _errorCorrectionPending = true;
                     // Reuses the finished timer, so Exit and ClosingInbox also cancel the
                     // correction.
                     _loadingFinishedTimer.Arm(TimeSpan.FromMilliseconds(Parameters.Config.ErrorSimulation.AbortLoadOnPlateWaitTime),
@@ -530,6 +532,13 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.InboxSM
             {
                 Logger.LogMessage(arg,
                     $"Found abort load on plate during door open for plate {Parameters.Config.ErrorSimulation.AbortLoadOnPlate} , not arming finished timer");
+                return null;
+            }
+
+            if (_errorCorrectionPending)
+            {
+                _loadingFinishedTimer.Arm(TimeSpan.FromMilliseconds(Parameters.Config.ErrorSimulation.AbortLoadOnPlateWaitTime),
+                    new InboxEvent(Parameters.Plate, QpSignals.INBOX_ERROR_WAIT_COMPLETED));
                 return null;
             }
 

@@ -75,9 +75,8 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.InboxSM
             if (qEvent.ValidateInboxEvent(Parameters, out SlotEvent _))
             {
                 Logger.LogMessage(qEvent, "Scanning Cancelled");
-                // The cancellation status is reported against Slots.NA rather than this inbox's
-                // slot.
-                Parameters.Callback.PlateStatusUpdate(Slots.NA, PlateStatus.CANCELLED);
+                // The cancellation status is reported against this inbox's slot.
+                Parameters.Callback.PlateStatusUpdate(Parameters.Slot, PlateStatus.CANCELLED);
                 // The idle state is created with cancelled set to true, so a later removal treats
                 // the plate as cancelled.
                 Transitions.ScanningToIdle(this, Create<InboxIdleState>((l, p, d, t, f) => new InboxIdleState(_doorOpened, true, p, l, d, t, f)));

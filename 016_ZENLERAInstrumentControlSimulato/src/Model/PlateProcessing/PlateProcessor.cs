@@ -374,6 +374,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing
                 case QpSignals.PROC_REMOVE_PLATE:
                     if (!IsEventForStation(qEvent)) return TopState;
                     LogMessage("Input PROC REMOVE PLATE Triggered");
+                    _processingQueue.Clear();
                     TransitionTo(new QState(Idle), ref _inputToIdle);
                     return null;
                 case QpSignals.PROC_PLATE_DONE:
@@ -453,6 +454,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing
                 case QpSignals.PROC_REMOVE_PLATE:
                     if (!IsEventForStation(qEvent)) return TopState;
                     LogMessage("InputStatic PROC REMOVE PLATE Triggered");
+                    _processingQueue.Clear();
                     TransitionTo(new QState(IdleStatic), ref _inputStaticToIdle);
                     return null;
                 case QpSignals.PROC_PLATE_DONE:
@@ -698,6 +700,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing
 
                     return null;
                 case QpSignals.TRANS_BYPASS:
+                    if (!IsEventForStation(qEvent)) return TopState;
                     LogMessage("TransportingEnd BYPASS Triggered");
                     // The arrival location picks the next state. Reaching a hotel ends this move,
                     // so the handler is released and the processor returns to Input to schedule
@@ -761,6 +764,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing
             if (TryEnterHalting(qEvent.QSignal, ref _rfidReadToHalting))
             {
                 LogMessage("RFIDRead Triggered a Suspend");
+                QF.Instance.Publish(new SlotEvent(_slot, QpSignals.FREE_HANDLER));
                 return null;
             }
 

@@ -52,8 +52,8 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.ThermalCycle
             using (var tokenSource = new CancellationTokenSource())
             {
                 // Lets HandleTcError cancel the step loop; the source is disposed when the loop
-                // ends, so cancelling after that may act on a disposed source.
-                _cancelToken = () => { tokenSource.Cancel(); };
+                // ends, so cancelling after that is ignored.
+                _cancelToken = () => { try { tokenSource.Cancel(); } catch (ObjectDisposedException) { } };
 
                 _stepState = new InitialTemperatureStepState(Parameters, Logger, _delay, tokenSource.Token, _protocol);
                 while (_stepState != null)

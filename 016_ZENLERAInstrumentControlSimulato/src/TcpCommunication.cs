@@ -57,6 +57,11 @@ namespace ZENLERA.InstrumentControl.Simulator
                 m_Connected = false;
                 Console.WriteLine("SocketException: {0}", e);
             }
+            catch (System.IO.IOException e)
+            {
+                m_Connected = false;
+                Console.WriteLine("IOException: {0}", e);
+            }
         }
 
         public void WriteMessage(byte[] message)
@@ -99,6 +104,11 @@ namespace ZENLERA.InstrumentControl.Simulator
                 m_Connected = false;
                 Console.WriteLine("SocketException: {0}", e);
             }
+            catch (System.IO.IOException e)
+            {
+                m_Connected = false;
+                Console.WriteLine("IOException: {0}", e);
+            }
             // Null means the read failed; an empty string means the peer closed the connection.
             return null;
         }
@@ -123,11 +133,16 @@ namespace ZENLERA.InstrumentControl.Simulator
                 m_Connected = false;
                 Console.WriteLine("SocketException: {0}", e);
             }
+            catch (System.IO.IOException e)
+            {
+                m_Connected = false;
+                Console.WriteLine("IOException: {0}", e);
+            }
             return null;
         }
 
         /// <summary>
-        /// Only reports the last known state; it turns false after a caught SocketException, not
+        /// Only reports the last known state; it turns false after a caught socket or I/O exception, not
         /// when the peer closes.
         /// </summary>
         public bool IsConnected()

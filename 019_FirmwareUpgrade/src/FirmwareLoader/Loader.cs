@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO.Ports;
 using System.Threading;
 using System.Threading.Tasks;
@@ -152,9 +153,9 @@ namespace FirmwareUpgrade.FirmwareLoader
         {
             var ident = await Utils.GetIdentForNode(_client, nodeId);
 
-            // The bootloader version is parsed as a double with the current culture, so "1.10"
-            // compares equal to 1.1. A value that is not a number throws FormatException.
-            if (Double.Parse(ident.BootLoaderVersion) < minBootLoaderVersion)
+            // The versions are compared as major.minor numbers, so "1.10" is above 1.9; the minimum
+            // is written with the invariant culture and at least one decimal, e.g. 2 as "2.0".
+            if (Version.Parse(ident.BootLoaderVersion) < Version.Parse(minBootLoaderVersion.ToString("0.0###", CultureInfo.InvariantCulture)))
                 return true;
             else
                 return false;
@@ -586,6 +587,7 @@ namespace FirmwareUpgrade.FirmwareLoader
                 {
                     StatusMessage = "Transfer Failed";
                     LoggerProxy.LogInfo("Error: Transfer Failed.");
+                    _hasFailed = true;
                     return 1;
                 }
             }

@@ -20,6 +20,8 @@ namespace StepSequencing
             static UnallowedCharacterConvertor()
             {
                 // The string '%00' is used to end a string in this DLL, so '\x00' conversion is not supported
+                // The custom format "%X2" gives that fixed text for every character; the entries of saved
+                // step sets are named with it, so it stays.
                 foreach (char c in Enumerable.Range(0, 31).Select(i => (char)i).Concat(SomeUnallowedCharacters))
                     ReservedCharacterConversion.Add(c, ((int)c).ToString("%X2"));
             }
@@ -44,8 +46,7 @@ namespace StepSequencing
             }
 
             /// <summary>
-            /// Reverses ConvertToAllowedString by turning each '%' and the two hex digits after it
-            /// back into one character.
+            /// Turns each '%' and the two hex digits after it back into one character.
             /// </summary>
             public static string ConvertFromAllowedString(string input)
             {
@@ -60,11 +61,13 @@ namespace StepSequencing
                         {
                             var converted = (char)Convert.ToInt32(new string(numericBuffer), 16);
                             sb.Append(converted);
+                            conversionStateMachine = -1;
+                        }
+                        else
+                        {
+                            numericBuffer[conversionStateMachine++] = c;
                             continue;
                         }
-
-                        numericBuffer[conversionStateMachine++] = c;
-                        continue;
                     }
 
                     if (c == '%')

@@ -1023,9 +1023,11 @@ namespace StepSequencing
 			Serializer.Serialize(rootNode, path, user);
 			// The summary is written next to the saved file, with the same name and an .xml
 			// extension, for example "seq.bin" gives "seq.xml". It is written after serialization,
-			// so a failed save writes no summary.
+			// so a failed save writes no summary. When the saved file already has the .xml
+			// extension, no summary is written, so the saved file is kept.
 			string summaryPath = Path.ChangeExtension(path, ".xml");
-			SequenceTextSummarizer.SummarizeToFile(rootNode, summaryPath);
+			if (!string.Equals(Path.GetFullPath(summaryPath), Path.GetFullPath(path), StringComparison.OrdinalIgnoreCase))
+				SequenceTextSummarizer.SummarizeToFile(rootNode, summaryPath);
 		}
 
 		public static SetNode Load(string path, UserLevel user = UserLevel.Engineering)

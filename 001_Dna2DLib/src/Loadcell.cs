@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 using DotNet.Utils;
 using NLog;
@@ -144,7 +145,7 @@ namespace Dna2DLib
             {
                 byte[] receivedData = _serial.SendReceive(Conversion.ConvertToByteArray("W\r"));
                 result = Conversion.ConvertToString(receivedData).Trim();
-            } while (!double.TryParse(result, out value) && ++retries < 5);
+            } while (!double.TryParse(result, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) && ++retries < 5);
             Logger.Trace("LOADCELL READ: " + value);
             return value;
         }
@@ -160,7 +161,7 @@ namespace Dna2DLib
                 // failure.
                 byte[] receivedData = _serial.SendReceiveWithToken(Conversion.ConvertToByteArray("O0W1\r"));
                 result = Conversion.ConvertToString(receivedData).Trim();
-            } while (!double.TryParse(result, out value) && ++retries < 5);
+            } while (!double.TryParse(result, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) && ++retries < 5);
             Logger.Trace("LOADCELL SINGLE READ:" + value);
             return value;
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DotNet.Utils;
 using NLog;
 
@@ -109,10 +110,11 @@ namespace Dna2DLib
                 receivedData = _serial.SendReceive(Conversion.ConvertToByteArray("#*?\r"));
                 readValues = Conversion.ConvertToString(receivedData).Split(charsep);
                 // The number follows the first space, e.g. "1 12.345" gives 12.345. A reply with
-                // no space throws IndexOutOfRangeException.
-                values = Conversion.ConvertToString(receivedData).Split(charsep, 2)[1].Trim();
+                // no space counts as a failed attempt.
+                var fields = Conversion.ConvertToString(receivedData).Split(charsep, 2);
+                values = fields.Length > 1 ? fields[1].Trim() : "";
             }
-            while (!double.TryParse(values, out value) && ++retries < 5);
+            while (!double.TryParse(values, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value) && ++retries < 5);
             return value;
         }
 

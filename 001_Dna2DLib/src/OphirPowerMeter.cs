@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -89,10 +90,10 @@ namespace Dna2DLib
             lm_Co1.Read(_hDevice, out response); // Read after "Write" command
 
             // A reply looks like "*<value>...", and the value is the text after the first "*". An
-            // empty reply throws here.
-            if (response[0] == '*')
+            // empty reply is not an acknowledgement.
+            if (response != "" && response[0] == '*')
             {
-                bool parsed = double.TryParse(response.Split(delimeter)[1], out powerVal);
+                bool parsed = double.TryParse(response.Split(delimeter)[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out powerVal);
                 if (!parsed)
                 {
                     // -1 marks both a reply that is not an acknowledgement and a value that cannot

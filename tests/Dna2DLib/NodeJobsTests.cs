@@ -86,5 +86,29 @@ namespace Tests.Dna2DLib
                 _client.DelCallbackApi();
             }
         }
+
+        [Fact]
+        public void ApiCallbackWaitIsFalseWhenTheAwaitedEventOrErrorDoesNotComeInTime()
+        {
+            var api = new global::Dna2DLib.ApiCallback();
+            _client.SetCallbackApi(api);
+            try
+            {
+                var waitEvent = api.WaitForEvent(new Event(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, 3),
+                    new CancellationTokenSource(300).Token);
+                var waitError = api.WaitForError(new Error(NodeIds.FrontDoorBoard, ServiceTypes.FrontDoorService, 3),
+                    new CancellationTokenSource(300).Token);
+                Dna2Sim.RaiseEvent((int)NodeIds.FrontDoorBoard, (int)ServiceTypes.FrontDoorService, 4);
+                Dna2Sim.RaiseError((int)NodeIds.FrontDoorBoard, (int)ServiceTypes.FrontDoorService, 4);
+
+                Assert.True(Task.WaitAll(new Task[] { waitEvent, waitError }, 10000));
+                Assert.False(waitEvent.Result);
+                Assert.False(waitError.Result);
+            }
+            finally
+            {
+                _client.DelCallbackApi();
+            }
+        }
     }
 }

@@ -30,6 +30,26 @@ namespace Tests.CsvLib
         }
 
         [Fact]
+        public void QuoteOnlyAndEmptyQuotedCellsAndLineFeedRowsReadBack()
+        {
+            var csv = new CSV(true);
+            csv[0, 0] = "\"";
+            csv[0, 1] = "x";
+            var written = new MemoryStream();
+            csv.Write(written);
+
+            var back = CSV.FromStream(new MemoryStream(written.ToArray()));
+            Assert.Equal("\"", back[0, 0]);
+            Assert.Equal("x", back[0, 1]);
+
+            var lineFeeds = CSV.FromStream(new MemoryStream(System.Text.Encoding.ASCII.GetBytes("a,\"\",b\nc,d,e")));
+            Assert.Equal(2, lineFeeds.Rows.Count);
+            Assert.Equal("", lineFeeds[0, 1]);
+            Assert.Equal("b", lineFeeds[0, 2]);
+            Assert.Equal("c", lineFeeds[1, 0]);
+        }
+
+        [Fact]
         public void ReadingOutsideTheTableThrowsUnlessItCanResize()
         {
             var fixedTable = new CSV(1, 1, false);

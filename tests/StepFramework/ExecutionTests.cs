@@ -117,6 +117,16 @@ namespace Tests.StepFramework
         }
 
         [Fact]
+        public void SetSavedUnderAnXmlNameLoadsBack()
+        {
+            using (var run = new StepSetRun())
+            {
+                Save(StepSetRun.DemoSet(), run.PathOf("demo.xml"));
+                Assert.Equal(new[] { "log path", "constant", "compare", "texts" }, Load(run.PathOf("demo.xml")).Select(n => n.Name));
+            }
+        }
+
+        [Fact]
         public void UserLevelOfASavedSetDecidesWhoMayLoadIt()
         {
             using (var run = new StepSetRun())

@@ -83,5 +83,23 @@ namespace Tests.Firmware
             Assert.Equal(new byte[] { 0, 0, 8, 0, 0xF0, 0x07, 0, 0 }, sent.Take(8));
             Assert.Equal(image, Enumerable.Range(0, 8).SelectMany(c => sent.Skip(12 + c * 256 + 2).Take(254)));
         }
+
+        [Fact]
+        public async Task BootloaderUpgradeIsNeededOnlyBelowTheMinimumVersion()
+        {
+            File.WriteAllText("config.json", "{ \"nodes\": [ { \"id\": \"AxisX\", \"ident\": { \"fwVersion\": \"2.3\", \"bootloaderVersion\": \"1.10\" } } ] }");
+            var loader = new Loader(new STM32F415(), new Connection { ConnectionType = InstrumentConnections.CanBus }, 0, 0x48474645, _dir);
+            await loader.Initialize();
+            try
+            {
+                Assert.False(await loader.RequiresUpgrade(NodeIds.AxisX, 1.9));
+                Assert.False(await loader.RequiresUpgrade(NodeIds.AxisX, 1.1));
+                Assert.True(await loader.RequiresUpgrade(NodeIds.AxisX, 2));
+            }
+            finally
+            {
+                loader.Disconnect();
+            }
+        }
     }
 }

@@ -141,6 +141,40 @@ namespace Tests.StepFramework
             }
         }
 
+        private class StatePublisher : SequenceEngine.Events.IExecutionEvents
+        {
+            public event Action<RenderedSequenceNode> ExecutionStateChanged;
+            public void Raise() => ExecutionStateChanged?.Invoke(null);
+        }
+
+        [Fact]
+        public void EventsStillArriveAfterAHandlerThrew()
+        {
+            using (var mediator = new SequenceEngine.Events.EventMediator())
+            {
+                var publisher = new StatePublisher();
+                mediator.AddPublisher<SequenceEngine.Events.IExecutionEvents>("engine", publisher);
+                var reported = new System.Threading.SemaphoreSlim(0);
+                var received = new System.Threading.SemaphoreSlim(0);
+                mediator.UnhandledException += (s, e) => reported.Release();
+                int calls = 0;
+                using (var events = mediator.GetSubscriptionContext())
+                {
+                    events.Subscribe<SequenceEngine.Events.IExecutionEvents>(e => e.ExecutionStateChanged += n =>
+                    {
+                        if (System.Threading.Interlocked.Increment(ref calls) == 1)
+                            throw new InvalidOperationException("handler failed");
+                        received.Release();
+                    });
+
+                    publisher.Raise();
+                    Assert.True(reported.Wait(10000));
+                    publisher.Raise();
+                    Assert.True(received.Wait(10000));
+                }
+            }
+        }
+
         [Fact]
         public void MefFindsTheGenericStepFactoriesNextToTheFramework()
         {

@@ -5,6 +5,7 @@ using StepInterfaces;
 using StepInterfaces.Exceptions;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading.Tasks;
@@ -37,6 +38,9 @@ namespace Dna2Components {
         }
 
         public async Task Execute() {
+            if (_simulation) {
+                return;
+            }
             // Config ids in this list are calibrated per unit and are skipped in the comparison.
             List<string> calibratedConfig = Config_Utils.GetCalibrationValueForNode(_nodeId);
 
@@ -73,16 +77,16 @@ namespace Dna2Components {
                         // item later.
                         badConfigs.Add(i, expected[i].Value.ToString());
                         csv.AppendLine(expectedConfig[i].NodeId + "," + expectedConfig[i].ConfigId + "," +
-                                                       expectedConfig[i].Value + "," + expected[i].Value);
+                                                       expectedConfig[i].Value.ToString(CultureInfo.InvariantCulture) + "," + expected[i].Value.ToString(CultureInfo.InvariantCulture));
                         report.AddLine(expected[i].ConfigId + " = " + expected[i].Value + " --- value should be " + expectedConfig[i].Value);
                     } else {
                         csv.AppendLine(expectedConfig[i].NodeId + "," + expectedConfig[i].ConfigId + "," +
-                                                       expectedConfig[i].Value + "," + expected[i].Value);
+                                                       expectedConfig[i].Value.ToString(CultureInfo.InvariantCulture) + "," + expected[i].Value.ToString(CultureInfo.InvariantCulture));
                         report.AddLine(expected[i].ConfigId + " = " + expected[i].Value);
                     }
                 } else {
                     csv.AppendLine(expectedConfig[i].NodeId + "," + expectedConfig[i].ConfigId + "," +
-                                                   expectedConfig[i].Value + ",Invalid");
+                                                   expectedConfig[i].Value.ToString(CultureInfo.InvariantCulture) + ",Invalid");
                     report.AddLine(expected[i].ConfigId + " = " + expected[i].Value + " is invalid");
                 }
             }

@@ -4,6 +4,7 @@ using StepInterfaces.Attributes;
 using StepInterfaces.Exceptions;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.IO;
@@ -104,7 +105,7 @@ namespace Dna2Components
                 }
                 // For valid entries status stays empty. The fourth column holds "Invalid" only
                 // when the readback failed, never the actual value.
-                var line = string.Format("{0},{1},{2},{3}",
+                var line = string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3}",
                     exampleConfig[i].NodeId.ToString(),
                     exampleConfig[i].ConfigId.ToString(),
                     exampleConfig[i].Value,

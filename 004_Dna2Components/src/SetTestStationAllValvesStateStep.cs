@@ -31,20 +31,30 @@ namespace Dna2Components
         }
         public Task Execute()
         {
-            // A new connection is made per run and released at the end, so no port handle is held
-            // between steps; an exception partway leaves the port open for this instance.
-            _digitalOutput = new DigitalOutputModule(Rs232Ports.COM1);
-            _digitalOutput.Initialize();
-            // Waits one second after Initialize before the first channel write.
-            Task.Delay(1000).Wait();
-            // Every value defined in the Channel enum is written, in enum order; a new enum member
-            // becomes a valve switched by this step.
-            foreach (Channel c in Enum.GetValues(typeof(Channel)))
+            if (_simulation)
             {
-                _digitalOutput.SetChannelState(c, _valveState);
+                return Task.FromResult(default(object));
             }
-            _digitalOutput.Disconnect();
-            _digitalOutput.Dispose();
+            // A new connection is made per run and released at the end, also when a call partway
+            // throws, so no port handle is held between steps.
+            _digitalOutput = new DigitalOutputModule(Rs232Ports.COM1);
+            try
+            {
+                _digitalOutput.Initialize();
+                // Waits one second after Initialize before the first channel write.
+                Task.Delay(1000).Wait();
+                // Every value defined in the Channel enum is written, in enum order; a new enum
+                // member becomes a valve switched by this step.
+                foreach (Channel c in Enum.GetValues(typeof(Channel)))
+                {
+                    _digitalOutput.SetChannelState(c, _valveState);
+                }
+            }
+            finally
+            {
+                _digitalOutput.Disconnect();
+                _digitalOutput.Dispose();
+            }
 
             return Task.FromResult(default(object));
         }

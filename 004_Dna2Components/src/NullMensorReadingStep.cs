@@ -27,18 +27,29 @@ namespace Dna2Components
 
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
             // A fresh connection on a fixed port and baud rate is opened for every run and closed
             // again before the step returns.
             MensorDpg mensor = new MensorDpg(Rs232Ports.Port_COM7, 230400);
 
-            mensor.Initialize();
-            // Blocks the calling thread for one second after Initialize before null mode is sent.
-            Task.Delay(1000).Wait();
-            mensor.SetNullMode(true);
-
-            // Disconnect comes before Dispose, so the port is released for the next step.
-            mensor.Disconnect();
-            mensor.Dispose();
+            try
+            {
+                mensor.Initialize();
+                // Blocks the calling thread for one second after Initialize before null mode is
+                // sent.
+                Task.Delay(1000).Wait();
+                mensor.SetNullMode(true);
+            }
+            finally
+            {
+                // Disconnect comes before Dispose, so the port is released for the next step, also
+                // when a call above throws.
+                mensor.Disconnect();
+                mensor.Dispose();
+            }
             
             // The work above is synchronous; a finished task is returned to fit the IStep
             // contract.

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dna2Components;
@@ -77,6 +79,47 @@ namespace Tests.Components.Root
                 var csv = File.ReadAllLines(Directory.GetFiles(set.Run.Dir, "SN-1-AxisX-config_and_cal-*.csv").Single());
                 Assert.Equal(new[] { "Node Id,Config Id,Expected Value", "AxisX,Axis_MaxSpeed,500", "AxisX,Axis_MinSpeed,25" }, csv);
                 Assert.Single(Directory.GetFiles(set.Run.Dir, "SN-1-AxisX-config_verification-*.pdf"));
+            }
+        }
+
+        /// <summary>
+        /// Where the culture writes a decimal comma, the backup still writes the values read with a point: its CSV
+        /// keeps three columns and its JSON can be read again.
+        /// </summary>
+        [Fact]
+        public void BackupUnderACommaCultureWritesPointDecimals()
+        {
+            string json = Path.Combine(_station, "AxisX.json");
+            File.WriteAllText(json, "{\"NodeName\": \"AxisX\", \"Conversions\": {\"Stage\": {\"Step\": 0.5}}, \"Services\": {\"Axis\": {\n\"MaxSpeed\": 250,\n\"MinSpeed\": 6.25\n}}}");
+            var culture = CultureInfo.DefaultThreadCurrentCulture;
+            var current = Thread.CurrentThread.CurrentCulture;
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var set = new Dna2SystemSet(DeviceFile))
+                {
+                    var serial = StepSetRun.Step<FixedInputStringStepFactory.FixedInputStringStepPrototype>(FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN-1");
+                    set.Add<SetConfigValueStepFactory.SetConfigValueStepPrototype>(SetConfigValueStep.StepDescription, "max", p => Config(p, AllConfigurationIds.Axis_MaxSpeed, 500));
+                    set.Add<SetConfigValueStepFactory.SetConfigValueStepPrototype>(SetConfigValueStep.StepDescription, "min", p => Config(p, AllConfigurationIds.Axis_MinSpeed, 12.5));
+                    var backup = set.Add<BackupNodeConfigAndCalValuesStepFactory.BackupNodeConfigAndCalValuesStepPrototype>(BackupNodeConfigAndCalValuesStep.StepDescription, "backup", p =>
+                    {
+                        p.NodeId = NodeIds.AxisX;
+                        p.JsonConfigPath = json;
+                    });
+                    StepSetRun.Map(backup, "Instrument/module Serial Number", serial, "Output Value");
+
+                    Assert.Equal(new[] { "serial", "max", "min", "backup" }.Select(s => s + ":Succeeded"), set.Execute(serial));
+                    var csv = Directory.GetFiles(set.Run.Dir, "SN-1-AxisX-config_and_cal-*.csv").Single();
+                    Assert.Equal(new[] { "Node Id,Config Id,Expected Value", "AxisX,Axis_MaxSpeed,500", "AxisX,Axis_MinSpeed,12.5" }, File.ReadAllLines(csv));
+                    var backupJson = File.ReadAllText(Path.ChangeExtension(csv, ".json"));
+                    Assert.Contains("\"MinSpeed\":12.5\n", backupJson);
+                    Assert.Equal(2, global::Dna2DLib.Utils.JsonConfigToConfigItems(backupJson).Count);
+                }
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = culture;
+                Thread.CurrentThread.CurrentCulture = current;
             }
         }
 

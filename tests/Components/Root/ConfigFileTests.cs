@@ -168,6 +168,60 @@ namespace Tests.Components.Root
             }
         }
 
+        /// <summary>
+        /// In a simulated context, steps set to simulation reach no node: they succeed with no node connected and
+        /// write no report.
+        /// </summary>
+        [Fact]
+        public void SimulatedStepsReachNoNode()
+        {
+            string json = ConfigFile(NodeIds.HandlerXAxis);
+            using (var set = new Dna2SystemSet(DeviceFile, simulation: true))
+            {
+                var serial = StepSetRun.Step<FixedInputStringStepFactory.FixedInputStringStepPrototype>(FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN-4");
+                set.Add<CheckNodePresenceStepFactory.CheckNodePresenceStepPrototype>(CheckNodePresenceStep.StepDescription, "presence", p =>
+                {
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.Simulation = true;
+                });
+                set.Add<GetUserConfigurationStepFactory.GetUserConfigurationStepPrototype>(GetUserConfigurationStep.StepDescription, "user", p =>
+                {
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.Simulation = true;
+                });
+                set.Add<SetConfigValueByPercentageStepFactory.SetConfigValueByPercentageStepPrototype>(SetConfigValueByPercentageStep.StepDescription, "half", p =>
+                {
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.ConfigurationId = AllConfigurationIds.Axis_MaxSpeed;
+                    p.Percentage = 50;
+                    p.Simulation = true;
+                });
+                set.Add<DisplayConfigValueStepFactory.DisplayConfigValueStepPrototype>(DisplayConfigValueStep.StepDescription, "display", p =>
+                {
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.ConfigurationId = AllConfigurationIds.Axis_MaxSpeed;
+                    p.Simulation = true;
+                });
+                var calibration = set.Add<SaveCalibrationValuesToFileStepFactory.SaveCalibrationValuesToFileStepPrototype>(SaveCalibrationValuesToFileStep.StepDescription, "calibration", p =>
+                {
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.Simulation = true;
+                });
+                var save = set.Add<SaveNodeConfigToCsvPdfStepFactory.SaveNodeConfigToCsvPdfStepPrototype>(SaveNodeConfigToCsvPdfStep.StepDescription, "save", p =>
+                {
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.JsonConfigPath = json;
+                    p.Simulation = true;
+                });
+                StepSetRun.Map(calibration, "Instrument serial number", serial, "Output Value");
+                StepSetRun.Map(save, "Serial number", serial, "Output Value");
+                set.Run.ContinueAfterError = true;
+
+                Assert.Equal(new[] { "serial", "presence", "user", "half", "display", "calibration", "save" }.Select(s => s + ":Succeeded"), set.Execute(serial));
+                Assert.Empty(Directory.GetFiles(set.Run.Dir, "SN-4-*"));
+            }
+        }
+
         /// <summary>The user configuration of a node is its board ident record, given as outputs.</summary>
         [Fact]
         public void UserConfigurationIsTheNodesIdent()

@@ -209,5 +209,33 @@ namespace Tests.Components.Firmware
                 Assert.Contains("DR master,2.4.0,2.3.9\n", Report(run, "Firmware_Versions"));
             }
         }
+
+        /// <summary>
+        /// Two flash steps whose images share a file name keep their own image when the step set is saved and
+        /// loaded again.
+        /// </summary>
+        [Fact]
+        public void FlashStepsWithImagesOfTheSameNameKeepTheirOwnImage()
+        {
+            using (var run = new StepSetRun())
+            {
+                var root = CreateNewSet();
+                var serial = StepSetRun.Step<FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN-1");
+                root.AddNodeAtEnd(serial);
+                foreach (var name in new[] { "first", "second" })
+                {
+                    Directory.CreateDirectory(Path.Combine(_dir, name));
+                    File.WriteAllText(Path.Combine(_dir, name, "board.bin"), name + " image");
+                    var flash = StepSetRun.Step<FlashFirmwareStepFactory.FlashFirmwareStepPrototype>(FlashFirmwareStep.StepDescription, name,
+                        p => p.FirmwareImagePath = Path.Combine(_dir, name, "board.bin"));
+                    StepSetRun.Map(flash, "Board serial number", serial, "Output Value");
+                    root.AddNodeAtEnd(flash);
+                }
+                run.SaveAndLoad(root);
+
+                Assert.Equal(new[] { "first image", "second image" }, new[] { "first", "second" }.Select(name =>
+                    File.ReadAllText(((FlashFirmwareStepFactory.FlashFirmwareStepPrototype)((StepNode)run.Node(name).SourceSequenceNode).StepPrototype).FirmwareImagePath)));
+            }
+        }
     }
 }

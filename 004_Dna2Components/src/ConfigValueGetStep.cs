@@ -34,6 +34,10 @@ namespace Dna2Components
 
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult(0);
+            }
             // The enum member name must have the form Service_Parameter; Split with a count of 2
             // keeps any further underscores inside the parameter part, and a name without an
             // underscore makes the [1] index throw.

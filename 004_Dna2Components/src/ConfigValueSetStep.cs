@@ -38,6 +38,10 @@ namespace Dna2Components
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult(0);
+            }
             // Both inputs are read at run time, not when the step is built. Example: Change
             // Ignored = true passes save = false, and false passes save = true.
             Response r = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value.Get(), !_ignore.Get());

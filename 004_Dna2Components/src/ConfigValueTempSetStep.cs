@@ -36,6 +36,10 @@ namespace Dna2Components
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
             // The final false argument is what makes this a temporary setting.
             var r = Dna2DLib.Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value, false);
             return Task.FromResult<object>(null);

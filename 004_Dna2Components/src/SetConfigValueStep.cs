@@ -63,6 +63,9 @@ namespace Dna2Components {
         /// </summary>
         /// <returns>Task</returns>
         public Task Execute() {
+            if (_simulation) {
+                return Task.FromResult(default(object));
+            }
 
             // Set configuration value
             Response writeResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value, false);

@@ -94,6 +94,10 @@ namespace Dna2Components {
             if (_wasCancelled)
                 throw new StepCanceledException("UserInputDoubleStep");
 
+            if (_simulation) {
+                return Task.FromResult(default(object));
+            }
+
             // Set configuration value
             Response readResponse = Utils.SetConfigGeneric(_dna2.Client, _nodeId, _configurationId, _value, false);
 

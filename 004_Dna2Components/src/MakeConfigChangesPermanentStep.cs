@@ -32,6 +32,10 @@ namespace Dna2Components
 		/// </summary>
 		public Task Execute()
 		{
+			if (_simulation)
+			{
+				return Task.FromResult<object>(null);
+			}
 			dynamic service = Utils.GetServiceForNodeFromType(_dna2.Client,_nodeId , (Dna2DLib.ServiceTypes)_service);
             // CheckForApiError turns an API error into a failure carrying the step description and
             // the action text.

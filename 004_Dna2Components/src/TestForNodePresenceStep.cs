@@ -27,7 +27,11 @@ namespace Dna2Components
 
         public Task Execute()
         {
-            // A null result means the node is absent; this query also runs in simulation.
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+            // A null result means the node is absent.
             var node = _dna2.Client.GetNode(_nodeId);
 
             if(node == null)

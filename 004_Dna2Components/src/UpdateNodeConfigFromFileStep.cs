@@ -43,6 +43,10 @@ namespace Dna2Components
 
         public async Task Execute()
         {
+            if (_simulation)
+            {
+                return;
+            }
             // The backup is skipped entirely when the node has no calibration values, so no backup
             // file is written for it.
             List<string> calibrationValues = Config_Utils.GetCalibrationValueForNode(_nodeId);

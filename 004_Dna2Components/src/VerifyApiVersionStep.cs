@@ -45,6 +45,9 @@ namespace Dna2Components {
         /// to Undefined and Unknown.
         /// </summary>
         public async Task Execute() {
+            if (_simulation) {
+                return;
+            }
             if (_nodeId == NodeIds.Undefined) {
                 throw new StepFailedException("Step failed", "Node ID undefined.");
             }

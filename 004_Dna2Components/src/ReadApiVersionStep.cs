@@ -34,6 +34,12 @@ namespace Dna2Components
         /// </summary>
         public async Task Execute()
         {
+            if (_simulation)
+            {
+                // No device is read; the engine fails a step whose output is null.
+                _apiVersion = string.Empty;
+                return;
+            }
             try
             {
                 // Reading Version may block on the device, so Task.Run keeps that wait off the

@@ -57,6 +57,10 @@ namespace Dna2Components
         /// </summary>
         public async Task Execute()
         {
+            if (_simulation)
+            {
+                return;
+            }
             // The dialog is created before connecting so the background tasks below can update and
             // close it while ShowDialog blocks this thread.
             var countDownDialog = new FirmwareUpdateProgressDialog(_nodeId.ToString());

@@ -92,6 +92,11 @@ namespace Dna2Components.BottleFanController
 
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             InitializeNodes();
 
             // Wait for API acknowledgment

@@ -30,6 +30,11 @@ namespace Dna2Components.BottleFanController
 
       public Task Execute()
       {
+         if (_simulation)
+         {
+            return Task.FromResult<object>(null);
+         }
+
          InitializeNodes();
 
          // Both answers are armed before the request is sent, so a fast reply is not lost.

@@ -32,6 +32,11 @@ namespace Dna2Components.BottleFanController
 
       public Task Execute()
       {
+         if (_simulation)
+         {
+            return Task.FromResult<object>(null);
+         }
+
          InitializeNodes();
 
          // Both answers are armed before the request is sent, so an immediate reply is not missed.

@@ -6,8 +6,8 @@ using System.Threading.Tasks;
 namespace Dna2Components.BottleFanController
 {
     /// <summary>
-    /// Stops the waste pump on the bottle and fan controller node; the simulation flag is stored
-    /// but not consulted, so the call runs in simulation too.
+    /// Stops the waste pump on the bottle and fan controller node; in simulation the step does
+    /// nothing.
     /// </summary>
     public class StopPeristalticPumpStep : IStep
     {
@@ -29,6 +29,11 @@ namespace Dna2Components.BottleFanController
         /// <returns></returns>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             // Nodes are resolved per run so a node that has gone away since the last run is
             // reported as missing.
             InitializeNodes();

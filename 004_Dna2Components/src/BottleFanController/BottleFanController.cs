@@ -43,6 +43,11 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             // A new node container is built on every run, so a node that has gone away is reported
             // here rather than at construction time.
             InitializeNodes();
@@ -227,6 +232,11 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             InitializeNodes();
 
             EventSet EventsToListenFor = new EventSet(
@@ -384,6 +394,11 @@ namespace Dna2Components.BottleFanController
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             InitializeNodes();
 
             EventSet EventsToListenFor = new EventSet(
@@ -1051,6 +1066,11 @@ namespace Dna2Components.BottleFanController
 
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             InitializeNodes();
 
             // The pump is started through the manufacturing-test service, not the normal

@@ -31,6 +31,11 @@ namespace Dna2Components.DG
 
         public Task Execute()
         {
+            if (_simulation)
+            {
+                return Task.FromResult<object>(null);
+            }
+
             // Create the nodes
             InitializeNodes();
 

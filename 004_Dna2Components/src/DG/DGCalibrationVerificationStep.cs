@@ -34,6 +34,11 @@ namespace Dna2Components.DG
 
         async public Task Execute()
         {
+            if (_simulation)
+            {
+                return;
+            }
+
             // Create the nodes
             InitializeNodes();
 

@@ -53,5 +53,21 @@ namespace Tests.Components.BottleFanController
                 Assert.Equal(new[] { "valve:Succeeded", "fans:Succeeded" }, set.Execute());
             }
         }
+
+        [Fact]
+        public void SimulatedOilRequestSelectorValveAndReleaseRunWithoutAnInstrument()
+        {
+            using (var set = new Dna2SystemSet("instrument.json", simulation: true))
+            {
+                set.Add<RequestDrOilStepFactory.RequestDrOilStepPrototype>(RequestDrOilStep.StepDescription, "request oil", p => p.Simulation = true);
+                set.Add<RequestEvagreenOilStepFactory.RequestEvagreenOilStepPrototype>(RequestEvagreenOilStep.StepDescription, "request evagreen", p => p.Simulation = true);
+                set.Add<ControlDgSelectorValveStepFactory.ControlDgSelectorValveStepPrototype>(ControlDgSelectorValveStep.StepDescription, "selector", p => p.Simulation = true);
+                set.Add<ReleaseDgVentEvagreenStepFactory.ReleaseDgVentEvagreenStepPrototype>(ReleaseDgVentEvagreenStep.StepDescription, "release vent", p => p.Simulation = true);
+                set.Add<ReleaseDrOilStepFactory.ReleaseDrOilStepPrototype>(ReleaseDrOilStep.StepDescription, "release oil", p => p.Simulation = true);
+
+                Assert.Equal(new[] { "request oil:Succeeded", "request evagreen:Succeeded", "selector:Succeeded", "release vent:Succeeded", "release oil:Succeeded" }, set.Execute());
+                Assert.Empty(set.Run.Prompts);
+            }
+        }
     }
 }

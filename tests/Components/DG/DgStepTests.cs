@@ -44,7 +44,7 @@ namespace Tests.Components.DG
         /// 0 psi vacuum), head and heat staker up, stage geometry, and the DG master and axis
         /// answering Initialize and Position with an event.
         /// </summary>
-        private void Device(int initializeEvent = 2, JObject failures = null)
+        private void Device(int initializeEvent = 2, JObject failures = null, params JObject[] events)
         {
             var local = new JObject
             {
@@ -78,6 +78,8 @@ namespace Tests.Components.DG
                     new JObject { ["after"] = "DGMaster_Initialize", ["node"] = "DGLocalController", ["service"] = "DGMaster", ["event"] = initializeEvent },
                     new JObject { ["after"] = "Axis_Position", ["node"] = "DGLocalController", ["service"] = "Axis", ["event"] = 0 }),
             };
+            foreach (var e in events)
+                ((JArray)device["events"]).Add(e);
             File.WriteAllText(_run.PathOf("dg.json"), device.ToString());
             Dna2Sim.DeviceFile = _run.PathOf("dg.json");
         }
@@ -238,6 +240,62 @@ namespace Tests.Components.DG
 
             Assert.Equal(new[] { "log path:Succeeded", "start:Succeeded", "chart:Succeeded" }, _run.StepStates());
             Assert.Contains("Succeeded,chart,Ending Pressure (psi),0", File.ReadAllLines(Directory.GetFiles(_run.Dir, "chart Results_*.csv").Single()));
+        }
+
+        /// <summary>
+        /// 15 psi after a start of 30 is a drop above the 1 psi allowed while maintaining pressure:
+        /// the chart shows the failure, and once the operator closes it the step fails.
+        /// </summary>
+        [Fact]
+        public void PressureDecayChartFailsTheStepWhenThePressureDropsTooFar()
+        {
+            Device();
+            var root = CreateNewSet();
+            root.Name = "DG";
+            var start = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "start", p => p.ConstantValue = 30);
+            root.AddNodeAtEnd(start);
+            var context = Context(false);
+            var chart = Step<PressureDecayChartStepFactory.PressureDecayChartStepPrototype>(context, ChartCoarsePressureStep.StepDescription, "chart", p => p.Timeout = 1);
+            StepSetRun.Map(chart, "Starting Pressure (psi)", start, "Floating point number");
+            context.AddNodeAtEnd(chart);
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "decay");
+            _run.ContinueAfterError = true;
+
+            var operatorDone = Task.Run(() =>
+            {
+                Thread.Sleep(2000);
+                StepSetRun.Answer(f => f is LineChartDialog, f => StepSetRun.Click(f, "Close"));
+            });
+            _run.Execute(false);
+            operatorDone.Wait();
+
+            Assert.Equal(new[] { "start:Succeeded", "chart:Faulted" }, _run.StepStates());
+            Assert.Contains("pressure test failed", _run.Prompts.Single());
+        }
+
+        /// <summary>
+        /// Pressure and vacuum regulation finish, but the fine vacuum never reports its target:
+        /// the 20 s wait runs out and the step fails.
+        /// </summary>
+        [Fact]
+        public void StartOilTrimmingFailsWhenTheTargetIsNotReached()
+        {
+            Device(2, null,
+                new JObject { ["after"] = "DGFluidicsController_StartCoarsePressureRegulation", ["node"] = "DGFluidicsController", ["service"] = "DGFluidicsController", ["event"] = 2 },
+                new JObject { ["after"] = "DGFluidicsController_StartCoarseVacuumRegulation", ["node"] = "DGFluidicsController", ["service"] = "DGFluidicsController", ["event"] = 8 });
+            var root = CreateNewSet();
+            root.Name = "DG";
+            var context = Context(false);
+            context.AddNodeAtEnd(Step<StartOilTrimmingStepFactory.StartOilTrimmingStepPrototype>(context, StartOilTrimmingStep.StepDescription, "trim"));
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "trim");
+            _run.ContinueAfterError = true;
+
+            _run.Execute(false);
+
+            Assert.Equal(new[] { "trim:Faulted" }, _run.StepStates());
+            Assert.Contains("Timeout while waiting for the oil trimming target", _run.Prompts.Single());
         }
     }
 }

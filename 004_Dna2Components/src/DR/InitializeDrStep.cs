@@ -26,11 +26,13 @@ namespace Dna2Components.DR
 
         #region Methods
         /// <summary>
-        /// Sends the initialize command only; it does not wait for any completion event and ignores
-        /// the simulation flag.
+        /// Sends the initialize command only; it does not wait for any completion event. In
+        /// simulation nothing is sent.
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
             Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializing the DR");
             return Task.FromResult<object>(null);

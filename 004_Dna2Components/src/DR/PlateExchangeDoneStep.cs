@@ -29,6 +29,8 @@ namespace Dna2Components.DR
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
             // Nodes are created on each Execute rather than in the constructor, so a prototype can
             // be instantiated without a live connection.
             this.InitializeNodes();

@@ -105,8 +105,7 @@ namespace Dna2Components.DR
         public const string StepDescription = "DR - Reset all valves to their off state";
         private Dna2 _dna2;
         /// <summary>
-        /// Stored but not read by Execute, so the valves are commanded even when the simulation
-        /// flag is set.
+        /// When set, Execute commands no valve.
         /// </summary>
         private bool _simulation;
 
@@ -127,6 +126,8 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // No service null check here, unlike the priming steps, so a missing fluidics
             // controller fails on the first valve call.
             InitializeNodes();

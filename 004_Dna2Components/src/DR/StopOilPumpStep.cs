@@ -118,6 +118,8 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
 
             Utils.CheckForApiError(DRFluidicsController.DRFluidicsController.OilPumpStop(), StepDescription, "stopping the DR oil pump");

@@ -10,8 +10,7 @@ using Dna2DLib;
 namespace Dna2Components.DR
 {
     /// <summary>
-    /// Turns the detector LEDs off in a single call. The simulation flag is stored but does not
-    /// change what Execute does.
+    /// Turns the detector LEDs off in a single call. In simulation Execute does nothing.
     /// </summary>
     public class TurnLedsOffStep : IStep
     {
@@ -32,6 +31,8 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
 
             // An API error becomes a step failure through the shared checker, with this action

@@ -28,6 +28,8 @@ namespace Dna2Components.DR
 
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             // The node container is rebuilt on every run, so each execution binds to the current
             // Dna2 connection.
             InitializeNodes();

@@ -219,7 +219,8 @@ namespace Tests.Components.DR
         /// The detector's raw-data stream as the instrument sends it to the DR receiver (the
         /// DetectorRawDataAddress setting points it at 127.0.0.1, port 2000): a 32-byte header, three
         /// empty chunks, then data chunks of five offset-binary channel values; the last flags the block
-        /// complete. The receiver averages each channel. A second block after Stop ends it and frees the port.
+        /// complete. The receiver averages each channel. Stop ends it with no further block and frees the
+        /// port, so a new Start listens again.
         /// </summary>
         [Fact]
         public void DetectorRawDataReceiverAveragesTheChannelsOfABlock()
@@ -230,7 +231,12 @@ namespace Tests.Components.DR
             Assert.Equal(new uint[] { 200, 300, 400, 500, 600 }, DetectorRawDataReceiver.GetChannelData());
 
             DetectorRawDataReceiver.Stop();
+            Assert.True(SpinWait.SpinUntil(() => !DetectorRawDataReceiver.IsDataValid(), 5000));
+            DetectorRawDataReceiver.Start();
             SendBlock(new ushort[] { 1, 2, 3, 4, 5 });
+            Assert.True(SpinWait.SpinUntil(DetectorRawDataReceiver.IsDataValid, 5000));
+            Assert.Equal(new uint[] { 1, 2, 3, 4, 5 }, DetectorRawDataReceiver.GetChannelData());
+            DetectorRawDataReceiver.Stop();
             Assert.True(SpinWait.SpinUntil(() => !DetectorRawDataReceiver.IsDataValid(), 5000));
         }
 

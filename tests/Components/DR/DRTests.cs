@@ -50,6 +50,26 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
+        /// In a simulated context the fluidics steps set to simulation command nothing, so they run
+        /// without an instrument.
+        /// </summary>
+        [Fact]
+        public void SimulatedFluidicsStepsRunWithoutAnInstrument()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile, simulation: true))
+            {
+                set.Add<StartOilPumpStepFactory.StartOilPumpStepPrototype>(StartOilPumpStep.StepDescription, "oil on", p => p.Simulation = true);
+                set.Add<ControlSelectorValveStepFactory.ControlSelectorValveStepPrototype>(ControlSelectorValveStep.StepDescription, "selector", p => p.Simulation = true);
+                set.Add<ControlWasteValveStepFactory.ControlWasteValveStepPrototype>(ControlWasteValveStep.StepDescription, "waste valve", p => p.Simulation = true);
+                set.Add<StartWastePumpStepFactory.StartWastePumpStepPrototype>(StartWastePumpStep.StepDescription, "waste on", p => p.Simulation = true);
+                set.Add<StopWastePumpStepFactory.StopWastePumpStepPrototype>(StopWastePumpStep.StepDescription, "waste off", p => p.Simulation = true);
+                set.Add<StopOilPumpStepFactory.StopOilPumpStepPrototype>(StopOilPumpStep.StepDescription, "oil off", p => p.Simulation = true);
+
+                Assert.Equal(new[] { "oil on:Succeeded", "selector:Succeeded", "waste valve:Succeeded", "waste on:Succeeded", "waste off:Succeeded", "oil off:Succeeded" }, set.Execute());
+            }
+        }
+
+        /// <summary>
         /// Zero 0 mV and span 2.5 mV over 25 kg give 12 V * 2.5 mV / 1000 / 25 * 2.20462 = 0.002646 V/lb: within
         /// 0.002..0.003 the cal values are written and the old/new values shown (the test closes the box);
         /// a lower limit of 0.003 fails the step before anything is written.

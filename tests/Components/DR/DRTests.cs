@@ -70,6 +70,23 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
+        /// With a bottle and fan controller the waste pump starts once the controller approves the
+        /// waste (event 4) and stops once it confirms the DR oil release (event 26).
+        /// </summary>
+        [Fact]
+        public void WastePumpStartsAndStopsOnTheBottleControllersReplies()
+        {
+            using (var set = new Dna2SystemSet("../DR/waste.json"))
+            {
+                set.Add<object>(StartWastePumpStep.StepDescription, "waste on");
+                set.Add<object>(StopWastePumpStep.StepDescription, "waste off");
+
+                Assert.Equal(new[] { "waste on:Succeeded", "waste off:Succeeded" }, set.Execute());
+                Assert.Empty(set.Run.Prompts);
+            }
+        }
+
+        /// <summary>
         /// Zero 0 mV and span 2.5 mV over 25 kg give 12 V * 2.5 mV / 1000 / 25 * 2.20462 = 0.002646 V/lb: within
         /// 0.002..0.003 the cal values are written and the old/new values shown (the test closes the box);
         /// a lower limit of 0.003 fails the step before anything is written.

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dna2Components.DR;
+using Dna2Stub;
 using Tests.Components.BottleFanController;
 using Tests.StepFramework;
 using Xunit;
@@ -275,6 +276,63 @@ namespace Tests.Components.DR
             Assert.Equal(new uint[] { 1, 2, 3, 4, 5 }, DetectorRawDataReceiver.GetChannelData());
             DetectorRawDataReceiver.Stop();
             Assert.True(SpinWait.SpinUntil(() => !DetectorRawDataReceiver.IsDataValid(), 5000));
+        }
+
+        /// <summary>
+        /// MPPC alignment: the detector's counts (FAM 600, HEX 700) reach the dialog through the raw-data
+        /// receiver, and the detector reports each acquisition uploaded; the operator accepts, then quits
+        /// before the 60 s capture ends. The counts taken so far are averaged, so 600 and 700 fail the
+        /// 1000 minimums, and the CSV report shows them.
+        /// </summary>
+        [Fact]
+        public void MppcAlignmentQuitAfterAcceptJudgesTheAverageCounts()
+        {
+            using (var set = new Dna2SystemSet("../DR/detector.json"))
+            {
+                string peaks = Path.Combine(set.Run.Dir, "peaks");
+                Directory.CreateDirectory(peaks);
+                File.WriteAllText(Path.Combine(peaks, "A01.ddpeakjson"), "{}");
+                var name = StepSetRun.Step<GenericComponents.FixedInputStringStepFactory.FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "operator", p => p.FixedText = "Op");
+                var serial = StepSetRun.Step<GenericComponents.FixedInputStringStepFactory.FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN7");
+                var align = set.Add<AlignMppcInputSignalStepFactory.AlignMppcInputSignalStepPrototype>(AlignMppcInputSignalStep.StepDescription, "align", p =>
+                {
+                    p.FamRedChannelThreshold = 1000;
+                    p.HexNirChannelThreshold = 1000;
+                    p.CaptureDataDuration = 60;
+                    p.MppcPartNumber = "PN";
+                    p.PeakFolderLoc = peaks;
+                });
+                StepSetRun.Map(align, "Operator Name", name, "Output Value");
+                StepSetRun.Map(align, "MPPC Serial Number", serial, "Output Value");
+                set.Run.ContinueAfterError = true;
+                var done = new CancellationTokenSource();
+                var uploads = Task.Run(() =>
+                {
+                    while (!done.IsCancellationRequested)
+                    {
+                        Dna2Sim.RaiseEvent((int)NodeIds.Detector, (int)ServiceTypes.Detector, (byte)DetectorEvents.AllDataUploaded);
+                        Thread.Sleep(100);
+                    }
+                });
+                var operator_ = Task.Run(() =>
+                {
+                    StepSetRun.Answer(f => f is MppcInputSignalAlignmentDialog, f => { });
+                    SendBlock(new ushort[] { 600, 700, 0, 0, 0 });
+                    StepSetRun.Answer(f => f is MppcInputSignalAlignmentDialog && StepSetRun.AllControls(f).OfType<Button>().Single(b => b.Text == "Accept").Enabled, f => StepSetRun.Click(f, "Accept"));
+                    Thread.Sleep(2000);
+                    StepSetRun.Answer(f => f is MppcInputSignalAlignmentDialog, f => StepSetRun.Click(f, "Quit"));
+                });
+
+                string[] states;
+                try { states = set.Execute(name, serial); }
+                finally { done.Cancel(); }
+                uploads.Wait();
+                operator_.Wait();
+
+                Assert.Equal(new[] { "operator:Succeeded", "serial:Succeeded", "align:Faulted" }, states);
+                Assert.Contains("failed to exceed the minimum thresholds", set.Run.Prompts.Single());
+                Assert.Contains(",1000,0,600,1000,0,700,FAIL", File.ReadAllText(Path.Combine(set.Run.Dir, "Optics_Reports", "FAM-HEX_MPPC_Alignment.csv")));
+            }
         }
 
         private static void SendBlock(params ushort[][] chunks)

@@ -72,13 +72,16 @@ namespace Dna2Components.DR
                 DRStageHomeEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, 4));
                 DRStageHomeEvents.Activate(EventSet.WaitTypes.Any);
                 Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.HomeStage(), StepDescription, "homing the stage");
-                // A timeout here does not fail the step; execution continues to the plate-exchange
-                // command.
+                // A timeout here fails the step before the plate-exchange command.
                 result = DRStageHomeEvents.Wait(5000);
                 if (result == true)
                 {
                     if (DRStageHomeEvents.EventsTriggered[0].EventId != 0)
                         throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, "stage did not home");
+                }
+                else
+                {
+                    throw new StepFailedException(StepDescription, "stage homing timed out");
                 }
 
                 EventSet DRMasterReadyForPlateInEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 6));

@@ -30,6 +30,8 @@ namespace Dna2Components.DR
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
             // Node containers are rebuilt on every run, so each execution binds to the current
             // Dna2 connection.
             InitializeNodes();

@@ -177,6 +177,38 @@ namespace Tests.Components.TC
         }
 
         [Fact]
+        public void LidClosingAfterTheChartWasClosedSucceeds()
+        {
+            InContext<CloseLidStepFactory.CloseLidStepPrototype>(CloseLidStep.StepDescription, "close", p =>
+            {
+                p.TargetForce = 150;
+                p.AbortForce = 200;
+                p.Timeout = 5000;
+            });
+
+            Assert.Equal(new[] { "close:Succeeded" }, Execute(() =>
+            {
+                StepSetRun.Answer(f => f is LineChartDialog, chart => StepSetRun.Click(chart, "Close"));
+                RaiseUntilDone(TcServiceEvents.LidClosed, "close")();
+            }));
+        }
+
+        [Fact]
+        public void LidLifetimeTestFailsOnTheFirstLidTimeout()
+        {
+            InContext<TCLidLifetimeTestStepFactory.TCLidLifetimeTestStepPrototype>(TCLidLifetimeTestStep.StepDescription, "lifetime", p =>
+            {
+                p.TargetForce = 150;
+                p.Iterations = 2;
+                p.ClosedTime = 0;
+                p.LidTimeout = 300;
+            });
+
+            Assert.Equal(new[] { "lifetime:Faulted" }, Execute());
+            Assert.Contains("Wait on event timed out before receiveing the lid closing event", _run.Prompts.Single());
+        }
+
+        [Fact]
         public void VoltsPerPoundIsTheMeanOfThreeAndAKillSwitchAbove3Point3VoltsFails()
         {
             var first = Constant("first", 0.25);

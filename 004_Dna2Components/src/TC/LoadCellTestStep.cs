@@ -94,9 +94,9 @@ namespace Dna2Components.TC
             // the count.
             _zAxisThreshold = Dna2DLib.Utils.CountsToVolts((UInt16)(zAxisThresholdCounts)) / _voltsPerLb;
 
-            // Not awaited. It polls the voltage every 100 ms and updates _loadCellWeight, which
-            // the chart loop reads.
-            Task.Run(() => MonitorLoadCell());
+            // Awaited once the chart has closed, so a failed read fails the step. It polls the
+            // voltage every 100 ms and updates _loadCellWeight, which the chart loop reads.
+            Task monitor = Task.Run(() => MonitorLoadCell());
 
             #endregion
             #region Create Chart
@@ -152,6 +152,7 @@ namespace Dna2Components.TC
             {
                 await Task.Delay(100);
             }
+            await monitor;
         }
 
         private void MonitorLoadCell()

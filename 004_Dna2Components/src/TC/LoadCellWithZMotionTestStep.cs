@@ -95,7 +95,8 @@ namespace Dna2Components.TC
                 // position.
                 MessageBox.Show("add weights", "add weights", MessageBoxButtons.OK);
 
-                Task.Run(MonitorLoadCell);
+                // Awaited once the stage is homed, so a failed read fails the step.
+                Task monitor = Task.Run(MonitorLoadCell);
 
                 LineChartDialog chart = new LineChartDialog("Loadcell Weight", 1000, 500, 0, 0, 0, 35);
                 string zAxisThresholdSeries = "Killswitch Threshold";
@@ -140,6 +141,7 @@ namespace Dna2Components.TC
                 bool temp = await _dna2.Callback.WaitForEvent(RefTravelReq, cts.Token);
                 if (!temp)
                     throw new SystemException("Timeout while waiting for " + RefTravelReq.ToStringS());
+                await monitor;
             }
         }
 

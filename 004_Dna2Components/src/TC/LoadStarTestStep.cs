@@ -34,6 +34,8 @@ namespace Dna2Components.TC
 
         public async Task Execute()
         {
+			if (_simulation)
+				return;
 			_loadcell = new Dna2DLib.Loadcell(Dna2DLib.Rs232Ports.Rs232Port1, 230400);
 			var portOpened = _loadcell.Connect();
 			// Gives the port a second to settle; the connect result is only checked after this

@@ -40,11 +40,12 @@ namespace Dna2Components.TC
         }
 
         /// <summary>
-        /// The simulation flag is stored but never consulted here, so this step always drives the
-        /// motor and reads the sensor.
+        /// In simulation nothing is moved or read, and the plate found location stays 0.
         /// </summary>
         public async Task Execute()
         {
+            if (_simulation)
+                return;
             InitializeNodes();
 
             // This token expires 15 seconds after it is created, and that covers the whole initial

@@ -194,6 +194,24 @@ namespace Tests.Components.TC
         }
 
         [Fact]
+        public void ClosingTheChartBeforeTheLidClosedFailsTheForceHold()
+        {
+            InContext<CloseLidAndMaintainForceStepFactory.CloseLidAndMaintainForceStepPrototype>(CloseLidAndMaintainForceStep.StepDescription, "hold", p =>
+            {
+                p.TargetForce = 150;
+                p.AbortForce = 200;
+                p.HoldTime = 1;
+            });
+
+            Assert.Equal(new[] { "hold:Faulted" }, Execute(() =>
+            {
+                StepSetRun.Answer(f => f is LineChartDialog, chart => StepSetRun.Click(chart, "Close"));
+                Raise(TcServiceEvents.LidClosed);
+            }));
+            Assert.Contains("The chart was closed before the lid closed and the hold time elapsed", _run.Prompts.Single());
+        }
+
+        [Fact]
         public void LidLifetimeTestFailsOnTheFirstLidTimeout()
         {
             InContext<TCLidLifetimeTestStepFactory.TCLidLifetimeTestStepPrototype>(TCLidLifetimeTestStep.StepDescription, "lifetime", p =>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Dna2DLib;
 using NLog;
 
@@ -154,7 +155,7 @@ namespace Dna2Components.DiagnosticDevices
 
                 }
 
-            } while (!double.TryParse(s, out numb) && (++i < 5));
+            } while (!double.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out numb) && (++i < 5));
 
             // If all five attempts fail, TryParse leaves numb at 0, so 0 is returned rather than
             // an error.

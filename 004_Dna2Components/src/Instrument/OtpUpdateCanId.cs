@@ -49,6 +49,10 @@ namespace Dna2Components.Instrument
         {
             byte data;//OTP CAN ID write Dbox return value.
 
+            // In simulation nothing is written to the board and the step succeeds.
+            if (_simulation)
+                return;
+
             //Check to see if there is a non simulation target node
             if (_dna2.Client.GetNode(_destination) == null)
             {

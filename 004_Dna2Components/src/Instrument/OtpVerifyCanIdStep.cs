@@ -42,21 +42,9 @@ namespace Dna2Components.Instrument
             if (id == null)
                 throw new StepFailedException(StepDescription, "Error received from target node.");
 
-            // Non-zero bytes are joined with a trailing space each, e.g. "5 " for CanID 5;
-            // Int32.Parse accepts the trailing space but throws FormatException when two bytes are
-            // non-zero or when all are zero.
-            byte[] bytes = BitConverter.GetBytes(id.CanID);
-            string bytearray = "";
-            foreach (byte c in bytes)
-            {
-                if (c != 0)
-                {
-                    bytearray += Convert.ToInt16(c);
-                    bytearray += " ";
-                }
-            }
-
-            int canid = Int32.Parse(bytearray);
+            // The whole ID is compared, so an ID of zero or of several bytes fails with the
+            // mismatch message.
+            int canid = (int)id.CanID;
             // The parsed int is widened to double for the comparison, so an expected value with a
             // fractional part never matches.
             if (canid != _expectedCanId.Get())

@@ -24,6 +24,7 @@ namespace Dna2Components.FrontDoor
         private int _iterationCount = -1;
 
         private readonly string _iterationKey = "iteration";
+        private Task _testTask;
 
         /// <summary>
         /// Constructor
@@ -132,17 +133,29 @@ namespace Dna2Components.FrontDoor
                 File.WriteAllLines(_iterationFile, new[] { contents });
 
                 // update UI
-                iterationTextBox.Text = _iterationCount.ToString();
+                Invoke((Action)(() => iterationTextBox.Text = _iterationCount.ToString()));
             }
 
-            // Close also runs on this worker thread.
-            Close();
+            // Close is run on the dialog's thread.
+            Invoke(new Action(Close));
         }
         private void startBtn_Click(object sender, EventArgs e)
         {
-            // Runs off the UI thread so Stop stays clickable while the doors move; each press of
-            // Start launches another loop.
-            Task.Run(async () => { moveDoors(); });
+            // Runs off the UI thread so Stop stays clickable while the doors move; a press of
+            // Start while a loop runs is ignored, and an error in the loop is shown to the user.
+            if (_testTask != null && !_testTask.IsCompleted)
+                return;
+            _testTask = Task.Run(() =>
+            {
+                try
+                {
+                    moveDoors();
+                }
+                catch (Exception ex)
+                {
+                    Invoke((Action)(() => MessageBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand)));
+                }
+            });
         }
 
         private void stopBtn_Click(object sender, EventArgs e)

@@ -427,6 +427,10 @@ namespace Dna2Stub
                     WriteOtp(bulk[7], sent[0], sent.Skip(1).ToArray());
                 if (type == 30 && (int)node["NodeId"] == 0x41)
                     bulk[28] = sent;
+                // A plate tag written through the bottle and fan controller (39) replaces the rewritable
+                // tail of the tag it reads (9).
+                if (type == 39 && (int)node["NodeId"] == 0x5b && bulk.ContainsKey(9) && bulk[9].Length >= sent.Length)
+                    Array.Copy(sent, 0, bulk[9], bulk[9].Length - sent.Length, sent.Length);
                 return 0;
             }
             byte[] data;

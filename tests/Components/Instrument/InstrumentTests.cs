@@ -154,7 +154,7 @@ namespace Tests.Components.Instrument
 
         /// <summary>
         /// The front reader reads the same tag twice; the TC reader's tag is written back with its TC and
-        /// plate status bits inverted.
+        /// plate status bits inverted, read back and checked, then inverted again: it ends as it began.
         /// </summary>
         [Fact]
         public void PlateTagIsReadAndWritten()
@@ -166,8 +166,8 @@ namespace Tests.Components.Instrument
 
                 Assert.Equal(new[] { "front:Succeeded", "tc:Succeeded" }, set.Execute());
                 var written = Dna2Sim.BulkData((int)NodeIds.BottleAndFanController, (int)BottleAndFanControllerBulkTransferTypes.BulkTypeWritePlateRFID);
-                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 0xF0 }, written.Take(7));
-                Assert.Equal(new byte[] { 0x55, 0xC3 }, written.Skip(102));
+                Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 0x0F }, written.Take(7));
+                Assert.Equal(new byte[] { 0x55, 0x3C }, written.Skip(102));
             }
         }
 

@@ -128,6 +128,50 @@ namespace Tests.Components.Instrument
             }
         }
 
+        /// <summary>With its Simulation flag set, the OTP write checks its input and writes nothing to the board.</summary>
+        [Fact]
+        public void OtpWriteInSimulationWritesNothing()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                var id = Text("id", "0x47");
+                var write = set.Add<OtpWriteStepFactory.OtpWriteStepPrototype>(OtpWriteStep.StepDescription, "write", p =>
+                {
+                    p.TargetHw = NodeIds.AxisX;
+                    p.TargetOtpId = OtpEntryId_e.CAN_ID;
+                    p.Simulation = true;
+                });
+                StepSetRun.Map(write, "Otp Data", id, "Output Value");
+
+                Assert.Equal(new[] { "id:Succeeded", "write:Succeeded" }, set.Execute(id));
+                Assert.Null(Dna2Sim.BulkData((int)NodeIds.AxisX, (int)AxisXBulkTransferTypes.BulkTypeWriteOtpData));
+            }
+        }
+
+        /// <summary>A CAN id of two bytes (two ids written) is read back whole, in hex.</summary>
+        [Fact]
+        public void OtpCanIdOfTwoBytesIsReadInHex()
+        {
+            using (var set = new Dna2SystemSet(DeviceFile))
+            {
+                var id = Text("id", "0x47 0x10");
+                var write = set.Add<OtpWriteStepFactory.OtpWriteStepPrototype>(OtpWriteStep.StepDescription, "write", p =>
+                {
+                    p.TargetHw = NodeIds.AxisX;
+                    p.TargetOtpId = OtpEntryId_e.CAN_ID;
+                });
+                StepSetRun.Map(write, "Otp Data", id, "Output Value");
+                set.Add<OtpReadStepFactory.OtpReadStepPrototype>(OtpReadStep.StepDescription, "read", p =>
+                {
+                    p.TargetHw = NodeIds.AxisX;
+                    p.TargetOtpId = OtpEntryId_e.CAN_ID;
+                });
+
+                Assert.Equal(new[] { "id:Succeeded", "write:Succeeded", "read:Succeeded" }, set.Execute(id));
+                Assert.Equal("0x1047", Step<OtpReadStep>(set, "read").GetOutputOtpData());
+            }
+        }
+
         /// <summary>Each field written by "OTP Write All" is read back from the board's ident under its OTP id.</summary>
         [Fact]
         public void OtpFieldsWrittenAreReadBack()

@@ -133,6 +133,38 @@ namespace Tests.Components.DiagnosticDevices
         }
 
         /// <summary>
+        /// The operator closes the alignment dialog without saving: the step fails and the dialog is disposed,
+        /// which ends the loop reading the meter.
+        /// </summary>
+        [Fact]
+        public void LedAlignmentClosedWithoutSavingFailsAndDisposesTheDialog()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                var serial = StepSetRun.Step<FixedInputStringStepFactory.FixedInputStringStepPrototype>(FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN-42");
+                var operatorName = StepSetRun.Step<FixedInputStringStepFactory.FixedInputStringStepPrototype>(FixedInputStringStep.StepDescription, "operator", p => p.FixedText = "Ann");
+                var pm100 = SimulatedContext("PM100USB");
+                var align = Add<AlignLedStepFactory.AlignLedStepPrototype>(pm100, AlignLedStep.StepDescription, "align");
+                StepSetRun.Map(align, "Instrument Serial Number", serial, "Output Value");
+                StepSetRun.Map(align, "Operator", operatorName, "Output Value");
+                using (var run = new StepSetRun())
+                {
+                    Form dialog = null;
+                    var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is LedAlignmentDialog, f => { dialog = f; f.Close(); }));
+                    Assert.Equal(new[] { "serial:Succeeded", "operator:Succeeded", "align:Faulted" }, Run(run, serial, operatorName, pm100));
+                    operatorTask.Wait();
+                    Assert.Contains(run.Prompts, p => p.Contains("Step exited without saving data"));
+                    Assert.True(dialog.IsDisposed);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+            }
+        }
+
+        /// <summary>
         /// The sine/cosine chart is fed while shown; closed by the operator, it is saved as SinCos.png.
         /// </summary>
         [Fact]

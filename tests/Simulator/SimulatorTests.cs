@@ -227,6 +227,17 @@ namespace Tests.Simulator
         }
 
         [Fact]
+        public void PlatesStillMoveAfterAnErrorCodeThatIsNotInTheTable()
+        {
+            _fixture.Simulator.TriggerInstrumentError(InstrumentErrorType.Warning, InstrumentErrorCodes.HANDLER_UNKNOWN_ERROR);
+
+            var slot = LoadNewPlate();
+            _fixture.Simulator.AddPlate(new PlateInfo { SlotNum = slot, DoDg = true });
+
+            Assert.True(Callback.WaitFor(60000, "Plate", slot, PlateStatus.IN_OUT), "plate did not reach the outbox");
+        }
+
+        [Fact]
         public void InjectedErrorTakesItsTypeFromTheErrorCodeTableAndIsCleared()
         {
             var start = Callback.Events.Count;

@@ -18,7 +18,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.StateMachine
         public static bool TryEnterHaltingState<P>(this qf4net.QActive stateMachine, IQEvent @event, Action haltAction)
             where P: IModuleId, new()
         {
-            if (@event is InstrumentErrorEvent instrumentErrorEvent)
+            if (@event is InstrumentErrorEvent instrumentErrorEvent && instrumentErrorEvent.ErrorCodeInfo != null)
             {
                 InstrumentModules moduleId = new P().ID;
                 bool isOurModule = instrumentErrorEvent.ErrorCodeInfo.Module.Equals(moduleId);
@@ -45,7 +45,7 @@ namespace ZENLERA.InstrumentControl.Simulator.Model.PlateProcessing.StateMachine
         public static bool TryEnterHaltingState<P>(this IQPState stateMachine, IQEvent @event, Action haltAction)
             where P : IModuleId, new()
         {
-            if (@event is InstrumentErrorEvent instrumentErrorEvent)
+            if (@event is InstrumentErrorEvent instrumentErrorEvent && instrumentErrorEvent.ErrorCodeInfo != null)
             {
                 InstrumentModules moduleId = new P().ID;
                 bool isOurModule = instrumentErrorEvent.ErrorCodeInfo.Module.Equals(moduleId);

@@ -59,7 +59,10 @@ namespace Dna2Components.DR
             // With no file recorded nothing is copied and the path stays empty.
             if (!string.IsNullOrEmpty(prototype.csvFileLoc))
             {
-                prototype.csvFileLoc = Path.Combine(Path.GetTempPath(), prototype.csvFileLoc);
+                // Each step gets its own temp folder so CSV files sharing a file name stay apart.
+                var tempFolder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+                Directory.CreateDirectory(tempFolder);
+                prototype.csvFileLoc = Path.Combine(tempFolder, prototype.csvFileLoc);
                 fileServices.CopyFileOut(prototype.csvFileLoc, ResourceCsvFile);
             }
             // The hardware handle is not in the XML, so it must be attached after every load.

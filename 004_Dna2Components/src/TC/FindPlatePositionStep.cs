@@ -143,14 +143,15 @@ namespace Dna2Components.TC
 
         /// <summary>
         /// The axis command is sent first and then the method waits for the position-change event.
-        /// It returns only after that event arrives or the token cancels the wait.
+        /// It returns only after that event arrives; when the token cancels the wait first, the step fails.
         /// </summary>
         private async Task MoveAsync(NodeIds nodeId, Axis axis, byte direction, uint steps, ushort speed,
             CancellationToken cancellationToken)
         {
             axis.PositionAtConstantSpeed(direction, speed, steps);
             var moveEvent = new Event(nodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisSettled);
-            await _dna2.Callback.WaitForEvent(moveEvent, cancellationToken);
+            if (!await _dna2.Callback.WaitForEvent(moveEvent, cancellationToken))
+                throw new StepFailedException(StepDescription, "Timeout while waiting for the axis to settle.");
         }
     }
 

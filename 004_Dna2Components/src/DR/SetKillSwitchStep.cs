@@ -1,133 +1,38 @@
-using System;
-using System.ComponentModel;
-using System.Linq;
 using System.Threading.Tasks;
-using System.Windows.Forms;
 using Dna2DLib;
-using Dna2CSharp;
-using DotNet.Utils;
 using StepInterfaces;
-using StepInterfaces.Exceptions;
-using Dna2Components.DR;
-using System.Xml.Serialization;
 
 namespace Dna2Components.DR
 {
-#if OTHER_COPY // built from SetKillSwitchByVoltageStepFactory.cs, which matches 017
     /// <summary>
-    /// Factory to instantiate the SetKillSwitchStep step.
+    /// A step that sets the kill switch limit for DR
     /// </summary>
-    public class SetKillSwitchByVoltageStepFactory : IStepFactory
+    public class SetKillSwitchStep : IStep
     {
-        private Dna2 _dna2;
         /// <summary>
-        /// Gets the description of the step.
+        /// A string that describes the step to the end user
         /// </summary>
-        public string Description
-        {
-            get { return "DR - Set Kill Switch DAC value by voltage (0-2)V"; }
-        }
+        public const string StepDescription = "DR - Set killswitch";
 
         /// <summary>
-        /// Construct an instance of SetKillSwitchStepFactory.
+        /// Upper bound on the converted kill-switch voltage; a request above it fails before
+        /// anything is written to the pot.
         /// </summary>
-        /// <param name="dna2">reference to the Dna2 object.</param>
-        internal SetKillSwitchByVoltageStepFactory(Dna2 dna2)
-        {
-            _dna2 = dna2;
-        }
+        private const double MaxKillSwitchVolts = 3.3;
 
-        /// <summary>
-        /// Prototype for the SetKillSwitchStep step.
-        /// </summary> 
-        public class SetKillSwitchByVoltageStepPrototype : IStepPrototype
-        {
-            /// <summary>
-            /// Not stored in the XML; Deserialize reattaches it.
-            /// </summary>
-            [NonSerialized]
-            private Dna2 _dna2;
-            
-            internal Dna2 Dna2
-            {set
-                {_dna2 = value;}}
-            
-            [StepInterfaces.Attributes.SimulationFlag]
-            [DisplayName("Simulation")]            
-            public bool Simulation { get; set; }
-
-            /// <summary>
-            /// Its value is the default passed to the declared input in Instantiate. The range 0-2
-            /// V is only stated in the labels, and no code here checks it.
-            /// </summary>
-            [DisplayName("Kill switch voltage in volts (0-2)V")]
-            public double KillSwitchInVolts { get; set; }
-
-            public override string ToString() { return "DR - Set Kill Switch DAC value by voltage (0-2)V"; }
-
-            public SetKillSwitchByVoltageStepPrototype(Dna2 dna2) : this() { _dna2 = dna2; }
-            
-            public SetKillSwitchByVoltageStepPrototype()
-            {
-            }
-
-            public IStep Instantiate(IInstantiationVisitor visitor)
-            {
-                // Declares a run-time input with the stored voltage as its default, and the value
-                // is read once here when the step is built.
-                var killSwitch = visitor.DeclareDoubleInput("DR Kill Switch in V(0-2)", KillSwitchInVolts);
-                SetKillSwitchByVoltageStep step = new SetKillSwitchByVoltageStep(_dna2, killSwitch.Get(), Simulation);
-                return step;
-            }
-
-            public void Serialize(System.IO.Stream dataStream, ISerializeFileService fileServices)
-            {
-                XmlSerializer serializer = new XmlSerializer(typeof(SetKillSwitchByVoltageStepFactory.SetKillSwitchByVoltageStepPrototype));
-                serializer.Serialize(dataStream, this);
-            }
-        }
-
-        /// <summary>
-        /// Creates a new prototype instance and initialize it to the default state.
-        /// </summary> 
-        public IStepPrototype CreateNew()
-        {
-            return new SetKillSwitchByVoltageStepPrototype(_dna2);
-        }
-        
-        /// <summary>
-        /// Deserializes the step from a stream
-        /// </summary> 
-        public IStepPrototype Deserialize(System.IO.Stream dataStream, IDeserializeFileService fileServices)
-        {
-            XmlSerializer serializer = new XmlSerializer(typeof(SetKillSwitchByVoltageStepFactory.SetKillSwitchByVoltageStepPrototype));
-            var step = serializer.Deserialize(dataStream) as SetKillSwitchByVoltageStepFactory.SetKillSwitchByVoltageStepPrototype;
-            // Throws if the stream held another prototype type, because the as cast gave null.
-            step.Dna2 = _dna2;
-            return step;
-        }
-    }
-#endif
-
-    /// <summary>
-    /// Writes a new kill-switch voltage to the Z-axis digital pot: it reads the old wiper, unlocks,
-    /// writes, locks, then saves the config.
-    /// </summary>
-    public class SetKillSwitchByVoltageStep : IStep
-    {
-        public const string StepDescription = "DR - Set killswitch by voltage";
         private Dna2 _dna2;
         private readonly double _killSwitchThreshold;
         private bool _simulation;
-
         private NodeContainer DRMaster;
         private NodeContainer DRZAxis;
 
         /// <summary>
-        /// Creates a new instance of SetKillSwitchStep.
+        /// The construtor for the step. This class is instantiated using variables defined in the StepFactory
         /// </summary>
-        /// <param name="dna2">reference to the Dna2 object.</param>
-        public SetKillSwitchByVoltageStep(Dna2 dna2, double killSwitchThreshold, bool simulation)
+        /// <param name="dna2">A reference to the current instance of dna2.</param>
+        /// <param name="killSwitchThreshold">The value to write to the killswitch</param>
+        /// <param name="simulation">If true the step will simulate instead of executing the actual step</param>
+        public SetKillSwitchStep(Dna2 dna2, double killSwitchThreshold, bool simulation)
         {
             _dna2 = dna2;
             _killSwitchThreshold = killSwitchThreshold;
@@ -135,46 +40,77 @@ namespace Dna2Components.DR
         }
 
         /// <summary>
-        /// Executes the step.
+        /// Executes the step
         /// </summary>
         public async Task Execute()
         {
-            if (!_simulation)
+            if (_simulation == false)
             {
                 InitializeNodes();
-                // The old wiper value is read before unlocking so it can be shown next to the new
-                // value.
-                Response response = Utils.CheckForApiError(DRZAxis.DRZAxis.ReadWiperValue(), StepDescription, "getting the wiper value");
-                int killSwitchValue = (int)response.ParameterByNameAsDecimal("Value");
-                // The cast to UInt16 keeps only the low 16 bits of the count.
-                var OldkillSwitchInVolts = Utils.CountsToVolts((UInt16)killSwitchValue);
-                response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot(2416775150u), StepDescription, "unlocking the digital pot");
-                var status = response.ParameterByNameAsValue("Status").uint8;
-                // Only status 1 counts as unlocked; any other value fails the step before anything
-                // is written.
-                if (status == 1)
+
+                // The stored calibration is read first because every conversion between pounds and
+                // volts below depends on it.
+                var response =
+                    Utils.CheckForApiError(DRMaster.DRStage.LoadcellVoltsPerPound(), StepDescription, "getting the DR loadcell volts/lb");
+                var VoltsPerPound = response.ParameterByNameAsDecimal("LoadcellVoltsPerPound");
+
+                response = Utils.CheckForApiError(DRZAxis.DRZAxis.ReadWiperValue(), StepDescription, "getting the wiper value");
+                // The current wiper is read before any change so the dialog can show old and new
+                // limits side by side.
+                var ReadKillSwitchCounts = (int) response.ParameterByNameAsDecimal("Value");
+                var ReadKillSwitchVolts = Utils.CountsToVolts((ushort) ReadKillSwitchCounts);
+
+                // Pounds times volts/lb gives volts; 10 lb at 0.2 V/lb gives 2.0 V.
+                var KillSwitchVolts = _killSwitchThreshold*VoltsPerPound;
+
+                // With 0.2 V/lb the largest load allowed is 3.3 / 0.2 = 16.5 lb; the message
+                // reports that figure to four decimals.
+                if (KillSwitchVolts > MaxKillSwitchVolts)
                 {
-                    Utils.CheckForApiError(DRZAxis.DRZAxis.WriteWiperValue(Utils.VoltsToCounts(_killSwitchThreshold)), StepDescription, "writing the wiper value to DR");
-                    // It is locked before SaveConfig, so the saved configuration includes the
-                    // locked pot with the new wiper value.
+                    var MoreThanStr = "Kill switch msx load can not be more than " +
+                                      (MaxKillSwitchVolts/VoltsPerPound).ToString("F4") + " lb.";
+                    throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, MoreThanStr);
+                }
+
+
+                // The pot must be unlocked before the wiper can be written; the constant is passed
+                // to the device as given.
+                response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot(2416775150u),
+                    StepDescription, "unlocking the digital pot");
+                var LockState = response.ParameterByNameAsValue("Status").uint8;
+                // A status of 1 is the only case that leads to a write; any other value fails the
+                // step without touching the wiper.
+                if (LockState == 1)
+                {
+                    Utils.CheckForApiError(
+                        DRZAxis.DRZAxis.WriteWiperValue(Utils.VoltsToCounts(KillSwitchVolts)),
+                        StepDescription, "writing the wiper value to DR");
+                    // Relock, then save, after the write so the new wiper survives a power cycle
+                    // and cannot be changed by accident.
                     Utils.CheckForApiError(DRZAxis.DRZAxis.LockDigitalPot(), StepDescription, "locking the digital POT");
                     Utils.CheckForApiError(DRZAxis.DRZAxis.SaveConfig(), StepDescription, "saving updated configuration");
-                    MessageBox.Show("Old kill switch = " + OldkillSwitchInVolts.ToString() + " volts\n New kill switch = " +
-                        _killSwitchThreshold.ToString() + "volts");
+                    // The dialog blocks the sequence until an operator dismisses it.
+                    System.Windows.Forms.MessageBox.Show("Old kill switch = " + ReadKillSwitchVolts.ToString("F4") +
+                                                         " volts\nOld kill switch = " +
+                                                         (ReadKillSwitchVolts/VoltsPerPound).ToString("F4") +
+                                                         " lb\nNew kill switch = " + KillSwitchVolts.ToString("F4") +
+                                                         " volts\nNew kill switch = " +
+                                                         (KillSwitchVolts/VoltsPerPound).ToString("F4") + " lb");
                 }
                 else
                 {
-                    throw new StepFailedException(StepDescription, "could not set digital pot");
+                    throw new StepInterfaces.Exceptions.StepFailedException(StepDescription,
+                        "could not set digital pot");
                 }
             }
         }
 
         /// <summary>
-        /// Initializes the proxies to the hardware nodes the step depends on.
+        /// Node containers are built at execute time, not in the constructor, so a simulated run
+        /// never touches the device.
         /// </summary>
         private void InitializeNodes()
         {
-            // DRMaster is created but not used by Execute, and neither container is null-checked.
             DRMaster = new NodeContainer(_dna2, NodeIds.DRMaster);
             DRZAxis = new NodeContainer(_dna2, NodeIds.AxisZ);
         }

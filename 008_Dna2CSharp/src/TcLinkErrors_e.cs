@@ -21,14 +21,3 @@ public enum TcLinkErrors_e
     SlaveReceive,
     SlaveSend
 }
-
-/// <summary>
-/// NoError is 0, so a default-initialized value reads as no error.
-/// </summary>
-public enum TcUartErrors_e
-{
-    NoError = 0,
-    MessageSentInterruptNotReceived,
-    CommTimeout,
-    MessageNotSent
-}

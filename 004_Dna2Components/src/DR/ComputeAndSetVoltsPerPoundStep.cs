@@ -171,13 +171,13 @@ namespace Dna2Components.DR
                 double drKillSwitchVoltsThreshold = this._voltsPerLb * this._killSwitchThreshold;
                 // The pot must be unlocked before its wiper can be written. The cutoff voltage is
                 // the average times the threshold in pounds, e.g. 0.041 v/lb × 50 lb = 2.05 V.
-                Response response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot(2416775150u),
+                Response response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot((uint) DIGITAL_POT_ADDRESSES.KILL_SWITCH),
                                                            ComputeAndSetVoltsPerPoundStep.StepDescription,
                                                            "setting the DR volts per pound");
-                byte status = (byte)response.ParameterByNameAsValue("Status").uint8;
+                byte status = response.ParameterByNameAsValue("Status").uint8;
                 // Only a Status of 0x01 counts as unlocked. Any other value fails the step with
                 // nothing written to the pot.
-                if (status == 0x01)
+                if (status == (byte) DIGITAL_POT_LOCK_STATE.UNLOCKED)
                 {
                     ushort wiperValueCounts = Utils.VoltsToCounts(drKillSwitchVoltsThreshold);
                     Utils.CheckForApiError(DRZAxis.DRZAxis.WriteWiperValue(wiperValueCounts),

@@ -148,11 +148,11 @@ namespace Dna2Components.DR
                 int killSwitchValue = (int)response.ParameterByNameAsDecimal("Value");
                 // The cast to UInt16 keeps only the low 16 bits of the count.
                 var OldkillSwitchInVolts = Utils.CountsToVolts((UInt16)killSwitchValue);
-                response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot(2416775150u), StepDescription, "unlocking the digital pot");
+                response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot((uint) DIGITAL_POT_ADDRESSES.KILL_SWITCH), StepDescription, "unlocking the digital pot");
                 var status = response.ParameterByNameAsValue("Status").uint8;
                 // Only status 1 counts as unlocked; any other value fails the step before anything
                 // is written.
-                if (status == 1)
+                if (status == (byte) DIGITAL_POT_LOCK_STATE.UNLOCKED)
                 {
                     Utils.CheckForApiError(DRZAxis.DRZAxis.WriteWiperValue(Utils.VoltsToCounts(_killSwitchThreshold)), StepDescription, "writing the wiper value to DR");
                     // It is locked before SaveConfig, so the saved configuration includes the

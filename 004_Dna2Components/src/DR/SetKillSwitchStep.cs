@@ -75,12 +75,12 @@ namespace Dna2Components.DR
 
                 // The pot must be unlocked before the wiper can be written; the constant is passed
                 // to the device as given.
-                response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot(2416775150u),
+                response = Utils.CheckForApiError(DRZAxis.DRZAxis.UnlockDigitalPot((uint) DIGITAL_POT_ADDRESSES.KILL_SWITCH),
                     StepDescription, "unlocking the digital pot");
                 var LockState = response.ParameterByNameAsValue("Status").uint8;
                 // A status of 1 is the only case that leads to a write; any other value fails the
                 // step without touching the wiper.
-                if (LockState == 1)
+                if (LockState == (byte) DIGITAL_POT_LOCK_STATE.UNLOCKED)
                 {
                     Utils.CheckForApiError(
                         DRZAxis.DRZAxis.WriteWiperValue(Utils.VoltsToCounts(KillSwitchVolts)),

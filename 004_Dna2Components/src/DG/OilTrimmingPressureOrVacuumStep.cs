@@ -68,8 +68,8 @@ namespace Dna2Components.DG
 
                 // Completes when the controller raises the on-target event, or is cancelled by the
                 // 60-second token.
-                var voterEvent = new Event(NodeIds.DGLocalController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_GOOD);
-                var onTargetTask = _dna2.Callback.WaitForEvent(voterEvent, cancelSource.Token);
+                var onTargetEvent = new Event(NodeIds.DGLocalController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_GOOD);
+                var onTargetTask = _dna2.Callback.WaitForEvent(onTargetEvent, cancelSource.Token);
 
                 var result = await Task.WhenAny(onTargetTask);
 

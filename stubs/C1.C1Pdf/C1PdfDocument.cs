@@ -1,4 +1,4 @@
-// Stand-in for ComponentOne's C1.C1Pdf.C1PdfDocument (commercial PDF writer), with the members 001's report
+// Stand-in for ComponentOne's C1.C1Pdf.C1PdfDocument (commercial PDF writer), with the members Dna2DLib's report
 // classes use. The pages are written with PDFsharp; text is measured, wrapped at word boundaries and placed in
 // points (1/72 inch) from the page's top left corner, as C1Pdf does. Where no system font can be had (Mono on
 // Linux) PDFsharp's built-in fail-safe fonts are used.

@@ -1,6 +1,6 @@
 // Stand-in for the native Dna2 communication library (Dna2.dll, reached through SWIG), which needs a
 // Windows host and the instrument on CAN, TCP or RS-232. This is a plain managed device link that
-// 008's proxies drive through Dna2PINVOKE: native objects are handles into a table, fields are kept
+// Dna2CSharp's proxies drive through Dna2PINVOKE: native objects are handles into a table, fields are kept
 // per object, commands are answered with an OK Response, events and log lines reach the ApiCallback
 // and LogCallback directors, and the instrument (its nodes, board idents, bulk data, values and the
 // events that commands raise) is read from a device file (see DeviceFile).
@@ -748,7 +748,7 @@ namespace Dna2Stub
             return node != null && (services == null || services.Contains(service));
         }
 
-        /// <summary>A number, or a name of one of 008's enums (NodeIds, ServiceTypes).</summary>
+        /// <summary>A number, or a name of one of Dna2CSharp's enums (NodeIds, ServiceTypes).</summary>
         private static int EnumValue(JToken value, string enumName)
         {
             if (value.Type == JTokenType.Integer)

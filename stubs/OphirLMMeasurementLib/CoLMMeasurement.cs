@@ -1,5 +1,5 @@
 // Stand-in for Ophir's COM measurement object (OphirLMMeasurementLib.CoLMMeasurement) and a USB power meter
-// (e.g. Juno) with one sensor attached. It answers the meter's text commands that 001's OphirPowerMeter sends:
+// (e.g. Juno) with one sensor attached. It answers the meter's text commands that Dna2DLib's OphirPowerMeter sends:
 // "FP" (force power mode), "WL <nm>" (wavelength) and "SP" (send power, "*<watts>"). The power it reports is
 // MeasuredPowerWatts, 0 (no light) unless a caller sets it.
 using System;

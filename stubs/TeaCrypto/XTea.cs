@@ -1,4 +1,4 @@
-// Stand-in for the absent TeaCrypto library (XTEA), which 001's RfidBinaryGenerator uses to decrypt encrypted
+// Stand-in for the absent TeaCrypto library (XTEA), which Dna2DLib's RfidBinaryGenerator uses to decrypt encrypted
 // RFID template files. Those templates are hidden content of the product; this build decodes none of them.
 using System;
 

@@ -12,7 +12,7 @@ using static StepSequencing.Sequence;
 
 namespace Tests.Components
 {
-    /// <summary>004 as the host joins it: found by MEF beside StepSequencing.dll, a Dna2 step run through ExecutionEngine.</summary>
+    /// <summary>Dna2Components as the host joins it: found by MEF beside StepSequencing.dll, a Dna2 step run through ExecutionEngine.</summary>
     public class StepSetTests
     {
         [Fact]

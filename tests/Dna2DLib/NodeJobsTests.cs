@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.Dna2DLib
 {
-    /// <summary>001's node jobs through 008 and its Dna2 stand-in, with the nodes of data/dna2dlib/device.json.</summary>
+    /// <summary>Dna2DLib's node jobs through Dna2CSharp and its Dna2 stand-in, with the nodes of data/dna2dlib/device.json.</summary>
     public class NodeJobsTests : IDisposable
     {
         private readonly Dna2Client _client;

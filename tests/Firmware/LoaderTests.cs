@@ -33,7 +33,7 @@ namespace Tests.Firmware
         }
 
         /// <summary>
-        /// A node in its bootloader takes a generated 8-chunk image through the CAN link, as 004's firmware steps run
+        /// A node in its bootloader takes a generated 8-chunk image through the CAN link, as Dna2Components' firmware steps run
         /// the Loader with its progress dialog: the image comes whole in 254-byte chunks after the header, and the
         /// Loader reports 100 %.
         /// </summary>

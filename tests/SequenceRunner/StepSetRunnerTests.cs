@@ -12,7 +12,7 @@ using static StepSequencing.Sequence;
 namespace Tests.SequenceRunner
 {
     /// <summary>
-    /// The parts of 012 that run without WPF (StepSetRunner.dll is a WPF assembly, see Tests.csproj).
+    /// The parts of SequenceRunner that run without WPF (StepSetRunner.dll is a WPF assembly, see Tests.csproj).
     /// </summary>
     public class StepSetRunnerTests
     {

@@ -8,7 +8,7 @@ using ZENLERA.InstrumentControl.Service;
 namespace Tests.Service
 {
     /// <summary>
-    /// Client side of 014's callback contract: records every callback as (name, arguments).
+    /// Client side of ZENLERA.InstrumentControl.Service's callback contract: records every callback as (name, arguments).
     /// </summary>
     [CallbackBehavior(ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
     public class CallbackRecorder : IInstrumentCallback

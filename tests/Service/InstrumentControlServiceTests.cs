@@ -167,7 +167,7 @@ namespace Tests.Service
         }
     }
 
-    /// <summary>The host exe started without -s: the real instrument through 013, whose native library is a stand-in.</summary>
+    /// <summary>The host exe started without -s: the real instrument through Instrument, whose native library is a stand-in.</summary>
     public class RealInstrumentHostTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 namespace Tests.Service
 {
     /// <summary>
-    /// The report 014 writes on a DR detector error: network_diags_&lt;time&gt;.Service.log in the
+    /// The report ZENLERA.InstrumentControl.Service writes on a DR detector error: network_diags_&lt;time&gt;.Service.log in the
     /// logs folder, under Mono too.
     /// </summary>
     public class NetworkDiagnosticsReportTests

@@ -9,7 +9,7 @@ using ZENLERA.InstrumentControl.Service;
 namespace Tests.Service
 {
     /// <summary>
-    /// Starts the host exe (003) as its README says, "mono ZENLERAInstrumentControlServiceHost.exe [-s]",
+    /// Starts the host exe (ZENLERAInstrumentControlServiceHost) as its README says, "mono ZENLERAInstrumentControlServiceHost.exe [-s]",
     /// from a copy of its output folder in a temp folder, whose simulator configuration is made quick,
     /// and stops it (by its process id) when disposed.
     /// </summary>
@@ -107,7 +107,7 @@ namespace Tests.Service
             }
         }
 
-        /// <summary>A duplex client on 014's contract, subscribed to the callbacks.</summary>
+        /// <summary>A duplex client on ZENLERA.InstrumentControl.Service's contract, subscribed to the callbacks.</summary>
         public IInstrumentControlService Connect(CallbackRecorder callbacks)
         {
             DuplexChannelFactory<IInstrumentControlService> factory = new DuplexChannelFactory<IInstrumentControlService>(

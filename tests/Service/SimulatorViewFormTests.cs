@@ -13,7 +13,7 @@ namespace Tests.Service
     using global::Instrument;
 
     /// <summary>
-    /// The simulator window 014 shows in -s mode, on the simulator of the simulator tests (one
+    /// The simulator window ZENLERA.InstrumentControl.Service shows in -s mode, on the simulator of the simulator tests (one
     /// simulator per process): its buttons inject errors through the simulator only while the
     /// instrument is connected (Enable), as the service drives it, and offer the codes of the
     /// simulator's error-code table.

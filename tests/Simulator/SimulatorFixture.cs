@@ -10,7 +10,7 @@ using ZENLERA.InstrumentControl.Simulator.Model;
 
 namespace Tests.Simulator
 {
-    // Inside the namespace: 008 declares types of the same names (NodeIds, VectorByte...) globally.
+    // Inside the namespace: Dna2CSharp declares types of the same names (NodeIds, VectorByte...) globally.
     using global::Instrument;
 
     /// <summary>Every status callback the simulator makes, as (name, arguments...).</summary>

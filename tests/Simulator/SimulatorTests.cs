@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.Simulator
 {
-    // Inside the namespace: 008 declares types of the same names (NodeIds, VectorByte...) globally.
+    // Inside the namespace: Dna2CSharp declares types of the same names (NodeIds, VectorByte...) globally.
     using global::Instrument;
 
     [Collection("Simulator")]

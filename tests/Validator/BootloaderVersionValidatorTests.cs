@@ -23,7 +23,7 @@ namespace Tests.Validator
             var root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "Suite.slnx")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            LogManager.Configuration = new XmlLoggingConfiguration(Path.Combine(root, "011_BootloaderVersionValidator", "NLog.config"));
+            LogManager.Configuration = new XmlLoggingConfiguration(Path.Combine(root, "BootloaderVersionValidator", "NLog.config"));
         }
 
         public void Dispose()

@@ -19,7 +19,7 @@ using static StepSequencing.Sequence;
 namespace Tests.Components.Firmware
 {
     /// <summary>
-    /// The firmware upgrade of a node through 019's Loader and the roll call, run in a step set by the engine
+    /// The firmware upgrade of a node through FirmwareUpgrade's Loader and the roll call, run in a step set by the engine
     /// against the Dna2 stand-in over TCP on 127.0.0.1 (nodes in tests/data/components/Firmware).
     /// </summary>
     public class FirmwareTests : IDisposable

@@ -1,6 +1,0 @@
-// The proxies in the global namespace use the types 008 declares in these namespaces.
-global using Dna2CSharp;
-global using Lib;
-global using DnaDataAccess;
-global using DnaDataAccess.SwigInterface;
-global using Ralnedex.Dna2.Embedded;

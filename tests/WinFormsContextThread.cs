@@ -17,12 +17,15 @@ namespace Tests
     /// thread that first uses the class. When that is a step's thread that showed a dialog and ended,
     /// later "await" continuations in dialogs of other threads never run. Before any test, this thread
     /// makes that control and keeps a message loop for it, as an application's UI thread would.
+    /// Mono's X input method is turned off first: a dialog that takes the focus on a step's thread moves
+    /// the input-method focus without the X lock and frees an event filter that this loop may be reading.
     /// </summary>
     internal static class WinFormsContextThread
     {
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Start()
         {
+            System.Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
             var ready = new ManualResetEventSlim();
             var thread = new Thread(() =>
             {

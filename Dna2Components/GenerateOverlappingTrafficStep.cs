@@ -155,9 +155,9 @@ namespace Dna2Components
 
                                 _log.Error($"{Tcmd.NodeIdT} AsyncId: {Tcmd.AsyncId} had Response Status: {Tcmd.ResponseT.Status}");
                             }
-                            
-                            _running = !_allAsyncRequestSent || numResponseReceived != _numAsyncRequestSent;
                         }
+                        // Checked on every pass, as the last reply can be taken before all requests count as sent.
+                        _running = !_allAsyncRequestSent || numResponseReceived != _numAsyncRequestSent;
                     }
                 }
                 finally

@@ -638,18 +638,17 @@ namespace Dna2Stub
 
         // ---- directors ----
 
+        /// <summary>Every connected client with an ApiCallback gets the item, as each link to the instrument does.</summary>
         private static void CallBack(int slot, SimObject arg)
         {
-            SimObject callback;
-            Delegate director;
+            List<Delegate> directors;
             lock (Sync)
             {
-                callback = Clients().Select(c => c["CallbackApi"] as SimObject).FirstOrDefault(c => c != null);
-                director = (callback?["directors"] as object[])?[slot] as Delegate;
-                if (director == null)
-                    return;
+                directors = Clients().Where(Connected).Select(c => ((c["CallbackApi"] as SimObject)?["directors"] as object[])?[slot] as Delegate)
+                    .Where(d => d != null).ToList();
             }
-            director.DynamicInvoke(slot == 6 ? new object[0] : new object[] { Alloc(arg) });
+            foreach (var director in directors)
+                director.DynamicInvoke(slot == 6 ? new object[0] : new object[] { Alloc(arg) });
         }
 
         private static void Log(SimObject client, int level, string message)

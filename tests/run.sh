@@ -14,6 +14,8 @@ import sys, xml.etree.ElementTree as ET
 a = [e.attrib for e in ET.parse(sys.argv[1]).getroot().iter("assembly")]
 p = sum(int(x.get("passed", 0)) for x in a); f = sum(int(x.get("failed", 0)) + int(x.get("errors", 0)) for x in a)
 s = sum(int(x.get("skipped", 0)) for x in a)
+for t in ET.parse(sys.argv[1]).getroot().iter("test"):
+    if t.get("result") != "Pass": print(t.get("result"), t.get("name"))
 print(f"{p} passed, {f} failed, {s} skipped")
 PY
 exit $code

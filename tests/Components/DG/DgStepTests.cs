@@ -199,7 +199,7 @@ namespace Tests.Components.DG
             {
                 StepSetRun.Answer(f => f is DgLifetimeTestDialog, f => StepSetRun.Click(f, "startButton"));
                 // Stop shows a message box on the dialog's thread, so the click is posted, not waited for.
-                StepSetRun.Answer(f => f is DgLifetimeTestDialog && int.Parse(StepSetRun.AllControls(f).Single(c => c.Name == "iterationTextBox").Text) >= 1,
+                StepSetRun.Answer(f => f is DgLifetimeTestDialog && int.TryParse(StepSetRun.AllControls(f).Single(c => c.Name == "iterationTextBox").Text, out var count) && count >= 1,
                                   f => f.BeginInvoke(new Action(() => StepSetRun.Click(f, "stopButton"))));
                 StepSetRun.Answer(f => f.Text == "Stop Test", f => StepSetRun.Click(f, "OK"));
                 Thread.Sleep(500);

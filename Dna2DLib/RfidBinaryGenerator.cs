@@ -201,12 +201,13 @@ namespace Dna2DLib
                         var dateValue = field["Default"] as string;
                         if (dateValue.Length < length)
                         {
-                            var paddingDate = new byte[length];
+                            resultField.AddRange(dateValue.ConvertToByteArray());
+                            var paddingDate = new byte[length - dateValue.Length];
                             resultField.AddRange(paddingDate);
                         }
                         else
                         {
-                            resultField.AddRange(dateValue.ConvertToByteArray());
+                            resultField.AddRange(dateValue.ConvertToByteArray().Take(length));
                         }
                         return resultField.ToArray();
 

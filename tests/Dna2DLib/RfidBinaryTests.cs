@@ -42,6 +42,22 @@ namespace Tests.Dna2DLib
         }
 
         [Fact]
+        public void DateFieldsTakeTheirDeclaredLength()
+        {
+            const string dates = @"{ ""HeaderRO"": { ""CRC15"": {
+                ""Padded"": { ""Type"": ""DATE"", ""Default"": ""20240131"", ""Length"": 10 },
+                ""Long"": { ""Type"": ""DATE"", ""Default"": ""2024013112"", ""Length"": 8 },
+                ""After"": { ""Type"": ""UINT16"", ""Default"": 7 } } } }";
+            var image = new RfidBinaryGenerator().FromJson(dates, RfidBinaryGenerator.RfidDataType.RO);
+
+            Assert.Equal(2 + 10 + 8 + 2, image.Length);
+            var content = new RfidBinaryParser().FromBinary(image, dates, RfidBinaryParser.RfidDataType.RO);
+            Assert.Equal(new DateTime(2024, 1, 31), RfidConverters.DecodeDate((byte[])content["Padded"]));
+            Assert.Equal(new DateTime(2024, 1, 31), RfidConverters.DecodeDate((byte[])content["Long"]));
+            Assert.Equal((ushort)7, content["After"]);
+        }
+
+        [Fact]
         public void EncryptedTemplatesAreNotDecrypted()
         {
             var path = Path.GetTempFileName();

@@ -56,8 +56,8 @@ namespace Dna2DLib
         public void SetSerialNumber(string serialNumber, uint adress, uint maxSize = 128)
         {
             CheckValidFile();
-            if (!_intelHex.AddressInRange(adress)) AddRecord(adress);
-            var leftover = new byte[128];
+            if (!_intelHex.AddressInRange(adress)) AddRecord(adress, maxSize);
+            var leftover = new byte[maxSize];
             leftover.MemSet(0xFF);
             Array.Copy(serialNumber.ConvertToByteArray(), leftover, serialNumber.Length);
             SetData(leftover, adress, maxSize);

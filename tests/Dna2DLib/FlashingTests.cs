@@ -54,6 +54,30 @@ namespace Tests.Dna2DLib
         }
 
         [Fact]
+        public void SerialNumberTakesTheSpaceItIsGiven()
+        {
+            var source = WriteImage();
+            try
+            {
+                var helper = new SerialNumberHelper();
+                helper.LoadImage(source);
+                helper.SetSerialNumber("SN-1", SerialAddress, 16);
+                helper.SetSerialNumber("SN-2", SerialAddress + 1024, 200);
+                helper.SaveImage(source);
+
+                var patched = new IntelHex();
+                Assert.True(patched.Load(source));
+                Assert.Equal(0xFF, patched.GetData(SerialAddress + 15));
+                Assert.Equal(unchecked((byte)((SerialAddress + 16) * 7)), patched.GetData(SerialAddress + 16));
+                Assert.Equal(0xFF, patched.GetData(SerialAddress + 1024 + 199));
+            }
+            finally
+            {
+                File.Delete(source);
+            }
+        }
+
+        [Fact]
         public void FlashingStopsOnAMissingOrUnreadableImage()
         {
             Assert.Throws<FileNotFoundException>(() =>

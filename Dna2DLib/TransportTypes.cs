@@ -49,7 +49,7 @@ namespace Dna2DLib
     {
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
         private Rs232Ports _portName;
-        private string _portNameSelected;
+        private string _portNameSelected = "";
         private int _baudRate;
         private IoSerialPort _serialPort;
         private bool _isConnected;

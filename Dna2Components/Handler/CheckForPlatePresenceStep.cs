@@ -147,9 +147,8 @@ namespace Dna2Components.Handler
         /// <returns>A new instance of the IStepPrototype interface.</returns>
         public IStepPrototype CreateNew()
         {
-            // The prototype is built without the Dna2 object, so a step instantiated from it gets
-            // a null _dna2 and fails when InitializeNodes builds the node container.
-            return new CheckForPlatePresenceStepPrototype();
+            // The prototype carries the Dna2 object on to the steps instantiated from it.
+            return new CheckForPlatePresenceStepPrototype(_dna2);
         }
 
         /// <summary>

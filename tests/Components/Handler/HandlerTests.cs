@@ -1,7 +1,11 @@
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Dna2Components.Handler;
 using GenericComponents;
+using SequenceEngine;
+using SequenceEngine.Events;
+using StepSequencing;
 using Tests.Components.FrontDoor;
 using Tests.StepFramework;
 using Xunit;
@@ -40,6 +44,28 @@ namespace Tests.Components.Handler
                     p.DestinationPosition = CalibratedPositions_e.HandlerLocationTC;
                 });
                 Assert.Equal(new[] { "home:Succeeded", "up:Succeeded", "go to DG:Succeeded", "plate to TC:Succeeded" }, set.Execute());
+            }
+        }
+
+        /// <summary>
+        /// Steps the operator adds in the editor and runs at once, from the prototype the factory
+        /// made (not saved and loaded again), against the Dna2 stand-in.
+        /// </summary>
+        [Fact]
+        public async Task NewStepsFromTheFactoriesRunWithoutSavingTheSet()
+        {
+            using (var set = FrontDoorTests.Set())
+            {
+                set.Add<CheckForPlatePresenceStepFactory.CheckForPlatePresenceStepPrototype>(CheckForPlatePresenceStep.StepDescription, "plate");
+                var fingers = set.Add<GripperFingerActuationStepFactory.GripperFingerActuationStepPrototype>(GripperFingerActuationStep.StepDescription, "fingers", p => p.Motion = GripperMotion.RETRACT);
+                var context = Sequence.Render((Sequence.ContextNode)fingers.Parent);
+                using (var mediator = new EventMediator())
+                using (var visitor = new ExecutionVisitor(mediator, set.Run))
+                {
+                    set.Run.ContinueAfterError = true;
+                    await context.Execute(visitor);
+                }
+                Assert.Equal(new[] { ExecutionState.Succeeded, ExecutionState.Succeeded }, context.Children.Select(c => c.State).ToArray());
             }
         }
 

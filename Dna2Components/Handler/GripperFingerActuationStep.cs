@@ -180,9 +180,8 @@ namespace Dna2Components.Handler
         /// <returns>A new instance of the IStepPrototype interface.</returns>
         public IStepPrototype CreateNew()
         {
-            // The prototype has no Dna2 here, and Motion defaults to the enum's zero value instead
-            // of EXTEND.
-            return new GripperFingerActuationStepPrototype();
+            // The prototype carries the Dna2 object on to its steps, and Motion defaults to EXTEND.
+            return new GripperFingerActuationStepPrototype(_dna2);
         }
 
         /// <summary>

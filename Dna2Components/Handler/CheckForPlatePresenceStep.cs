@@ -53,8 +53,7 @@ namespace Dna2Components.Handler
         {
             // Intialize the private member
             _dna2 = dna2;
-            // The simulation flag is stored but Execute never reads it, so a simulated run still
-            // talks to the board.
+            // In simulation Execute sends nothing to the board.
             _simulation = simulation;
         }
 

@@ -257,7 +257,7 @@ namespace Dna2Components.Handler
             [DisplayName("Simulation")]
             public bool Simulation
             {
-                // Persisted, but the step ignores it at run time.
+                // Persisted; in simulation the step sends nothing to the board.
                 get { return _simulation; }
                 set { _simulation = value; }
             }

@@ -216,7 +216,7 @@ namespace Dna2Components.Hotel
             [DisplayName("Simulation")]
             public bool Simulation
             {
-                // Persisted, but execution ignores it.
+                // Persisted; in simulation the step sends nothing to the board.
                 get { return _simulation; }
                 set { _simulation = value; }
             }

@@ -35,6 +35,22 @@ namespace Tests.Components.Hotel
         }
 
         /// <summary>
+        /// In simulation the sensor power read and the waste bottle read/write succeed without an instrument and show no dialog.
+        /// </summary>
+        [Fact]
+        public void SimulatedReadStepsRunWithoutAnInstrument()
+        {
+            using (var set = FrontDoorTests.Set(simulation: true))
+            {
+                set.Run.ContinueAfterError = true;
+                set.Add<ReadEntryHotelSensorPowerStepFactory.ReadEntryHotelSensorPowerStepPrototype>(ReadEntryHotelSensorPowerStep.StepDescription, "read power", p => p.Simulation = true);
+                set.Add<ReadWriteWasteBottleVolumeStepFactory.ReadWriteWasteBottleVolumeStepPrototype>(ReadWriteWasteBottleVolumeStep.StepDescription, "waste volume", p => p.Simulation = true);
+                Assert.Equal(new[] { "read power:Succeeded", "waste volume:Succeeded" }, set.Execute());
+                Assert.Empty(set.Run.Prompts);
+            }
+        }
+
+        /// <summary>
         /// 250 written to the P2 bottle's tag is read back by the write step and then shown by the read step.
         /// </summary>
         [Fact]

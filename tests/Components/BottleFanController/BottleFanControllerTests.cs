@@ -49,8 +49,9 @@ namespace Tests.Components.BottleFanController
             {
                 set.Add<SetValveStateStepFactory.SetValveStateStepPrototype>(SetValveStateStep.StepDescription, "valve", p => p.Simulation = true);
                 set.Add<SetFansStepFactory.SetFansStepPrototype>(SetFansStep.StepDescription, "fans", p => p.Simulation = true);
+                set.Add<StartPeristalticPumpStepFactory.StartPeristalticPumpStepPrototype>(StartPeristalticPumpStep.StepDescription, "pump on", p => p.Simulation = true);
 
-                Assert.Equal(new[] { "valve:Succeeded", "fans:Succeeded" }, set.Execute());
+                Assert.Equal(new[] { "valve:Succeeded", "fans:Succeeded", "pump on:Succeeded" }, set.Execute());
             }
         }
 

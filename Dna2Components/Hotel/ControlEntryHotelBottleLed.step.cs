@@ -11,7 +11,7 @@ namespace Dna2Components.Hotel
 {
     /// <summary>
     /// Sets one Entry hotel bottle LED to red, blue or green through the manufacturing test
-    /// service. It has no factory or prototype here, so callers build it directly.
+    /// service. ControlEntryHotelBottleLedStepFactory builds it from its prototype.
     /// </summary>
     public class ControlEntryHotelBottleLedStep : IStep
     {

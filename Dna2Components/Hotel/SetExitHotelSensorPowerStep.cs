@@ -27,7 +27,7 @@ namespace Dna2Components.Hotel
         private readonly ushort _powerLevel;
         private ushort _powerLevelRead;
         /// <summary>
-        /// Kept from the prototype but not consulted by Execute.
+        /// Kept from the prototype; in simulation Execute sends nothing to the board.
         /// </summary>
         private bool _simulation;
 

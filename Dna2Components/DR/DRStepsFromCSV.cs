@@ -1526,7 +1526,7 @@ namespace Dna2Components.DR
                 finishMovingEvents.Add(new Event(DRMaster.NodeId, ServiceTypes.DRStage, (byte)DRStageEvents.MotionLimitReached));
                 finishMovingEvents.Activate(EventSet.WaitTypes.Any);
 
-                Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.GoToSalvationPosition(), StepDescription, "Going to waste position");
+                Dna2DLib.Utils.CheckForApiError(DRMaster.DRStage.RaiseStageToWasteWellPosition(), StepDescription, "Going to waste position");
 
                 bool triggered = finishMovingEvents.Wait(2 * 60 * 1000);
                 if (triggered)

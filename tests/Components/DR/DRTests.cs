@@ -209,6 +209,28 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
+        /// The CSV protocol against the instrument: after the DR is initialised, homed and found full of
+        /// oil, Z_GOTO_WASTE_POSITION raises the stage to the waste well position, where the stand-in
+        /// settles it (a move to the salvation position is refused with a stage error).
+        /// </summary>
+        [Fact]
+        public void CsvProtocolZGoToWastePositionRaisesTheStageToTheWasteWell()
+        {
+            using (var set = new Dna2SystemSet("../DR/stage.json"))
+            {
+                string csv = Path.Combine(set.Run.Dir, "waste.csv");
+                File.WriteAllText(csv, "PROTOCOL_NAME,Waste\nZ_GOTO_WASTE_POSITION\n");
+                var serial = StepSetRun.Step<GenericComponents.FixedInputStringStepFactory.FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN7");
+                var protocol = set.Add<DRStepsFromCSVFactory.DRStepsFromCSVPrototype>(DRStepsFromCSV.StepDescription, "protocol", p => p.csvFileLoc = csv);
+                StepSetRun.Map(protocol, "Instrument serial number", serial, "Output Value");
+                set.Run.ContinueAfterError = true;
+
+                Assert.Equal(new[] { "serial:Succeeded", "protocol:Succeeded" }, set.Execute(serial));
+                Assert.Empty(set.Run.Prompts);
+            }
+        }
+
+        /// <summary>
         /// The continuity test shows its two wiring instructions (answered by the test) and then waits for
         /// the fluidics controller's continuity event, which the stand-in never raises: the step fails
         /// when the wait ends. Closing an instruction without "Done" aborts the step.

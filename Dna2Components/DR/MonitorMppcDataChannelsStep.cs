@@ -112,7 +112,7 @@ namespace Dna2Components.DR
                 // The receiver gets a 5 s head start before the producer begins writing peak data.
                 System.Threading.Thread.Sleep(5000);
 
-                DetectorChannelDataProducer producer = new DetectorChannelDataProducer(DetectorNode, DetectorDataProcessingMode.RawData, _peakDataLoc, StepDescription);                
+                DetectorChannelDataProducer producer = new DetectorChannelDataProducer(DetectorNode, dataProcessingMode, _peakDataLoc, StepDescription);                
                 producer.Start();
 
                 // show the chart here

@@ -231,6 +231,52 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
+        /// Monitoring the MPPC channels: the data processing mode the operator picks in the channel
+        /// dialog is the one the detector is set to; the operator then closes the chart (its Close
+        /// button) and the producer stops after the detector reports its upload.
+        /// </summary>
+        [Fact]
+        public void MppcMonitorSetsTheDetectorToTheSelectedMode()
+        {
+            using (var set = new Dna2SystemSet("../DR/mppc.json"))
+            {
+                string peaks = Path.Combine(set.Run.Dir, "peaks");
+                Directory.CreateDirectory(peaks);
+                File.WriteAllText(Path.Combine(peaks, "A01.ddpeakjson"), "{}");
+                set.Add<MonitorMppcDataChannelsStepFactory.MonitorMppcDataChannelsStepPrototype>(MonitorMppcDataChannelsStep.StepDescription, "monitor", p => p.PeakFolderLoc = peaks);
+                var done = new CancellationTokenSource();
+                var uploads = Task.Run(() =>
+                {
+                    while (!done.IsCancellationRequested)
+                    {
+                        Dna2Sim.RaiseEvent((int)NodeIds.Detector, (int)ServiceTypes.Detector, (byte)DetectorEvents.AllDataUploaded);
+                        Thread.Sleep(100);
+                    }
+                });
+                var operator_ = Task.Run(() =>
+                {
+                    StepSetRun.Answer(f => f is MppcChannelSelectionDialog, f =>
+                    {
+                        StepSetRun.AllControls(f).OfType<RadioButton>().Single(r => r.Text == "Filtered and Decimated Peak Data").Checked = true;
+                        StepSetRun.Click(f, "OK");
+                    });
+                    StepSetRun.Answer(f => f is Dna2Components.LineChartDialog, f => StepSetRun.Click(f, "Close"));
+                });
+
+                string[] states;
+                try { states = set.Execute(); }
+                finally { done.Cancel(); }
+                uploads.Wait();
+                operator_.Wait();
+
+                Assert.Equal(new[] { "monitor:Succeeded" }, states);
+                var nodes = (List<SimObject>)typeof(Dna2Sim).GetField("_deviceNodes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+                var detector = (SimObject)nodes.Single(n => (int)n["NodeId"] == (int)NodeIds.Detector)["Detector"];
+                Assert.Equal((byte)DetectorDataProcessingMode.FilteringAndDecimatedPeak, detector["SetDataProcessingMode"]);
+            }
+        }
+
+        /// <summary>
         /// The continuity test shows its two wiring instructions (answered by the test) and then waits for
         /// the fluidics controller's continuity event, which the stand-in never raises: the step fails
         /// when the wait ends. Closing an instruction without "Done" aborts the step.

@@ -33,14 +33,14 @@ namespace Dna2Components.DR
             if (!_simulation)
             {
                 InitializeNodes();
-                // The set is built before InitializeDr is called, so a completion event that
-                // arrives quickly is not missed once the set is active.
+                // The set is built and activated before InitializeDr is called, so a completion
+                // event that arrives quickly is not missed.
                 EventSet DrInitializeEvents = new EventSet(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
                 DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 1));
                 DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 5));
                 DrInitializeEvents.Add(new Event(NodeIds.DRMaster, ServiceTypes.DRMasterSvc, 5));
-                Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializiing DR");
                 DrInitializeEvents.Activate(EventSet.WaitTypes.Any);
+                Dna2DLib.Utils.CheckForApiError(DRMaster.DRMasterSvc.InitializeDr(), StepDescription, "initializiing DR");
                 // Initialization waits a fixed 300000 ms (five minutes), independent of the
                 // configurable timeout used for the plate exchange.
                 var result = DrInitializeEvents.Wait(300000);

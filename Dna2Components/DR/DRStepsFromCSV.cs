@@ -1704,15 +1704,15 @@ namespace Dna2Components.DR
         }
 
         /// <summary>
-        /// The stop event set is armed after StopAquisition is called, so a stop that is confirmed
-        /// at once can be missed. Waits up to 2 min, and the outcome is not checked.
+        /// The stop event set is armed before StopAquisition is called, so a stop that is confirmed
+        /// at once is not missed. Waits up to 2 min, and the outcome is not checked.
         /// </summary>
         private void DetectorStopAquisition()
         {
-            Detector.Detector.StopAquisition();
-
             EventSet stopAqEvents = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)DetectorEvents.AquistionDone));
             stopAqEvents.Activate(EventSet.WaitTypes.Any);
+
+            Detector.Detector.StopAquisition();
             bool stopAqTriggered = stopAqEvents.Wait(2 * 60 * 1000);
         }
 

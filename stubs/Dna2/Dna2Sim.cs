@@ -60,7 +60,8 @@ namespace Dna2Stub
         /// The JSON file that describes the instrument: {"nodes": [{"id": 92 or "FrontDoorBoard",
         /// "status": 0, "services": ["FrontDoorService", "GlobalSvc"] (all when absent), "ident": {...}, "bulk": {"6": "0a0b..."}, "values": {"GlobalSvc_GetStatus":
         /// {"Status": 8192}}, "failures": {"GlobalSvc_Reset": "Timeout"}}], "events": [{"after": "FrontDoorService_StartRfidScan", "node": 92,
-        /// "service": "FrontDoorService", "event": 1}], "ip": "127.0.0.1", "port": 5000}. A client
+        /// "service": "FrontDoorService", "event": 1}] ("immediate": true raises an event before the command's reply returns),
+        /// "ip": "127.0.0.1", "port": 5000}. A client
         /// reads it when made: the configuration file given to the client when that describes
         /// nodes, else this path, set by the caller or taken from the DNA2_DEVICE_FILE environment
         /// variable or app setting.
@@ -546,7 +547,13 @@ namespace Dna2Stub
                 return;
             foreach (JObject e in _device["events"])
                 if ((string)e["after"] == command && NodeId(e["node"]) == (int)node["NodeId"])
-                    ThreadPool.QueueUserWorkItem(_ => RaiseEvent(NodeId(e["node"]), EnumValue(e["service"], "ServiceTypes"), (byte)e["event"]));
+                {
+                    // An "immediate" event comes before the command's reply, as a fast instrument's can.
+                    if ((bool?)e["immediate"] == true)
+                        RaiseEvent(NodeId(e["node"]), EnumValue(e["service"], "ServiceTypes"), (byte)e["event"]);
+                    else
+                        ThreadPool.QueueUserWorkItem(_ => RaiseEvent(NodeId(e["node"]), EnumValue(e["service"], "ServiceTypes"), (byte)e["event"]));
+                }
         }
 
         private static object ResponseOp(SimObject response, string member, object[] args)

@@ -79,48 +79,53 @@ namespace Dna2Components.DG
             Response response = Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.GetCoarsePressure(), StepDescription, "getting the coarse pressure");
             var pressure = DG_Utils.RawToPressure(response.ParameterByNameAsDecimal("value"));
                         
-            // A strict greater-than against the minimum threshold skips pumping completely. The
-            // loop below instead needs pressure at or above the target. For example, with min 5
-            // and target 8, a reading of 6 passes straight away.
-            if (pressure > _minThresholdPressure)
+            try
             {
-                _targetAchieved = true;
-            }
-            else
-            {
-                //Close valve
-                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)OnOff_e.OFF), StepDescription, "closing the pressure valve");
-                // Close valve, pump on, open valve, with 500 ms pauses between them. The valve is
-                // closed while the pump starts.
-                Thread.Sleep(500);
-
-                //Turn on air pump
-                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)OnOff_e.ON), StepDescription, "turning on the air pump");
-                Thread.Sleep(500);
-
-                //Open valve
-                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)OnOff_e.ON), StepDescription, "opening the pressure valve");
-
-                //Maintain pressure
-                int j = 0;
-                // _timeout counts one-second polls, so a value of 30 allows about 30 s plus read
-                // time. With 0 or a negative value, the loop never runs and the step fails.
-                while (!_targetAchieved && j < _timeout)
+                // A strict greater-than against the minimum threshold skips pumping completely. The
+                // loop below instead needs pressure at or above the target. For example, with min 5
+                // and target 8, a reading of 6 passes straight away.
+                if (pressure > _minThresholdPressure)
                 {
-                    Thread.Sleep(1000);
-                    j++;
+                    _targetAchieved = true;
+                }
+                else
+                {
+                    //Close valve
+                    Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)OnOff_e.OFF), StepDescription, "closing the pressure valve");
+                    // Close valve, pump on, open valve, with 500 ms pauses between them. The valve is
+                    // closed while the pump starts.
+                    Thread.Sleep(500);
 
-                    response = Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.GetCoarsePressure(), StepDescription, "getting the coarse pressure");
-                    pressure = DG_Utils.RawToPressure(response.ParameterByNameAsDecimal("value"));
-                    _targetAchieved = pressure >= _targetPressure;
+                    //Turn on air pump
+                    Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)OnOff_e.ON), StepDescription, "turning on the air pump");
+                    Thread.Sleep(500);
+
+                    //Open valve
+                    Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetPressureValve((byte)OnOff_e.ON), StepDescription, "opening the pressure valve");
+
+                    //Maintain pressure
+                    int j = 0;
+                    // _timeout counts one-second polls, so a value of 30 allows about 30 s plus read
+                    // time. With 0 or a negative value, the loop never runs and the step fails.
+                    while (!_targetAchieved && j < _timeout)
+                    {
+                        Thread.Sleep(1000);
+                        j++;
+
+                        response = Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.GetCoarsePressure(), StepDescription, "getting the coarse pressure");
+                        pressure = DG_Utils.RawToPressure(response.ParameterByNameAsDecimal("value"));
+                        _targetAchieved = pressure >= _targetPressure;
+                    }
                 }
             }
+            finally
+            {
+                //Turn off air pump
+                Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)OnOff_e.OFF), StepDescription, "turning off the air pump");
+            }
 
-            //Turn off air pump
-            Dna2DLib.Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump((byte)OnOff_e.OFF), StepDescription, "turning off the air pump");
-
-            // The pump is switched off before this check, so it is off on success or timeout. An
-            // API error inside the loop throws before the pump is turned off.
+            // The pump is switched off before this check, so it is off on success or timeout, and
+            // also when an API error ends the pumping early.
             if (!_targetAchieved)
             {
                 throw new StepInterfaces.Exceptions.StepFailedException(StepDescription, string.Format("Coarse pressure only reached {0} psi.  Target pressure = {1} psi", pressure, _targetPressure));

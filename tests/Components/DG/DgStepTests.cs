@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -296,6 +297,50 @@ namespace Tests.Components.DG
 
             Assert.Equal(new[] { "trim:Faulted" }, _run.StepStates());
             Assert.Contains("Timeout while waiting for the oil trimming target", _run.Prompts.Single());
+        }
+
+        /// <summary>
+        /// The coarse pressure is below the minimum, so the air pump is turned on; a reading while
+        /// pumping then fails: the step fails and the pump is off again.
+        /// </summary>
+        [Fact]
+        public void MaintainCoarsePressureTurnsThePumpOffWhenAReadingFails()
+        {
+            Device();
+            var root = CreateNewSet();
+            root.Name = "DG";
+            var context = Context(false);
+            context.AddNodeAtEnd(Step<MaintainCoarsePressureStepFactory.MaintainCoarsePressureStepPrototype>(context, MaintainCoarsePressureStep.StepDescription, "maintain", p =>
+            {
+                p.MinThresholdPressure = 20;
+                p.TargetPressure = 25;
+                p.Timeout = 10;
+            }));
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "maintain");
+            _run.ContinueAfterError = true;
+
+            // The device's fluidics controller, as the stand-in holds it; its readings fail once the pump is on.
+            var nodes = typeof(Dna2Sim).GetField("_deviceNodes", BindingFlags.NonPublic | BindingFlags.Static);
+            var sync = typeof(Dna2Sim).GetField("Sync", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            SimObject fluidics = null;
+            var pumping = Task.Run(() => Assert.True(SpinWait.SpinUntil(() =>
+            {
+                lock (sync)
+                {
+                    fluidics = ((System.Collections.Generic.List<SimObject>)nodes.GetValue(null)).FirstOrDefault(n => (int)n["NodeId"] == (int)NodeIds.DGFluidicsController);
+                    if ((fluidics?["DGFluidicsController"] as SimObject)?["SetAirPump"] as byte? != (byte)OnOff_e.ON)
+                        return false;
+                    fluidics["failures"] = new JObject { ["DGFluidicsController_GetCoarsePressure"] = "Timeout" };
+                    return true;
+                }
+            }, 20000)));
+            _run.Execute(false);
+            pumping.Wait();
+
+            Assert.Equal(new[] { "maintain:Faulted" }, _run.StepStates());
+            Assert.Contains("getting the coarse pressure", _run.Prompts.Single());
+            Assert.Equal((byte)OnOff_e.OFF, ((SimObject)fluidics["DGFluidicsController"])["SetAirPump"]);
         }
     }
 }

@@ -136,9 +136,6 @@ namespace Dna2Components.DG
         /// </summary>
         private void DgOneChip(byte chipId)
         {
-            //Generate droplets:
-            Dna2DLib.Utils.CheckForApiError(DGLocalController.DGMaster.RunDgChip(_chipId), StepDescription, "Generating droplet in chip " + _chipId.ToString());
-
             //Set up a callback and wait for it to return
             Event eventFinished = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, 12);
             // Event 12 on the DG master signals that generation finished and event 1 signals an
@@ -149,6 +146,10 @@ namespace Dna2Components.DG
 
             //Wait for callback:
             eventSet.Activate(EventSet.WaitTypes.Any);
+
+            //Generate droplets:
+            Dna2DLib.Utils.CheckForApiError(DGLocalController.DGMaster.RunDgChip(_chipId), StepDescription, "Generating droplet in chip " + _chipId.ToString());
+
             // _timeout is in milliseconds (default 600000 = 10 min). Wait returns false when
             // neither event fires within it.
             bool success = eventSet.Wait(_timeout);

@@ -300,6 +300,29 @@ namespace Tests.Components.DG
         }
 
         /// <summary>
+        /// The DG master reports droplet generation done before the run command is answered: the
+        /// step sees its finish event and succeeds.
+        /// </summary>
+        [Fact]
+        public void OneChipStepsCatchAFinishEventThatComesBeforeTheRunCommandIsAnswered()
+        {
+            Device(2, null,
+                new JObject { ["after"] = "DGMaster_RunDgChip", ["node"] = "DGLocalController", ["service"] = "DGMaster", ["event"] = (int)DGMasterEvents.DROPLET_GENERATION_DONE_EVENT, ["immediate"] = true });
+            var root = CreateNewSet();
+            root.Name = "DG";
+            var context = Context(false);
+            context.AddNodeAtEnd(Step<DgOneChipStepFactory.DgOneChipStepPrototype>(context, DgOneChipStep.StepDescription, "dg", p => p.Timeout = 3000));
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "onechip");
+            _run.ContinueAfterError = true;
+
+            _run.Execute(false);
+
+            Assert.Equal(new[] { "dg:Succeeded" }, _run.StepStates());
+            Assert.Empty(_run.Prompts);
+        }
+
+        /// <summary>
         /// The coarse pressure is below the minimum, so the air pump is turned on; a reading while
         /// pumping then fails: the step fails and the pump is off again.
         /// </summary>

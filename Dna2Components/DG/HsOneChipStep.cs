@@ -125,10 +125,6 @@ namespace Dna2Components.DG
 
         private void HsOneChip(byte chipId)
         {
-            // The chipId parameter is not used; the field _chipId is sent instead. The command is
-            // sent before the finish and error events are registered and activated.
-            Dna2DLib.Utils.CheckForApiError(DGLocalController.DGMaster.RunHsChip(_chipId), StepDescription, string.Format("heat staking chip {0}", _chipId.ToString()));
-
             //Register for the HS Finish event
             Event eventRunHsFinish = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.HEAT_STAKING_DONE_EVENT);
             // Both events come from the DGMaster service on the local controller.
@@ -138,6 +134,10 @@ namespace Dna2Components.DG
             // With WaitTypes.Any, whichever event arrives first ends the wait. The error event is
             // then told apart by its EventId.
             events.Activate(EventSet.WaitTypes.Any);
+
+            // The chipId parameter is not used; the field _chipId is sent instead. The command is
+            // sent after the finish and error events are registered and activated.
+            Dna2DLib.Utils.CheckForApiError(DGLocalController.DGMaster.RunHsChip(_chipId), StepDescription, string.Format("heat staking chip {0}", _chipId.ToString()));
 
             // _timeout is the prototype's "Timeout (msec)" value, 600000 by default, which is 10
             // minutes.

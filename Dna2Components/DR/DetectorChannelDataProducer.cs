@@ -87,11 +87,11 @@ namespace Dna2Components.DR
               _detector.StartAquisition();
               // Acquisition runs for about 500 ms per pass.
               Thread.Sleep(500);
-              _detector.StopAquisition();
 
               EventSet wellAllDataUploaded = new EventSet(new Event(NodeIds.Detector, ServiceTypes.Detector, (byte)DetectorEvents.AllDataUploaded));
-              // The event set is armed before waiting, so the upload event ends the wait.
+              // The event set is armed before StopAquisition, so an upload event that comes at once ends the wait.
               wellAllDataUploaded.Activate(EventSet.WaitTypes.Any);
+              _detector.StopAquisition();
               // The loop waits up to 120000 ms (two minutes) for the upload, then fails the step.
               bool waitResult = wellAllDataUploaded.Wait(120000);
               if (!waitResult)

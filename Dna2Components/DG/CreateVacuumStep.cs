@@ -76,32 +76,38 @@ namespace Dna2Components.DG
                 return;
             }
 
-            // Turn on air pump
-            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump(1), StepDescription, "turning on the air pump");
-
-            // Pause to let the air pump stabilize
-            System.Threading.Thread.Sleep(500);
-
-            // Turn on vacuum
-            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetVacuumValve(1), StepDescription, "setting the vacuum valve state to On");
-
-            int elapsedTime = 0;
-            // Polls every 100 ms, so _timeout seconds gives _timeout * 10 polls. For example, 30 s
-            // means 300 polls. A zero or negative timeout skips the loop, and the result then
-            // comes from the first reading.
-            while (measuredPressure >= _targetPressure && elapsedTime < _timeout * 10)
+            try
             {
-                System.Threading.Thread.Sleep(100);
-                elapsedTime++;
+                // Turn on air pump
+                Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump(1), StepDescription, "turning on the air pump");
 
-                r = Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.GetCoarseVacuum(), StepDescription, "getting the coarse vacuum value");
-                measuredPressure = DG_Utils.RawToVacuum(r.ParameterByNameAsDecimal("value"));
+                // Pause to let the air pump stabilize
+                System.Threading.Thread.Sleep(500);
+
+                // Turn on vacuum
+                Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetVacuumValve(1), StepDescription, "setting the vacuum valve state to On");
+
+                int elapsedTime = 0;
+                // Polls every 100 ms, so _timeout seconds gives _timeout * 10 polls. For example, 30 s
+                // means 300 polls. A zero or negative timeout skips the loop, and the result then
+                // comes from the first reading.
+                while (measuredPressure >= _targetPressure && elapsedTime < _timeout * 10)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    elapsedTime++;
+
+                    r = Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.GetCoarseVacuum(), StepDescription, "getting the coarse vacuum value");
+                    measuredPressure = DG_Utils.RawToVacuum(r.ParameterByNameAsDecimal("value"));
+                }
+
+                // Test was successful if we achieved the target pressure in the specified time period
+                _targetAchieved = measuredPressure <= _targetPressure;
             }
-
-            // Test was successful if we achieved the target pressure in the specified time period
-            _targetAchieved = measuredPressure <= _targetPressure;
-            // ALWAYS turn off air pump at end
-            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump(0), StepDescription, "turning off the air pump");
+            finally
+            {
+                // ALWAYS turn off air pump at end, also when a command or reading above fails
+                Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.SetAirPump(0), StepDescription, "turning off the air pump");
+            }
 
         }
     }

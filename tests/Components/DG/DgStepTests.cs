@@ -325,24 +325,32 @@ namespace Tests.Components.DG
         }
 
         /// <summary>
-        /// The coarse pressure is below the minimum, so the air pump is turned on; a reading while
-        /// pumping then fails: the step fails and the pump is off again.
+        /// The coarse pressure is below the minimum (the vacuum above its target), so the air pump is
+        /// turned on; a reading while pumping then fails: the step fails and the pump is off again.
         /// </summary>
-        [Fact]
-        public void MaintainCoarsePressureTurnsThePumpOffWhenAReadingFails()
+        [Theory]
+        [InlineData("maintain", "DGFluidicsController_GetCoarsePressure", "getting the coarse pressure")]
+        [InlineData("vacuum", "DGFluidicsController_GetCoarseVacuum", "getting the coarse vacuum value")]
+        public void PumpingStepsTurnThePumpOffWhenAReadingFails(string name, string reading, string action)
         {
             Device();
             var root = CreateNewSet();
             root.Name = "DG";
             var context = Context(false);
-            context.AddNodeAtEnd(Step<MaintainCoarsePressureStepFactory.MaintainCoarsePressureStepPrototype>(context, MaintainCoarsePressureStep.StepDescription, "maintain", p =>
-            {
-                p.MinThresholdPressure = 20;
-                p.TargetPressure = 25;
-                p.Timeout = 10;
-            }));
+            context.AddNodeAtEnd(name == "maintain"
+                ? Step<MaintainCoarsePressureStepFactory.MaintainCoarsePressureStepPrototype>(context, MaintainCoarsePressureStep.StepDescription, name, p =>
+                {
+                    p.MinThresholdPressure = 20;
+                    p.TargetPressure = 25;
+                    p.Timeout = 10;
+                })
+                : Step<CreateVacuumStepFactory.CreateVacuumStepPrototype>(context, CreateVacuumStep.StepDescription, name, p =>
+                {
+                    p.TargetPressure = -30;
+                    p.Timeout = 10;
+                }));
             root.AddNodeAtEnd(context);
-            _run.SaveAndLoad(root, "maintain");
+            _run.SaveAndLoad(root, name);
             _run.ContinueAfterError = true;
 
             // The device's fluidics controller, as the stand-in holds it; its readings fail once the pump is on.
@@ -356,15 +364,15 @@ namespace Tests.Components.DG
                     fluidics = ((System.Collections.Generic.List<SimObject>)nodes.GetValue(null)).FirstOrDefault(n => (int)n["NodeId"] == (int)NodeIds.DGFluidicsController);
                     if ((fluidics?["DGFluidicsController"] as SimObject)?["SetAirPump"] as byte? != (byte)OnOff_e.ON)
                         return false;
-                    fluidics["failures"] = new JObject { ["DGFluidicsController_GetCoarsePressure"] = "Timeout" };
+                    fluidics["failures"] = new JObject { [reading] = "Timeout" };
                     return true;
                 }
             }, 20000)));
             _run.Execute(false);
             pumping.Wait();
 
-            Assert.Equal(new[] { "maintain:Faulted" }, _run.StepStates());
-            Assert.Contains("getting the coarse pressure", _run.Prompts.Single());
+            Assert.Equal(new[] { name + ":Faulted" }, _run.StepStates());
+            Assert.Contains(action, _run.Prompts.Single());
             Assert.Equal((byte)OnOff_e.OFF, ((SimObject)fluidics["DGFluidicsController"])["SetAirPump"]);
         }
     }

@@ -149,9 +149,7 @@ namespace Tests.Service
             ServiceHostProcess.Disconnect(client);
 
             // A client that never subscribes: the instrument's replies then find no callback channel.
-            IInstrumentControlService other = new System.ServiceModel.DuplexChannelFactory<IInstrumentControlService>(
-                new System.ServiceModel.InstanceContext(new CallbackRecorder()), new System.ServiceModel.NetTcpBinding(System.ServiceModel.SecurityMode.None),
-                ServiceHostProcess.Address).CreateChannel();
+            IInstrumentControlService other = ServiceHostProcess.Open(new CallbackRecorder());
             try
             {
                 // The simulator answers a reservation at once, inside the call.

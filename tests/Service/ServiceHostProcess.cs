@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.ServiceModel;
 using System.Threading;
+using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using ZENLERA.InstrumentControl.Service;
 
@@ -110,11 +111,33 @@ namespace Tests.Service
         /// <summary>A duplex client on ZENLERA.InstrumentControl.Service's contract, subscribed to the callbacks.</summary>
         public IInstrumentControlService Connect(CallbackRecorder callbacks)
         {
-            DuplexChannelFactory<IInstrumentControlService> factory = new DuplexChannelFactory<IInstrumentControlService>(
-                new InstanceContext(callbacks), new NetTcpBinding(SecurityMode.None), Address);
-            IInstrumentControlService client = factory.CreateChannel();
+            IInstrumentControlService client = Open(callbacks);
             client.SubscribeToCallbacks();
             return client;
+        }
+
+        /// <summary>
+        /// A duplex client on the contract, its session opened. Mono's net.tcp listener can hand a new connection to
+        /// an accept it has given up on: the socket is taken but never read, and the open waits for ever. An open
+        /// that is not done in 20 s is aborted and made again on a new connection.
+        /// </summary>
+        public static IInstrumentControlService Open(CallbackRecorder callbacks)
+        {
+            for (int attempt = 1; ; attempt++)
+            {
+                IInstrumentControlService client = new DuplexChannelFactory<IInstrumentControlService>(
+                    new InstanceContext(callbacks), new NetTcpBinding(SecurityMode.None), Address).CreateChannel();
+                Task open = Task.Run(() => ((IClientChannel)client).Open());
+                if (open.Wait(TimeSpan.FromSeconds(20)))
+                {
+                    return client;
+                }
+                ((IClientChannel)client).Abort();
+                if (attempt == 3)
+                {
+                    throw new TimeoutException("The service did not answer the opening of a session.");
+                }
+            }
         }
 
         /// <summary>

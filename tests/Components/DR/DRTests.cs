@@ -245,14 +245,7 @@ namespace Tests.Components.DR
                 File.WriteAllText(Path.Combine(peaks, "A01.ddpeakjson"), "{}");
                 set.Add<MonitorMppcDataChannelsStepFactory.MonitorMppcDataChannelsStepPrototype>(MonitorMppcDataChannelsStep.StepDescription, "monitor", p => p.PeakFolderLoc = peaks);
                 var done = new CancellationTokenSource();
-                var uploads = Task.Run(() =>
-                {
-                    while (!done.IsCancellationRequested)
-                    {
-                        Dna2Sim.RaiseEvent((int)NodeIds.Detector, (int)ServiceTypes.Detector, (byte)DetectorEvents.AllDataUploaded);
-                        Thread.Sleep(100);
-                    }
-                });
+                var uploads = RaiseUploads(done.Token);
                 var operator_ = Task.Run(() =>
                 {
                     StepSetRun.Answer(f => f is MppcChannelSelectionDialog, f =>
@@ -374,14 +367,7 @@ namespace Tests.Components.DR
                 StepSetRun.Map(align, "MPPC Serial Number", serial, "Output Value");
                 set.Run.ContinueAfterError = true;
                 var done = new CancellationTokenSource();
-                var uploads = Task.Run(() =>
-                {
-                    while (!done.IsCancellationRequested)
-                    {
-                        Dna2Sim.RaiseEvent((int)NodeIds.Detector, (int)ServiceTypes.Detector, (byte)DetectorEvents.AllDataUploaded);
-                        Thread.Sleep(100);
-                    }
-                });
+                var uploads = RaiseUploads(done.Token);
                 var operator_ = Task.Run(() =>
                 {
                     StepSetRun.Answer(f => f is MppcInputSignalAlignmentDialog, f => { });
@@ -401,6 +387,19 @@ namespace Tests.Components.DR
                 Assert.Contains("failed to exceed the minimum thresholds", set.Run.Prompts.Single());
                 Assert.Contains(",1000,0,600,1000,0,700,FAIL", File.ReadAllText(Path.Combine(set.Run.Dir, "Optics_Reports", "FAM-HEX_MPPC_Alignment.csv")));
             }
+        }
+
+        /// <summary>The detector reports its upload every 100 ms until the token is cancelled.</summary>
+        private static Task RaiseUploads(CancellationToken done)
+        {
+            return Task.Run(() =>
+            {
+                while (!done.IsCancellationRequested)
+                {
+                    Dna2Sim.RaiseEvent((int)NodeIds.Detector, (int)ServiceTypes.Detector, (byte)DetectorEvents.AllDataUploaded);
+                    Thread.Sleep(100);
+                }
+            });
         }
 
         private static void SendBlock(params ushort[][] chunks)

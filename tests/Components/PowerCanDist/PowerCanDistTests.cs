@@ -18,6 +18,8 @@ namespace Tests.Components.PowerCanDist
                 set.Add<SetEsPowerCmdCmdStepFactory.SetEsPowerCmdCmdStepPrototype>(SetEsPowerCmdCmdStep.StepDescription, "ES power", p => p.Simulation = simulation);
                 set.Add<SetLedStatusToErrorStepFactory.SetLedStatusToErrorStepPrototype>(SetLedStatusToErrorStep.StepDescription, "LED error", p => p.Simulation = simulation);
                 set.Add<SetBoardErrorLedStepFactory.SetBoardErrorLedStepPrototype>(SetBoardErrorLedStep.StepDescription, "error LED", p => p.Simulation = simulation);
+                set.Add<SetBoardErrorLedCmdStepFactory.SetBoardErrorLedCmdStepPrototype>(SetBoardErrorLedCmdStep.StepDescription, "error LED cmd", p => p.Simulation = simulation);
+                set.Add<SetLedStatusToReadyStepFactory.SetLedStatusToReadyStepPrototype>(SetLedStatusToReadyStep.StepDescription, "LED ready", p => p.Simulation = simulation);
                 set.Add<PutPowerInStandbyStepFactory.PutPowerInStandbyStepPrototype>(PutPowerInStandbyStep.StepDescription, "standby", p => p.Simulation = simulation);
                 return set.Execute();
             }
@@ -28,7 +30,7 @@ namespace Tests.Components.PowerCanDist
         [InlineData(true)]
         public void StepSetRuns(bool simulation)
         {
-            Assert.Equal(new[] { "24 V:Succeeded", "ES power:Succeeded", "LED error:Succeeded", "error LED:Succeeded", "standby:Succeeded" }, Run(simulation));
+            Assert.Equal(new[] { "24 V:Succeeded", "ES power:Succeeded", "LED error:Succeeded", "error LED:Succeeded", "error LED cmd:Succeeded", "LED ready:Succeeded", "standby:Succeeded" }, Run(simulation));
         }
     }
 }

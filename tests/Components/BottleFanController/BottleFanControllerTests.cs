@@ -50,8 +50,11 @@ namespace Tests.Components.BottleFanController
                 set.Add<SetValveStateStepFactory.SetValveStateStepPrototype>(SetValveStateStep.StepDescription, "valve", p => p.Simulation = true);
                 set.Add<SetFansStepFactory.SetFansStepPrototype>(SetFansStep.StepDescription, "fans", p => p.Simulation = true);
                 set.Add<StartPeristalticPumpStepFactory.StartPeristalticPumpStepPrototype>(StartPeristalticPumpStep.StepDescription, "pump on", p => p.Simulation = true);
+                set.Add<RequestWasteForDrStepFactory.RequestWasteForDrStepPrototype>(RequestWasteForDrStep.StepDescription, "DR waste", p => p.Simulation = true);
+                set.Add<RequestWasteForDgStepFactory.RequestWasteForDgStepPrototype>(RequestWasteForDgStep.StepDescription, "DG waste", p => p.Simulation = true);
+                set.Add<RequestProbesOilStepFactory.RequestProbesOilStepPrototype>(RequestProbesOilStep.StepDescription, "probes oil", p => p.Simulation = true);
 
-                Assert.Equal(new[] { "valve:Succeeded", "fans:Succeeded", "pump on:Succeeded" }, set.Execute());
+                Assert.Equal(new[] { "valve:Succeeded", "fans:Succeeded", "pump on:Succeeded", "DR waste:Succeeded", "DG waste:Succeeded", "probes oil:Succeeded" }, set.Execute());
             }
         }
 

@@ -258,7 +258,7 @@ namespace Dna2Components.Handler
             [DisplayName("Simulation")]
             public bool Simulation
             {
-                // Persisted with the recipe but has no effect on execution in the step.
+                // Persisted; in simulation the step sends nothing to the board.
                 get { return _simulation; }
                 set { _simulation = value; }
             }

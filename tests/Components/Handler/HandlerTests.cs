@@ -43,7 +43,16 @@ namespace Tests.Components.Handler
                     p.CurrentPosition = CalibratedPositions_e.HandlerLocationDG;
                     p.DestinationPosition = CalibratedPositions_e.HandlerLocationTC;
                 });
-                Assert.Equal(new[] { "home:Succeeded", "up:Succeeded", "go to DG:Succeeded", "plate to TC:Succeeded" }, set.Execute());
+                string[] simulated = { };
+                if (simulation)
+                {
+                    // On the instrument the gripper steps wait 10 s and 5 s for the move; in simulation they send nothing.
+                    set.Add<CheckForPlatePresenceStepFactory.CheckForPlatePresenceStepPrototype>(CheckForPlatePresenceStep.StepDescription, "plate", p => p.Simulation = true);
+                    set.Add<GripperActuationStepFactory.GripperActuationStepPrototype>(GripperActuationStep.StepDescription, "gripper", p => p.Simulation = true);
+                    set.Add<GripperFingerActuationStepFactory.GripperFingerActuationStepPrototype>(GripperFingerActuationStep.StepDescription, "fingers", p => p.Simulation = true);
+                    simulated = new[] { "plate:Succeeded", "gripper:Succeeded", "fingers:Succeeded" };
+                }
+                Assert.Equal(new[] { "home:Succeeded", "up:Succeeded", "go to DG:Succeeded", "plate to TC:Succeeded" }.Concat(simulated), set.Execute());
             }
         }
 

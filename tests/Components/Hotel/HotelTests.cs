@@ -35,7 +35,7 @@ namespace Tests.Components.Hotel
         }
 
         /// <summary>
-        /// In simulation the sensor power read and the waste bottle read/write succeed without an instrument and show no dialog.
+        /// In simulation the sensor power read, the waste bottle read/write and the waste bottle volume write succeed without an instrument and show no dialog.
         /// </summary>
         [Fact]
         public void SimulatedReadStepsRunWithoutAnInstrument()
@@ -45,7 +45,10 @@ namespace Tests.Components.Hotel
                 set.Run.ContinueAfterError = true;
                 set.Add<ReadEntryHotelSensorPowerStepFactory.ReadEntryHotelSensorPowerStepPrototype>(ReadEntryHotelSensorPowerStep.StepDescription, "read power", p => p.Simulation = true);
                 set.Add<ReadWriteWasteBottleVolumeStepFactory.ReadWriteWasteBottleVolumeStepPrototype>(ReadWriteWasteBottleVolumeStep.StepDescription, "waste volume", p => p.Simulation = true);
-                Assert.Equal(new[] { "read power:Succeeded", "waste volume:Succeeded" }, set.Execute());
+                var volume = StepSetRun.Step<ConstantValueStepPrototype>(GenericComponents.ConstantValueStep.StepDescription, "volume", p => p.ConstantValue = 250);
+                var write = set.Add<WriteWasteBottleVolumeStepFactory.WriteWasteBottleVolumeStepPrototype>(WriteWasteBottleVolumeStep.StepDescription, "write waste", p => p.Simulation = true);
+                StepSetRun.Map(write, "Volume", volume, "Floating point number");
+                Assert.Equal(new[] { "volume:Succeeded", "read power:Succeeded", "waste volume:Succeeded", "write waste:Succeeded" }, set.Execute(volume));
                 Assert.Empty(set.Run.Prompts);
             }
         }

@@ -216,11 +216,11 @@ namespace Dna2Components.Instrument
                     fwVersionResult.Clear();
                     fwVersionResult.Add(_firmwareLoader.FirmwareDoesNotMatch(NodeIds.NODE_1));
 
-                    // Returns early only when NODE_1 mismatches and the configured number is
-                    // greater than NODE_7's version. Both branches end the step without an error.
+                    // When NODE_1 mismatches and the configured number is greater than NODE_7's
+                    // version, the firmware is outdated and the step fails with the version report.
                     if (fwVersionResult[0] == true && fwVersionInt > _firmwareLoader.DeviceInfo[NodeIds.NODE_7].FwVersion)
                     {
-                        return;
+                        throw new CryptoException(ErrorCodes.FirmwareError, pendingErrors[node7Key] + "\n" + _fwVersions.ToString());
                     }
                 }
             }

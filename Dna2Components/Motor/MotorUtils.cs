@@ -832,7 +832,7 @@ namespace Dna2Components.Motor
             {
                 if (nodeId == NodeIds.HandlerYAxis || nodeId == NodeIds.HandlerXAxis)
                 {
-                    return AxisEvents.AxisSettled;
+                    return AxisEvents.AxisFataled;
                 }
                 else
                 {

@@ -88,6 +88,29 @@ namespace Tests.Components.Motor
             }
         }
 
+        /// <summary>
+        /// A handler Y move ends with the axis' settled event; when the axis raises no event within the timeout
+        /// the move is not taken as done and the step fails.
+        /// </summary>
+        [Theory]
+        [InlineData(", \"events\": [ { \"after\": \"Axis_Position\", \"node\": \"HandlerYAxis\", \"service\": \"Axis\", \"event\": 0 } ]", "move:Succeeded")]
+        [InlineData("", "move:Faulted")]
+        public void HandlerMoveSucceedsOnlyWhenTheAxisSettlesInTime(string events, string state)
+        {
+            File.WriteAllText(Path.Combine(_station, "handler.json"), "{ \"nodes\": [ { \"id\": \"HandlerYAxis\" } ]" + events + " }");
+            using (var set = new Dna2SystemSet(Path.Combine(_station, "handler.json")))
+            {
+                set.Add<MoveMotorStepFactory.MoveMotorStepPrototype>(MoveMotorStep.StepDescription, "move", p =>
+                {
+                    p.Axis = global::Dna2DLib.Axes.HandlerY;
+                    p.Distance = 2;
+                    p.Timeout = 300;
+                });
+
+                Assert.Equal(new[] { state }, set.Execute());
+            }
+        }
+
         [Fact]
         public void SimulatedSetRunsWithoutAnInstrument()
         {

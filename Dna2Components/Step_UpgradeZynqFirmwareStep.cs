@@ -88,9 +88,12 @@ namespace Dna2Components
                 foreach (string path in _fwPaths)
 				{
 					countDownDialog.SetStatus(Path.GetFileName(path));
-                    // The call is not awaited, so the percentage and status update as soon as it
-                    // returns.
-                    _fwLoader.FirmwareUpgradeZynq(path, _cancellationToken.Token);
+                    // Each image is flashed to the end before the percentage and status update. The
+                    // Loader clears its failure flag for every image, so the first failure ends the
+                    // loop.
+                    await _fwLoader.FirmwareUpgradeZynq(path, _cancellationToken.Token);
+                    if (_fwLoader.HasFailed)
+                        break;
                     i = i + 33;
 					countDownDialog.SetPercentage(i);
 					countDownDialog.SetStatus(_fwLoader.StatusMessage);

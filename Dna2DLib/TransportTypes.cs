@@ -164,7 +164,7 @@ namespace Dna2DLib
                 //port is open, it can be closed
                 Disconnect();
 
-                if (_serialPort == null)
+                if (_serialPort == null || _serialPort.PortName != _portNameSelected)
                 {
                     _serialPort = new IoSerialPort(_portNameSelected, _baudRate, Parity.None, 8, StopBits.One);
                 }

@@ -211,11 +211,11 @@ namespace ZENLERA.InstrumentControl.Service
 
         #region State independent functions
         /// <summary>
-        /// The default constructor uses the real instrument with the UI shown, no log callback and
-        /// no logs directory.
+        /// The default constructor uses the real instrument with the UI shown, a console logger, no
+        /// log callback and no logs directory.
         /// </summary>
         public ZENLERAInstrumentControlService()
-            : this(false, true, null, null, null)
+            : this(false, true, new CompositeLogger(new ConsoleLogger(true), new ConsoleLogger(false)), null, null)
         { }
         /// <summary>
         /// Filled in only when GetInstrumentInfo is called, and empty until then.

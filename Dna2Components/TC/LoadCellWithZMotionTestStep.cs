@@ -71,7 +71,7 @@ namespace Dna2Components.TC
                 // gives a 35 lb kill-switch threshold.
                 _zAxisThreshold = Utils.CountsToVolts((ushort)value) / _voltsPerLb;
 
-                response = Utils.CheckForApiError(DRMaster.DRStage.XDirOutOfFlag(), StepDescription, "getting ZDirOutOfFlag");
+                response = Utils.CheckForApiError(DRMaster.DRStage.ZDirOutOfFlag(), StepDescription, "getting ZDirOutOfFlag");
                 _dirOutOfFlag = (uint)response.ParameterByNameAsDecimal("ZDirOutOfFlag");
                 // The home direction is the opposite of the out-of-flag direction: a flag of 1
                 // gives 0, and any other value gives 1.
@@ -136,9 +136,12 @@ namespace Dna2Components.TC
                 // The token cancels the homing wait after 10 s.
                 CancellationTokenSource cts = new CancellationTokenSource(10000);
 
-                DRZAxis.Axis.Home((byte)_dirOutOfFlag, 1000);
                 Event RefTravelReq = new Event(DRZAxis.NodeId, ServiceTypes.Axis, (byte)AxisEvents.AxisHomed);
-                bool temp = await _dna2.Callback.WaitForEvent(RefTravelReq, cts.Token);
+                // The wait is started before Home is sent, so a homed event that arrives quickly is
+                // still seen.
+                Task<bool> homed = _dna2.Callback.WaitForEvent(RefTravelReq, cts.Token);
+                DRZAxis.Axis.Home((byte)_dirOutOfFlag, 1000);
+                bool temp = await homed;
                 if (!temp)
                     throw new SystemException("Timeout while waiting for " + RefTravelReq.ToStringS());
                 await monitor;
@@ -165,7 +168,7 @@ namespace Dna2Components.TC
                 if (!success)
                 {
                     // A timed-out move starts the next cycle without throwing, and _stageDown
-                    // stays false until a full cycle completes.
+                    // stays false until a full cycle completes or the loop ends.
                     continue;
                 }
 
@@ -186,6 +189,9 @@ namespace Dna2Components.TC
 
                 Thread.Sleep(1000);
             }
+            // No cycle is under way once the loop ends, also after a timed-out move, so Execute
+            // may home.
+            _stageDown = true;
 
             Thread.Sleep(5000);
         }

@@ -158,6 +158,38 @@ namespace Tests.Components.TC
             Assert.Contains("Event TcLidError occurred while waiting for the TC lid to open", prompts[1]);
         }
 
+        /// <summary>
+        /// The Z axis test moves Z out of its flag (ZDirOutOfFlag, not X's) and, once the chart is closed,
+        /// homes it that way also when the move under way then timed out (its settle event never came).
+        /// </summary>
+        [Fact]
+        public void ZAxisTestHomesOutOfTheZFlagAfterAMoveTimedOut()
+        {
+            string device = _run.PathOf("z.json");
+            File.WriteAllText(device, @"{ ""nodes"": [
+                { ""id"": ""DRMaster"", ""values"": { ""DRStage_LoadcellVoltsPerPound"": { ""LoadcellVoltsPerPound"": 0.1 },
+                                                  ""DRStage_XDirOutOfFlag"": { ""XDirOutOfFlag"": 0 }, ""DRStage_ZDirOutOfFlag"": { ""ZDirOutOfFlag"": 1 } } },
+                { ""id"": ""AxisZ"" } ],
+                ""events"": [ { ""after"": ""Axis_Home"", ""node"": ""AxisZ"", ""service"": ""Axis"", ""event"": 2, ""immediate"": true } ] }");
+            Dna2Sim.DeviceFile = device;
+            InContext<LoadCellWithZMotionTestStepFactory.LoadCellWithZMotionTestStepPrototype>(LoadCellWithZMotionTestStep.StepDescription, "z axis");
+
+            Assert.Equal(new[] { "z axis:Succeeded" }, Execute(() =>
+            {
+                // Only the first move settles, before the operator is asked to add weights.
+                while (!Application.OpenForms.Cast<Form>().ToArray().Any(f => f.GetType().Name == "MessageBoxForm"))
+                {
+                    Dna2Sim.RaiseEvent((int)NodeIds.AxisZ, (int)ServiceTypes.Axis, (byte)AxisEvents.AxisSettled);
+                    Thread.Sleep(50);
+                }
+                StepSetRun.Answer(f => f.GetType().Name == "MessageBoxForm", f => StepSetRun.Click(f, "OK"));
+                StepSetRun.Answer(f => f is LineChartDialog, chart => StepSetRun.Click(chart, "Close"));
+            }));
+            var nodes = (System.Collections.Generic.List<SimObject>)typeof(Dna2Sim).GetField("_deviceNodes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            var axis = (SimObject)nodes.Single(n => (int)n["NodeId"] == (int)NodeIds.AxisZ)["Axis"];
+            Assert.Equal(new object[] { (byte)1, (byte)1 }, new[] { axis["Position"], axis["Home"] });
+        }
+
         [Fact]
         public void LidOpensOnItsEventAndClosesToTheTargetForce()
         {

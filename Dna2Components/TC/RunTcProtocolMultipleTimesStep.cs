@@ -48,6 +48,7 @@ namespace Dna2Components.TC
 
         private NodeContainer TCLocalController;
         private Node BTWrapperForNode;
+        private Task _startRun = Task.CompletedTask;
 
         private enum TcRunState { RUNNING, ITERATION_COMPLETE, ALL_ITERATIONS_COMPLETE, FAILED, ABORTED, TIMED_OUT }
         public RunTcProtocolMultipleTimesStep(Dna2 dna2, IInputSource<string> protocol, IInputSource<double> lbsPerPlate, IInputSource<int> numIterations, uint timeout, bool simulation)
@@ -137,6 +138,9 @@ namespace Dna2Components.TC
                 Task.Run(async () => MonitorTCEvents(_timeout));
                 chart.ShowDialog();
                 Logger.Info("Graph closed");
+                // A lid that fails to close or a run that fails to start fails the step with its
+                // own message.
+                await _startRun;
                 // Closing the chart before all iterations have finished counts as a user abort.
                 // The run is stopped only while it is still RUNNING.
                 if (_runState == TcRunState.ALL_ITERATIONS_COMPLETE)
@@ -251,7 +255,7 @@ namespace Dna2Components.TC
             // The first run is started only after every event is registered, so early events are
             // not lost.
             TC_Utils.RegisterToTcLidErrors(tcEvents);
-            Task.Run(() => StartTCRun());
+            _startRun = Task.Run(() => StartTCRun());
 
             while (_runState == TcRunState.RUNNING || _runState == TcRunState.ITERATION_COMPLETE)
             {
@@ -277,7 +281,7 @@ namespace Dna2Components.TC
                                 }
                                 else
                                 {
-                                    Task.Run(() => StartTCRun());
+                                    _startRun = Task.Run(() => StartTCRun());
                                     _currentIteration++;
                                     _runState = TcRunState.ITERATION_COMPLETE;
                                 }

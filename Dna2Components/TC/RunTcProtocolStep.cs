@@ -127,8 +127,11 @@ namespace Dna2Components.TC
                 // The monitor and the run are started only after the chart series exist;
                 // ShowDialog then blocks here until the dialog closes.
                 Task.Run(() => MonitorTCEvents(_timeout));
-                Task.Run(() => RunTC());
+                Task run = Task.Run(() => RunTC());
                 chart.ShowDialog();
+                // A lid that fails to close or a run that fails to start fails the step with its
+                // own message.
+                await run;
 
                 // A run still RUNNING after the dialog closes, or one that timed out, is stopped
                 // on the node so cycling does not continue unattended.

@@ -116,14 +116,19 @@ namespace Tests.Components.TC
             });
         }
 
-        private StepNode RunFromFile(string protocolFile)
+        /// <summary>The run step (repeated for the iterations given) of the protocol file at 150 lbs.</summary>
+        private StepNode RunFromFile(string protocolFile, int iterations = 0, ushort timeout = 10)
         {
             var format = StepSetRun.Step<FormatProtocolFromFileStepFactory.FormatProtocolFromFileStepPrototype>(FormatProtocolFromFileStep.StepDescription, "format", p => p.ProtocolFilePath = protocolFile);
             _root.AddNodeAtEnd(format);
             var lbs = Constant("lbs", 150);
-            var run = InContext<RunTcProtocolStepFactory.RunTcProtocolStepPrototype>(RunTcProtocolStep.StepDescription, "run", p => p.Timeout = 10);
+            var run = iterations == 0
+                ? InContext<RunTcProtocolStepFactory.RunTcProtocolStepPrototype>(RunTcProtocolStep.StepDescription, "run", p => p.Timeout = timeout)
+                : InContext<RunTcProtocolMultipleTimesStepFactory.RunTcProtocolMultipleTimesStepPrototype>(RunTcProtocolMultipleTimesStep.StepDescription, "run", p => p.Timeout = timeout);
             StepSetRun.Map(run, "Protocol Text", format, "TC Protocol");
             StepSetRun.Map(run, "Lbs Per Plate", lbs, "Floating point number");
+            if (iterations > 0)
+                StepSetRun.Map(run, "Number of Iterations", Constant("iterations", iterations), "Integer number");
             return run;
         }
 
@@ -156,6 +161,26 @@ namespace Tests.Components.TC
             var prompts = _run.Prompts.ToArray();
             Assert.Contains("TC run terminated by error event:  TcRunFailed", prompts[0]);
             Assert.Contains("Event TcLidError occurred while waiting for the TC lid to open", prompts[1]);
+        }
+
+        /// <summary>
+        /// The TC answers StartRun with an error: the run, once or repeated, fails with that error when the
+        /// operator closes the chart.
+        /// </summary>
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        public void RunFailsWithTheErrorOfStartRun(int iterations)
+        {
+            string device = _run.PathOf("tc.json");
+            File.WriteAllText(device, File.ReadAllText(Dna2Sim.DeviceFile).Replace("\"values\": {", "\"failures\": { \"TcService_StartRun\": \"Timeout\" }, \"values\": {"));
+            Dna2Sim.DeviceFile = device;
+            string file = _run.PathOf("check.txt");
+            File.WriteAllText(file, ";TEMP 95.0,300\n");
+            RunFromFile(file, iterations, 1);
+
+            Assert.Equal("run:Faulted", Execute(() => StepSetRun.Answer(f => f is LineChartDialog, chart => StepSetRun.Click(chart, "Close"))).Last());
+            Assert.Contains("Step failed while Running TC with a response of:  Timeout", _run.Prompts.Single());
         }
 
         /// <summary>

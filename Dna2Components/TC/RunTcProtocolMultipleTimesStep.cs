@@ -141,13 +141,14 @@ namespace Dna2Components.TC
                 // A lid that fails to close or a run that fails to start fails the step with its
                 // own message.
                 await _startRun;
-                // Closing the chart before all iterations have finished counts as a user abort.
-                // The run is stopped only while it is still RUNNING.
+                // Closing the chart while the iterations are still going counts as a user abort; a
+                // failure or timeout keeps its state. The run is stopped only while it is still
+                // RUNNING.
                 if (_runState == TcRunState.ALL_ITERATIONS_COMPLETE)
                 {
                     OpenLidIfNeeded();
                 }
-                else
+                else if (_runState == TcRunState.RUNNING || _runState == TcRunState.ITERATION_COMPLETE)
                 {
                     if (_runState == TcRunState.RUNNING)
                     {

@@ -11,6 +11,7 @@ using Dna2Components.TC;
 using Dna2Stub;
 using GenericComponents;
 using Lib;
+using OxyPlot.Series;
 using OxyPlot.WindowsForms;
 using StepSequencing;
 using Tests.StepFramework;
@@ -116,6 +117,30 @@ namespace Tests.Components.TC
             });
         }
 
+        /// <summary>
+        /// Raises the event, if any, until the step's chart is no longer fed (the run has ended), then
+        /// closes the chart with its Close button.
+        /// </summary>
+        private static void RaiseUntilChartStops(TcServiceEvents? tcEvent)
+        {
+            StepSetRun.Answer(f => f is LineChartDialog, chart =>
+            {
+                var points = StepSetRun.AllControls(chart).OfType<PlotView>().First().Model.Series.OfType<LineSeries>().First().Points;
+                new Thread(() =>
+                {
+                    int fed;
+                    do
+                    {
+                        fed = points.Count;
+                        if (tcEvent.HasValue)
+                            Raise(tcEvent.Value);
+                        Thread.Sleep(1000);
+                    } while (fed == 0 || points.Count != fed);
+                    chart.BeginInvoke(new Action(() => StepSetRun.Click(chart, "Close")));
+                }) { IsBackground = true }.Start();
+            });
+        }
+
         /// <summary>The run step (repeated for the iterations given) of the protocol file at 150 lbs.</summary>
         private StepNode RunFromFile(string protocolFile, int iterations = 0, ushort timeout = 10)
         {
@@ -161,6 +186,23 @@ namespace Tests.Components.TC
             var prompts = _run.Prompts.ToArray();
             Assert.Contains("TC run terminated by error event:  TcRunFailed", prompts[0]);
             Assert.Contains("Event TcLidError occurred while waiting for the TC lid to open", prompts[1]);
+        }
+
+        /// <summary>
+        /// A TC error or a timeout of the repeated run, seen before the operator closes the chart, fails
+        /// the step with its own message, not as a user abort.
+        /// </summary>
+        [Theory]
+        [InlineData(TcServiceEvents.TcRunFailed, 10, "TC run terminated by error event:  TcRunFailed")]
+        [InlineData(null, 1, "TC run timed out")]
+        public void RepeatedRunFailsOnTheTcErrorOrTimeoutBeforeTheChartWasClosed(TcServiceEvents? tcEvent, ushort timeout, string failure)
+        {
+            string file = _run.PathOf("check.txt");
+            File.WriteAllText(file, ";TEMP 95.0,300\n");
+            RunFromFile(file, 2, timeout);
+
+            Assert.Equal(new[] { "format:Succeeded", "lbs:Succeeded", "iterations:Succeeded", "run:Faulted" }, Execute(() => RaiseUntilChartStops(tcEvent)));
+            Assert.Contains(failure, _run.Prompts.Single());
         }
 
         /// <summary>

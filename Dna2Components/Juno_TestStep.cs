@@ -38,7 +38,7 @@ namespace Dna2Components
             if (!_deviceHolder.Simulate) _deviceHolder.JunoPowerMeter.SetWaveLength(Convert.ToInt32(550));
             lineChart.Title = "Juno Test";
             var s1 = lineChart.AddSeries("Power Series", OxyColors.Red, 0);
-            // Not awaited; the loop has no exit, so it keeps running after the dialog closes.
+            // Not awaited; the loop ends once the dialog is closed.
             Task.Run(async () =>
             {
                 Stopwatch stopwatch = new Stopwatch();
@@ -49,7 +49,7 @@ namespace Dna2Components
                     lineChart.UpdateStatus("time = " + newTime, 0);
                     // Refreshes the status about ten times a second.
                     Thread.Sleep(100);
-                } while (true);
+                } while (!lineChart.IsClosed);
             });
             // Blocks this step until the user closes the dialog.
             lineChart.ShowDialog();

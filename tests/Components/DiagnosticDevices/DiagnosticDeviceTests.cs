@@ -190,6 +190,41 @@ namespace Tests.Components.DiagnosticDevices
         }
 
         /// <summary>
+        /// The Juno test step's chart shows the elapsed time until the operator closes it; then the time
+        /// is no longer updated.
+        /// </summary>
+        [Fact]
+        public void JunoTestChartIsNoLongerUpdatedOnceClosed()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            try
+            {
+                var juno = SimulatedContext("Juno");
+                Add<Juno_TestStepFactory.Juno_TestStepPrototype>(juno, Juno_TestStep.StepDescription, "juno test");
+                using (var run = new StepSetRun())
+                {
+                    OxyPlot.PlotModel plot = null;
+                    var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is LineChartDialog, f =>
+                    {
+                        plot = StepSetRun.AllControls(f).OfType<PlotView>().Single().Model;
+                        StepSetRun.Click(f, "Close");
+                    }));
+                    Assert.Equal(new[] { "juno test:Succeeded" }, Run(run, juno));
+                    operatorTask.Wait();
+                    Thread.Sleep(300);
+                    string shown = plot.Subtitle;
+                    Thread.Sleep(500);
+                    Assert.StartsWith("time = ", shown);
+                    Assert.Equal(shown, plot.Subtitle);
+                }
+            }
+            finally
+            {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
+            }
+        }
+
+        /// <summary>
         /// The bar rises by 1 a tick to 100 and is laid out without error; the step ends once the operator
         /// closes the window.
         /// </summary>

@@ -705,10 +705,14 @@ namespace Dna2Components.DR
                         Logger.Info("Step: {0} - N={1}", step[0], loopRepetition);
                         i++;
                         step = steps[i];
-                        // The body is every row up to the next #LOOP_END. If no END marker is
-                        // found, steps[i] throws an ArgumentOutOfRangeException.
-                        while(!step[0].Equals("#LOOP_END"))
+                        // The body is every row up to the #LOOP_END that closes this loop; the
+                        // START and END markers of a loop nested inside are counted so its END
+                        // stays in the body. If no END marker is found, steps[i] throws an
+                        // ArgumentOutOfRangeException.
+                        int loopDepth = 0;
+                        while(loopDepth > 0 || !step[0].Equals("#LOOP_END"))
                         {
+                            loopDepth += step[0].Equals("#LOOP_START") ? 1 : step[0].Equals("#LOOP_END") ? -1 : 0;
                             loopStep.Add(step);
                             i++;
                             step = steps[i];
@@ -725,8 +729,12 @@ namespace Dna2Components.DR
                         i++;
                         step = steps[i];
 
-                        while (!step[0].Equals("#WELL_PROCESS_END"))
+                        // A well block nested inside is kept whole in the body, its END marker
+                        // included.
+                        int wellDepth = 0;
+                        while (wellDepth > 0 || !step[0].Equals("#WELL_PROCESS_END"))
                         {
+                            wellDepth += step[0].Equals("#WELL_PROCESS_START") ? 1 : step[0].Equals("#WELL_PROCESS_END") ? -1 : 0;
                             defaultStep.Add(step);
                             i++;
                             step = steps[i];
@@ -761,10 +769,19 @@ namespace Dna2Components.DR
                         i++;
                         step = steps[i];
                         // Each row up to #SIMULTANEOUS_END starts at once as its own task. A block
-                        // marker inside would be handed over alone, without its body.
+                        // inside (a loop, well or simultaneous block) is handed over whole, with its
+                        // body up to its own END marker, as one task.
                         while (!step[0].Equals("#SIMULTANEOUS_END"))
                         {
                             List<string[]> tempStep = new List<string[]>() { step };
+                            int simulDepth = step[0].EndsWith("_START") ? 1 : 0;
+                            while (simulDepth > 0)
+                            {
+                                i++;
+                                step = steps[i];
+                                tempStep.Add(step);
+                                simulDepth += step[0].EndsWith("_START") ? 1 : step[0].EndsWith("_END") ? -1 : 0;
+                            }
                             // A new list is made for each row so that every task captures its own
                             // step, not the shared loop variable.
                             brs.Add(Task.Run(() => RunProtocol(tempStep)));

@@ -231,6 +231,52 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
+        /// Blocks nested in a CSV protocol, in simulation: a loop in a loop, a well block in a well block
+        /// (two wells), and a simultaneous block holding a loop and a simultaneous block (of comment rows,
+        /// so no two message boxes are open at once) each run their inner bodies in full. Every WAIT is a
+        /// "Step" message box, as are the two of the initialisation and the final home.
+        /// </summary>
+        [Theory]
+        [InlineData("#LOOP_START,2\n#LOOP_START,3\nWAIT,1\n#LOOP_END\n#LOOP_END\n", 6)]
+        [InlineData("WELLS_ROWS,1\nWELLS_COLUMNS,1,2\n#WELL_PROCESS_START\n#WELL_PROCESS_START\nWAIT,1\n#WELL_PROCESS_END\n#WELL_PROCESS_END\n", 4)]
+        [InlineData("#SIMULTANEOUS_START\n#LOOP_START,2\nWAIT,1\n#LOOP_END\n#SIMULTANEOUS_START\nNOTE,a\nNOTE,b\n#SIMULTANEOUS_END\n#SIMULTANEOUS_END\n", 2)]
+        public void CsvProtocolRunsNestedBlocksInFull(string blocks, int waits)
+        {
+            using (var set = new Dna2SystemSet(DeviceFile, simulation: true))
+            {
+                string csv = Path.Combine(set.Run.Dir, "nested.csv");
+                File.WriteAllText(csv, "PROTOCOL_NAME,Nested\n" + blocks);
+                var serial = StepSetRun.Step<GenericComponents.FixedInputStringStepFactory.FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN7");
+                var protocol = set.Add<DRStepsFromCSVFactory.DRStepsFromCSVPrototype>(DRStepsFromCSV.StepDescription, "protocol", p => { p.Simulation = true; p.csvFileLoc = csv; });
+                StepSetRun.Map(protocol, "Instrument serial number", serial, "Output Value");
+                set.Run.ContinueAfterError = true;
+                int shown = 0;
+                var done = new CancellationTokenSource();
+                var operator_ = Task.Run(() =>
+                {
+                    var answered = new HashSet<Form>();
+                    while (!done.IsCancellationRequested)
+                    {
+                        var form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && !answered.Contains(f));
+                        if (form == null) { Thread.Sleep(50); continue; }
+                        answered.Add(form);
+                        Thread.Sleep(100);
+                        shown++;
+                        form.Invoke(new Action(() => StepSetRun.Click(form, "OK")));
+                    }
+                });
+
+                string[] states;
+                try { states = set.Execute(serial); }
+                finally { done.Cancel(); }
+                operator_.Wait();
+
+                Assert.Equal(new[] { "serial:Succeeded", "protocol:Succeeded" }, states);
+                Assert.Equal(2 + waits + 1, shown);
+            }
+        }
+
+        /// <summary>
         /// Monitoring the MPPC channels: the data processing mode the operator picks in the channel
         /// dialog is the one the detector is set to; the operator then closes the chart (its Close
         /// button) and the producer stops after the detector reports its upload.

@@ -55,9 +55,9 @@ namespace Dna2Components.DR
             }
 
             // The event watch starts after the needle is connected but before the stage prompt is
-            // shown, so the contact made while that prompt is open can be caught. The task is not
-            // awaited, and its outcome comes back only through _status.
-            Task.Run(new Func<Task>(this.CalibrateDRCheckContinuityHelper));
+            // shown, so the contact made while that prompt is open can be caught. Its outcome comes
+            // back through _status; an exception of its own comes out of the await below.
+            var watcher = Task.Run(new Func<Task>(this.CalibrateDRCheckContinuityHelper));
 
             instruction = "Connect the other end of the wire to the stage";
             string image2 = Path.Combine("..", "StepSets", "Manufacturing", "DR", "DR Main", "Standalone DR Files", "Stage Cal Connect Other End To Stage.jpg");
@@ -70,8 +70,10 @@ namespace Dna2Components.DR
                 throw new StepFailedException(StepDescription, "Instruction aborted by user.");
             }
 
-            // This blocks until the watcher sets a result, which takes up to the configured
-            // timeout in ms.
+            // This waits until the watcher sets a result, which takes up to the configured
+            // timeout in ms. If activating or waiting on the event set threw, the step fails with
+            // that exception here instead of waiting for a result that never comes.
+            await watcher;
             while (_status == TestStatus.InProgress)
             {
                 System.Threading.Thread.Sleep(1000);

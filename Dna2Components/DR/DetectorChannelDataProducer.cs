@@ -21,6 +21,7 @@ namespace Dna2Components.DR
         private string _wellddpeakJsonFile;
         private VectorByte _plateData;
         private string _stepDescription;
+        private Task _producer;
 
         public DetectorChannelDataProducer(Node detectorNode, DetectorDataProcessingMode mode, string peakDataLoc, string stepDescription)
         {
@@ -52,9 +53,18 @@ namespace Dna2Components.DR
         }
 
 
+        /// <summary>
+        /// If the loop failed (an upload timed out), its exception is thrown here to the step waiting
+        /// for acquisition to end, instead of the flag staying true for ever.
+        /// </summary>
         public bool AcquiringData
         {
-            get { return _acquiringData; }
+            get
+            {
+                if (_producer != null && _producer.IsFaulted)
+                    _producer.GetAwaiter().GetResult();
+                return _acquiringData;
+            }
         }
 
         public void Start()
@@ -63,8 +73,8 @@ namespace Dna2Components.DR
             _stopRequested = false;
 
             // The loop runs in the background, so Start returns at once. An exception thrown
-            // inside the loop does not reach the caller.
-            Task.Run(async () => { DataProducer(); });
+            // inside the loop reaches the caller through AcquiringData.
+            _producer = Task.Run(async () => { DataProducer(); });
         }
 
         /// <summary>
@@ -100,7 +110,7 @@ namespace Dna2Components.DR
               }
           }
           // This flag is cleared only when the loop exits normally. After a timeout exception it
-          // stays true.
+          // stays true, and AcquiringData throws that exception.
           _acquiringData = false;
         }
     }

@@ -279,19 +279,27 @@ namespace Tests.Components.DR
         /// <summary>
         /// Monitoring the MPPC channels: the data processing mode the operator picks in the channel
         /// dialog is the one the detector is set to; the operator then closes the chart (its Close
-        /// button) and the producer stops after the detector reports its upload.
+        /// button) and the producer stops after the detector reports its upload, also when a fast
+        /// detector reports it before the reply to the stop of acquisition returns.
         /// </summary>
-        [Fact]
-        public void MppcMonitorSetsTheDetectorToTheSelectedMode()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void MppcMonitorSetsTheDetectorToTheSelectedMode(bool uploadAtOnce)
         {
             using (var set = new Dna2SystemSet("../DR/mppc.json"))
             {
                 string peaks = Path.Combine(set.Run.Dir, "peaks");
                 Directory.CreateDirectory(peaks);
                 File.WriteAllText(Path.Combine(peaks, "A01.ddpeakjson"), "{}");
+                if (uploadAtOnce)
+                {
+                    Dna2Sim.DeviceFile = Path.Combine(set.Run.Dir, "fast.json");
+                    File.WriteAllText(Dna2Sim.DeviceFile, "{\"nodes\":[{\"id\":\"Detector\"},{\"id\":\"DetectorLedDrive\"}],\"events\":[{\"after\":\"Detector_StopAquisition\",\"node\":\"Detector\",\"service\":\"Detector\",\"event\":5,\"immediate\":true}]}");
+                }
                 set.Add<MonitorMppcDataChannelsStepFactory.MonitorMppcDataChannelsStepPrototype>(MonitorMppcDataChannelsStep.StepDescription, "monitor", p => p.PeakFolderLoc = peaks);
                 var done = new CancellationTokenSource();
-                var uploads = RaiseUploads(done.Token);
+                var uploads = uploadAtOnce ? Task.CompletedTask : RaiseUploads(done.Token);
                 var operator_ = Task.Run(() =>
                 {
                     StepSetRun.Answer(f => f is MppcChannelSelectionDialog, f =>

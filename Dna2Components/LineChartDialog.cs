@@ -47,6 +47,8 @@ namespace Dna2Components
             Title = title;
 
             InitializeComponent();
+            // Closing the window by its frame marks it closed too, as callers poll IsClosed.
+            FormClosed += (s, e) => _isClosed = true;
 
             pv.Add(new PlotView());
             pv[0].Location = new Point(0, 0);

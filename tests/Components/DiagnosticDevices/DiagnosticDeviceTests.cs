@@ -165,10 +165,13 @@ namespace Tests.Components.DiagnosticDevices
         }
 
         /// <summary>
-        /// The sine/cosine chart is fed while shown; closed by the operator, it is saved as SinCos.png.
+        /// The sine/cosine chart is fed while shown; closed by the operator, with its button or the window's
+        /// frame, it is saved as SinCos.png.
         /// </summary>
-        [Fact]
-        public void ChartTesterShowsAndSavesTheChart()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ChartTesterShowsAndSavesTheChart(bool closeButton)
         {
             WindowsFormsSynchronizationContext.AutoInstall = false;
             string png = Path.Combine(Environment.CurrentDirectory, "SinCos.png");
@@ -176,7 +179,10 @@ namespace Tests.Components.DiagnosticDevices
             {
                 using (var run = new StepSetRun())
                 {
-                    var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is LineChartDialog, f => StepSetRun.Click(f, "Close")));
+                    var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is LineChartDialog, f =>
+                    {
+                        if (closeButton) StepSetRun.Click(f, "Close"); else f.Close();
+                    }));
                     Assert.Equal(new[] { "chart:Succeeded" }, Run(run, StepSetRun.Step<object>(ChartTesterStep.StepDescription, "chart")));
                     operatorTask.Wait();
                     Assert.True(new FileInfo(png).Length > 0);

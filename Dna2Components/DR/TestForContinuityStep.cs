@@ -34,6 +34,8 @@ namespace Dna2Components.DR
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
             InitializeNodes();
             // This must be Pending before the watcher starts, because the wait loop below ends as
             // soon as it leaves Pending.

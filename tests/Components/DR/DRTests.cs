@@ -65,8 +65,9 @@ namespace Tests.Components.DR
                 set.Add<StartWastePumpStepFactory.StartWastePumpStepPrototype>(StartWastePumpStep.StepDescription, "waste on", p => p.Simulation = true);
                 set.Add<StopWastePumpStepFactory.StopWastePumpStepPrototype>(StopWastePumpStep.StepDescription, "waste off", p => p.Simulation = true);
                 set.Add<StopOilPumpStepFactory.StopOilPumpStepPrototype>(StopOilPumpStep.StepDescription, "oil off", p => p.Simulation = true);
+                set.Add<TestForContinuityStepFactory.TestForContinuityStepPrototype>(TestForContinuityStep.StepDescription, "continuity", p => p.Simulation = true);
 
-                Assert.Equal(new[] { "oil on:Succeeded", "selector:Succeeded", "waste valve:Succeeded", "waste on:Succeeded", "waste off:Succeeded", "oil off:Succeeded" }, set.Execute());
+                Assert.Equal(new[] { "oil on:Succeeded", "selector:Succeeded", "waste valve:Succeeded", "waste on:Succeeded", "waste off:Succeeded", "oil off:Succeeded", "continuity:Succeeded" }, set.Execute());
             }
         }
 

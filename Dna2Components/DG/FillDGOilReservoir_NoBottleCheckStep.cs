@@ -121,8 +121,8 @@ namespace Dna2Components.DG
         private Dna2 _dna2;
 
         /// <summary>
-        /// Written by Execute and polled by the logging thread to end its loop; it is set only when
-        /// the non-simulation path finishes without throwing.
+        /// Written by Execute and polled by the logging thread to end its loop; it is set when the
+        /// non-simulation path ends, whether it finishes or throws.
         /// </summary>
         private bool _runComplete = false;
 
@@ -159,95 +159,105 @@ namespace Dna2Components.DG
                 if(_loggingEnabled)
                     Task.Run(() => StartLogging());
 
-                // Fixed 30 s wait before the first level reading, independent of the configured
-                // timeout.
-                await Task.Delay(30 * 1000);
-                Response res = Utils.CheckForApiError(DGLocalController.DGLocalController.GetLiquidLevelSensor(), StepDescription, "Getting the liquid level sensor state");
-                // Any non-zero sensor value counts as full; a full reservoir skips the whole fill
-                // sequence, including vacuum regulation.
-                _isReservoirFull = res.GetFirstAsValue().enum8 != 0;
-                if (!_isReservoirFull)
+                try
                 {
-                    // The token cancels after 20 s, bounding how long vacuum regulation may take.
-                    CancellationTokenSource cts = new CancellationTokenSource(20000);
-                    await DG_Utils.RegulateVacuum(cts.Token, DGFluidicsController.DGFluidicsController, _dna2);
-
-                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.TargetVacuumValue(_targetVacuum), StepDescription, "Setting the target oil trimming pressure");
-                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StartPid(), StepDescription, "Starting oil trimming PID");
-                    
-                    Event FineVacuumGoodEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_GOOD);
-                    Event CoarseVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.COARSE_VACUUM_ERROR);
-                    Event FineVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_ERROR);
-                    EventSet evtSet = new EventSet(FineVacuumGoodEvt);
-                    evtSet.Add(CoarseVacTimeOutEvt);
-                    evtSet.Add(FineVacTimeOutEvt);
-                    // Or-wait: whichever of the three events arrives first ends the wait, and only
-                    // the first triggered event is inspected.
-                    evtSet.Activate(EventSet.WaitTypes.Any);
-                    bool eventReceived = evtSet.Wait(60 * 1000);
-                    if (eventReceived)
+                    // Fixed 30 s wait before the first level reading, independent of the configured
+                    // timeout.
+                    await Task.Delay(30 * 1000);
+                    Response res = Utils.CheckForApiError(DGLocalController.DGLocalController.GetLiquidLevelSensor(), StepDescription, "Getting the liquid level sensor state");
+                    // Any non-zero sensor value counts as full; a full reservoir skips the whole fill
+                    // sequence, including vacuum regulation.
+                    _isReservoirFull = res.GetFirstAsValue().enum8 != 0;
+                    if (!_isReservoirFull)
                     {
-                        // A coarse or fine timeout arriving before FINE_VACUUM_GOOD fails the step
-                        // after stopping the PID and coarse regulation.
-                        if (evtSet.EventsTriggered[0].EventId != FineVacuumGoodEvt.EventId)
+                        // The token cancels after 20 s, bounding how long vacuum regulation may take.
+                        CancellationTokenSource cts = new CancellationTokenSource(20000);
+                        await DG_Utils.RegulateVacuum(cts.Token, DGFluidicsController.DGFluidicsController, _dna2);
+
+                        Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.TargetVacuumValue(_targetVacuum), StepDescription, "Setting the target oil trimming pressure");
+                    
+                        Event FineVacuumGoodEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_GOOD);
+                        Event CoarseVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.COARSE_VACUUM_ERROR);
+                        Event FineVacTimeOutEvt = new Event(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.FINE_VACUUM_ERROR);
+                        EventSet evtSet = new EventSet(FineVacuumGoodEvt);
+                        evtSet.Add(CoarseVacTimeOutEvt);
+                        evtSet.Add(FineVacTimeOutEvt);
+                        // Or-wait: whichever of the three events arrives first ends the wait, and only
+                        // the first triggered event is inspected.
+                        evtSet.Activate(EventSet.WaitTypes.Any);
+                        // The PID is started once the set listens, so a FINE_VACUUM_GOOD raised at
+                        // once is caught.
+                        Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StartPid(), StepDescription, "Starting oil trimming PID");
+                        bool eventReceived = evtSet.Wait(60 * 1000);
+                        if (eventReceived)
                         {
-                            Logger.Error("Sensor readings at error:\nCoarsePressure_PSI,CoarseVacuum_PSI,FineVacuum_PSI,OilTrimmingVacuum_PSI,AirFlow_sccm,AmbientPressure_PSI,AmbientTemperature_C,PlateTemperature_C,HeaterTemperature_C,DGHeadPos,DGHSHeadPos\n" +
+                            // A coarse or fine timeout arriving before FINE_VACUUM_GOOD fails the step
+                            // after stopping the PID and coarse regulation.
+                            if (evtSet.EventsTriggered[0].EventId != FineVacuumGoodEvt.EventId)
+                            {
+                                Logger.Error("Sensor readings at error:\nCoarsePressure_PSI,CoarseVacuum_PSI,FineVacuum_PSI,OilTrimmingVacuum_PSI,AirFlow_sccm,AmbientPressure_PSI,AmbientTemperature_C,PlateTemperature_C,HeaterTemperature_C,DGHeadPos,DGHSHeadPos\n" +
+                                    DG_Utils.GetDGSensorsReadingsString(DGFluidicsController, DGLocalController, StepDescription));
+                                Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StopPid(), StepDescription, "Stopping oil trimming PID");
+                                Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StopCoarseRegulation(), StepDescription, "Stopping coarse vacuum regulation");
+                                throw new StepFailedException(StepDescription, "Error on oil trimming step while waiting for FINE_VACUUM_GOOD event");
+                            }
+                        }
+                        else
+                        { 
+                            //Timeout
+                            Logger.Error("Sensor readings at error:\nCoarsePressure_PSI,CoarseVacuum_PSI,FineVacuum_PSI,OilTrimmingVacuum_PSI,AirFlow_sccm,AmbientPressure_PSI,AmbientTemperature_C,PlateTemperature_C,HeaterTemperature_C,DGHeadPos,DGHSHeadPos\n" + 
                                 DG_Utils.GetDGSensorsReadingsString(DGFluidicsController, DGLocalController, StepDescription));
                             Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StopPid(), StepDescription, "Stopping oil trimming PID");
                             Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StopCoarseRegulation(), StepDescription, "Stopping coarse vacuum regulation");
-                            throw new StepFailedException(StepDescription, "Error on oil trimming step while waiting for FINE_VACUUM_GOOD event");
+                            throw new StepFailedException(StepDescription, "Oil trimming step timed out while waiting for FINE_VACUUM_GOOD event");
                         }
-                    }
-                    else
-                    { 
-                        //Timeout
-                        Logger.Error("Sensor readings at error:\nCoarsePressure_PSI,CoarseVacuum_PSI,FineVacuum_PSI,OilTrimmingVacuum_PSI,AirFlow_sccm,AmbientPressure_PSI,AmbientTemperature_C,PlateTemperature_C,HeaterTemperature_C,DGHeadPos,DGHSHeadPos\n" + 
-                            DG_Utils.GetDGSensorsReadingsString(DGFluidicsController, DGLocalController, StepDescription));
+
+                        // Reset so the loop below starts by waiting rather than trusting the earlier
+                        // reading.
+                        _isReservoirFull = false;
+                        Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.ON), StepDescription, "Setting DG oil bottle pressure valve to ON");
+
+                        double timeElapsedSec = 0.0;
+                        // Polls every 0.5 s; with the default 300 s timeout that is at most 600 reads.
+                        // Time spent in each sensor call is not counted, so real duration exceeds the
+                        // timeout.
+                        while (!_isReservoirFull && timeElapsedSec < _timeout)
+                        {
+                            await Task.Delay(500);
+                            timeElapsedSec += 0.5;
+                            res = Utils.CheckForApiError(DGLocalController.DGLocalController.GetLiquidLevelSensor(), StepDescription, "Getting the liquid level sensor state");
+                            _isReservoirFull = res.GetFirstAsValue().enum8 != 0;
+                        }
+
+                        // The valve is closed before the timeout check so it is never left open when
+                        // the step throws.
+                        Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.OFF), StepDescription, "Setting DG oil bottle pressure valve to OFF");
+
+                        // Exact comparison works because 0.5 steps are exact in double; for a
+                        // whole-second timeout the loop ends at exactly that value. A non-positive
+                        // timeout skips the loop and this check, so an unfilled reservoir still
+                        // passes.
+                        if (!_isReservoirFull && timeElapsedSec == _timeout)
+                        {
+                            Logger.Error("Sensor readings at error:\nCoarsePressure_PSI,CoarseVacuum_PSI,FineVacuum_PSI,OilTrimmingVacuum_PSI,AirFlow_sccm,AmbientPressure_PSI,AmbientTemperature_C,PlateTemperature_C,HeaterTemperature_C,DGHeadPos,DGHSHeadPos\n" +
+                                        DG_Utils.GetDGSensorsReadingsString(DGFluidicsController, DGLocalController, StepDescription));
+                            Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StopPid(), StepDescription, "Stopping oil trimming PID");
+                            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StopCoarseRegulation(), StepDescription, "Stopping coarse vacuum regulation");
+                            throw new StepFailedException(StepDescription, "Timeout occured when filling oil reservoir");
+                        }
+
+                        // Normal completion still stops the PID and coarse regulation, matching every
+                        // failure path.
                         Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StopPid(), StepDescription, "Stopping oil trimming PID");
                         Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StopCoarseRegulation(), StepDescription, "Stopping coarse vacuum regulation");
-                        throw new StepFailedException(StepDescription, "Oil trimming step timed out while waiting for FINE_VACUUM_GOOD event");
                     }
-
-                    // Reset so the loop below starts by waiting rather than trusting the earlier
-                    // reading.
-                    _isReservoirFull = false;
-                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.ON), StepDescription, "Setting DG oil bottle pressure valve to ON");
-
-                    double timeElapsedSec = 0.0;
-                    // Polls every 0.5 s; with the default 300 s timeout that is at most 600 reads.
-                    // Time spent in each sensor call is not counted, so real duration exceeds the
-                    // timeout.
-                    while (!_isReservoirFull && timeElapsedSec < _timeout)
-                    {
-                        await Task.Delay(500);
-                        timeElapsedSec += 0.5;
-                        res = Utils.CheckForApiError(DGLocalController.DGLocalController.GetLiquidLevelSensor(), StepDescription, "Getting the liquid level sensor state");
-                        _isReservoirFull = res.GetFirstAsValue().enum8 != 0;
-                    }
-
-                    // The valve is closed before the timeout check so it is never left open when
-                    // the step throws.
-                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.OFF), StepDescription, "Setting DG oil bottle pressure valve to OFF");
-
-                    // Exact comparison works because 0.5 steps are exact in double; for a
-                    // whole-second timeout the loop ends at exactly that value. A non-positive
-                    // timeout skips the loop and this check, so an unfilled reservoir still
-                    // passes.
-                    if (!_isReservoirFull && timeElapsedSec == _timeout)
-                    {
-                        Logger.Error("Sensor readings at error:\nCoarsePressure_PSI,CoarseVacuum_PSI,FineVacuum_PSI,OilTrimmingVacuum_PSI,AirFlow_sccm,AmbientPressure_PSI,AmbientTemperature_C,PlateTemperature_C,HeaterTemperature_C,DGHeadPos,DGHSHeadPos\n" +
-                                    DG_Utils.GetDGSensorsReadingsString(DGFluidicsController, DGLocalController, StepDescription));
-                        Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StopPid(), StepDescription, "Stopping oil trimming PID");
-                        Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StopCoarseRegulation(), StepDescription, "Stopping coarse vacuum regulation");
-                        throw new StepFailedException(StepDescription, "Timeout occured when filling oil reservoir");
-                    }
-
-                    // Normal completion still stops the PID and coarse regulation, matching every
-                    // failure path.
-                    Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StopPid(), StepDescription, "Stopping oil trimming PID");
-                    Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StopCoarseRegulation(), StepDescription, "Stopping coarse vacuum regulation");
                 }
-                _runComplete = true;
+                finally
+                {
+                    // Set in finally so that a failed or timed-out fill still ends the logging
+                    // loop, which would otherwise poll forever.
+                    _runComplete = true;
+                }
             }
         }
 
@@ -275,9 +285,9 @@ namespace Dna2Components.DG
 
         private void StartLogging()
         {
-            // The file name embeds the step description and a timestamp to the second, so each run
-            // gets its own file.
-            string logFile = System.IO.Path.Combine(_logFileLocation, String.Format("{0}_{1}.csv", StepDescription, DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")));
+            // The file name embeds the step description (its "/" made a "-", as a file name cannot
+            // hold it) and a timestamp to the second, so each run gets its own file.
+            string logFile = System.IO.Path.Combine(_logFileLocation, String.Format("{0}_{1}.csv", StepDescription.Replace('/', '-'), DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")));
             using (StreamWriter fs = File.AppendText(logFile))
             {
                 Logger.Info("Logging Fill Reservoir step data to {0}", logFile);

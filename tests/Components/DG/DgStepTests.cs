@@ -325,6 +325,52 @@ namespace Tests.Components.DG
         }
 
         /// <summary>
+        /// The fine vacuum is good as soon as the oil trimming PID starts, before that command is
+        /// answered, but the reservoir never reports full in the 1 s allowed: the fill fails on its
+        /// timeout, and the sensor log it started stops growing.
+        /// </summary>
+        [Fact]
+        public void FillReservoirCatchesAFastFineVacuumAndStopsItsSensorLogWhenItFails()
+        {
+            Device(2, null,
+                new JObject { ["after"] = "DGFluidicsController_StartCoarseVacuumRegulation", ["node"] = "DGFluidicsController", ["service"] = "DGFluidicsController", ["event"] = 8 },
+                new JObject { ["after"] = "DGOilTrimming_StartPid", ["node"] = "DGFluidicsController", ["service"] = "DGOilTrimming", ["event"] = (int)DGFluidicsControllerEvents.FINE_VACUUM_GOOD, ["immediate"] = true });
+            var logs = Path.Combine(Path.GetDirectoryName(typeof(FillDGOilReservoir_NoBottleCheckStep).Assembly.Location), "Logs");
+            Directory.CreateDirectory(logs);
+            var before = Directory.GetFiles(logs);
+            var root = CreateNewSet();
+            root.Name = "DG";
+            var context = Context(false);
+            context.AddNodeAtEnd(Step<FillDGOilReservoir_NoBottleCheckStepFactory.FillDGOilReservoir_NoBottleCheckStepPrototype>(context, FillDGOilReservoir_NoBottleCheckStep.StepDescription, "fill", p =>
+            {
+                p.LoggingEnabled = true;
+                p.Timeout = 1;
+            }));
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "fill");
+            _run.ContinueAfterError = true;
+
+            // The step waits 30 s before its first reading, longer than Execute waits for a run.
+            _run.Engine.ExecuteStepSet(false);
+            Assert.True(SpinWait.SpinUntil(() => !_run.Engine.Executing, 120000));
+
+            var log = Directory.GetFiles(logs).Except(before).Single();
+            try
+            {
+                Assert.Equal(new[] { "fill:Faulted" }, _run.StepStates());
+                Assert.Contains("Timeout occured when filling oil reservoir", _run.Prompts.Single());
+                Thread.Sleep(1000);
+                var length = new FileInfo(log).Length;
+                Thread.Sleep(1500);
+                Assert.Equal(length, new FileInfo(log).Length);
+            }
+            finally
+            {
+                File.Delete(log);
+            }
+        }
+
+        /// <summary>
         /// The coarse pressure is below the minimum (the vacuum above its target), so the air pump is
         /// turned on; a reading while pumping then fails: the step fails and the pump is off again.
         /// </summary>

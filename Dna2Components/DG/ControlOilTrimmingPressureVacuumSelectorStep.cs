@@ -29,11 +29,11 @@ namespace Dna2Components.DG
 
         public async Task Execute()
         {
-            // Unlike the other valve steps, the node check runs before the simulation test, so a
-            // simulated run still needs the oil trimming service and fails without it.
-            InitializeNodes();
+            // In simulation the node is never created, so a missing oil trimming service does not
+            // fail a simulated run.
             if (!_simulation)
             {
+                InitializeNodes();
                 // The device call runs on a thread pool thread so a slow controller does not block
                 // the caller.
                 await Task.Run(() => SetOilTrimmingPressureVacuumSelectorState(_state));

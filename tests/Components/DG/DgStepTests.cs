@@ -109,8 +109,9 @@ namespace Tests.Components.DG
         }
 
         /// <summary>
-        /// home DG, pressure valve on, coarse pressure read and compared with a previous 10 psi
-        /// (rise of at most the threshold), all inside the context; the set is saved, loaded and run.
+        /// home DG, pressure valve on, oil trimming selector to pressure, coarse pressure read and
+        /// compared with a previous 10 psi (rise of at most the threshold), all inside the context;
+        /// the set is saved, loaded and run.
         /// </summary>
         private string[] Run(bool simulation, double threshold)
         {
@@ -124,6 +125,11 @@ namespace Tests.Components.DG
             context.AddNodeAtEnd(Step<ControlPressureValveStepFactory.ControlPressureValveStepPrototype>(context, ControlPressureValveStep.StepDescription, "valve", p =>
             {
                 p.PressureValveState = OnOff_e.ON;
+                p.Simulation = simulation;
+            }));
+            context.AddNodeAtEnd(Step<ControlOilTrimmingPressureVacuumSelectorStepFactory.ControlOilTrimmingPressureVacuumSelectorStepPrototype>(context, ControlOilTrimmingPressureVacuumSelectorStep.StepDescription, "selector", p =>
+            {
+                p.OilTrimmingPressureVacuumSelectorState = OnOff_e.ON;
                 p.Simulation = simulation;
             }));
             var compare = Step<CompareCoarsePressureStepStepFactory.CompareCoarsePressureStepStepPrototype>(context, CompareCoarsePressureStep.StepDescription, "compare", p =>
@@ -146,7 +152,7 @@ namespace Tests.Components.DG
         public void DgStepSetRunsOverTcpAgainstTheDeviceStandIn()
         {
             Device();
-            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Succeeded", "valve:Succeeded", "compare:Succeeded" }, Run(false, 6));
+            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Succeeded", "valve:Succeeded", "selector:Succeeded", "compare:Succeeded" }, Run(false, 6));
             Assert.Empty(_run.Prompts);
             var csv = File.ReadAllLines(Directory.GetFiles(_run.Dir, "dg Results_*.csv").Single());
             Assert.Contains("Succeeded,compare,The current coarse pressure (psi),15", csv);
@@ -156,7 +162,7 @@ namespace Tests.Components.DG
         public void DgStepSetRunsInSimulationWithoutAnInstrument()
         {
             _instrument.Stop();
-            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Succeeded", "valve:Succeeded", "compare:Succeeded" }, Run(true, 6));
+            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Succeeded", "valve:Succeeded", "selector:Succeeded", "compare:Succeeded" }, Run(true, 6));
             Assert.Empty(_run.Prompts);
         }
 
@@ -169,7 +175,7 @@ namespace Tests.Components.DG
         {
             Device(initializeEvent: 6, failures: new JObject { ["DGFluidicsController_SetPressureValve"] = "Timeout" });
             _run.ContinueAfterError = true;
-            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Faulted", "valve:Faulted", "compare:Faulted" }, Run(false, 2));
+            Assert.Equal(new[] { "log path:Succeeded", "previous:Succeeded", "home:Faulted", "valve:Faulted", "selector:Succeeded", "compare:Faulted" }, Run(false, 2));
             var prompts = _run.Prompts.ToArray();
             Assert.Equal(3, prompts.Length);
             Assert.Contains("DG initialization failed", prompts[0]);

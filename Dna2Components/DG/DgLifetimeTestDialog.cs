@@ -123,7 +123,6 @@ namespace Dna2Components.DG
             // Display a messagebox so they know the test is not stopping right away
             MessageBox.Show("Test will end at the completion of the current move",
                             "Stop Test", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            startButton.Enabled = true;
         }
 
         private void DgLifetimeTestDialog_Load(object sender, EventArgs e)
@@ -142,6 +141,9 @@ namespace Dna2Components.DG
                 // The test runs off the UI thread so the dialog stays responsive and Stop can be
                 // clicked.
                 await Task.Run(() => RunTest());
+                // Start is offered again only once the run has ended, including the move in progress
+                // when Stop was clicked.
+                startButton.Enabled = true;
             }
             catch (Exception ex)
             {

@@ -185,7 +185,8 @@ namespace Tests.Components.DG
 
         /// <summary>
         /// The lifetime test homes the stage and steps both heads over the chip positions until the
-        /// operator stops it; the count of iterations is kept per instrument serial number.
+        /// operator stops it; Start is offered again only once the move in progress has finished,
+        /// and the count of iterations is kept per instrument serial number.
         /// </summary>
         [Fact]
         public void LifetimeTestDialogRunsIterationsUntilStoppedAndKeepsTheCount()
@@ -202,20 +203,39 @@ namespace Tests.Components.DG
             root.AddNodeAtEnd(context);
             _run.SaveAndLoad(root, "lifetime");
 
+            // The operator holds the stand-in while stopping, so the move in progress cannot finish yet.
+            var sync = typeof(Dna2Sim).GetField("Sync", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            bool startEnabledDuringMove = true, startEnabledAfterRun = false;
             var operatorDone = Task.Run(() =>
             {
                 StepSetRun.Answer(f => f is DgLifetimeTestDialog, f => StepSetRun.Click(f, "startButton"));
-                // Stop shows a message box on the dialog's thread, so the click is posted, not waited for.
+                Form dialog = null;
                 StepSetRun.Answer(f => f is DgLifetimeTestDialog && int.TryParse(StepSetRun.AllControls(f).Single(c => c.Name == "iterationTextBox").Text, out var count) && count >= 1,
-                                  f => f.BeginInvoke(new Action(() => StepSetRun.Click(f, "stopButton"))));
-                StepSetRun.Answer(f => f.Text == "Stop Test", f => StepSetRun.Click(f, "OK"));
-                Thread.Sleep(500);
+                                  f => dialog = f);
+                Func<bool> startEnabled = () => (bool)dialog.Invoke(new Func<bool>(() => StepSetRun.AllControls(dialog).Single(c => c.Name == "startButton").Enabled));
+                Monitor.Enter(sync);
+                try
+                {
+                    // Longer than the pause after a move, so the run is then waiting on the device.
+                    Thread.Sleep(500);
+                    // Stop shows a message box on the dialog's thread, so the click is posted, not waited for.
+                    dialog.BeginInvoke(new Action(() => StepSetRun.Click(dialog, "stopButton")));
+                    StepSetRun.Answer(f => f.Text == "Stop Test", f => StepSetRun.Click(f, "OK"));
+                    startEnabledDuringMove = startEnabled();
+                }
+                finally
+                {
+                    Monitor.Exit(sync);
+                }
+                startEnabledAfterRun = SpinWait.SpinUntil(startEnabled, 20000);
                 StepSetRun.Answer(f => f is DgLifetimeTestDialog, f => f.Close());
             });
             _run.Execute(false);
             operatorDone.Wait();
 
             Assert.Equal(new[] { "serial:Succeeded", "lifetime:Succeeded" }, _run.StepStates());
+            Assert.False(startEnabledDuringMove);
+            Assert.True(startEnabledAfterRun);
             var count = JObject.Parse(File.ReadAllText(Path.Combine(_run.Dir, "SN-DG-1", "DG_Lifetime_Count.json")));
             Assert.True((int)count["iteration"] >= 1);
         }

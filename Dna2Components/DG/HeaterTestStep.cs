@@ -197,14 +197,14 @@ namespace Dna2Components.DG
             eventSet.Add(eventHeaterRecoverable);
             eventSet.Add(eventHeaterFailed);
 
+            // The set is activated before HeaterOn is sent, so an event the device raises at once
+            // is caught.
+            eventSet.Activate(EventSet.WaitTypes.Any);
+
             Utils.CheckForApiError(
                 DGLocalController.DGLocalController.HeaterOn(),
                 StepDescription,
                 "turning on the heater");
-
-            // The set is activated after HeaterOn is sent, so an event the device raises before
-            // this point may not be caught.
-            eventSet.Activate(EventSet.WaitTypes.Any);
 
             // Returns false on timeout. The timeout is in milliseconds.
             bool result = eventSet.Wait(_heaterTimeout);

@@ -531,13 +531,14 @@ namespace Dna2Components.DG
 
         private void PrimeOil() {
 
-            Utils.CheckForApiError(DGLocalController.DGMaster.PrimeOil(), StepDescription, "Priming the DG oil");
-
             // Completion is detected only by the oil-flush-done event of the DG master; the
             // PrimeOil call returning without error does not mean priming has finished.
             Event primeDgOilCompleteEvent = new Event(NodeIds.DGLocalController, ServiceTypes.DGMaster, (byte)DGMasterEvents.OIL_FLUSH_DONE_EVENT);
             EventSet eventSet = new EventSet(primeDgOilCompleteEvent);
             eventSet.Activate(EventSet.WaitTypes.Any);
+
+            // Sent once the set listens, so an oil-flush-done event raised at once is caught.
+            Utils.CheckForApiError(DGLocalController.DGMaster.PrimeOil(), StepDescription, "Priming the DG oil");
 
             // _timeout is in milliseconds (default 120000, i.e. two minutes). Wait returns false
             // if the completion event does not arrive in that time.

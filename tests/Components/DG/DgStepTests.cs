@@ -326,27 +326,29 @@ namespace Tests.Components.DG
         }
 
         /// <summary>
-        /// The DG master reports droplet generation and heat staking done before each run command
-        /// is answered: both steps see their finish event and succeed.
+        /// The DG master reports droplet generation, heat staking and oil priming done before each
+        /// run command is answered: the steps see their finish event and succeed.
         /// </summary>
         [Fact]
         public void OneChipStepsCatchAFinishEventThatComesBeforeTheRunCommandIsAnswered()
         {
             Device(2, null,
                 new JObject { ["after"] = "DGMaster_RunDgChip", ["node"] = "DGLocalController", ["service"] = "DGMaster", ["event"] = (int)DGMasterEvents.DROPLET_GENERATION_DONE_EVENT, ["immediate"] = true },
-                new JObject { ["after"] = "DGMaster_RunHsChip", ["node"] = "DGLocalController", ["service"] = "DGMaster", ["event"] = (int)DGMasterEvents.HEAT_STAKING_DONE_EVENT, ["immediate"] = true });
+                new JObject { ["after"] = "DGMaster_RunHsChip", ["node"] = "DGLocalController", ["service"] = "DGMaster", ["event"] = (int)DGMasterEvents.HEAT_STAKING_DONE_EVENT, ["immediate"] = true },
+                new JObject { ["after"] = "DGMaster_PrimeOil", ["node"] = "DGLocalController", ["service"] = "DGMaster", ["event"] = (int)DGMasterEvents.OIL_FLUSH_DONE_EVENT, ["immediate"] = true });
             var root = CreateNewSet();
             root.Name = "DG";
             var context = Context(false);
             context.AddNodeAtEnd(Step<DgOneChipStepFactory.DgOneChipStepPrototype>(context, DgOneChipStep.StepDescription, "dg", p => p.Timeout = 3000));
             context.AddNodeAtEnd(Step<HsOneChipStepFactory.HsOneChipStepPrototype>(context, HsOneChipStep.StepDescription, "hs", p => p.Timeout = 3000));
+            context.AddNodeAtEnd(Step<PrimeDgOilStepFactory.PrimeDgOilStepPrototype>(context, PrimeDgOilStep.StepDescription, "prime", p => p.Timeout = 3000));
             root.AddNodeAtEnd(context);
             _run.SaveAndLoad(root, "onechip");
             _run.ContinueAfterError = true;
 
             _run.Execute(false);
 
-            Assert.Equal(new[] { "dg:Succeeded", "hs:Succeeded" }, _run.StepStates());
+            Assert.Equal(new[] { "dg:Succeeded", "hs:Succeeded", "prime:Succeeded" }, _run.StepStates());
             Assert.Empty(_run.Prompts);
         }
 

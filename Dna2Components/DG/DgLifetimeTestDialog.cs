@@ -141,13 +141,16 @@ namespace Dna2Components.DG
                 // The test runs off the UI thread so the dialog stays responsive and Stop can be
                 // clicked.
                 await Task.Run(() => RunTest());
-                // Start is offered again only once the run has ended, including the move in progress
-                // when Stop was clicked.
-                startButton.Enabled = true;
             }
             catch (Exception ex)
             {
                 throw new StepFailedException(_stepDescription, "Error executing test", ex);
+            }
+            finally
+            {
+                // Start is offered again only once the run has ended, including the move in progress
+                // when Stop was clicked, or has failed.
+                startButton.Enabled = true;
             }
 
         }

@@ -179,19 +179,10 @@ namespace Tests.Components.DR
                 set.Run.ContinueAfterError = true;
                 var shown = new List<string>();
                 var done = new CancellationTokenSource();
-                var operator_ = Task.Run(() =>
+                var operator_ = AnswerEachDialog(done.Token, form =>
                 {
-                    var answered = new HashSet<Form>();
-                    while (!done.IsCancellationRequested)
-                    {
-                        var form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && !answered.Contains(f));
-                        if (form == null) { Thread.Sleep(50); continue; }
-                        answered.Add(form);
-                        Thread.Sleep(100);
-                        shown.Add(form.Text);
-                        string button = form.Text == "Warning" ? "Yes" : cancel && form.Text == "Info" ? "Cancel" : "OK";
-                        form.Invoke(new Action(() => StepSetRun.Click(form, button)));
-                    }
+                    shown.Add(form.Text);
+                    return form.Text == "Warning" ? "Yes" : cancel && form.Text == "Info" ? "Cancel" : "OK";
                 });
 
                 var states = set.Execute(serial);
@@ -253,19 +244,7 @@ namespace Tests.Components.DR
                 set.Run.ContinueAfterError = true;
                 int shown = 0;
                 var done = new CancellationTokenSource();
-                var operator_ = Task.Run(() =>
-                {
-                    var answered = new HashSet<Form>();
-                    while (!done.IsCancellationRequested)
-                    {
-                        var form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && !answered.Contains(f));
-                        if (form == null) { Thread.Sleep(50); continue; }
-                        answered.Add(form);
-                        Thread.Sleep(100);
-                        shown++;
-                        form.Invoke(new Action(() => StepSetRun.Click(form, "OK")));
-                    }
-                });
+                var operator_ = AnswerEachDialog(done.Token, form => { shown++; return "OK"; });
 
                 string[] states;
                 try { states = set.Execute(serial); }
@@ -445,6 +424,24 @@ namespace Tests.Components.DR
         }
 
         /// <summary>The detector reports its upload every 100 ms until the token is cancelled.</summary>
+        /// <summary>
+        /// The operator: each dialog that opens, until done, is answered once with the button the
+        /// answer gives for it.
+        /// </summary>
+        private static Task AnswerEachDialog(CancellationToken done, Func<Form, string> answer) => Task.Run(() =>
+        {
+            var answered = new HashSet<Form>();
+            while (!done.IsCancellationRequested)
+            {
+                var form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && !answered.Contains(f));
+                if (form == null) { Thread.Sleep(50); continue; }
+                answered.Add(form);
+                Thread.Sleep(100);
+                string button = answer(form);
+                form.Invoke(new Action(() => StepSetRun.Click(form, button)));
+            }
+        });
+
         private static Task RaiseUploads(CancellationToken done)
         {
             return Task.Run(() =>

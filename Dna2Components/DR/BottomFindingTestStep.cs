@@ -54,6 +54,8 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
 
             StringBuilder sb = new StringBuilder();
@@ -248,6 +250,10 @@ namespace Dna2Components.DR
                     throw new StepFailedException(StepDescription, "stage did not settle at well 0");
                 }
             }
+            else // TIMEDOUT
+            {
+                throw new StepFailedException(StepDescription, "timed out waiting for the stage to settle at well 0");
+            }
 
             // update events
             es2 = new EventSet(
@@ -267,6 +273,10 @@ namespace Dna2Components.DR
                     throw new StepFailedException(StepDescription, "stage did not reach the safe height");
                 }
             }
+            else // TIMEDOUT
+            {
+                throw new StepFailedException(StepDescription, "timed out waiting for the stage to reach the safe height");
+            }
 
             // settled event
             es2 = new EventSet(
@@ -285,6 +295,10 @@ namespace Dna2Components.DR
                 {
                     throw new StepFailedException(StepDescription, "stage did not settle at waste well");
                 }
+            }
+            else // TIMEDOUT
+            {
+                throw new StepFailedException(StepDescription, "bottom finding timed out");
             }
 
             // homed event
@@ -306,6 +320,10 @@ namespace Dna2Components.DR
                 {
                     throw new StepFailedException(StepDescription, "stage did not home");
                 }
+            }
+            else // TIMEDOUT
+            {
+                throw new StepFailedException(StepDescription, "stage homing timed out");
             }
 
 

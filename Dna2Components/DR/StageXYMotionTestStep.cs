@@ -44,7 +44,8 @@ namespace Dna2Components.DR
         /// </summary>
         public Task Execute()
         {
-            // This step has no simulation branch; it always drives the hardware.
+            if (_simulation)
+                return Task.FromResult<object>(null);
             InitializeNodes();
 
             //Create event set to wait for initialization to complete or error

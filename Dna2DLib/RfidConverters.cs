@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using DotNet.Utils;
 
 namespace Dna2DLib
@@ -13,7 +14,7 @@ namespace Dna2DLib
             string day = date.Substring(6, 2);
             var correctDate = month + "/" + day + "/" + year;
             DateTime decodedDate;
-            DateTime.TryParse(correctDate, out decodedDate);
+            DateTime.TryParse(correctDate, CultureInfo.InvariantCulture, DateTimeStyles.None, out decodedDate);
             return decodedDate;
         }
 

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Dna2DLib;
 using Xunit;
 
@@ -55,6 +57,18 @@ namespace Tests.Dna2DLib
             Assert.Equal(new DateTime(2024, 1, 31), RfidConverters.DecodeDate((byte[])content["Padded"]));
             Assert.Equal(new DateTime(2024, 1, 31), RfidConverters.DecodeDate((byte[])content["Long"]));
             Assert.Equal((ushort)7, content["After"]);
+
+            // The stored text is year, month, day whatever the machine's culture.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+                Assert.Equal(new DateTime(2024, 1, 31), RfidConverters.DecodeDate((byte[])content["Padded"]));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace Dna2DLib
         private Font          _font;
         #endregion
 
-        public void SavePdf(string path="")
+        public void SavePdf(string path)
         {
             // create a document
             _pdf = new C1PdfDocument();

@@ -226,6 +226,7 @@ namespace Dna2DLib
                 var errorTxt = "Problem closing serial port: " + _portName;
                 Logger.Error(errorTxt, e);
             }
+            _isConnected = false;
             Logger.Info(DeviceName + " disconnected");
         }
 

@@ -93,7 +93,7 @@ namespace Dna2DLib
             else
                 foreach (
                     var comPortInfo in
-                        portsWithDevice.Where(port => port.Description.Contains((_portName).ToString())))
+                        portsWithDevice.Where(port => port.Description.Contains("(" + _portName + ")")))
                 {
                     _portNameSelected = comPortInfo.Name;
                 }

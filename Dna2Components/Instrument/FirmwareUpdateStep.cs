@@ -63,8 +63,7 @@ namespace Dna2Components.Instrument
             _simulation = simulation;
 
 
-            // The connection target is fixed here. The firmware path and simulation arguments are
-            // only stored and are not used for the connection.
+            // The connection target is fixed here; the loader works in the firmware path.
             _connection = new Connection();
 
             _connection.ConnectionType = InstrumentConnections.TcpIpUdpIp;
@@ -73,13 +72,14 @@ namespace Dna2Components.Instrument
 
             STM32F415 cpu = new STM32F415();
 
-            // The loader writes into the current working directory, so the result depends on where
-            // the process was started.
-            _firmwareLoader = new Loader(new STM32F415(), _connection, 8888, 0x48474645, Directory.GetCurrentDirectory(), false);
+            _firmwareLoader = new Loader(new STM32F415(), _connection, 8888, 0x48474645, _firmwarePath, false);
         }
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
+
             try
             {
                 // DeviceInfo and its count are read before RollCall. The log loop below therefore

@@ -46,6 +46,9 @@ namespace Dna2Components
 
         public async Task Execute()
         {
+            if (_simulation)
+                return;
+
             FirmwareUpdateProgressDialog countDownDialog = new FirmwareUpdateProgressDialog(_nodeId.ToString());
             
             // Open connection to specified IP address and port on Dna 

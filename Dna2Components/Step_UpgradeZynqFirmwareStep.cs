@@ -53,6 +53,12 @@ namespace Dna2Components
 
         public async Task Execute()
         {
+            if (_simulation)
+            {
+                _success = true;
+                return;
+            }
+
             // Cleared first so that a rerun that throws partway never reports the previous
             // success.
             _success = false;

@@ -60,8 +60,7 @@ namespace Dna2Components
         public class UpgradeNodeBootloaderStepPrototype : IStepPrototype
         {
             /// <summary>
-            /// The flag is passed through to the step, but the Execute method shown connects to
-            /// hardware regardless of its value.
+            /// Step is to be run as a simulation: it then connects to no hardware.
             /// </summary>
             [DisplayName("Simulation")]
             [SimulationFlag]

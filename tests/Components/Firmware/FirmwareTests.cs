@@ -162,6 +162,44 @@ namespace Tests.Components.Firmware
         }
 
         /// <summary>
+        /// With their Simulation flag set the node, bootloader and zynq upgrades touch no board: they succeed though the
+        /// node is absent and the folder holds no zynq images.
+        /// </summary>
+        [Fact]
+        public void UpgradesInSimulationTouchNoBoard()
+        {
+            using (var run = new StepSetRun())
+            {
+                var root = CreateNewSet();
+                root.AddNodeAtEnd(StepSetRun.Step<UpgradeNodeFirmwareStepFactory.UpgradeNodeFirmwareStepPrototype>(UpgradeNodeFirmwareStep.StepDescription, "node", p =>
+                {
+                    p.Simulation = true;
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.IpAddress = "127.0.0.1";
+                    p.PortNumber = Port;
+                }));
+                root.AddNodeAtEnd(StepSetRun.Step<UpgradeNodeBootloaderStepFactory.UpgradeNodeBootloaderStepPrototype>(UpgradeNodeBootloaderStep.StepDescription, "bootloader", p =>
+                {
+                    p.Simulation = true;
+                    p.NodeId = NodeIds.HandlerXAxis;
+                    p.IpAddress = "127.0.0.1";
+                    p.PortNumber = Port;
+                }));
+                root.AddNodeAtEnd(StepSetRun.Step<UpgradeZynqFirmwareStepFactory.UpgradeZynqFirmwareStepPrototype>(UpgradeZynqFirmwareStep.StepDescription, "zynq", p =>
+                {
+                    p.Simulation = true;
+                    p.FirmwareFilePath = Path.Combine(_dir, "Firmware");
+                    p.IpAddress = "127.0.0.1";
+                    p.PortNumber = Port;
+                }));
+                run.ContinueAfterError = true;
+                run.SaveAndLoad(root);
+                run.Execute();
+                Assert.Equal(new[] { "node:Succeeded", "bootloader:Succeeded", "zynq:Succeeded" }, run.StepStates());
+            }
+        }
+
+        /// <summary>
         /// Every board of the instrument (the device file holds the boards only) is reset into its bootloader in turn:
         /// the step succeeds, or fails at a board that answers with a reset status other than 0.
         /// </summary>

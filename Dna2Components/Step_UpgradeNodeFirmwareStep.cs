@@ -181,6 +181,9 @@ namespace Dna2Components
                 // user action, and only then does the loader disconnect and the outcome checks
                 // run.
                 countDownDialog.ShowDialog();
+                // Closed by the user before the upload ended: the upgrade stops at its next chunk.
+                if (!_fwLoader.UploadComplete && !_fwLoader.HasFailed)
+                    _cancellationToken.Cancel();
                 
                 _fwLoader.Disconnect();
                 _fwLoader.ClientDispose();

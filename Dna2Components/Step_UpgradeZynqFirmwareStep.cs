@@ -82,6 +82,7 @@ namespace Dna2Components
 			// path.
 			GetFwPaths();
 			_cancellationToken = new CancellationTokenSource();
+			bool flashed = false;
 
 			async Task Update()
 			{
@@ -104,6 +105,7 @@ namespace Dna2Components
 					countDownDialog.SetPercentage(i);
 					countDownDialog.SetStatus(_fwLoader.StatusMessage);
 				}
+				flashed = true;
 
                 _fwLoader.ResetZynq();
 
@@ -137,6 +139,10 @@ namespace Dna2Components
 			// Blocks until the dialog closes. The disconnect and the outcome checks only run after
 			// that.
 			countDownDialog.ShowDialog();
+            // Closed by the user while the images were still being flashed: the upgrade stops at
+            // its next transfer.
+            if (!flashed)
+                _cancellationToken.Cancel();
 
             _fwLoader.Disconnect();
             _fwLoader.ClientDispose();

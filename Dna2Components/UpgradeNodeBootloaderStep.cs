@@ -200,9 +200,12 @@ namespace Dna2Components
 
             // wait for the status dialog to close
             countDownDialog.ShowDialog();
+            // Closed by the user before the upload ended: the upgrade stops at its next chunk.
+            if (needUpdate && !_fwLoader.UploadComplete && !_fwLoader.HasFailed)
+                _cancellationToken.Cancel();
 
-            // Disconnect happens only after the dialog closes, so both background tasks have
-            // reached their close step before the link is torn down.
+            // Disconnect happens only after the dialog closes, so the upgrade has ended, or has been
+            // told above to stop, when the link is torn down.
             _fwLoader.Disconnect();
             _fwLoader.ClientDispose();
 

@@ -162,6 +162,34 @@ namespace Tests.Components.Firmware
         }
 
         /// <summary>
+        /// The operator closes the progress dialog while AxisX is being upgraded: the upgrade is cancelled and the step
+        /// fails saying so.
+        /// </summary>
+        [Fact]
+        public void ClosingTheProgressDialogCancelsTheUpgrade()
+        {
+            File.WriteAllText(Path.Combine(_dir, "Firmware", "AxisX.hex"), IntelHex(0x08020000, new byte[300]));
+            File.WriteAllText("ImageMap.json", "{ \"AxisX\": { \"Hw_ID\": { \"MAT-4600\": \"AxisX.hex\" } } }");
+            using (var run = new StepSetRun())
+            {
+                var root = CreateNewSet();
+                root.AddNodeAtEnd(StepSetRun.Step<UpgradeNodeFirmwareStepFactory.UpgradeNodeFirmwareStepPrototype>(UpgradeNodeFirmwareStep.StepDescription, "upgrade", p =>
+                {
+                    p.NodeId = NodeIds.AxisX;
+                    p.FirmwareFilePath = Path.Combine(_dir, "Firmware");
+                    p.IpAddress = "127.0.0.1";
+                    p.PortNumber = Port;
+                }));
+                run.SaveAndLoad(root);
+                var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is FirmwareUpgrade.FirmwareUpdateProgressDialog, f => f.Close()));
+                run.Execute();
+                operatorTask.Wait();
+                Assert.Equal(new[] { "upgrade:Faulted" }, run.StepStates());
+                Assert.Contains("Upgrading of node AxisX was cancelled", run.Prompts.Single());
+            }
+        }
+
+        /// <summary>
         /// With their Simulation flag set the node, bootloader and zynq upgrades touch no board: they succeed though the
         /// node is absent and the folder holds no zynq images.
         /// </summary>

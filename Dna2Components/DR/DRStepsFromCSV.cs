@@ -613,11 +613,12 @@ namespace Dna2Components.DR
 
         /// <summary>
         /// Copies the per-well template files for the selected wells into PeakData, then stamps
-        /// each copy with run metadata. The original files are not changed.
+        /// each copy with run metadata. The original files are not changed. Like the report
+        /// folder, it runs only when both the peak template path and the viewer path are set.
         /// </summary>
         private void ProcessPeakJsonFile()
         {
-            if (!string.IsNullOrEmpty(_peakFolderLoc))
+            if (!string.IsNullOrEmpty(_peakFolderLoc) && !string.IsNullOrEmpty(_localRedBoxPath))
             {
                 DateTime now = DateTime.Now;
                 foreach (var row in _rows)

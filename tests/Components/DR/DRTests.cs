@@ -226,7 +226,8 @@ namespace Tests.Components.DR
         /// Blocks nested in a CSV protocol, in simulation: a loop in a loop, a well block in a well block
         /// (two wells), and a simultaneous block holding a loop and a simultaneous block (of comment rows,
         /// so no two message boxes are open at once) each run their inner bodies in full. Every WAIT is a
-        /// "Step" message box, as are the two of the initialisation and the final home.
+        /// "Step" message box, as are the two of the initialisation and the final home. The peak folder
+        /// is given without a viewer folder, so no report is made and no template is copied.
         /// </summary>
         [Theory]
         [InlineData("#LOOP_START,2\n#LOOP_START,3\nWAIT,1\n#LOOP_END\n#LOOP_END\n", 6)]
@@ -239,7 +240,7 @@ namespace Tests.Components.DR
                 string csv = Path.Combine(set.Run.Dir, "nested.csv");
                 File.WriteAllText(csv, "PROTOCOL_NAME,Nested\n" + blocks);
                 var serial = StepSetRun.Step<GenericComponents.FixedInputStringStepFactory.FixedInputStringStepPrototype>(GenericComponents.FixedInputStringStep.StepDescription, "serial", p => p.FixedText = "SN7");
-                var protocol = set.Add<DRStepsFromCSVFactory.DRStepsFromCSVPrototype>(DRStepsFromCSV.StepDescription, "protocol", p => { p.Simulation = true; p.csvFileLoc = csv; });
+                var protocol = set.Add<DRStepsFromCSVFactory.DRStepsFromCSVPrototype>(DRStepsFromCSV.StepDescription, "protocol", p => { p.Simulation = true; p.csvFileLoc = csv; p.peakFolderLoc = set.Run.Dir; });
                 StepSetRun.Map(protocol, "Instrument serial number", serial, "Output Value");
                 set.Run.ContinueAfterError = true;
                 int shown = 0;

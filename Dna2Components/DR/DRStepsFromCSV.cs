@@ -928,12 +928,12 @@ namespace Dna2Components.DR
                     case "SET_WASTE_PUMP_STATE":
                         // The waste pump and waste select steps are skipped without a message when
                         // the bottle and fan controller is not present. In simulation that
-                        // container is never created, so reading it there throws.
-                        if (BottleAndFanController.BottleAndFanController != null)
+                        // container is never created, and the step shows its message box.
+                        if (_simulation || BottleAndFanController.BottleAndFanController != null)
                             SetWastePumpState(step[1]);
                         break;
                     case "WASTE_SELECT_VALVE_STATE":
-                        if (BottleAndFanController.BottleAndFanController != null)
+                        if (_simulation || BottleAndFanController.BottleAndFanController != null)
                             SetWasteSelectValveState(step[1]);
                         break;
                     case "WASTE_VALVE_STATE":

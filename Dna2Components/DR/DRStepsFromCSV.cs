@@ -297,9 +297,12 @@ namespace Dna2Components.DR
                     // Skip empty lines
                     if (fields.Length == 0) continue;
 
-                    // Commands are matched case-insensitively here, but the stored row keeps the
-                    // text as written, and RunProtocol matches that text exactly.
-                    switch (fields[0].ToUpper())
+                    // Commands are matched case-insensitively here, and the stored row holds the
+                    // command upper-cased, as RunProtocol matches it. A comment row keeps its text
+                    // as written.
+                    string firstField = fields[0];
+                    fields[0] = fields[0].ToUpper();
+                    switch (fields[0])
                     {
                         case "SAMPLE_SKIN_TYPE":
                             if (fields.Length > 1)
@@ -516,6 +519,7 @@ namespace Dna2Components.DR
                         // Unknown commands are kept and later written to the log as comments. They
                         // never stop the run.
                         default:
+                            fields[0] = firstField;
                             _listOfStepsParameters.Add(fields);
                             break;
                     }

@@ -223,15 +223,17 @@ namespace Tests.Components.DR
         }
 
         /// <summary>
-        /// Blocks nested in a CSV protocol, in simulation: a loop in a loop, a well block in a well block
-        /// (two wells), and a simultaneous block holding a loop and a simultaneous block (of comment rows,
-        /// so no two message boxes are open at once) each run their inner bodies in full. Every WAIT and
+        /// Blocks nested in a CSV protocol, in simulation: a loop in a loop (also with its commands in
+        /// lower or mixed case, and a comment row), a well block in a well block (two wells), and a
+        /// simultaneous block holding a loop and a simultaneous block (of comment rows, so no two message
+        /// boxes are open at once) each run their inner bodies in full. Every WAIT and
         /// every simulated waste pump or waste select valve step is a "Step" message box, as are the two
         /// of the initialisation and the final home. The peak folder is given without a viewer folder, so
         /// no report is made and no template is copied.
         /// </summary>
         [Theory]
         [InlineData("#LOOP_START,2\n#LOOP_START,3\nWAIT,1\n#LOOP_END\n#LOOP_END\n", 6)]
+        [InlineData("#loop_start,2\n#Loop_Start,3\nwait,1\nnote,a\n#LOOP_END\n#loop_end\n", 6)]
         [InlineData("WELLS_ROWS,1\nWELLS_COLUMNS,1,2\n#WELL_PROCESS_START\n#WELL_PROCESS_START\nWAIT,1\n#WELL_PROCESS_END\n#WELL_PROCESS_END\n", 4)]
         [InlineData("#SIMULTANEOUS_START\n#LOOP_START,2\nWAIT,1\n#LOOP_END\n#SIMULTANEOUS_START\nNOTE,a\nNOTE,b\n#SIMULTANEOUS_END\n#SIMULTANEOUS_END\n", 2)]
         [InlineData("#LOOP_START,2\nSET_WASTE_PUMP_STATE,ON\nWASTE_SELECT_VALVE_STATE,OFF\n#LOOP_END\n", 4)]

@@ -428,7 +428,6 @@ namespace Tests.Components.DR
             }
         }
 
-        /// <summary>The detector reports its upload every 100 ms until the token is cancelled.</summary>
         /// <summary>
         /// The operator: each dialog that opens, until done, is answered once with the button the
         /// answer gives for it.
@@ -447,6 +446,7 @@ namespace Tests.Components.DR
             }
         });
 
+        /// <summary>The detector reports its upload every 100 ms until the token is cancelled.</summary>
         private static Task RaiseUploads(CancellationToken done)
         {
             return Task.Run(() =>

@@ -996,12 +996,13 @@ namespace Dna2Components.DR
         }
 
         /// <summary>
-        /// Only warns. After OK the run goes on without checking the sensor again.
+        /// Only warns. After OK the run goes on without checking the sensor again. In simulation
+        /// the sensor is not read and the plate is taken as removed.
         /// </summary>
         private void VerifyPlateNotOnDrPlateHolder()
         {
             Logger.Info("Step: VERIFY_PLATE_NOT_ON_DR");
-            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Open ? false : true;
+            bool plateDetected = !_simulation && (GetPlateFlagState() == Input1FlagState_e.Open ? false : true);
             if (plateDetected)
             {
                 System.Windows.Forms.MessageBox.Show("Plate is STILL on DR Plate Holder. Remove plate and click OK to continue", "Step", MessageBoxButtons.OK);
@@ -1009,12 +1010,13 @@ namespace Dna2Components.DR
         }
 
         /// <summary>
-        /// Only prompts. The plate sensor is not read again after OK.
+        /// Only prompts. The plate sensor is not read again after OK. In simulation the sensor is
+        /// not read and the plate is taken as placed.
         /// </summary>
         private void VerifyPlateOnDrPlateHolder()
         {
             Logger.Info("Step: VERIFY_PLATE_ON_DR");
-            bool plateDetected = GetPlateFlagState() == Input1FlagState_e.Blocked ? true : false;
+            bool plateDetected = _simulation || (GetPlateFlagState() == Input1FlagState_e.Blocked ? true : false);
             if (!plateDetected)
             {
                 System.Windows.Forms.MessageBox.Show("Plate is NOT on DR plate holder. Place Plate on DR plate holder and click OK to continue", "Step", MessageBoxButtons.OK);
@@ -1022,8 +1024,8 @@ namespace Dna2Components.DR
         }
 
         /// <summary>
-        /// Reads input 1 on the Z-axis node, which is used as the plate-present sensor. The real
-        /// path always calls the node, even when _simulation is set.
+        /// Reads input 1 on the Z-axis node, which is used as the plate-present sensor. It has no
+        /// simulation branch, so the verify steps do not call it in simulation.
         /// </summary>
         private Input1FlagState_e GetPlateFlagState()
         {
@@ -1041,11 +1043,13 @@ namespace Dna2Components.DR
         }
 
         /// <summary>
-        /// Homes only Z, in the out-of-flag direction, and waits up to 5 min. It has no simulation
-        /// branch, so it needs the nodes from a non-simulated initialisation.
+        /// Homes only Z, in the out-of-flag direction, and waits up to 5 min. In simulation nothing
+        /// moves, and the XY move that follows shows its message box.
         /// </summary>
         private void HomeStageZ()
         {
+            if (_simulation)
+                return;
             EventSet events = MotorUtils.AxisEventsSet(NodeIds.AxisZ);
             events.Activate(EventSet.WaitTypes.Any);
             // Convert the mm/s speed to microsteps/cycle, which the DR expects

@@ -226,10 +226,10 @@ namespace Tests.Components.DR
         /// Blocks nested in a CSV protocol, in simulation: a loop in a loop (also with its commands in
         /// lower or mixed case, and a comment row), a well block in a well block (two wells), and a
         /// simultaneous block holding a loop and a simultaneous block (of comment rows, so no two message
-        /// boxes are open at once) each run their inner bodies in full. Every WAIT and
-        /// every simulated waste pump or waste select valve step is a "Step" message box, as are the two
-        /// of the initialisation and the final home. The peak folder is given without a viewer folder, so
-        /// no report is made and no template is copied.
+        /// boxes are open at once) each run their inner bodies in full. Every WAIT, XY move and simulated
+        /// waste pump or waste select valve step is a "Step" message box, as are the two of the
+        /// initialisation and the final home; the simulated plate checks read no sensor and show nothing.
+        /// The peak folder is given without a viewer folder, so no report is made and no template is copied.
         /// </summary>
         [Theory]
         [InlineData("#LOOP_START,2\n#LOOP_START,3\nWAIT,1\n#LOOP_END\n#LOOP_END\n", 6)]
@@ -237,6 +237,7 @@ namespace Tests.Components.DR
         [InlineData("WELLS_ROWS,1\nWELLS_COLUMNS,1,2\n#WELL_PROCESS_START\n#WELL_PROCESS_START\nWAIT,1\n#WELL_PROCESS_END\n#WELL_PROCESS_END\n", 4)]
         [InlineData("#SIMULTANEOUS_START\n#LOOP_START,2\nWAIT,1\n#LOOP_END\n#SIMULTANEOUS_START\nNOTE,a\nNOTE,b\n#SIMULTANEOUS_END\n#SIMULTANEOUS_END\n", 2)]
         [InlineData("#LOOP_START,2\nSET_WASTE_PUMP_STATE,ON\nWASTE_SELECT_VALVE_STATE,OFF\n#LOOP_END\n", 4)]
+        [InlineData("WELLS_ROWS,1\nWELLS_COLUMNS,1,2\n#WELL_PROCESS_START\nVERIFY_PLATE_ON_DR\nXY_GOTO_WELL\n#WELL_PROCESS_END\nXY_GOTO_WASTE_WELL\nVERIFY_PLATE_NOT_ON_DR\n", 3)]
         public void CsvProtocolRunsNestedBlocksInFull(string blocks, int steps)
         {
             using (var set = new Dna2SystemSet(DeviceFile, simulation: true))

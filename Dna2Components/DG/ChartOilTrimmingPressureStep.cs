@@ -54,9 +54,9 @@ namespace Dna2Components.DG
 
             InitializeNodes();
             
-            // The y axis runs from 0 to one above the starting input, so negative pressures fall
-            // off the plot.
-            LineChartDialog chart = new LineChartDialog(_chartTitle, 800, 500, 0, _delayLength, 0, _startingPressure.Get() + 1);
+            // The y axis runs from 0, or one below the starting input where that is lower, to one
+            // above the input's magnitude, so a vacuum trace and the threshold (a magnitude) show.
+            LineChartDialog chart = new LineChartDialog(_chartTitle, 800, 500, 0, _delayLength, Math.Min(0, _startingPressure.Get() - 1), Math.Abs(_startingPressure.Get()) + 1);
 
             string thresholdTitle = "Threshold";
             chart.AddSeries(thresholdTitle, OxyColors.DarkGoldenrod);

@@ -42,7 +42,7 @@ namespace Tests.Components.DG
 
         /// <summary>
         /// The DG local and fluidics controllers: coarse pressure and vacuum read 8192 counts (15 psi,
-        /// 0 psi vacuum), head and heat staker up, stage geometry, and the DG master and axis
+        /// 0 psi vacuum), the oil trimming vacuum 3822.5 counts (-10 psi), head and heat staker up, stage geometry, and the DG master and axis
         /// answering Initialize and Position with an event.
         /// </summary>
         private void Device(int initializeEvent = 2, JObject failures = null, params JObject[] events)
@@ -69,6 +69,7 @@ namespace Tests.Components.DG
                 {
                     DGFluidicsController_GetCoarsePressure = new { value = 8192 },
                     DGFluidicsController_GetCoarseVacuum = new { value = 8191.5 },
+                    DGOilTrimming_GetFineVacuum = new { value = 3822.5 },
                 }),
                 ["failures"] = failures,
             };
@@ -299,6 +300,35 @@ namespace Tests.Components.DG
 
             Assert.Equal(new[] { "start:Succeeded", "chart:Faulted" }, _run.StepStates());
             Assert.Contains("pressure test failed", _run.Prompts.Single());
+        }
+
+        /// <summary>
+        /// The oil trimming chart from a vacuum start of -10 psi (a change of 1, so a threshold of 9)
+        /// keeps the -10 psi readings and the threshold on its pressure axis, and passes.
+        /// </summary>
+        [Fact]
+        public void OilTrimmingChartShowsAVacuumBelowZero()
+        {
+            Device();
+            var root = CreateNewSet();
+            root.Name = "DG";
+            var start = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "start", p => p.ConstantValue = -10);
+            root.AddNodeAtEnd(start);
+            var context = Context(false);
+            var chart = Step<ChartOilTrimmingPressureStepFactory.ChartOilTrimmingPressureStepPrototype>(context, ChartOilTrimmingPressureStep.StepDescription, "chart", p => p.Timeout = 3);
+            StepSetRun.Map(chart, "Starting Pressure (psi)", start, "Floating point number");
+            context.AddNodeAtEnd(chart);
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, "trimming");
+
+            OxyPlot.PlotModel plot = null;
+            var operatorDone = Task.Run(() => StepSetRun.Answer(f => f is LineChartDialog, f => plot = StepSetRun.AllControls(f).OfType<OxyPlot.WindowsForms.PlotView>().Single().Model));
+            _run.Execute(false);
+            operatorDone.Wait();
+
+            Assert.Equal(new[] { "start:Succeeded", "chart:Succeeded" }, _run.StepStates());
+            var axis = plot.Axes.Single(a => a.Position == OxyPlot.Axes.AxisPosition.Right);
+            Assert.All(plot.Series.Cast<OxyPlot.Series.LineSeries>().SelectMany(s => s.Points), p => Assert.InRange(p.Y, axis.ActualMinimum, axis.ActualMaximum));
         }
 
         /// <summary>

@@ -218,15 +218,27 @@ namespace Dna2Components.DG
                         Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.ON), StepDescription, "Setting DG oil bottle pressure valve to ON");
 
                         double timeElapsedSec = 0.0;
-                        // Polls every 0.5 s; with the default 300 s timeout that is at most 600 reads.
-                        // Time spent in each sensor call is not counted, so real duration exceeds the
-                        // timeout.
-                        while (!_isReservoirFull && timeElapsedSec < _timeout)
+                        try
                         {
-                            await Task.Delay(500);
-                            timeElapsedSec += 0.5;
-                            res = Utils.CheckForApiError(DGLocalController.DGLocalController.GetLiquidLevelSensor(), StepDescription, "Getting the liquid level sensor state");
-                            _isReservoirFull = res.GetFirstAsValue().enum8 != 0;
+                            // Polls every 0.5 s; with the default 300 s timeout that is at most 600 reads.
+                            // Time spent in each sensor call is not counted, so real duration exceeds the
+                            // timeout.
+                            while (!_isReservoirFull && timeElapsedSec < _timeout)
+                            {
+                                await Task.Delay(500);
+                                timeElapsedSec += 0.5;
+                                res = Utils.CheckForApiError(DGLocalController.DGLocalController.GetLiquidLevelSensor(), StepDescription, "Getting the liquid level sensor state");
+                                _isReservoirFull = res.GetFirstAsValue().enum8 != 0;
+                            }
+                        }
+                        catch
+                        {
+                            // A failed reading closes the valve and stops the PID and coarse regulation,
+                            // as the timeout below does, before the step fails.
+                            Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.SetOilBottlePressureValve((byte)OnOff_e.OFF), StepDescription, "Setting DG oil bottle pressure valve to OFF");
+                            Utils.CheckForApiError(DGFluidicsController.DGOilTrimming.StopPid(), StepDescription, "Stopping oil trimming PID");
+                            Utils.CheckForApiError(DGFluidicsController.DGFluidicsController.StopCoarseRegulation(), StepDescription, "Stopping coarse vacuum regulation");
+                            throw;
                         }
 
                         // The valve is closed before the timeout check so it is never left open when

@@ -384,15 +384,21 @@ namespace Tests.Components.DG
 
         /// <summary>
         /// The fine vacuum is good as soon as the oil trimming PID starts, before that command is
-        /// answered, but the reservoir never reports full in the 1 s allowed: the fill fails on its
-        /// timeout, and the sensor log it started stops growing.
+        /// answered, but the reservoir never reports full in the 1 s allowed, or its level sensor
+        /// fails once the bottle valve is open: the fill fails, the valve is closed, the PID and
+        /// coarse regulation are stopped, and the sensor log it started stops growing.
         /// </summary>
-        [Fact]
-        public void FillReservoirCatchesAFastFineVacuumAndStopsItsSensorLogWhenItFails()
+        [Theory]
+        [InlineData(false, "Timeout occured when filling oil reservoir")]
+        [InlineData(true, "Getting the liquid level sensor state")]
+        public void FillReservoirCatchesAFastFineVacuumAndStopsItsSensorLogWhenItFails(bool levelSensorFails, string message)
         {
+            // Stopping the PID and the coarse regulation each raise a PID_STOPPED that marks it.
             Device(2, null,
                 new JObject { ["after"] = "DGFluidicsController_StartCoarseVacuumRegulation", ["node"] = "DGFluidicsController", ["service"] = "DGFluidicsController", ["event"] = 8 },
-                new JObject { ["after"] = "DGOilTrimming_StartPid", ["node"] = "DGFluidicsController", ["service"] = "DGOilTrimming", ["event"] = (int)DGFluidicsControllerEvents.FINE_VACUUM_GOOD, ["immediate"] = true });
+                new JObject { ["after"] = "DGOilTrimming_StartPid", ["node"] = "DGFluidicsController", ["service"] = "DGOilTrimming", ["event"] = (int)DGFluidicsControllerEvents.FINE_VACUUM_GOOD, ["immediate"] = true },
+                new JObject { ["after"] = "DGOilTrimming_StopPid", ["node"] = "DGFluidicsController", ["service"] = "DGOilTrimming", ["event"] = (int)DGFluidicsControllerEvents.PID_STOPPED },
+                new JObject { ["after"] = "DGFluidicsController_StopCoarseRegulation", ["node"] = "DGFluidicsController", ["service"] = "DGFluidicsController", ["event"] = (int)DGFluidicsControllerEvents.PID_STOPPED });
             var logs = Path.Combine(Path.GetDirectoryName(typeof(FillDGOilReservoir_NoBottleCheckStep).Assembly.Location), "Logs");
             Directory.CreateDirectory(logs);
             var before = Directory.GetFiles(logs);
@@ -408,23 +414,47 @@ namespace Tests.Components.DG
             _run.SaveAndLoad(root, "fill");
             _run.ContinueAfterError = true;
 
-            // The step waits 30 s before its first reading, longer than Execute waits for a run.
-            _run.Engine.ExecuteStepSet(false);
-            Assert.True(SpinWait.SpinUntil(() => !_run.Engine.Executing, 120000));
+            // The device's DG nodes, as the stand-in holds them; the level sensor fails once the bottle valve is on.
+            var nodes = typeof(Dna2Sim).GetField("_deviceNodes", BindingFlags.NonPublic | BindingFlags.Static);
+            var sync = typeof(Dna2Sim).GetField("Sync", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Func<NodeIds, SimObject> node = id => ((System.Collections.Generic.List<SimObject>)nodes.GetValue(null)).FirstOrDefault(n => (int)n["NodeId"] == (int)id);
+            Func<byte?> valve = () => (node(NodeIds.DGFluidicsController)?["DGOilTrimming"] as SimObject)?["SetOilBottlePressureValve"] as byte?;
+            var failing = Task.Run(() => !levelSensorFails || SpinWait.SpinUntil(() =>
+            {
+                lock (sync)
+                {
+                    if (valve() != (byte)OnOff_e.ON)
+                        return false;
+                    node(NodeIds.DGLocalController)["failures"] = new JObject { ["DGLocalController_GetLiquidLevelSensor"] = "Timeout" };
+                    return true;
+                }
+            }, 120000));
+            using (var stopped = new EventSet(NodeIds.DGFluidicsController, ServiceTypes.DGOilTrimming, (byte)DGFluidicsControllerEvents.PID_STOPPED))
+            {
+                stopped.Add(NodeIds.DGFluidicsController, ServiceTypes.DGFluidicsController, (byte)DGFluidicsControllerEvents.PID_STOPPED);
+                stopped.Activate(EventSet.WaitTypes.All);
 
-            var log = Directory.GetFiles(logs).Except(before).Single();
-            try
-            {
-                Assert.Equal(new[] { "fill:Faulted" }, _run.StepStates());
-                Assert.Contains("Timeout occured when filling oil reservoir", _run.Prompts.Single());
-                Thread.Sleep(1000);
-                var length = new FileInfo(log).Length;
-                Thread.Sleep(1500);
-                Assert.Equal(length, new FileInfo(log).Length);
-            }
-            finally
-            {
-                File.Delete(log);
+                // The step waits 30 s before its first reading, longer than Execute waits for a run.
+                _run.Engine.ExecuteStepSet(false);
+                Assert.True(SpinWait.SpinUntil(() => !_run.Engine.Executing, 120000));
+
+                var log = Directory.GetFiles(logs).Except(before).Single();
+                try
+                {
+                    Assert.Equal(new[] { "fill:Faulted" }, _run.StepStates());
+                    Assert.Contains(message, _run.Prompts.Single());
+                    Assert.True(failing.Result);
+                    Assert.Equal((byte)OnOff_e.OFF, valve());
+                    Assert.True(stopped.Wait(5000));
+                    Thread.Sleep(1000);
+                    var length = new FileInfo(log).Length;
+                    Thread.Sleep(1500);
+                    Assert.Equal(length, new FileInfo(log).Length);
+                }
+                finally
+                {
+                    File.Delete(log);
+                }
             }
         }
 

@@ -298,6 +298,13 @@ namespace Dna2Components.TC
                             }
                             Logger.Info("MonitorTCEvents:  _runState = " + _runState);
                         }
+                        else
+                        {
+                            // The lid's motion faults registered by RegisterToTcLidErrors end the
+                            // run as a lid error.
+                            _errorEvent = TcServiceEvents.TcLidError;
+                            _runState = TcRunState.FAILED;
+                        }
                     }
                 }
                 else

@@ -238,9 +238,11 @@ namespace Dna2Components.TC
                         else
                         {
                             // Lid error events registered by RegisterToTcLidErrors arrive here,
-                            // since their service type is not TcService; they update the
-                            // status but leave the run state unchanged.
+                            // since their service type is not TcService; they end the run as a
+                            // lid error.
                             _status = "unknown event";
+                            _runState = TcRunState.FAILED;
+                            _errorEvent = TcServiceEvents.TcLidError;
                         }
                     }
                 }

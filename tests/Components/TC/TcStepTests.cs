@@ -119,9 +119,10 @@ namespace Tests.Components.TC
 
         /// <summary>
         /// Raises the event, if any, until the step's chart is no longer fed (the run has ended), then
-        /// closes the chart with its Close button.
+        /// closes the chart with its Close button. What the instrument does once the chart is fed, if
+        /// anything, is done first.
         /// </summary>
-        private static void RaiseUntilChartStops(TcServiceEvents? tcEvent)
+        private static void RaiseUntilChartStops(TcServiceEvents? tcEvent, Action onceFed = null)
         {
             StepSetRun.Answer(f => f is LineChartDialog, chart =>
             {
@@ -132,6 +133,11 @@ namespace Tests.Components.TC
                     do
                     {
                         fed = points.Count;
+                        if (fed > 0)
+                        {
+                            onceFed?.Invoke();
+                            onceFed = null;
+                        }
                         if (tcEvent.HasValue)
                             Raise(tcEvent.Value);
                         Thread.Sleep(1000);
@@ -223,6 +229,24 @@ namespace Tests.Components.TC
 
             Assert.Equal("run:Faulted", Execute(() => StepSetRun.Answer(f => f is LineChartDialog, chart => StepSetRun.Click(chart, "Close"))).Last());
             Assert.Contains("Step failed while Running TC with a response of:  Timeout", _run.Prompts.Single());
+        }
+
+        /// <summary>
+        /// A fault of the TC lid's motion while the run, once or repeated, goes on fails the step as a
+        /// lid error.
+        /// </summary>
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        public void RunFailsOnALidFaultWhileItGoesOn(int iterations)
+        {
+            string file = _run.PathOf("check.txt");
+            File.WriteAllText(file, ";TEMP 95.0,300\n");
+            RunFromFile(file, iterations, 2);
+
+            Assert.Equal("run:Faulted", Execute(() => RaiseUntilChartStops(null, () =>
+                Dna2Sim.RaiseEvent((int)NodeIds.TCLocalController, (int)ServiceTypes.AdcBasedMotion, (byte)Dna2CSharp.AdcBasedMotionServiceEvents.KillSwitchStoppedMotor))).Last());
+            Assert.Contains("TC run terminated by error event:  TcLidError", _run.Prompts.Single());
         }
 
         /// <summary>

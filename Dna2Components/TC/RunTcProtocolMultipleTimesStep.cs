@@ -134,7 +134,7 @@ namespace Dna2Components.TC
 
                 // Graph polling and event monitoring run in the background while ShowDialog blocks
                 // here until the chart is closed.
-                Task.Run(async () => await UpdatingGraph());
+                Task graph = Task.Run(async () => await UpdatingGraph());
                 Task.Run(async () => MonitorTCEvents(_timeout));
                 chart.ShowDialog();
                 Logger.Info("Graph closed");
@@ -164,6 +164,9 @@ namespace Dna2Components.TC
                 {
                     await Task.Delay(100);
                 }
+                // The graph loop has ended with the run; a reading that failed in it fails the step
+                // with its own message.
+                await graph;
 
                 if (_runState == TcRunState.FAILED)
                 {

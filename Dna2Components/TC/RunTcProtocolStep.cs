@@ -98,7 +98,7 @@ namespace Dna2Components.TC
 
                 // Charting runs in the background until the monitor leaves the RUNNING state,
                 // sampling about every 100 ms.
-                Task.Run(async () =>
+                Task graph = Task.Run(async () =>
                 {
                     Stopwatch timer = new Stopwatch();
                     timer.Start();
@@ -157,6 +157,10 @@ namespace Dna2Components.TC
                 // true.
                 while (!chart.IsClosed)
                     await Task.Delay(100);
+                // A reading that failed has ended the charting early; it fails the step with its own
+                // message. A chart still running goes on until the run leaves RUNNING.
+                if (graph.IsFaulted)
+                    await graph;
 
                 // Check the final status of the run
                 if (_runState == TcRunState.FAILED)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -11,6 +12,7 @@ using Dna2Components.TC;
 using Dna2Stub;
 using GenericComponents;
 using Lib;
+using Newtonsoft.Json.Linq;
 using OxyPlot.Series;
 using OxyPlot.WindowsForms;
 using StepSequencing;
@@ -85,6 +87,14 @@ namespace Tests.Components.TC
         }
 
         private static void Raise(TcServiceEvents tcEvent) => Dna2Sim.RaiseEvent((int)NodeIds.TCLocalController, (int)ServiceTypes.TcService, (byte)tcEvent);
+
+        /// <summary>The answer of the stand-in's TC node (its failures, its services' last commands), read or changed under the stand-in's lock.</summary>
+        private static T OnTcNode<T>(Func<SimObject, T> answer)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            lock (typeof(Dna2Sim).GetField("Sync", flags).GetValue(null))
+                return answer(((List<SimObject>)typeof(Dna2Sim).GetField("_deviceNodes", flags).GetValue(null)).Single(n => (int)n["NodeId"] == (int)NodeIds.TCLocalController));
+        }
 
         /// <summary>Raises the event until the step named has ended (it may not be waiting yet).</summary>
         private Action RaiseUntilDone(TcServiceEvents tcEvent, string step) => () =>
@@ -232,21 +242,30 @@ namespace Tests.Components.TC
         }
 
         /// <summary>
-        /// A fault of the TC lid's motion while the run, once or repeated, goes on fails the step as a
-        /// lid error.
+        /// A fault of the TC lid's motion, or a load cell reading that fails, while the run, once or
+        /// repeated, goes on fails the step with its own message.
         /// </summary>
         [Theory]
-        [InlineData(0)]
-        [InlineData(2)]
-        public void RunFailsOnALidFaultWhileItGoesOn(int iterations)
+        [InlineData(0, true, "TC run terminated by error event:  TcLidError")]
+        [InlineData(2, true, "TC run terminated by error event:  TcLidError")]
+        [InlineData(0, false, "Step failed while reading load cell voltage with a response of:  Timeout")]
+        [InlineData(2, false, "Step failed while reading load cell voltage with a response of:  Timeout")]
+        public void RunFailsOnALidFaultOrAFailedReadingWhileItGoesOn(int iterations, bool lidFault, string failure)
         {
             string file = _run.PathOf("check.txt");
             File.WriteAllText(file, ";TEMP 95.0,300\n");
             RunFromFile(file, iterations, 2);
 
             Assert.Equal("run:Faulted", Execute(() => RaiseUntilChartStops(null, () =>
-                Dna2Sim.RaiseEvent((int)NodeIds.TCLocalController, (int)ServiceTypes.AdcBasedMotion, (byte)Dna2CSharp.AdcBasedMotionServiceEvents.KillSwitchStoppedMotor))).Last());
-            Assert.Contains("TC run terminated by error event:  TcLidError", _run.Prompts.Single());
+            {
+                // The run is under way once its lbs per plate are set (just before StartRun).
+                SpinWait.SpinUntil(() => OnTcNode(n => (n["TcService"] as SimObject)?["LbsPerPlate"]) != null, 5000);
+                if (lidFault)
+                    Dna2Sim.RaiseEvent((int)NodeIds.TCLocalController, (int)ServiceTypes.AdcBasedMotion, (byte)Dna2CSharp.AdcBasedMotionServiceEvents.KillSwitchStoppedMotor);
+                else
+                    OnTcNode(n => n["failures"] = new JObject { ["TCLocalController_LoadCellValue"] = "Timeout" });
+            })).Last());
+            Assert.Contains(failure, _run.Prompts.Single());
         }
 
         /// <summary>

@@ -138,8 +138,8 @@ namespace Dna2Components.TC
                 Task.Run(async () => MonitorTCEvents(_timeout));
                 chart.ShowDialog();
                 Logger.Info("Graph closed");
-                // A lid that fails to close or a run that fails to start fails the step with its
-                // own message.
+                // A lid that fails to open or close, or a run that fails to start, fails the step
+                // with its own message.
                 await _startRun;
                 // Closing the chart while the iterations are still going counts as a user abort; a
                 // failure or timeout keeps its state. The run is stopped only while it is still
@@ -276,16 +276,17 @@ namespace Dna2Components.TC
                             Logger.Info("MonitorTCEvents:  TcServiceEvent received:  " + _tcLcEvent + " with _runState = " + _runState);
                             if (_tcLcEvent == TcServiceEvents.TcRunCompleted)
                             {
-                                Task.Run(() => OpenLidIfNeeded());
+                                Task openLid = Task.Run(() => OpenLidIfNeeded());
                                 // When the last iteration completes, the state becomes final.
-                                // Otherwise the next run is started and the counter is advanced.
+                                // Otherwise the next run is started once the lid has opened, and
+                                // the counter is advanced.
                                 if (_currentIteration == _numIterations.Get())
                                 {
                                     _runState = TcRunState.ALL_ITERATIONS_COMPLETE;
                                 }
                                 else
                                 {
-                                    _startRun = Task.Run(() => StartTCRun());
+                                    _startRun = Task.Run(async () => { await openLid; StartTCRun(); });
                                     _currentIteration++;
                                     _runState = TcRunState.ITERATION_COMPLETE;
                                 }

@@ -157,12 +157,12 @@ namespace Tests.Components.TC
             });
         }
 
-        /// <summary>The run step (repeated for the iterations given) of the protocol file at 150 lbs.</summary>
-        private StepNode RunFromFile(string protocolFile, int iterations = 0, ushort timeout = 10)
+        /// <summary>The run step (repeated for the iterations given) of the protocol file at 150 lbs unless told.</summary>
+        private StepNode RunFromFile(string protocolFile, int iterations = 0, ushort timeout = 10, double lbsPerPlate = 150)
         {
             var format = StepSetRun.Step<FormatProtocolFromFileStepFactory.FormatProtocolFromFileStepPrototype>(FormatProtocolFromFileStep.StepDescription, "format", p => p.ProtocolFilePath = protocolFile);
             _root.AddNodeAtEnd(format);
-            var lbs = Constant("lbs", 150);
+            var lbs = Constant("lbs", lbsPerPlate);
             var run = iterations == 0
                 ? InContext<RunTcProtocolStepFactory.RunTcProtocolStepPrototype>(RunTcProtocolStep.StepDescription, "run", p => p.Timeout = timeout)
                 : InContext<RunTcProtocolMultipleTimesStepFactory.RunTcProtocolMultipleTimesStepPrototype>(RunTcProtocolMultipleTimesStep.StepDescription, "run", p => p.Timeout = timeout);
@@ -266,6 +266,45 @@ namespace Tests.Components.TC
                     OnTcNode(n => n["failures"] = new JObject { ["TCLocalController_LoadCellValue"] = "Timeout" });
             })).Last());
             Assert.Contains(failure, _run.Prompts.Single());
+        }
+
+        /// <summary>
+        /// Above 170 lbs the repeated run moves the lid itself: once a run has completed, the next run's
+        /// lid close is sent only after the lid has opened.
+        /// </summary>
+        [Fact]
+        public void RepeatedRunAbove170LbsClosesTheLidForTheNextRunOnlyOnceItHasOpened()
+        {
+            string file = _run.PathOf("check.txt");
+            File.WriteAllText(file, ";TEMP 95.0,300\n");
+            RunFromFile(file, 2, lbsPerPlate: 200);
+            object closedWhileOpening = null;
+            // Raises the lid events until the run has its lid closed (ActiveLid is set after), then forgets the lid commands.
+            void RaiseUntilLidClosed(params TcServiceEvents[] lidEvents)
+            {
+                while (OnTcNode(n => (n["TcService"] as SimObject)?["ActiveLid"]) == null)
+                {
+                    foreach (var lidEvent in lidEvents)
+                        Raise(lidEvent);
+                    Thread.Sleep(50);
+                }
+                OnTcNode(n => ((SimObject)n["TcService"])["CloseLid"] = ((SimObject)n["TcService"])["ActiveLid"] = null);
+            }
+
+            Assert.Equal("run:Succeeded", Execute(() =>
+            {
+                // Once the chart is open, the stand-in holds this run's TC node.
+                StepSetRun.Answer(f => f is LineChartDialog, f => { });
+                RaiseUntilLidClosed(TcServiceEvents.LidClosed);
+                Raise(TcServiceEvents.TcRunCompleted);
+                Thread.Sleep(1000);
+                closedWhileOpening = OnTcNode(n => ((SimObject)n["TcService"])["CloseLid"]);
+                RaiseUntilLidClosed(TcServiceEvents.LidOpened, TcServiceEvents.LidClosed);
+                Raise(TcServiceEvents.TcRunCompleted);
+                RaiseUntilChartStops(TcServiceEvents.LidOpened);
+                RaiseUntilDone(TcServiceEvents.LidOpened, "run")();
+            }).Last());
+            Assert.Null(closedWhileOpening);
         }
 
         /// <summary>

@@ -125,14 +125,15 @@ namespace Dna2Components.TC
                 );
 
                 Task.Run(MonitorForKillSwitch);
-                Task.Run(LoopZAxisDownAndUp);
+                // A failed move ends this loop and fails the step once the stage is homed.
+                Task motion = Task.Run(LoopZAxisDownAndUp);
 
                 chart.ShowDialog();
                 // Setting Cancelled ends the chart, load cell and motion loops, which all run only
                 // while the status is InProgress.
                 _testStatus = TestStatus.Cancelled;
 
-                while(!chart.IsClosed || !_stageDown) await Task.Delay(100);
+                while(!chart.IsClosed || !_stageDown && !motion.IsFaulted) await Task.Delay(100);
                 // The token cancels the homing wait after 10 s.
                 CancellationTokenSource cts = new CancellationTokenSource(10000);
 
@@ -145,10 +146,13 @@ namespace Dna2Components.TC
                 if (!temp)
                     throw new SystemException("Timeout while waiting for " + RefTravelReq.ToStringS());
                 await monitor;
+                // The loop's closing pause is not waited for.
+                if (motion.IsFaulted)
+                    await motion;
             }
         }
 
-        private async void MoveZAxis()
+        private async Task MoveZAxis()
         {
             while (_testStatus == TestStatus.InProgress)
             {
@@ -239,7 +243,7 @@ namespace Dna2Components.TC
 
         private async Task LoopZAxisDownAndUp()
         {
-            MoveZAxis();
+            await MoveZAxis();
         }
     }
 

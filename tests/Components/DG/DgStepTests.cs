@@ -110,6 +110,26 @@ namespace Tests.Components.DG
         }
 
         /// <summary>
+        /// A constant starting pressure, then the chart step in the context taking it; the set is
+        /// saved under the name given and loaded.
+        /// </summary>
+        private void ChartFromStart<TPrototype>(string description, double startingPressure, string setName, Action<TPrototype> configure, bool logPath = false)
+        {
+            var root = CreateNewSet();
+            root.Name = "DG";
+            if (logPath)
+                root.AddNodeAtEnd(StepSetRun.Step<object>(CurrentDirectoryToLogPathStep.StepDescription, "log path"));
+            var start = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "start", p => p.ConstantValue = startingPressure);
+            root.AddNodeAtEnd(start);
+            var context = Context(false);
+            var chart = Step(context, description, "chart", configure);
+            StepSetRun.Map(chart, "Starting Pressure (psi)", start, "Floating point number");
+            context.AddNodeAtEnd(chart);
+            root.AddNodeAtEnd(context);
+            _run.SaveAndLoad(root, setName);
+        }
+
+        /// <summary>
         /// home DG, pressure valve on, oil trimming selector to pressure, coarse pressure read and
         /// compared with a previous 10 psi (rise of at most the threshold), all inside the context;
         /// the set is saved, loaded and run.
@@ -246,23 +266,13 @@ namespace Tests.Components.DG
         public void ChartStepPlotsTheCoarseVacuumAndPassesTheLastReadingOn()
         {
             Device();
-            var root = CreateNewSet();
-            root.Name = "DG";
-            root.AddNodeAtEnd(StepSetRun.Step<object>(CurrentDirectoryToLogPathStep.StepDescription, "log path"));
-            var start = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "start", p => p.ConstantValue = -1);
-            root.AddNodeAtEnd(start);
-            var context = Context(false);
-            var chart = Step<ChartCoarseVacuumStepFactory.ChartCoarseVacuumStepPrototype>(context, ChartCoarseVacuumStep.StepDescription, "chart", p =>
+            ChartFromStart<ChartCoarseVacuumStepFactory.ChartCoarseVacuumStepPrototype>(ChartCoarseVacuumStep.StepDescription, -1, "chart", p =>
             {
                 p.Timeout = 1;
                 p.PressureChange = 1;
                 p.ChartTitle = "Coarse vacuum";
                 p.TraceName = "vacuum";
-            });
-            StepSetRun.Map(chart, "Starting Pressure (psi)", start, "Floating point number");
-            context.AddNodeAtEnd(chart);
-            root.AddNodeAtEnd(context);
-            _run.SaveAndLoad(root, "chart");
+            }, logPath: true);
 
             _run.Execute();
 
@@ -278,16 +288,7 @@ namespace Tests.Components.DG
         public void PressureDecayChartFailsTheStepWhenThePressureDropsTooFar()
         {
             Device();
-            var root = CreateNewSet();
-            root.Name = "DG";
-            var start = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "start", p => p.ConstantValue = 30);
-            root.AddNodeAtEnd(start);
-            var context = Context(false);
-            var chart = Step<PressureDecayChartStepFactory.PressureDecayChartStepPrototype>(context, ChartCoarsePressureStep.StepDescription, "chart", p => p.Timeout = 1);
-            StepSetRun.Map(chart, "Starting Pressure (psi)", start, "Floating point number");
-            context.AddNodeAtEnd(chart);
-            root.AddNodeAtEnd(context);
-            _run.SaveAndLoad(root, "decay");
+            ChartFromStart<PressureDecayChartStepFactory.PressureDecayChartStepPrototype>(ChartCoarsePressureStep.StepDescription, 30, "decay", p => p.Timeout = 1);
             _run.ContinueAfterError = true;
 
             var operatorDone = Task.Run(() =>
@@ -310,16 +311,7 @@ namespace Tests.Components.DG
         public void OilTrimmingChartShowsAVacuumBelowZero()
         {
             Device();
-            var root = CreateNewSet();
-            root.Name = "DG";
-            var start = StepSetRun.Step<ConstantValueStepFactory.ConstantValueStepPrototype>(ConstantValueStep.StepDescription, "start", p => p.ConstantValue = -10);
-            root.AddNodeAtEnd(start);
-            var context = Context(false);
-            var chart = Step<ChartOilTrimmingPressureStepFactory.ChartOilTrimmingPressureStepPrototype>(context, ChartOilTrimmingPressureStep.StepDescription, "chart", p => p.Timeout = 3);
-            StepSetRun.Map(chart, "Starting Pressure (psi)", start, "Floating point number");
-            context.AddNodeAtEnd(chart);
-            root.AddNodeAtEnd(context);
-            _run.SaveAndLoad(root, "trimming");
+            ChartFromStart<ChartOilTrimmingPressureStepFactory.ChartOilTrimmingPressureStepPrototype>(ChartOilTrimmingPressureStep.StepDescription, -10, "trimming", p => p.Timeout = 3);
 
             OxyPlot.PlotModel plot = null;
             var operatorDone = Task.Run(() => StepSetRun.Answer(f => f is LineChartDialog, f => plot = StepSetRun.AllControls(f).OfType<OxyPlot.WindowsForms.PlotView>().Single().Model));

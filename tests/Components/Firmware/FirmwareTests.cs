@@ -49,6 +49,19 @@ namespace Tests.Components.Firmware
             Directory.Delete(_dir, true);
         }
 
+        /// <summary>The node firmware upgrade of the node given, from the test's Firmware folder over TCP to this machine.</summary>
+        private StepNode NodeUpgrade(string name, NodeIds node, bool simulation = false)
+        {
+            return StepSetRun.Step<UpgradeNodeFirmwareStepFactory.UpgradeNodeFirmwareStepPrototype>(UpgradeNodeFirmwareStep.StepDescription, name, p =>
+            {
+                p.Simulation = simulation;
+                p.NodeId = node;
+                p.FirmwareFilePath = Path.Combine(_dir, "Firmware");
+                p.IpAddress = "127.0.0.1";
+                p.PortNumber = Port;
+            });
+        }
+
         /// <summary>
         /// Runs the set "serial" (instrument serial number SN-1), the "Dna2 System" context (at the listener on
         /// 127.0.0.1) with a roll call of the nodes in nodes, then the steps after; gives the steps' states.
@@ -113,13 +126,7 @@ namespace Tests.Components.Firmware
             File.WriteAllText("FileHashes.txt", "Hashes\nFirmware version 2.4\n");
             using (var run = new StepSetRun())
             {
-                var upgrade = StepSetRun.Step<UpgradeNodeFirmwareStepFactory.UpgradeNodeFirmwareStepPrototype>(UpgradeNodeFirmwareStep.StepDescription, "upgrade", p =>
-                {
-                    p.NodeId = NodeIds.AxisX;
-                    p.FirmwareFilePath = Path.Combine(_dir, "Firmware");
-                    p.IpAddress = "127.0.0.1";
-                    p.PortNumber = Port;
-                });
+                var upgrade = NodeUpgrade("upgrade", NodeIds.AxisX);
                 Assert.Equal(new[] { "serial:Succeeded", "roll call:Succeeded", "upgrade:Succeeded" },
                     Execute(run, "{ \"Name\": \"Axis X\", \"Id\": \"46\" }, { \"Name\": \"TC\", \"Id\": \"50\" }", "2.4.0", upgrade));
                 Assert.Contains("TC,1,50,2.4.0-b7,1.6,DIR-50,MAT-5000,SN-TC-1\n", Report(run, "Roll_Call"));
@@ -145,13 +152,7 @@ namespace Tests.Components.Firmware
                 var root = CreateNewSet();
                 root.Name = "Set";
                 foreach (var node in new[] { NodeIds.HandlerXAxis, NodeIds.AxisX })
-                    root.AddNodeAtEnd(StepSetRun.Step<UpgradeNodeFirmwareStepFactory.UpgradeNodeFirmwareStepPrototype>(UpgradeNodeFirmwareStep.StepDescription, node.ToString(), p =>
-                    {
-                        p.NodeId = node;
-                        p.FirmwareFilePath = Path.Combine(_dir, "Firmware");
-                        p.IpAddress = "127.0.0.1";
-                        p.PortNumber = Port;
-                    }));
+                    root.AddNodeAtEnd(NodeUpgrade(node.ToString(), node));
                 run.ContinueAfterError = true;
                 run.SaveAndLoad(root);
                 run.Execute();
@@ -173,13 +174,7 @@ namespace Tests.Components.Firmware
             using (var run = new StepSetRun())
             {
                 var root = CreateNewSet();
-                root.AddNodeAtEnd(StepSetRun.Step<UpgradeNodeFirmwareStepFactory.UpgradeNodeFirmwareStepPrototype>(UpgradeNodeFirmwareStep.StepDescription, "upgrade", p =>
-                {
-                    p.NodeId = NodeIds.AxisX;
-                    p.FirmwareFilePath = Path.Combine(_dir, "Firmware");
-                    p.IpAddress = "127.0.0.1";
-                    p.PortNumber = Port;
-                }));
+                root.AddNodeAtEnd(NodeUpgrade("upgrade", NodeIds.AxisX));
                 run.SaveAndLoad(root);
                 var operatorTask = Task.Run(() => StepSetRun.Answer(f => f is FirmwareUpgrade.FirmwareUpdateProgressDialog, f => f.Close()));
                 run.Execute();
@@ -199,13 +194,7 @@ namespace Tests.Components.Firmware
             using (var run = new StepSetRun())
             {
                 var root = CreateNewSet();
-                root.AddNodeAtEnd(StepSetRun.Step<UpgradeNodeFirmwareStepFactory.UpgradeNodeFirmwareStepPrototype>(UpgradeNodeFirmwareStep.StepDescription, "node", p =>
-                {
-                    p.Simulation = true;
-                    p.NodeId = NodeIds.HandlerXAxis;
-                    p.IpAddress = "127.0.0.1";
-                    p.PortNumber = Port;
-                }));
+                root.AddNodeAtEnd(NodeUpgrade("node", NodeIds.HandlerXAxis, simulation: true));
                 root.AddNodeAtEnd(StepSetRun.Step<UpgradeNodeBootloaderStepFactory.UpgradeNodeBootloaderStepPrototype>(UpgradeNodeBootloaderStep.StepDescription, "bootloader", p =>
                 {
                     p.Simulation = true;

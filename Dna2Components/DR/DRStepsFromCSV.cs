@@ -1277,7 +1277,7 @@ namespace Dna2Components.DR
 
         /// <summary>
         /// Moves XY to _currentWell. The stage takes a zero-based index, so well 1 is sent as 0.
-        /// Waits up to 1 min. A timeout raises no error here, unlike the Z moves.
+        /// Waits up to 1 min. A timeout fails the step, as it does for the Z moves.
         /// </summary>
         private void XYGoToWell()
         {
@@ -1299,6 +1299,10 @@ namespace Dna2Components.DR
                     {
                         throw new StepFailedException(StepDescription, string.Format("stage did not settle at well {0}", _currentWell));
                     }
+                }
+                else
+                {
+                    throw new StepFailedException(StepDescription, string.Format("stage timed out while going to well {0}", _currentWell));
                 }
             }
             else
@@ -1327,6 +1331,10 @@ namespace Dna2Components.DR
                     {
                         throw new StepFailedException(StepDescription, string.Format("stage did not settle at waste well"));
                     }
+                }
+                else
+                {
+                    throw new StepFailedException(StepDescription, "stage timed out while going to waste well");
                 }
             }
             else
@@ -1665,7 +1673,7 @@ namespace Dna2Components.DR
         /// <summary>
         /// Points the detector at &lt;PeakData&gt;/&lt;well&gt;.ddpeakjson, starts acquisition,
         /// runs the pickup and read, and stops acquisition on both success and failure. If the
-        /// pickup never reports within 5 min, no exception is thrown and the run goes on.
+        /// pickup never reports within 5 min, acquisition is stopped and the step fails.
         /// </summary>
         private void FluidicsPickupAndRead(string wellIndex)
         {
@@ -1700,6 +1708,11 @@ namespace Dna2Components.DR
                         DetectorStopAquisition();
                         throw new StepFailedException(StepDescription, "Pick up and read fail");
                     }                    
+                }
+                else
+                {
+                    DetectorStopAquisition();
+                    throw new StepFailedException(StepDescription, "Pick up and read timed out");
                 }
                 DetectorStopAquisition();
             }
